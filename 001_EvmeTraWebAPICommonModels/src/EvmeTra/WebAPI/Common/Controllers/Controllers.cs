@@ -1,0 +1,11 @@
+namespace EvmeTra.WebAPI.Common.Controllers {
+    using EvmeTra.WebAPI.Common.Models;
+    using System.Data.SqlClient;
+    using System.Web.Http;
+    using SelveMex.Common.BLL.ORMapping;
+    using SelveMex.Common.BLL;
+    using SelveMex.Common.BLL.ActionCallback;
+    using System.Net.Http;
+    using SelveMex.Common.BLL.Utilities;
+    using System.Web;
+}

@@ -1,0 +1,12 @@
+namespace EvmeTra.WebAPI.Common.Util.Http
+{
+    /// <summary>
+    /// Sub code sent with an edit conflict response to tell which kind of conflict occurred.
+    /// </summary>
+    public enum EditConflictSubCode
+    {
+        InUse = 1,
+        Concurrency = 2,
+        HasChildren = 3
+    }
+}

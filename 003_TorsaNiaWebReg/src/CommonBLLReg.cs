@@ -1,0 +1,15 @@
+using SelveMex.Common.BLL.Lab.FileProcessing;
+using SelveMex.Common.BLL.Services;
+using SelveMex.Common.BLL.Medication;
+using Ninject.Extensions.Factory;
+using Ninject.Modules;
+
+namespace TorsaNia.Web.Reg
+{
+    /// <summary>
+    /// No bindings are added, so loading this module changes nothing in the kernel.
+    /// </summary>
+    public class CommonBLLReg : NinjectModule
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace TorsaNia.UI.Code.Commands
+{
+    public abstract class CommandBase
+    {
+        protected CommandBase()
+        {
+        }
+    }
+}

@@ -1,0 +1,5 @@
+namespace TorsaNia.UI.Code.Data.About;
+
+public class AboutModel : AboutModelBase
+{
+}

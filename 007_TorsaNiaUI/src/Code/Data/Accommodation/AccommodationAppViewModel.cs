@@ -1,0 +1,5 @@
+namespace TorsaNia.UI.Code.Data.Accommodation;
+
+public class AccommodationAppViewModel : AccommodationAppViewModelBase
+{
+}

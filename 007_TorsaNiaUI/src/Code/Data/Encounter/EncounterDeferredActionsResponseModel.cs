@@ -1,0 +1,9 @@
+namespace TorsaNia.UI.Code.Data.Encounter;
+
+/// <summary>
+/// Adds nothing to its base.
+/// </summary>
+public class EncounterDeferredActionsResponseModel : EncounterDeferredActionsResponseModelBase
+{
+
+}

@@ -1,0 +1,5 @@
+namespace TorsaNia.UI.Code.Data.Encounter;
+
+public sealed class LockChartNoteNoteModel : LockChartNoteNoteModelBase
+{
+}

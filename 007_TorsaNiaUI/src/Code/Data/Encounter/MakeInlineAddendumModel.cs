@@ -1,0 +1,6 @@
+namespace TorsaNia.UI.Code.Data.Encounter;
+
+public class MakeInlineAddendumModel : MakeInlineAddendumModelBase
+{
+
+}

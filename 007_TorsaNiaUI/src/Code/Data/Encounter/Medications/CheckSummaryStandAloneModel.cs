@@ -1,0 +1,8 @@
+namespace TorsaNia.UI.Code.Data.Encounter.Medications;
+
+/// <summary>
+/// Presentation model: CheckSummaryStandAloneModel
+/// </summary>
+public sealed class CheckSummaryStandAloneModel : CheckSummaryStandAloneModelBase
+{
+}

@@ -1,0 +1,11 @@
+using TorsaNia.Shared.Models.Encounter.Procedure;
+
+namespace TorsaNia.UI.Code.Data.Encounter.Procedures
+{
+    /// <summary>
+    /// class representing DeleteProcedureModel model.
+    /// </summary>
+    public class DeleteProcedureModel : DeleteProcedureModelBase
+    {
+    }
+}

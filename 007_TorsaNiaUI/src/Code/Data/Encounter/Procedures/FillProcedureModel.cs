@@ -1,0 +1,11 @@
+using TorsaNia.Shared.Models.Encounter.Procedure;
+
+namespace TorsaNia.UI.Code.Data.Encounter.Procedures
+{
+    /// <summary>
+    /// class representing FillProcedureModel model.
+    /// </summary>
+    public class FillProcedureModel : FillProcedureModelBase
+    {
+    }
+}

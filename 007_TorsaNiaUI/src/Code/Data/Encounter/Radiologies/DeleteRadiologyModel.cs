@@ -1,0 +1,12 @@
+using TorsaNia.Shared.Models.Encounter.Radiology;
+
+namespace TorsaNia.UI.Code.Data.Encounter.Radiologies
+{
+    /// <summary>
+    /// class representing DeleteRadiologyModel model.
+    /// </summary>
+    public class DeleteRadiologyModel : DeleteRadiologyModelBase
+
+    {
+    }
+}

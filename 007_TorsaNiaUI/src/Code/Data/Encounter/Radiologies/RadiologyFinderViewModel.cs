@@ -1,0 +1,11 @@
+using TorsaNia.Shared.Models.Encounter.Radiology;
+
+namespace TorsaNia.UI.Code.Data.Encounter.Radiologies
+{
+    /// <summary>
+    /// class representing RadiologyFinderViewModel model.
+    /// </summary>
+    public class RadiologyFinderViewModel : RadiologyFinderViewModelBase
+    {
+    }
+}

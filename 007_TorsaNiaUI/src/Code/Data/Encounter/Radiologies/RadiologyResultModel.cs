@@ -1,0 +1,11 @@
+using TorsaNia.Shared.Models.Encounter.Radiology;
+
+namespace TorsaNia.UI.Code.Data.Encounter.Radiologies
+{
+    /// <summary>
+    /// class representing RadiologyResultModel model.
+    /// </summary>
+    public class RadiologyResultModel : RadiologyResultModelBase
+    {
+    }
+}

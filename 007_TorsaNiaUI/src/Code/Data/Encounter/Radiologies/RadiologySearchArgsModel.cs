@@ -1,0 +1,11 @@
+using TorsaNia.Shared.Models.Encounter.Radiology;
+
+namespace TorsaNia.UI.Code.Data.Encounter.Radiologies
+{
+    /// <summary>
+    /// class representing RadiologySearchArgsModel model.
+    /// </summary>
+    public class RadiologySearchArgsModel : RadiologySearchArgsModelBase
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using TorsaNia.Shared.Models.Encounter.Scenarios;
+
+namespace TorsaNia.UI.Code.Data.Encounter.Scenario
+{
+    /// <summary>
+    /// class representing ApplyScenarioModel model.
+    /// </summary>
+    public class ApplyScenarioModel : ApplyScenarioModelBase
+    {
+    }
+}

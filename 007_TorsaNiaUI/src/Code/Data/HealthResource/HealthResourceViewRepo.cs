@@ -1,0 +1,31 @@
+namespace TorsaNia.UI.Code.Data.HealthResource;
+
+public class HealthResourceViewRepo : RepoBase, IHealthResourceViewRepo
+{
+    private readonly RepoUtil repoUtil;
+
+    public HealthResourceViewRepo(RepoUtil repoUtil)
+    {
+        this.repoUtil = repoUtil;
+
+        ServiceEndpoint = "healthresourceview";
+    }
+
+    public Task<RepoServiceResult<List<HealthResourceViewModel>>> Get(string nameOrDescription)
+    {
+        // The text goes into the path unescaped, so a slash or question mark in it changes the
+        // route.
+        string url = ServiceEndpoint + "/" + nameOrDescription;
+
+        return repoUtil.Get<List<HealthResourceViewModel>>(url);
+    }
+
+    public Task<RepoServiceResult<List<HealthResourceViewModel>>> Get(bool? active = null)
+    {
+        // A null active formats as an empty segment, so the url ends in a bare slash; true and
+        // false format as "True" and "False".
+        string url = $"{ServiceEndpoint}/{active}";
+
+        return repoUtil.Get<List<HealthResourceViewModel>>(url);
+    }
+}

@@ -1,0 +1,9 @@
+namespace TorsaNia.UI.Code.Data.Immunization
+{
+    /// <summary>
+    /// Request body for adding a vaccine series.
+    /// </summary>
+    public class AddVaccineSeriesModel : AddVaccineSeriesModelBase
+    {
+    }
+}

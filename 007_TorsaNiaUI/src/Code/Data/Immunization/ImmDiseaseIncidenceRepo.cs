@@ -1,0 +1,15 @@
+using TorsaNia.UI.Code.Services;
+
+namespace TorsaNia.UI.Code.Data.Immunization
+{
+    /// <summary>
+    /// Standard entity operations against the ImmDiseaseIncidence endpoint.
+    /// </summary>
+    public class ImmDiseaseIncidenceRepo : EntityRepoBase<ImmDiseaseIncidenceModel>, IImmDiseaseIncidenceRepo
+    {
+        public ImmDiseaseIncidenceRepo(RepoUtil repoUtil) : base(repoUtil)
+        {
+            ServiceEndpoint = "ImmDiseaseIncidence";
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using TorsaNia.UI.Code.Services;
+
+namespace TorsaNia.UI.Code.Data.Immunization
+{
+    /// <summary>
+    /// Standard entity operations against Treatment.
+    /// </summary>
+    public class TreatmentRepo : EntityRepoBase<TreatmentModel>, ITreatmentRepo
+    {
+        public TreatmentRepo(RepoUtil repoUtil) : base(repoUtil)
+        {
+            ServiceEndpoint = "Treatment";
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using TorsaNia.UI.Code.Data;
+
+namespace TorsaNia.UI.Code.Data
+{
+	public partial class KitSearchArgsModel : KitSearchArgsModelBase
+	{
+	}
+}

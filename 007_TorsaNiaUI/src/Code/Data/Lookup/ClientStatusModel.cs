@@ -1,0 +1,11 @@
+using TorsaNia.UI.Code.Security;
+
+namespace TorsaNia.UI.Code.Data.Lookup
+{
+    /// <summary>
+    /// A class that represenfts a client status
+    /// </summary>
+    public class ClientStatusModel : ClientStatusModelBase
+    {
+    }
+}

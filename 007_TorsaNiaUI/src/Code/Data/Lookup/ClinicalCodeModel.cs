@@ -1,0 +1,12 @@
+using System.Linq;
+using TorsaNia.UI.Code.Data.Encounter.Orders;
+
+namespace TorsaNia.UI.Code.Data.Lookup
+{
+    /// <summary>
+    /// Adds nothing to the base type.
+    /// </summary>
+    public class ClinicalCodeModel : ClinicalCodeModelBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace TorsaNia.UI.Code.Data.Lookup
+{
+    /// <summary>
+    /// Lookup model. 
+    /// </summary>
+    public class ImgRoleUserBatchModel : ImgRoleUserBatchModelBase
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using TorsaNia.Logic.Models.Lookups;
+
+namespace TorsaNia.UI.Code.Data.Lookup;
+
+/// <summary>
+/// Client-side concrete type for this lookup's shared model.
+/// </summary>
+public class SportPositionModel : SportPositionModelBase    
+{
+    public SportPositionModel() { }
+}

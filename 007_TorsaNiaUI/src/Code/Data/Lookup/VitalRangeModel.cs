@@ -1,0 +1,11 @@
+using TorsaNia.Logic.Models.Lookups;
+
+namespace TorsaNia.UI.Code.Data.Lookup;
+
+/// <summary>
+/// Client-side concrete type for the shared vital range model.
+/// </summary>
+public class VitalRangeModel : VitalRangeModelBase
+{
+    public VitalRangeModel() { }
+}

@@ -1,0 +1,66 @@
+using TorsaNia.UI.Code.Data.Encounter.Medications;
+
+namespace TorsaNia.UI.Code.Data.Medication;
+
+/// <summary>
+/// Fill requests go under "MedFill".
+/// </summary>
+public class MedFillRepo : RepoBase, IMedFillRepo
+{
+    private readonly RepoUtil repoUtil;
+
+    public MedFillRepo(RepoUtil repoUtil)
+    {
+        this.repoUtil = repoUtil;
+        ServiceEndpoint = "MedFill";
+    }
+
+    /// <summary>
+    /// Returning fill 5 to stock sends DELETE "MedFill/5/returntostock".
+    /// </summary>
+    public Task<RepoServiceResult<NoValueResponse>> ReturnToStock(int medFillId)
+    {
+        var url = $"{ServiceEndpoint}/{medFillId}/returntostock";
+        var promise = repoUtil.Delete<NoValueResponse>(url);
+
+        return promise;
+    }
+
+    public Task<RepoServiceResult<MedicationFillModel>> Get(int medicationFillId)
+    {
+        var url = $"{ServiceEndpoint}/{medicationFillId}";
+        var promise = repoUtil.Get<MedicationFillModel>(url);
+
+        return promise;
+    }
+
+    /// <summary>
+    /// This only fetches a new fill prefilled from the medication. Nothing is saved until Post is
+    /// called.
+    /// </summary>
+    public Task<RepoServiceResult<MedicationFillModel>> NewFromMed(int medicationId)
+    {
+        var url = $"{ServiceEndpoint}/NewFromMed/{medicationId}";
+        var promise = repoUtil.Get<MedicationFillModel>(url);
+
+        return promise;
+    }
+
+    /// <summary>
+    /// Post adds a new fill and Save updates one with PUT. Both go to the bare endpoint, so the id
+    /// travels in the model.
+    /// </summary>
+    public Task<RepoServiceResult<MedicationFillModel>> Post(AddMedFillModel model)
+    {
+        var promise = repoUtil.Post<MedicationFillModel, AddMedFillModel>(model, ServiceEndpoint);
+
+        return promise;
+    }
+
+    public Task<RepoServiceResult<MedicationFillModel>> Save(UpdateMedFillModel model)
+    {
+        var promise = repoUtil.Put<MedicationFillModel, UpdateMedFillModel>(model, ServiceEndpoint);
+
+        return promise;
+    }
+}

@@ -1,0 +1,11 @@
+using TorsaNia.Shared.Models.DRKCApi;
+
+namespace TorsaNia.UI.Code.Data.Medication.Monograph
+{
+    /// <summary>
+    /// An object that holds the reqeust info sent to the monograph endpoint for getting monographs
+    /// </summary>
+    public class MonographRequestModel : MonographRequestModelBase
+    {
+    }
+}

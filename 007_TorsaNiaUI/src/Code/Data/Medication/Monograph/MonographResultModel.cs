@@ -1,0 +1,11 @@
+using TorsaNia.Shared.Models.DRKCApi;
+
+namespace TorsaNia.UI.Code.Data.Medication.Monograph
+{
+    /// <summary>
+    /// Holds a monogrpah.
+    /// </summary>
+    public class MonographResultModel : MonographResultModelBase
+    {
+    }
+}

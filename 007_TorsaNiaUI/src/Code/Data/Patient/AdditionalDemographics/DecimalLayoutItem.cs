@@ -1,0 +1,9 @@
+namespace TorsaNia.UI.Code.Data.Patient.AdditionalDemographics
+{
+    /// <summary>
+    /// Layout entry for a decimal-number field.
+    /// </summary>
+    public class DecimalLayoutItem : LayoutItemBase
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using TorsaNia.UI.Code.Data.Login;
+
+namespace TorsaNia.UI.Code.Data.Patient
+{
+    /// <summary>
+    /// Concrete model over the shared base; adds nothing of its own.
+    /// </summary>
+    public class PatientAlertBatchModel : PatientAlertBatchModelBase
+    {
+        public PatientAlertBatchModel()
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace TorsaNia.UI.Code.Data.Patient
+{
+    /// <summary>
+    /// Concrete model over the shared base; adds nothing of its own.
+    /// </summary>
+    public class PatientEligibilitySearchArgsModel : PatientEligibilitySearchArgsModelBase
+    {
+        public PatientEligibilitySearchArgsModel()
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using TorsaNia.Shared.Models.Encounter.Injury;
+
+namespace TorsaNia.UI.Code.Data.Patient
+{
+    /// <summary>
+    /// Client-side injury finder search args over the shared base, adding nothing.
+    /// </summary>
+    public class PatientInjuryFinderViewSearchArgsModel : PatientInjuryFinderViewSearchArgsModelBase
+    { }
+}

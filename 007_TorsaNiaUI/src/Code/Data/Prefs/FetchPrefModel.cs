@@ -1,0 +1,9 @@
+namespace TorsaNia.UI.Code.Data.Prefs
+{
+    public class FetchPrefModel : FetchPrefModelBase
+    {
+        public FetchPrefModel()
+        {
+        }
+    }
+}

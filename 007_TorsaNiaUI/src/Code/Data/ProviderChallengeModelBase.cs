@@ -1,0 +1,34 @@
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using TorsaNia.UI.Code.Enum;
+using TorsaNia.UI.Code.Extension;
+using TorsaNia.UI.Code.Localizer;
+using TorsaNia.UI.Code.Security;
+using TorsaNia.UI.Code.UI.Attribute;
+using TorsaNia.UI.Code.Validation.UI;
+
+namespace TorsaNia.UI.Code.Data;
+
+/// <summary>
+/// Carries the device message for a provider challenge.
+/// </summary>
+public class ProviderChallengeModelBase : ModelBase
+{
+   private string _deviceMessage;
+
+   [PropertyDescription(Required = true, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Device Message", Description = "", Hint = "", ParentTable = "")]
+   [DisplayName("Device Message")]
+   [Required(ErrorMessage = "Device Message is required")]
+   public virtual string DeviceMessage
+   {
+      get { return _deviceMessage;}
+      set
+      {
+         if (value == _deviceMessage)
+            return;
+
+         _deviceMessage = value;
+         OnPropertyChanged(value, "DeviceMessage");
+      }
+   }
+}

@@ -1,0 +1,13 @@
+namespace TorsaNia.UI.Code.Data.Referral
+{
+    /// <summary>
+    /// A row in the inbound referral list.
+    /// </summary>
+    public class ReferralInboundViewModel : ReferralInboundViewModelBase
+    {
+        public ReferralInboundViewModel() : base()
+        {
+
+        }
+    }
+}

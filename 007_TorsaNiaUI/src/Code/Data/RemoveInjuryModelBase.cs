@@ -1,0 +1,68 @@
+using System;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using TorsaNia.UI.Code.Enum;
+using TorsaNia.UI.Code.Extension;
+using TorsaNia.UI.Code.Localizer;
+using TorsaNia.UI.Code.Security;
+using TorsaNia.UI.Code.UI.Attribute;
+using TorsaNia.UI.Code.Validation.UI;
+
+namespace TorsaNia.UI.Code.Data;
+
+/// <summary>
+/// Unlinks a patient injury from a note. Its fields and their validation match the associate
+/// request.
+/// </summary>
+public class RemoveInjuryModelBase : ModelBase
+{
+   private int? _encounterNoteId;
+   private string _encounterNoteRowVersion;
+   private int _patientInjuryId;
+
+   [PropertyDescription(Required = true, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Encounter Note Id", Description = "", Hint = "", ParentTable = "")]
+   [DisplayName("Encounter Note Id")]
+   [Required(ErrorMessage = "Encounter Note Id is required")]
+   public virtual int? EncounterNoteId
+   {
+      get { return _encounterNoteId;}
+      set
+      {
+         if (value == _encounterNoteId)
+            return;
+
+         _encounterNoteId = value;
+         OnPropertyChanged(value, "EncounterNoteId");
+      }
+   }
+   [PropertyDescription(Required = true, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Row Version", Description = "", Hint = "", ParentTable = "")]
+   [DisplayName("Row Version")]
+   [Required(ErrorMessage = "Row Version is required")]
+   public virtual string EncounterNoteRowVersion
+   {
+      get { return _encounterNoteRowVersion;}
+      set
+      {
+         if (value == _encounterNoteRowVersion)
+            return;
+
+         _encounterNoteRowVersion = value;
+         OnPropertyChanged(value, "EncounterNoteRowVersion");
+      }
+   }
+   [PropertyDescription(Required = true, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Patient Injury Id", Description = "", Hint = "", ParentTable = "")]
+   [DisplayName("Patient Injury Id")]
+   [Required(ErrorMessage = "Patient Injury Id is required")]
+   public virtual int PatientInjuryId
+   {
+      get { return _patientInjuryId;}
+      set
+      {
+         if (value == _patientInjuryId)
+            return;
+
+         _patientInjuryId = value;
+         OnPropertyChanged(value, "PatientInjuryId");
+      }
+   }
+}

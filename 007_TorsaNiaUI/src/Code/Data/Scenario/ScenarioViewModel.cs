@@ -1,0 +1,9 @@
+namespace TorsaNia.UI.Code.Data.Scenario
+{
+    public class ScenarioViewModel : ScenarioViewModelBase
+    {
+        public ScenarioViewModel() : base()
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace TorsaNia.UI.Code.Data.SecureMessage;
+
+public class RecallModel : RecallModelBase
+{
+        
+}

@@ -1,0 +1,5 @@
+namespace TorsaNia.UI.Code.Data.SecureMessage;
+
+public class ReplyModel : ReplyModelBase
+{
+}

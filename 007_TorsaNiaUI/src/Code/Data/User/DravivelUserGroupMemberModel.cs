@@ -1,0 +1,16 @@
+using System.ComponentModel.DataAnnotations;
+
+using TorsaNia.UI.Code.Data.Lookup;
+using TorsaNia.UI.Code.Util;
+using TorsaNia.UI.Code.Validation;
+using TorsaNia.UI.Code.Validation.Attributes;
+
+namespace TorsaNia.UI.Code.Data.User
+{
+    /// <summary>
+    /// Row linking a user to a group.
+    /// </summary>
+    public class DravivelUserGroupMemberModel : DravivelUserGroupMemberModelBase
+    {
+    }
+}

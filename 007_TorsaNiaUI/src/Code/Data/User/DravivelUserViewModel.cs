@@ -1,0 +1,16 @@
+using System.ComponentModel.DataAnnotations;
+
+using TorsaNia.UI.Code.Data.Tasks;
+using TorsaNia.UI.Code.Data.User;
+using TorsaNia.UI.Code.Validation;
+using TorsaNia.UI.Code.Validation.Attributes;
+
+namespace TorsaNia.UI.Code.Data.User
+{
+    /// <summary>
+    /// Row shape returned by user searches.
+    /// </summary>
+    public class DravivelUserViewModel : DravivelUserViewModelBase
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace TorsaNia.UI.Code.Encounter.Commands;
+
+using Commands;
+
+/// <summary>
+/// Marker command with no data, used to add a PPD.
+/// </summary>
+public class AddPpdCommand : CommandBase
+{
+}

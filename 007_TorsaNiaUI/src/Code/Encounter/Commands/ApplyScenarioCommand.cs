@@ -1,0 +1,11 @@
+namespace TorsaNia.UI.Code.Encounter.Commands;
+
+using Commands;
+
+/// <summary>
+/// Carries the id of the scenario to apply to the note.
+/// </summary>
+public class ApplyScenarioCommand : CommandBase
+{
+    public int ScenarioId { get; set; }
+}

@@ -1,0 +1,11 @@
+namespace TorsaNia.UI.Code.Encounter.Commands;
+
+using Commands;
+
+/// <summary>
+/// Marker command with no data, used to associate an injury.
+/// </summary>
+public class AssociateInjuryCommand : CommandBase
+{
+
+}

@@ -1,0 +1,16 @@
+namespace TorsaNia.UI.Code.Encounter.Commands;
+
+using Commands;
+
+/// <summary>
+/// Identifies the patient allergy to deactivate.
+/// </summary>
+public class DeactivateAllergyCommand : CommandBase
+{
+    public int PatientAllergyId { get; set; }
+    public DeactivateAllergyCommand(int patientAllergyId)
+        : base()
+    {
+        this.PatientAllergyId = patientAllergyId;
+    }
+}

@@ -1,0 +1,11 @@
+namespace TorsaNia.UI.Code.StdCommands;
+
+/// <summary>
+/// Standard commands offered on entity editors.
+/// </summary>
+public enum StdCommand {
+    Add,
+    Save,
+    Delete,
+    Audit,
+}

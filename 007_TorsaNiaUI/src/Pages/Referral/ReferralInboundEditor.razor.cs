@@ -1,0 +1,99 @@
+using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.Forms;
+using Microsoft.AspNetCore.Components.Rendering;
+using Newtonsoft.Json;
+using TorsaNia.UI.Code.BaseComponent;
+using TorsaNia.UI.Code.Controls.Editors;
+using TorsaNia.UI.Code.Controls.Pickers;
+using TorsaNia.UI.Code.Data.Provider;
+using TorsaNia.UI.Code.Data.Referral;
+using TorsaNia.UI.Code.Data.Reminder;
+using TorsaNia.UI.Code.Event;
+using TorsaNia.UI.Pages.Patient.Allergy.AllergyId;
+using TorsaNia.UI.Pages.Patient.Allergy.Coding;
+using TorsaNia.UI.Pages.Patient.Allergy.Warning;
+using TorsaNia.UI.Pages.Patient.Appointment;
+using TorsaNia.UI.Pages.Patient.Encounter;
+using TorsaNia.UI.Pages.Patient.Medication.Outside;
+using TorsaNia.UI.Pages.Patient.Medication.Prescription;
+using TorsaNia.UI.Pages.Patient.Message;
+using TorsaNia.UI.Pages.Patient.Reminder.History;
+using TorsaNia.UI.Pages.Patient.Settings;
+using TorsaNia.UI.Pages.Patient.UserControl;
+using TorsaNia.UI.Services.Api;
+using TorsaNia.UI.Services.AuthenticationCore;
+using TorsaNia.UI.Services.Modal;
+using TorsaNia.UI.Services.PatientDataCollection;
+using TorsaNia.UI.Services.UserLock;
+using TorsaNia.UI.Shared.BarcodeReaderStore;
+using TorsaNia.UI.Shared.Document;
+using TorsaNia.UI.Shared.ErrorHandling;
+using TorsaNia.UI.Shared.Log;
+using System.ComponentModel.DataAnnotations;
+using System.Linq.Expressions;
+
+namespace TorsaNia.UI.Pages.Referral;
+
+[Route("/test/inboundreferral")]
+public partial class ReferralInboundEditor : PhsComponentBase, IDisposable
+{
+    private Type t = typeof(ReferralInboundModel);
+
+    #region Parameter
+    [Required]
+    [Parameter]
+    public ReferralInboundModel ReferralModel { get; set; }
+
+    [Parameter]
+    public EventCallback<ReferralInboundModel> ReferralModelChanged { get; set; }
+
+    [Parameter]
+    public EventCallback<bool> ValidChanged { get; set; }
+
+    [Parameter]
+    public bool ReadOnly { get; set; }
+    #endregion
+
+    #region Local Variables
+    private EditContext EditContext { get; set; }
+    /// <summary>
+    /// Filled only by the provider finder's SpecialtyChanged callback for display; it is never
+    /// written to the model.
+    /// </summary>
+    private string providerSpecialty;
+
+    private bool initialized = false;
+    #endregion
+
+    /// <summary>
+    /// Setup runs once, on the first parameter set: a later call with a new ReferralModel instance
+    /// keeps the old EditContext and the handler on the old model.
+    /// </summary>
+    protected override async Task OnParametersSetAsync()
+    {
+        // The flag keeps the PropertyChanged handler from being attached again each time the
+        // parent re-renders and resets parameters.
+        if (!initialized)
+        {
+            EditContext = new(ReferralModel);
+            ReferralModel.PropertyChanged += PropertyChanged;
+            await SelectByClassName("referral-date");
+            initialized = true;
+        }
+    }
+
+    /// <summary>
+    /// Relays every property edit on the model to the parent through ReferralModelChanged, so the
+    /// host sees edits as they happen rather than on submit.
+    /// </summary>
+    private async void PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+    {
+        await ReferralModelChanged.InvokeAsync(ReferralModel);
+    }
+
+    public void Dispose()
+    {
+        // Detaches from the model so it stops calling back into this disposed component.
+        ReferralModel.PropertyChanged -= PropertyChanged;
+    }
+}

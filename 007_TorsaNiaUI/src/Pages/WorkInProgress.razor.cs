@@ -1,0 +1,9 @@
+using Microsoft.AspNetCore.Components;
+
+namespace TorsaNia.UI.Pages
+{
+    [Route("/wip")]
+    public partial class WorkInProgress : ComponentBase
+    {
+    }
+}

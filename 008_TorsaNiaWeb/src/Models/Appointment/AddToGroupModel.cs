@@ -1,0 +1,33 @@
+using SelveMex.Common.BLL.Scheduling;
+using SelveMex.Common.Shared;
+using SelveMex.Common.Shared.Exceptions;
+using TorsaNia.Common.BLL;
+using TorsaNia.Common.BLL.Scheduling;
+using EvmeTra.WebAPI.Common.Models;
+using System.Linq;
+
+namespace TorsaNia.Web.Models.Appointment
+{
+    /// <summary>
+    /// Request to add one patient to a group appointment. ScheduleExceptionsHash returns the hash
+    /// from an earlier result and is zero when none is sent.
+    /// </summary>
+    [TypeScriptCodeGen()]
+    public class AddToGroupModel : ModelBase
+    {
+        [PropertyDescription(Label = "Appointment Id", Required = true)]
+        public int? AppointmentId { get; set; }
+
+        [PropertyDescription(Label = "Patient Id", Required = true)]
+        public int? PatientId { get; set; }
+
+        [PropertyDescription(Label = "Add Patient future appointment appointments")]
+        public bool AddToSeries { get; set; }
+
+        /// <summary>
+        /// Hash of scheduling exceptions / warnings passed back from a previous request.
+        /// </summary>
+        [PropertyDescription(Label = "Schedule Exceptions Hash")]
+        public int ScheduleExceptionsHash { get; set; }
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using SelveMex.Common.BLL;
+using SelveMex.Common.BLL.Lookup;
+using SelveMex.Common.Shared;
+using SelveMex.Common.Shared.Enums;
+using SelveMex.Common.Shared.Exceptions;
+using SelveMex.Common.Shared.Validation;
+using EvmeTra.WebAPI.Common.Models;
+
+namespace TorsaNia.Web.Models.Lookup
+{
+    [TypeScriptCodeGen]
+    public class ClinicalCodeFolderSearchArgs : SearchArgsBase
+    {
+        [PropertyDescription(Label = "Code Type")]
+        public ClinicalCodeSearchType SearchType { get; set; }
+
+        /// <summary>
+        /// Starts empty rather than null, so callers can add to it or enumerate it without a null
+        /// check. An empty list means no division ids were supplied.
+        /// </summary>
+        [PropertyDescription(Label = "Division Ids")]
+        public List<int> DivisionIds { get; set; } = new List<int>();
+    }
+}

@@ -1,0 +1,21 @@
+#region Using Directives
+
+using SelveMex.Common.UI.Reports;
+using System.ComponentModel;
+
+#endregion
+
+namespace TorsaNia.Web.Models.Lookup
+{
+    public enum ClinicalCodeSearchField
+    {
+        [Description("By Description")]
+        Description,
+        [Description("By Short Description")]
+        ShortDescription,
+        [Description("By Code")]
+        Code,
+        [Description("By Input Code")]
+        InputCode
+    }
+}

@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using SelveMex.Common.BLL;
+using SelveMex.Common.BLL.Task;
+using SelveMex.Common.Shared;
+using SelveMex.Common.Shared.Database;
+using SelveMex.Common.Shared.Util;
+using EvmeTra.WebAPI.Common.Data;
+using EvmeTra.WebAPI.Common.Data.Filters;
+using EvmeTra.WebAPI.Common.Models;
+
+namespace TorsaNia.Web.Models.Lookup
+{
+	[TypeScriptCodeGen()]
+	public class TaskTagModel : TaskTagModelBase
+	{
+		/// <summary>
+		/// Ids of the divisions this tag applies to. The list starts empty, so a tag with no
+		/// divisions serialises as an empty list rather than null.
+		/// </summary>
+		[PropertyDescription(Label = "Applicable Division")]
+		public List<int> DivisionIds { get; set; } = new List<int>();
+
+		public TaskTagModel()
+			: base()
+		{ }
+
+		public TaskTagModel(TaskTagBLL bllObj)
+			: base(bllObj)
+		{
+			Mapper.MapAll(this, bllObj, MapDirection.ModelToEntity);
+
+			// Requires every division link to carry an id, because .Value throws on a null id. Ids
+			// are added in link order and are not deduplicated.
+			bllObj.AllTaskTagDivisions.ForEach(d => DivisionIds.Add(d.DivisionId.Value));
+		}
+	}
+}

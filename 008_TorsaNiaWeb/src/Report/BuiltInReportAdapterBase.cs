@@ -1,0 +1,83 @@
+using SelveMex.Common.BLL;
+using SelveMex.Common.BLL.Prefs;
+using SelveMex.Common.Shared;
+using SelveMex.Common.Shared.DI;
+using EvmeTra.WebAPI.Common.Util.Http;
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Reflection;
+
+namespace TorsaNia.Web.Report
+{
+    public abstract class BuiltInReportAdapterBase
+    {
+        protected readonly IPrefMgr prefMgr;
+        protected readonly IHTTPResponseMaker responseMaker;
+
+        protected BuiltInReportAdapterBase(IPrefMgr prefMgr,
+                                           IHTTPResponseMaker responseMaker)
+        {
+            this.prefMgr = prefMgr;
+            this.responseMaker = responseMaker;
+        }
+
+        public abstract HttpResponseMessage Process(HttpRequestMessage request);
+
+        protected HttpResponseMessage InternalPrint(Action<Stream> reportPrintAction, string fileNameSuffix = "file")
+        {
+            using (var ms = new MemoryStream())
+            {
+                reportPrintAction(ms);
+                var response = new HttpResponseMessage(HttpStatusCode.OK);
+                response.Content = new ByteArrayContent(ms.ToArray());
+                response.Content.Headers.ContentType = new MediaTypeHeaderValue("application/pdf");
+                response.Content.Headers.ContentDisposition = new System.Net.Http.Headers.ContentDispositionHeaderValue("attachment")
+                {
+                    FileName = $"{fileNameSuffix}.pdf"
+                };
+
+                return response;
+            }
+        }
+
+
+        protected string GetAccessMsg(PrefName pref)
+        {
+            string msg = "You do not have the privileges to perform the requested action.";
+            var attribs = (PrefDisplayAttribute[])typeof(PrefName).GetField(pref.ToString()).GetCustomAttributes(typeof(PrefDisplayAttribute), false);
+            string suffix = attribs.Length > 0 ? attribs[0].Label : pref.ToString();
+            if (suffix != null)
+                msg = "You do not have the privilege to perform the requested action.  Privilege: " + suffix;
+
+            return msg;
+        }
+
+
+        protected bool CheckPref(HttpRequestMessage request, PrefName pref, out HttpResponseMessage forbiddenResponse)
+        {
+            forbiddenResponse = null;
+            if (!prefMgr.Clinical.LabWPView)
+            {
+                forbiddenResponse = responseMaker.CreateForbiddenResponse(request, GetAccessMsg(PrefName.LABCREATEORDIN));
+                return false;
+            }
+            return true;
+        }
+
+
+        protected bool ValidateParameter(HttpRequestMessage request, string name, out int id, out HttpResponseMessage badRequestResponse)
+        {
+            badRequestResponse = null;
+            id = 0;
+            if (!int.TryParse(request.RequestUri.ParseQueryString()[name], out id))
+            {
+                badRequestResponse = responseMaker.CreateBadRequestResponse(request, $"Invalid or missing {name}");
+                return false;
+            }
+            return true;
+        }
+    }
+}
