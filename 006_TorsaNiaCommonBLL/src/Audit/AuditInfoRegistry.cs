@@ -1,4 +1,3 @@
-using TorsaNia.Common.BLL.Utilities;
 using SelveMex.Common.BLL.Appointment;
 using SelveMex.Common.BLL.Encounter;
 using SelveMex.Common.BLL.Guarantor;

@@ -2,7 +2,6 @@ using SelveMex.Common.BLL.AuditTrail;
 using SelveMex.Common.BLL.Guarantor;
 using SelveMex.Common.BLL.Patient;
 using TorsaNia.Common.BLL.ResponseError;
-using TorsaNia.Common.BLL.Utilities;
 using System.Collections.Generic;
 
 namespace TorsaNia.Common.BLL.Audit

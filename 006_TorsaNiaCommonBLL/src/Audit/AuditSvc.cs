@@ -1,4 +1,3 @@
-using TorsaNia.Common.BLL.Utilities;
 using SelveMex.Common.BLL.AuditTrail;
 using SelveMex.Common.BLL.User;
 using SelveMex.Common.Shared.DI;

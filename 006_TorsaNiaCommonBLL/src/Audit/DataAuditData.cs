@@ -1,4 +1,3 @@
-using TorsaNia.Common.BLL.Utilities;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.AuditTrail;
 using SelveMex.Common.BLL.Locking;

@@ -1,0 +1,475 @@
+// Stand-in for the framework's entity base: an entity loads, searches, saves and deletes its row in MariaDB.
+//
+// How an entity is declared (little more than its properties):
+//
+//     [ClassDescription(TableName = "MACHINE", FriendlyName = "Machine")]
+//     public class MachineBLL : EntityBase
+//     {
+//         [PropertyDescription(FieldName = "MACHINE_ID")] public int? MachineId { get; set; }
+//         [PropertyDescription(FieldName = "NAME", MaxLength = 100)] public string Name { get; set; }
+//         public List<ChildBLL> Children => Children<ChildBLL>("MACHINE_ID");   // rows of CHILD with this MACHINE_ID
+//     }
+//
+// - Each property with a PropertyDescription FieldName is a column of the table; its Required and
+//   MaxLength are checked before a save. Enums are stored as numbers, bools as 0/1.
+// - The key column is TableName + "_ID" (or ClassDescription.KeyField); MariaDB generates it on insert.
+// - CREATE_USER, CREATE_DATE, UPDATE_USER, UPDATE_DATE, DELETE_USER, DELETE_DATE are declared here:
+//   every table has them. A save sets the create fields on insert and the update fields on every
+//   save, from CommonFieldsSetter.UserName; an update or delete whose UPDATE_DATE changed since the
+//   load throws DBConcurrencyException.
+// - Saves of a DataAudited entity write the changed columns to DATA_AUDIT (one change set a save).
+// - Entities come from IEntityFactory.Create<T>() (new) or IEntityFinder (loaded), which give them
+//   their connection; Save(TransBLL)/Delete(TransBLL) run in the caller's transaction.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using SelveMex.Common.BLL.AuditTrail;
+using SelveMex.Common.BLL.Locking;
+using SelveMex.Common.DAL;
+using SelveMex.Common.Shared;
+using SelveMex.Common.Shared.Enums;
+using SelveMex.Common.Shared.Exceptions;
+
+namespace SelveMex.Common.BLL.ORMapping
+{
+    public interface IEntityBase
+    {
+        int? UniqueNumber { get; }
+
+        string TableName { get; }
+    }
+
+    public enum ObjectState
+    {
+        Unchanged,
+        New,
+        Modified,
+        Deleted,
+    }
+
+    public enum UpdateMode
+    {
+        Normal,
+    }
+
+    public struct SaveNotifyInfo
+    {
+    }
+
+    public delegate void SaveNotifyHandler(object sender, SaveNotifyInfo info, object data);
+
+    public abstract class EntityBase : BaseSimple, IEntityBase
+    {
+        [ThreadStatic]
+        private static bool creating;
+
+        private Dictionary<string, object> original;
+        private readonly Dictionary<string, ChildList> children = new Dictionary<string, ChildList>();
+        private TransBLL loadingTrans;
+
+        private class ChildList
+        {
+            public string ForeignKeyField;
+            public IList Items;
+        }
+
+        protected EntityBase()
+        {
+            if (DB.ThrowExceptionOnLegacyCtor && !creating)
+                throw new DravivelException(GetType().Name + ": create entities through IEntityFactory or IEntityFinder.");
+        }
+
+        internal static T New<T>(string connectionString) where T : EntityBase, new()
+        {
+            creating = true;
+            try
+            {
+                return new T { ConnectionString = connectionString };
+            }
+            finally
+            {
+                creating = false;
+            }
+        }
+
+        internal EntityMap Map => EntityMap.For(GetType());
+
+        /// <summary>The connection a save or refresh without a transaction uses.</summary>
+        public string ConnectionString { get; set; }
+
+        public CommonFieldsSetter CommonFieldsSetter { get; set; } = new CommonFieldsSetter();
+
+        [PropertyDescription(FieldName = "CREATE_USER", MaxLength = 60)]
+        public string CreateUser { get; set; }
+
+        [PropertyDescription(FieldName = "CREATE_DATE")]
+        public DateTime? CreateDate { get; set; }
+
+        [PropertyDescription(FieldName = "UPDATE_USER", MaxLength = 60)]
+        public string UpdateUser { get; set; }
+
+        [PropertyDescription(FieldName = "UPDATE_DATE")]
+        public DateTime? UpdateDate { get; set; }
+
+        [PropertyDescription(FieldName = "DELETE_USER", MaxLength = 60)]
+        public string DeleteUser { get; set; }
+
+        [PropertyDescription(FieldName = "DELETE_DATE")]
+        public DateTime? DeleteDate { get; set; }
+
+        public string TableName => Map.TableName;
+
+        public int? UniqueNumber
+        {
+            get => (int?)Map.Key.Get(this);
+            set => Map.Key.Property.SetValue(this, value);
+        }
+
+        public bool IsNew => original == null;
+
+        public override bool Dirty => IsNew || Map.Fields.Any(f => IsModified(f));
+
+        public string ObjectTypeFriendlyName => Map.FriendlyName ?? GetEntityName();
+
+        public string GetEntityName() => ORHelper.GetEntityName(GetType());
+
+        public LogicalLockBLL CurrentLock { get; private set; }
+
+        public bool IsModified(string propertyName)
+        {
+            EntityField f = Map.FieldOfProperty(propertyName);
+            return f != null && IsModified(f);
+        }
+
+        private bool IsModified(EntityField f) => original != null && !Equals(f.Get(this), original[f.FieldName]);
+
+        public K GetOriginalValue<K>(string propertyName)
+        {
+            EntityField f = Map.FieldOfProperty(propertyName);
+            return original == null ? default(K) : (K)original[f.FieldName];
+        }
+
+        private void AcceptChanges()
+        {
+            original = Map.Fields.ToDictionary(f => f.FieldName, f => f.Get(this));
+        }
+
+        #region Load and search
+
+        internal static List<T> Search<T>(TransBLL trans, string sortExpression, Predicate[] predicates)
+            where T : EntityBase, new()
+        {
+            EntityMap map = EntityMap.For(typeof(T));
+            var dal = new BaseDAL();
+            var preds = predicates ?? new Predicate[0];
+            string sql = "SELECT " + string.Join(", ", map.Fields.Select(f => f.FieldName)) + " FROM " + map.TableName
+                         + dal.BuildWhereClause(preds) + OrderBy(map, sortExpression);
+            var values = new SearchHelper();
+            preds.ToList().ForEach(values.AddPredicate);
+            DataTable table = dal.AdHocSelect(trans.TransDAL, sql, map.TableName, values.PredicateValues).Tables[0];
+            var list = new List<T>();
+            foreach (DataRow row in table.Rows)
+            {
+                T entity = New<T>(trans.ConnectionString);
+                entity.Fill(row);
+                list.Add(entity);
+            }
+            return list;
+        }
+
+        /// <summary>" ORDER BY ..." for "COL [ASC|DESC], ..."; each column must be one of the entity's.</summary>
+        private static string OrderBy(EntityMap map, string sortExpression)
+        {
+            if (string.IsNullOrWhiteSpace(sortExpression))
+                return "";
+            var parts = new List<string>();
+            foreach (string item in sortExpression.Split(','))
+            {
+                string[] words = item.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                EntityField f = words.Length > 0 ? map.Field(words[0]) : null;
+                string dir = words.Length > 1 ? words[1].ToUpperInvariant() : "ASC";
+                if (f == null || words.Length > 2 || (dir != "ASC" && dir != "DESC"))
+                    throw new ArgumentException("Cannot sort " + map.TableName + " by '" + item.Trim() + "'.");
+                parts.Add(f.FieldName + " " + dir);
+            }
+            return " ORDER BY " + string.Join(", ", parts);
+        }
+
+        /// <summary>Makes target a loaded copy of source (same type).</summary>
+        internal static void Copy(EntityBase source, EntityBase target)
+        {
+            source.Map.Fields.ForEach(f => f.Property.SetValue(target, f.Get(source)));
+            target.ConnectionString = source.ConnectionString;
+            target.AcceptChanges();
+        }
+
+        private void Fill(DataRow row)
+        {
+            foreach (EntityField f in Map.Fields)
+                f.SetFromDb(this, row[f.FieldName]);
+            AcceptChanges();
+        }
+
+        public void Refresh(bool refreshChildCollections)
+        {
+            using (TransBLL trans = OwnTrans())
+            {
+                Refresh(trans, refreshChildCollections);
+                trans.Commit();
+            }
+        }
+
+        public void Refresh(TransBLL trans, bool refreshChildCollections)
+        {
+            var dal = new BaseDAL();
+            string sql = "SELECT " + string.Join(", ", Map.Fields.Select(f => f.FieldName)) + " FROM " + TableName
+                         + dal.BuildWhereClause(new[] { new Predicate(Map.KeyField, Operator.Equal, UniqueNumber) });
+            DataTable table = dal.AdHocSelect(trans.TransDAL, sql, TableName, new object[] { UniqueNumber }).Tables[0];
+            if (table.Rows.Count == 0)
+                throw new DBConcurrencyException(ObjectTypeFriendlyName + " " + UniqueNumber + " no longer exists.");
+            Fill(table.Rows[0]);
+            if (refreshChildCollections)
+                ReloadAllChildCollections();
+        }
+
+        #endregion
+
+        #region Child collections
+
+        /// <summary>
+        /// The entities of T whose foreignKeyField holds this entity's key, loaded on first use; a save
+        /// of this entity saves the new and changed ones.
+        /// </summary>
+        protected List<T> Children<T>(string foreignKeyField, [CallerMemberName] string collection = null)
+            where T : EntityBase, new()
+        {
+            if (!children.TryGetValue(collection, out ChildList list))
+            {
+                List<T> items;
+                if (IsNew)
+                    items = new List<T>();
+                else if (loadingTrans != null)
+                    items = Search<T>(loadingTrans, "", new[] { new Predicate(foreignKeyField, Operator.Equal, UniqueNumber) });
+                else
+                    using (TransBLL trans = OwnTrans())
+                    {
+                        items = Search<T>(trans, "", new[] { new Predicate(foreignKeyField, Operator.Equal, UniqueNumber) });
+                        trans.Commit();
+                    }
+                list = new ChildList { ForeignKeyField = foreignKeyField, Items = items };
+                children[collection] = list;
+            }
+            return (List<T>)list.Items;
+        }
+
+        internal void LoadAllChildCollections(TransBLL trans)
+        {
+            loadingTrans = trans;
+            try
+            {
+                Map.ChildCollections.ForEach(p => p.GetValue(this));
+            }
+            finally
+            {
+                loadingTrans = null;
+            }
+        }
+
+        /// <summary>Drops the loaded child collections; the next use loads them again.</summary>
+        public void ReloadAllChildCollections()
+        {
+            children.Clear();
+        }
+
+        #endregion
+
+        #region Save and delete
+
+        public void Save()
+        {
+            using (TransBLL trans = OwnTrans())
+            {
+                Save(trans);
+                trans.Commit();
+            }
+        }
+
+        public void Save(TransBLL trans)
+        {
+            if (!Validate())
+                throw ValidationErrors[0];
+            string user = CommonFieldsSetter?.UserName;
+            DateTime now = DateTime.Now;
+            now = now.AddTicks(-(now.Ticks % TimeSpan.TicksPerSecond));
+            var dal = new BaseDAL();
+            if (IsNew)
+            {
+                CreateUser = user;
+                CreateDate = now;
+                UpdateUser = user;
+                UpdateDate = now;
+                List<EntityField> fields = Map.Fields.Where(f => f != Map.Key || UniqueNumber != null).ToList();
+                string sql = "INSERT INTO " + TableName + " (" + string.Join(", ", fields.Select(f => f.FieldName))
+                             + ") VALUES (" + string.Join(", ", fields.Select((f, i) => "@p" + i)) + ")";
+                long id = dal.Insert(trans.TransDAL, sql, fields.Select(f => f.Get(this)).ToList());
+                if (UniqueNumber == null)
+                    UniqueNumber = (int)id;
+                WriteDataAudit(trans, DataAuditType.Insert, Map.Fields.Where(f => f.Get(this) != null));
+            }
+            else if (Dirty)
+            {
+                DateTime? loadedUpdateDate = UpdateDate;
+                UpdateUser = user;
+                UpdateDate = now;
+                List<EntityField> fields = Map.Fields.Where(IsModified).ToList();
+                var where = new[] { new Predicate(Map.KeyField, Operator.Equal, UniqueNumber), UpdateDatePredicate() };
+                string sql = "UPDATE " + TableName + " SET " + string.Join(", ", fields.Select((f, i) => f.FieldName + " = @p" + i))
+                             + dal.BuildWhereClause(where, fields.Count);
+                var values = fields.Select(f => f.Get(this)).ToList();
+                values.Add(UniqueNumber);
+                if (original["UPDATE_DATE"] != null)
+                    values.Add(original["UPDATE_DATE"]);
+                if (dal.Execute(trans.TransDAL, sql, values) == 0)
+                {
+                    UpdateDate = loadedUpdateDate;
+                    throw new DBConcurrencyException("Concurrency violation: the UpdateCommand affected 0 of the expected 1 records.");
+                }
+                WriteDataAudit(trans, DataAuditType.Update, fields.Where(f => f.FieldName != "UPDATE_USER" && f.FieldName != "UPDATE_DATE"));
+            }
+            AcceptChanges();
+            foreach (ChildList list in children.Values)
+            {
+                foreach (EntityBase child in list.Items)
+                {
+                    child.Map.Field(list.ForeignKeyField).Property.SetValue(child, UniqueNumber);
+                    child.CommonFieldsSetter = CommonFieldsSetter;
+                    if (child.Dirty)
+                        child.Save(trans);
+                }
+            }
+        }
+
+        public void Delete()
+        {
+            using (TransBLL trans = OwnTrans())
+            {
+                Delete(trans);
+                trans.Commit();
+            }
+        }
+
+        public void Delete(TransBLL trans)
+        {
+            var dal = new BaseDAL();
+            var where = new[] { new Predicate(Map.KeyField, Operator.Equal, UniqueNumber), UpdateDatePredicate() };
+            var values = new List<object> { UniqueNumber };
+            if (original["UPDATE_DATE"] != null)
+                values.Add(original["UPDATE_DATE"]);
+            if (dal.Execute(trans.TransDAL, "DELETE FROM " + TableName + dal.BuildWhereClause(where), values) == 0)
+                throw new DBConcurrencyException("Concurrency violation: the DeleteCommand affected 0 of the expected 1 records.");
+            WriteDataAudit(trans, DataAuditType.Delete, new EntityField[0]);
+        }
+
+        private Predicate UpdateDatePredicate() =>
+            original["UPDATE_DATE"] == null
+                ? new Predicate("UPDATE_DATE", Operator.IsNull)
+                : new Predicate("UPDATE_DATE", Operator.Equal, original["UPDATE_DATE"]);
+
+        private void WriteDataAudit(TransBLL trans, DataAuditType type, IEnumerable<EntityField> fields)
+        {
+            if (!Map.DataAudited)
+                return;
+            var changeSetId = Convert.ToInt32(new BaseDAL().ExecuteScalar(trans.TransDAL, "select change_set_seq.nextval from dual"));
+            int? patientId = Map.FieldOfProperty("PatientId")?.Get(this) as int?;
+            var rows = type == DataAuditType.Delete ? new EntityField[] { null } : fields.ToArray();
+            foreach (EntityField f in rows)
+            {
+                DataAuditBLL audit = New<DataAuditBLL>(ConnectionString);
+                audit.DBAuditType = type;
+                audit.AuditUser = CommonFieldsSetter?.UserName;
+                audit.AuditDate = UpdateDate ?? DateTime.Now;
+                audit.TableName = TableName;
+                audit.FieldName = f?.FieldName;
+                audit.RecordId = UniqueNumber;
+                audit.PatientId = patientId;
+                audit.ChangeSetId = changeSetId;
+                audit.OldValue = type == DataAuditType.Update ? Text(original[f.FieldName]) : null;
+                audit.NewValue = f == null ? null : Text(f.Get(this));
+                audit.CommonFieldsSetter = CommonFieldsSetter;
+                audit.Save(trans);
+            }
+        }
+
+        private static string Text(object value) =>
+            value is DateTime d ? d.ToString("yyyy-MM-dd HH:mm:ss") : value is Enum e ? e.ToString() : value?.ToString();
+
+        private TransBLL OwnTrans()
+        {
+            if (ConnectionString == null)
+                throw new DravivelException(GetType().Name + " has no connection: create it through IEntityFactory or IEntityFinder.");
+            return new TransBLL(ConnectionString);
+        }
+
+        #endregion
+
+        #region Logical locks
+
+        /// <summary>
+        /// Takes the LOGICAL_LOCK row of this record for the current user, or reports who holds it.
+        /// </summary>
+        public LockResult LockAndReport()
+        {
+            string user = CommonFieldsSetter?.UserName;
+            using (TransBLL trans = OwnTrans())
+            {
+                var preds = new[] { new Predicate("TABLE_NAME", Operator.Equal, TableName), new Predicate("RECORD_ID", Operator.Equal, UniqueNumber) };
+                LogicalLockBLL held = Search<LogicalLockBLL>(trans, "", preds).FirstOrDefault();
+                if (held == null)
+                {
+                    held = New<LogicalLockBLL>(ConnectionString);
+                    held.TableName = TableName;
+                    held.RecordId = UniqueNumber;
+                    held.LockUser = user;
+                    held.LockDate = DateTime.Now;
+                    held.CommonFieldsSetter = CommonFieldsSetter;
+                    try
+                    {
+                        held.Save(trans);
+                    }
+                    catch (UniqueConstraintException)
+                    {
+                        trans.Rollback();
+                        return LockAndReport();
+                    }
+                }
+                trans.Commit();
+                bool mine = string.Equals(held.LockUser, user, StringComparison.OrdinalIgnoreCase);
+                if (mine)
+                    CurrentLock = held;
+                return new LockResult(mine, held.LockUser, held);
+            }
+        }
+
+        public bool Lock() => LockAndReport().AcquiredLock;
+
+        public void LockAndThrow(string message)
+        {
+            LockResult result = LockAndReport();
+            if (!result.AcquiredLock)
+                throw new LockException(message, result.LockingUserName);
+        }
+
+        public void ReleaseLock()
+        {
+            if (CurrentLock == null)
+                return;
+            CurrentLock.Delete();
+            CurrentLock = null;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,92 @@
+// The column mapping of an entity class, read once from its attributes.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using SelveMex.Common.Shared;
+
+namespace SelveMex.Common.BLL.ORMapping
+{
+    public class EntityField
+    {
+        public EntityField(PropertyInfo property, string fieldName)
+        {
+            Property = property;
+            FieldName = fieldName;
+            Type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+        }
+
+        public PropertyInfo Property { get; }
+
+        public string FieldName { get; }
+
+        /// <summary>The property type without Nullable.</summary>
+        public Type Type { get; }
+
+        public object Get(object entity) => Property.GetValue(entity);
+
+        /// <summary>Sets a value read from the database, converting it to the property's type.</summary>
+        public void SetFromDb(object entity, object value)
+        {
+            if (value == null || value is DBNull)
+                Property.SetValue(entity, null);
+            else if (Type.IsEnum)
+                Property.SetValue(entity, Enum.ToObject(Type, Convert.ToInt32(value)));
+            else if (Type.IsInstanceOfType(value))
+                Property.SetValue(entity, value);
+            else
+                Property.SetValue(entity, Convert.ChangeType(value, Type));
+        }
+    }
+
+    public class EntityMap
+    {
+        private static readonly ConcurrentDictionary<Type, EntityMap> maps = new ConcurrentDictionary<Type, EntityMap>();
+
+        private EntityMap(Type type)
+        {
+            ClassDescriptionAttribute cda = ClassDescriptionAttribute.GetClassDescriptionAttribute(type);
+            if (cda?.TableName == null)
+                throw new InvalidOperationException(type.Name + " has no [ClassDescription(TableName = ...)].");
+            TableName = cda.TableName;
+            KeyField = cda.KeyField ?? TableName + "_ID";
+            DataAudited = cda.DataAudited;
+            FriendlyName = cda.FriendlyName;
+            foreach (PropertyInfo pi in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                string field = PropertyDescriptionAttribute.GetPDA(pi)?.FieldName;
+                if (field != null)
+                    Fields.Add(new EntityField(pi, field));
+                else if (pi.PropertyType.IsGenericType && pi.PropertyType.GetGenericTypeDefinition() == typeof(List<>)
+                         && typeof(EntityBase).IsAssignableFrom(pi.PropertyType.GetGenericArguments()[0]))
+                    ChildCollections.Add(pi);
+            }
+            Key = Fields.FirstOrDefault(f => f.FieldName == KeyField)
+                  ?? throw new InvalidOperationException(type.Name + " has no property for its key " + KeyField + ".");
+        }
+
+        public static EntityMap For(Type type) => maps.GetOrAdd(type, t => new EntityMap(t));
+
+        public string TableName { get; }
+
+        public string KeyField { get; }
+
+        public EntityField Key { get; }
+
+        public bool DataAudited { get; }
+
+        public string FriendlyName { get; }
+
+        public List<EntityField> Fields { get; } = new List<EntityField>();
+
+        /// <summary>List properties of entities, loaded through EntityBase.Children.</summary>
+        public List<PropertyInfo> ChildCollections { get; } = new List<PropertyInfo>();
+
+        public EntityField Field(string fieldName) =>
+            Fields.FirstOrDefault(f => string.Equals(f.FieldName, fieldName, StringComparison.OrdinalIgnoreCase));
+
+        public EntityField FieldOfProperty(string propertyName) =>
+            Fields.FirstOrDefault(f => f.Property.Name == propertyName);
+    }
+}

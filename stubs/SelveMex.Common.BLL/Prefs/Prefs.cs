@@ -1,0 +1,158 @@
+// Stand-in for the framework's preferences: definitions (PREF_DEF) with defaults, and values
+// (PREFERENCE) set for a user or the institution.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using SelveMex.Common.BLL.ORMapping;
+using SelveMex.Common.BLL.User;
+using SelveMex.Common.DAL;
+using SelveMex.Common.Shared;
+using SelveMex.Common.Shared.DI;
+
+namespace SelveMex.Common.BLL.Prefs
+{
+    [ClassDescription(TableName = "PREFERENCE", FriendlyName = "Preference")]
+    public class PreferenceBLL : EntityBase
+    {
+        [PropertyDescription(FieldName = "PREFERENCE_ID")] public int? PreferenceId { get; set; }
+        [PropertyDescription(FieldName = "NAME", Required = true, MaxLength = 100)] public string Name { get; set; }
+        [PropertyDescription(FieldName = "PREF_LEVEL")] public PrefLevel? PrefLevel { get; set; }
+        /// <summary>The id of the user (or institution ...) the value is set for.</summary>
+        [PropertyDescription(FieldName = "LEVEL_ID")] public int? LevelId { get; set; }
+        [PropertyDescription(FieldName = "INT_VALUE")] public int? IntValue { get; set; }
+        [PropertyDescription(FieldName = "STRING_VALUE", MaxLength = 4000)] public string StringValue { get; set; }
+        [PropertyDescription(FieldName = "DATE_VALUE")] public DateTime? DateValue { get; set; }
+
+        /// <summary>The value in the form the definition's storage type gives it (a bool is kept in IntValue).</summary>
+        public object GetValue(PrefStorageType type)
+        {
+            switch (type)
+            {
+                case PrefStorageType.Int: return IntValue;
+                case PrefStorageType.Bool: return IntValue.HasValue ? IntValue != 0 : (bool?)null;
+                case PrefStorageType.Date: return DateValue;
+                default: return StringValue;
+            }
+        }
+    }
+
+    public class PrefDef
+    {
+        public string Name { get; set; }
+
+        public PrefStorageType PrefStorageType { get; set; }
+
+        public string Label { get; set; }
+
+        /// <summary>The default in the storage type's form (int, bool, DateTime or string).</summary>
+        public object DefaultValue { get; set; }
+    }
+
+    /// <summary>The preference definitions, read once from PREF_DEF.</summary>
+    public class PrefDefMgr
+    {
+        private readonly Lazy<Dictionary<string, PrefDef>> defs;
+
+        public PrefDefMgr([ConnectionString] string connectionString)
+        {
+            defs = new Lazy<Dictionary<string, PrefDef>>(() => Read(connectionString));
+        }
+
+        /// <summary>Null for a name with no definition.</summary>
+        public PrefDef GetPrefDef(string name)
+        {
+            return defs.Value.TryGetValue(name, out PrefDef def) ? def : null;
+        }
+
+        private static Dictionary<string, PrefDef> Read(string connectionString)
+        {
+            DataTable table = new BaseDAL(new DALConfig(connectionString))
+                .AdHocSelect("SELECT NAME, PREF_STORAGE_TYPE, LABEL, DEFAULT_VALUE FROM PREF_DEF", "PREF_DEF").Tables[0];
+            var result = new Dictionary<string, PrefDef>(StringComparer.OrdinalIgnoreCase);
+            foreach (DataRow row in table.Rows)
+            {
+                var type = (PrefStorageType)Convert.ToInt32(row["PREF_STORAGE_TYPE"]);
+                string text = row["DEFAULT_VALUE"] as string;
+                result[(string)row["NAME"]] = new PrefDef
+                {
+                    Name = (string)row["NAME"],
+                    PrefStorageType = type,
+                    Label = row["LABEL"] as string,
+                    DefaultValue = text == null ? null : Parse(type, text),
+                };
+            }
+            return result;
+        }
+
+        private static object Parse(PrefStorageType type, string text)
+        {
+            switch (type)
+            {
+                case PrefStorageType.Int: return int.Parse(text, CultureInfo.InvariantCulture);
+                case PrefStorageType.Bool: return text == "1" || text.Equals("true", StringComparison.OrdinalIgnoreCase);
+                case PrefStorageType.Date: return DateTime.Parse(text, CultureInfo.InvariantCulture);
+                default: return text;
+            }
+        }
+    }
+
+    public interface IPrefMgr
+    {
+        /// <summary>The value for the current user: the user's own, else the institution's, else the default.</summary>
+        object FetchPrefValue(PrefName prefName);
+
+        SecurityPrefs Security { get; }
+    }
+
+    public interface IPrefMgrFactory
+    {
+        IPrefMgr CreatePrefMgr();
+    }
+
+    /// <summary>The security preferences, typed.</summary>
+    public class SecurityPrefs
+    {
+        private readonly IPrefMgr prefMgr;
+
+        public SecurityPrefs(IPrefMgr prefMgr)
+        {
+            this.prefMgr = prefMgr;
+        }
+
+        public int MinPinLength => (int)prefMgr.FetchPrefValue(PrefName.MinPinLength);
+    }
+
+    /// <summary>The preferences of the signed-in user in the institution.</summary>
+    public class PrefMgrInj : IPrefMgr
+    {
+        private readonly int institutionId;
+        private readonly DravivelUserBLL user;
+        private readonly IEntityFinder finder;
+        private readonly PrefDefMgr prefDefMgr;
+
+        public PrefMgrInj(int institutionId, [CurrentUser] DravivelUserBLL user, IEntityFinder finder, PrefDefMgr prefDefMgr)
+        {
+            this.institutionId = institutionId;
+            this.user = user;
+            this.finder = finder;
+            this.prefDefMgr = prefDefMgr;
+            Security = new SecurityPrefs(this);
+        }
+
+        public SecurityPrefs Security { get; }
+
+        public object FetchPrefValue(PrefName prefName)
+        {
+            string name = prefName.ToString();
+            PrefDef def = prefDefMgr.GetPrefDef(name);
+            List<PreferenceBLL> prefs = finder.Search<PreferenceBLL>("", new Predicate("NAME", Operator.Equal, name));
+            PreferenceBLL pref = prefs.FirstOrDefault(p => p.PrefLevel == PrefLevel.User && p.LevelId == user.UniqueNumber)
+                                 ?? prefs.FirstOrDefault(p => p.PrefLevel == PrefLevel.Institution && p.LevelId == institutionId);
+            if (pref == null)
+                return def?.DefaultValue;
+            return pref.GetValue(def?.PrefStorageType ?? PrefStorageType.String);
+        }
+    }
+}

@@ -1,0 +1,66 @@
+// Stand-in for the framework's utilities: the logger interface, connection strings, ForEach.
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+
+namespace SelveMex.Common.Shared.Util
+{
+    public interface ILogger
+    {
+        void LogError(string msg);
+        void LogInformation(string msg);
+        void LogTransaction(string msg);
+        void LogTrace(string msg);
+        void LogDAL(string msg);
+        void LogOther(string category, string msg);
+        void BlankLine();
+        void LogError(string message, params object[] args);
+        void LogError(Exception exception, string message, params object[] args);
+        void BeginScope(string messageFormat, params object[] args);
+        void LogInformation(string message, params object[] args);
+        bool ShouldLogError { get; set; }
+        bool ShouldlogInformation { get; set; }
+        bool ShouldlogTransaction { get; set; }
+        bool ShouldlogTrace { get; set; }
+        bool ShouldlogDAL { get; set; }
+        bool ShouldlogOther { get; set; }
+        int IndentLevel { get; set; }
+    }
+
+    public static class ConnectionStringBuilder
+    {
+        private static readonly string[] UserKeys = { "user id", "uid", "user", "username", "user name" };
+        private static readonly string[] PasswordKeys = { "password", "pwd" };
+
+        /// <summary>
+        /// The connection string with the given credentials (and server, when given) in place of its own;
+        /// a null or empty value keeps what the connection string holds.
+        /// </summary>
+        public static string Build(string connectionString, string userName, string password, string server)
+        {
+            var builder = new DbConnectionStringBuilder { ConnectionString = connectionString ?? "" };
+            Replace(builder, UserKeys, "User ID", userName);
+            Replace(builder, PasswordKeys, "Password", password);
+            Replace(builder, new[] { "server", "host", "data source" }, "Server", server);
+            return builder.ConnectionString;
+        }
+
+        private static void Replace(DbConnectionStringBuilder builder, string[] keys, string key, string value)
+        {
+            if (string.IsNullOrEmpty(value))
+                return;
+            foreach (string k in keys)
+                builder.Remove(k);
+            builder[key] = value;
+        }
+    }
+
+    public static class EnumerableExtensions
+    {
+        public static void ForEach<T>(this IEnumerable<T> items, Action<T> action)
+        {
+            foreach (T item in items)
+                action(item);
+        }
+    }
+}
