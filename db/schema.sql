@@ -9,7 +9,7 @@ CREATE TABLE inst (
     web_address VARCHAR(200),
     alias VARCHAR(100),
     tax_id_number VARCHAR(30),
-    create_user VARCHAR(60), create_date DATETIME, update_user VARCHAR(60), update_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
@@ -47,7 +47,7 @@ CREATE TABLE dravivel_user (
     twofa_secret VARCHAR(100),
     password_date DATETIME,
     pin VARCHAR(200),
-    create_user VARCHAR(60), create_date DATETIME, update_user VARCHAR(60), update_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME,
     CONSTRAINT uk_dravivel_user_name UNIQUE (user_name)
 );
@@ -60,14 +60,14 @@ CREATE TABLE division_access (
     schedulable TINYINT(1),
     web_schedulable TINYINT(1),
     active TINYINT(1),
-    create_user VARCHAR(60), create_date DATETIME, update_user VARCHAR(60), update_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
 CREATE TABLE machine (
     machine_id INT AUTO_INCREMENT PRIMARY KEY,
     name VARCHAR(100) NOT NULL,
-    create_user VARCHAR(60), create_date DATETIME, update_user VARCHAR(60), update_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
@@ -81,7 +81,7 @@ CREATE TABLE app_audit (
     family_history_id INT, social_history_id INT, trauma_id INT, hospitalization_id INT, problem_id INT,
     referral_outbound_id INT, referral_inbound_id INT, vital_id INT, image_id INT, secured_message_id INT,
     alert_id INT, allergy_id INT, outside_medication_id INT, patient_flowsheet_id INT, fax_log_id INT,
-    create_user VARCHAR(60), create_date DATETIME, update_user VARCHAR(60), update_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
@@ -97,7 +97,7 @@ CREATE TABLE data_audit (
     change_set_id INT,
     old_value VARCHAR(4000),
     new_value VARCHAR(4000),
-    create_user VARCHAR(60), create_date DATETIME, update_user VARCHAR(60), update_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
 CREATE INDEX ix_data_audit_record ON data_audit (table_name, record_id);
@@ -109,7 +109,7 @@ CREATE TABLE logical_lock (
     record_id INT NOT NULL,
     lock_user VARCHAR(60),
     lock_date DATETIME,
-    create_user VARCHAR(60), create_date DATETIME, update_user VARCHAR(60), update_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME,
     CONSTRAINT uk_logical_lock UNIQUE (table_name, record_id)
 );
@@ -129,7 +129,7 @@ CREATE TABLE preference (
     int_value INT,
     string_value VARCHAR(4000),
     date_value DATETIME,
-    create_user VARCHAR(60), create_date DATETIME, update_user VARCHAR(60), update_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME,
     CONSTRAINT uk_preference UNIQUE (name, pref_level, level_id)
 );
@@ -139,7 +139,7 @@ CREATE TABLE nonce (
     nonce_value VARCHAR(200) NOT NULL,
     user_name VARCHAR(60) NOT NULL,
     expiration_date DATETIME,
-    create_user VARCHAR(60), create_date DATETIME, update_user VARCHAR(60), update_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
@@ -153,7 +153,7 @@ CREATE TABLE patient (
     date_of_birth DATETIME,
     email_address VARCHAR(100),
     restrict_access TINYINT(1),
-    create_user VARCHAR(60), create_date DATETIME, update_user VARCHAR(60), update_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
@@ -163,14 +163,14 @@ CREATE TABLE patient_address (
     address_type INT,
     phone1 VARCHAR(30),
     phone2 VARCHAR(30),
-    create_user VARCHAR(60), create_date DATETIME, update_user VARCHAR(60), update_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
 CREATE TABLE clinical_code (
     clinical_code_id INT AUTO_INCREMENT PRIMARY KEY,
     description VARCHAR(200),
-    create_user VARCHAR(60), create_date DATETIME, update_user VARCHAR(60), update_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
@@ -179,7 +179,7 @@ CREATE TABLE kit (
     name VARCHAR(100),
     bar_code VARCHAR(60),
     patient_id INT,
-    create_user VARCHAR(60), create_date DATETIME, update_user VARCHAR(60), update_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
@@ -187,7 +187,7 @@ CREATE TABLE kit_item (
     kit_item_id INT AUTO_INCREMENT PRIMARY KEY,
     kit_id INT,
     clinical_code_id INT,
-    create_user VARCHAR(60), create_date DATETIME, update_user VARCHAR(60), update_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
@@ -195,7 +195,7 @@ CREATE TABLE kit_item_fill (
     kit_item_fill_id INT AUTO_INCREMENT PRIMARY KEY,
     kit_item_id INT,
     returned_to_stock TINYINT(1) DEFAULT 0 NOT NULL,
-    create_user VARCHAR(60), create_date DATETIME, update_user VARCHAR(60), update_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
@@ -203,7 +203,7 @@ CREATE TABLE li_lot (
     li_lot_id INT AUTO_INCREMENT PRIMARY KEY,
     lot_number VARCHAR(60),
     expiration_date DATETIME,
-    create_user VARCHAR(60), create_date DATETIME, update_user VARCHAR(60), update_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
@@ -211,7 +211,7 @@ CREATE TABLE medication (
     medication_id INT AUTO_INCREMENT PRIMARY KEY,
     patient_id INT,
     prescribing_provider_id INT,
-    create_user VARCHAR(60), create_date DATETIME, update_user VARCHAR(60), update_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
@@ -221,7 +221,7 @@ CREATE TABLE medication_fill (
     clinical_code_id INT,
     fill_date DATETIME,
     fill_status INT,
-    create_user VARCHAR(60), create_date DATETIME, update_user VARCHAR(60), update_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
@@ -231,6 +231,6 @@ CREATE TABLE li_transaction (
     kit_item_fill_id INT,
     medication_fill_id INT,
     transaction_date DATETIME,
-    create_user VARCHAR(60), create_date DATETIME, update_user VARCHAR(60), update_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );

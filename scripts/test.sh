@@ -1,9 +1,11 @@
 #!/usr/bin/env bash
-# Builds the whole solution and runs every test; exits non-zero when a build or a test fails.
+# Builds the whole solution, starts MariaDB (scripts/db.sh) and runs every test; exits non-zero
+# when a build or a test fails.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build TorsaNia.sln -nologo -clp:NoSummary
 dotnet test tests/TorsaNia.UI.Tests/TorsaNia.UI.Tests.csproj --no-build -nologo
+bash scripts/db.sh start
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 mono "$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" \
     tests/TorsaNia.Web.Tests/bin/Debug/net48/TorsaNia.Web.Tests.dll

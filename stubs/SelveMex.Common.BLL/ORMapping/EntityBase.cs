@@ -16,7 +16,7 @@
 // - CREATE_USER, CREATE_DATE, UPDATE_USER, UPDATE_DATE, DELETE_USER, DELETE_DATE are declared here:
 //   every table has them. A save sets the create fields on insert and the update fields on every
 //   save, from CommonFieldsSetter.UserName; an update or delete whose UPDATE_DATE changed since the
-//   load throws DBConcurrencyException.
+//   load throws DBConcurrencyException (so UPDATE_DATE is a DATETIME(6): the times keep microseconds).
 // - Saves of a DataAudited entity write the changed columns to DATA_AUDIT (one change set a save).
 // - Entities come from IEntityFactory.Create<T>() (new) or IEntityFinder (loaded), which give them
 //   their connection; Save(TransBLL)/Delete(TransBLL) run in the caller's transaction.
@@ -303,7 +303,7 @@ namespace SelveMex.Common.BLL.ORMapping
                 throw ValidationErrors[0];
             string user = CommonFieldsSetter?.UserName;
             DateTime now = DateTime.Now;
-            now = now.AddTicks(-(now.Ticks % TimeSpan.TicksPerSecond));
+            now = now.AddTicks(-(now.Ticks % 10));
             var dal = new BaseDAL();
             if (IsNew)
             {
@@ -317,7 +317,7 @@ namespace SelveMex.Common.BLL.ORMapping
                 long id = dal.Insert(trans.TransDAL, sql, fields.Select(f => f.Get(this)).ToList());
                 if (UniqueNumber == null)
                     UniqueNumber = (int)id;
-                WriteDataAudit(trans, DataAuditType.Insert, Map.Fields.Where(f => f.Get(this) != null));
+                WriteDataAudit(trans, DataAuditType.Insert, Map.Fields.Where(f => f.Get(this) != null && !IsCommonField(f)));
             }
             else if (Dirty)
             {
@@ -337,7 +337,7 @@ namespace SelveMex.Common.BLL.ORMapping
                     UpdateDate = loadedUpdateDate;
                     throw new DBConcurrencyException("Concurrency violation: the UpdateCommand affected 0 of the expected 1 records.");
                 }
-                WriteDataAudit(trans, DataAuditType.Update, fields.Where(f => f.FieldName != "UPDATE_USER" && f.FieldName != "UPDATE_DATE"));
+                WriteDataAudit(trans, DataAuditType.Update, fields.Where(f => !IsCommonField(f)));
             }
             AcceptChanges();
             foreach (ChildList list in children.Values)
@@ -372,6 +372,9 @@ namespace SelveMex.Common.BLL.ORMapping
                 throw new DBConcurrencyException("Concurrency violation: the DeleteCommand affected 0 of the expected 1 records.");
             WriteDataAudit(trans, DataAuditType.Delete, new EntityField[0]);
         }
+
+        /// <summary>The create/update/delete user and date, which each audit row records itself.</summary>
+        private static bool IsCommonField(EntityField f) => f.Property.DeclaringType == typeof(EntityBase);
 
         private Predicate UpdateDatePredicate() =>
             original["UPDATE_DATE"] == null
