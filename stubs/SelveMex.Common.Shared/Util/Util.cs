@@ -1,7 +1,10 @@
 // Stand-in for the framework's utilities: the logger interface, connection strings, ForEach.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data.Common;
+using System.Linq;
+using System.Reflection;
 
 namespace SelveMex.Common.Shared.Util
 {
@@ -55,8 +58,27 @@ namespace SelveMex.Common.Shared.Util
         }
     }
 
+    public static class EnumDescConverter
+    {
+        /// <summary>The member's [Description], else its name.</summary>
+        public static string GetEnumDescription(Type enumType, string memberName)
+        {
+            FieldInfo field = enumType.GetField(memberName);
+            return field?.GetCustomAttribute<DescriptionAttribute>()?.Description ?? memberName;
+        }
+
+        public static string GetEnumDescription(Enum value) => GetEnumDescription(value.GetType(), value.ToString());
+    }
+
     public static class EnumerableExtensions
     {
+        /// <summary>The first item of each key, in order.</summary>
+        public static IEnumerable<T> DistinctBy<T, TKey>(this IEnumerable<T> items, Func<T, TKey> key)
+        {
+            var seen = new HashSet<TKey>();
+            return items.Where(i => seen.Add(key(i)));
+        }
+
         public static void ForEach<T>(this IEnumerable<T> items, Action<T> action)
         {
             foreach (T item in items)
