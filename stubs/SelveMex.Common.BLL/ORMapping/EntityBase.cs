@@ -361,8 +361,11 @@ namespace SelveMex.Common.BLL.ORMapping
             }
         }
 
+        /// <summary>Deletes the record; an entity never saved has none.</summary>
         public void Delete(TransBLL trans)
         {
+            if (IsNew)
+                return;
             var dal = new BaseDAL();
             var where = new[] { new Predicate(Map.KeyField, Operator.Equal, UniqueNumber), UpdateDatePredicate() };
             var values = new List<object> { UniqueNumber };
