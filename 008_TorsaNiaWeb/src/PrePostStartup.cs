@@ -1,6 +1,8 @@
 using System;
 using Serilog;
 
+[assembly: System.Web.PreApplicationStartMethod(typeof(TorsaNia.Web.PrePostStartup), nameof(TorsaNia.Web.PrePostStartup.Start))]
+
 namespace TorsaNia.Web;
 
 public static class PrePostStartup

@@ -8,7 +8,6 @@ using TorsaNia.Web.Util.Config;
 using System;
 using System.Threading.Tasks;
 using System.Web.Cors;
-using Microsoft.Owin.Security.DataProtection;
 
 namespace TorsaNia.Web
 {

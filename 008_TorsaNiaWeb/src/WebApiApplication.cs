@@ -17,12 +17,18 @@ namespace TorsaNia.Web
                 // Registers routes, formatters and filters once; any exception is logged fatally
                 // and rethrown to fail startup.
                 GlobalConfiguration.Configure(WebApiConfig.Configure);
+                SwaggerConfig.Register();
             }
             catch (Exception ex)
                 {
                     LoggingSetup.LogFatal(ex);
                     throw;
                 }
+        }
+
+        protected void Application_End()
+        {
+            PrePostStartup.Stop();
         }
     }
 }

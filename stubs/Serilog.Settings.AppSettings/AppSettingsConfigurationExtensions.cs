@@ -1,4 +1,5 @@
-// Serilog.Settings.AppSettings stand-in: hands the "serilog:" appSettings keys (minimum-level, using:, write-to:, enrich:...) to Serilog's key-value settings reader.
+// Serilog.Settings.AppSettings stand-in: hands the "serilog:" appSettings keys (minimum-level, using:, write-to:, enrich:...) to Serilog's key-value settings reader; %BASEDIR% in a value is the application's folder.
+using System;
 using System.Configuration;
 using System.Linq;
 using System.Collections.Generic;
@@ -15,7 +16,7 @@ namespace Serilog
             var settings = ConfigurationManager.AppSettings;
             var pairs = settings.AllKeys
                 .Where(k => k.StartsWith(Prefix))
-                .Select(k => new KeyValuePair<string, string>(k.Substring(Prefix.Length), settings[k]));
+                .Select(k => new KeyValuePair<string, string>(k.Substring(Prefix.Length), settings[k].Replace("%BASEDIR%", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'))));
             return settingConfiguration.KeyValuePairs(pairs);
         }
     }

@@ -1,0 +1,1 @@
+<%@ Application Inherits="TorsaNia.Web.WebApiApplication" Language="C#" %>
