@@ -28,7 +28,7 @@ namespace TorsaNia.Web.Util.Http
             }
 
             // Both branches forward the request, so the session value does not change the outcome.
-            var userLogin = HttpContext.Current.Session["UserLogin"];
+            var userLogin = HttpContext.Current.Session?["UserLogin"];
             return userLogin == null ? 
                 await base.SendAsync(request, cancellationToken) : await base.SendAsync(request, cancellationToken);
         }
