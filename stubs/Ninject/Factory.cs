@@ -1,5 +1,7 @@
-// Ninject stand-in (Extensions.Factory): ToFactory binds an interface to a proxy whose methods resolve their return type from the kernel.
+// Ninject stand-in (Extensions.Factory): ToFactory binds an interface to a proxy whose methods resolve their return type from the kernel; an unbound Func<T> resolves T.
+using System;
 using System.Linq;
+using System.Reflection;
 using Castle.DynamicProxy;
 
 namespace Ninject.Extensions.Factory
@@ -12,6 +14,15 @@ namespace Ninject.Extensions.Factory
         {
             return syntax.ToMethod(ctx => Generator.CreateInterfaceProxyWithoutTarget<TInterface>(new FactoryInterceptor((StandardKernel)ctx.Kernel)));
         }
+
+        /// <summary>A Func&lt;T&gt; that resolves T from the kernel each time it is called.</summary>
+        internal static object CreateFunc(Type funcType, IKernel kernel)
+        {
+            return typeof(FactoryExtensions).GetMethod(nameof(MakeFunc), BindingFlags.NonPublic | BindingFlags.Static)
+                .MakeGenericMethod(funcType.GetGenericArguments()).Invoke(null, new object[] { kernel });
+        }
+
+        private static Func<T> MakeFunc<T>(IKernel kernel) => () => kernel.Get<T>();
     }
 
     /// <summary>

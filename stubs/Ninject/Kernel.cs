@@ -164,17 +164,28 @@ namespace Ninject
                 return candidates[0];
             }
 
-            // A concrete class with no binding is built as itself.
             var service = request.Service;
+            // Func<T> with no binding gives a function that resolves T at each call (Extensions.Factory).
+            if (service.IsGenericType && service.GetGenericTypeDefinition() == typeof(Func<>))
+            {
+                return SelfBinding(new Binding(service) { Method = ctx => Extensions.Factory.FactoryExtensions.CreateFunc(service, this) });
+            }
+
+            // A concrete class with no binding is built as itself.
             if (!service.IsClass || service.IsAbstract || service.ContainsGenericParameters || service == typeof(string) || typeof(Delegate).IsAssignableFrom(service))
             {
                 return null;
             }
+            return SelfBinding(new Binding(service) { Implementation = service });
+        }
+
+        private Binding SelfBinding(Binding binding)
+        {
             lock (selfBindings)
             {
-                if (!selfBindings.TryGetValue(service, out var self))
+                if (!selfBindings.TryGetValue(binding.Service, out var self))
                 {
-                    selfBindings[service] = self = new Binding(service) { Implementation = service };
+                    selfBindings[binding.Service] = self = binding;
                 }
                 return self;
             }
@@ -243,7 +254,12 @@ namespace Ninject
             var chosen = marked ?? constructors
                 .OrderByDescending(c => c.GetParameters().Length)
                 .FirstOrDefault(c => c.GetParameters().All(p => CanResolve(p, binding, context)));
-            return chosen ?? throw new ActivationException($"No constructor of {type} can be given all its parameters.");
+            if (chosen == null)
+            {
+                var missing = constructors.SelectMany(c => c.GetParameters()).Where(p => !CanResolve(p, binding, context)).Select(p => $"{p.ParameterType.Name} {p.Name}").Distinct();
+                throw new ActivationException($"No constructor of {type} can be given all its parameters (nothing bound for {string.Join(", ", missing)}).");
+            }
+            return chosen;
         }
 
         private bool CanResolve(ParameterInfo parameter, Binding binding, Context context)
