@@ -25,6 +25,11 @@ namespace TorsaNia.Web.Util.Http
             this.badResponseBuilder = badResponseBuilder;
         }
 
+        public HttpResponseMessage CreateOkResponse(HttpRequestMessage request, object obj = null)
+        {
+            return obj == null ? request.CreateResponse(HttpStatusCode.OK) : request.CreateResponse(HttpStatusCode.OK, obj);
+        }
+
         public HttpResponseMessage CreateOkResponse(HttpRequestMessage request, string value)
         {
             var result = new SingleValueResponse<string> { Value = value };
