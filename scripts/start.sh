@@ -40,4 +40,6 @@ done
 case $code in 000|502|504) echo "The Web API does not answer at https://$listen/; see run/log/."; exit 1 ;; esac
 echo "Web API: https://$listen/api/ (logs in run/log/ and run/nginx/; stop: kill \$(cat run/fastcgi.pid); ${nginx[*]} -s stop)"
 
-# UI server: started here by the UI server's issue.
+# UI server (004), which serves the UI (007).
+bash scripts/start-ui.sh
+echo "Sign in as admin / TorsaNia1."
