@@ -98,6 +98,8 @@ namespace Blazored.Modal
 
         private ModalReference Modal => (ModalReference)Reference;
 
+        public string Title => Modal.Title;
+
         public Task CloseAsync() => CloseAsync(ModalResult.Ok());
 
         public Task CloseAsync(ModalResult result)
