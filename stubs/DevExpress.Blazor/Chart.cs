@@ -190,7 +190,8 @@ namespace DevExpress.Blazor
 
         protected override void OnParametersSet()
         {
-            if (Series != null) Series.LabelsVisible = Visible;
+            if (Series == null || Series.LabelsVisible == Visible) return;
+            Series.LabelsVisible = Visible;
             Chart?.Changed();
         }
 
@@ -239,7 +240,7 @@ namespace DevExpress.Blazor
 
         protected override void OnParametersSet()
         {
-            if (Chart == null) return;
+            if (Chart == null || Chart.ArgumentFormat == Format?.Format) return;
             Chart.ArgumentFormat = Format?.Format;
             Chart.Changed();
         }
@@ -282,7 +283,7 @@ namespace DevExpress.Blazor
 
         protected override void OnParametersSet()
         {
-            if (Line == null) return;
+            if (Line == null || Line.LabelText == Text && Line.LabelAlignment == VerticalAlignment) return;
             Line.LabelText = Text;
             Line.LabelAlignment = VerticalAlignment;
             Chart?.Changed();

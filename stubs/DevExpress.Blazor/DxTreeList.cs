@@ -81,7 +81,16 @@ namespace DevExpress.Blazor
 
         protected override void OnInitialized() => TreeList?.AddColumn(this);
 
-        protected override void OnParametersSet() => TreeList?.Refresh();
+        private string lastSettings;
+
+        protected override void OnParametersSet()
+        {
+            var settings = $"{FieldName}|{Caption}|{Width}|{MinWidth}|{DisplayFormat}|{SortIndex}|{SortOrder}";
+            if (settings == lastSettings) return;
+            var first = lastSettings == null;
+            lastSettings = settings;
+            if (!first) TreeList?.Refresh();
+        }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder) { }
 

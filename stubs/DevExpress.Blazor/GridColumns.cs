@@ -27,6 +27,10 @@ namespace DevExpress.Blazor
 
         private bool? lastVisible;
         private string lastWidth;
+        private string lastSettings;
+
+        // The settings the grid lays out by; templates are read when cells render.
+        internal virtual string Settings => $"{Caption}|{Width}|{MinWidth}|{Visible}";
 
         protected override void OnInitialized() => Grid?.AddColumn(this);
 
@@ -37,7 +41,10 @@ namespace DevExpress.Blazor
             if (lastWidth != null && lastWidth != Width) LayoutWidth = null;
             lastVisible = Visible;
             lastWidth = Width;
-            Grid?.ColumnChanged();
+            if (Settings == lastSettings) return;
+            var first = lastSettings == null;
+            lastSettings = Settings;
+            if (!first) Grid?.ColumnChanged();
         }
 
         internal string Style()
@@ -83,6 +90,7 @@ namespace DevExpress.Blazor
 
         internal override GridPersistentLayoutColumnType ColumnType => GridPersistentLayoutColumnType.Data;
         internal override string Key => FieldName ?? Name ?? Caption;
+        internal override string Settings => $"{base.Settings}|{FieldName}|{DisplayFormat}|{SortIndex}|{SortOrder}|{GroupIndex}|{SortMode}";
         internal override string HeaderText => Caption ?? FieldName;
 
         internal void SetFilter(object value)

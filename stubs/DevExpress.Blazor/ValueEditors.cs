@@ -170,15 +170,15 @@ namespace DevExpress.Blazor
         }
     }
 
-    public class DxCheckBox<T> : DxComponentBase
+    public class DxCheckBox<TChecked> : DxComponentBase
     {
         [CascadingParameter] private Microsoft.AspNetCore.Components.Forms.EditContext EditContext { get; set; }
 
-        [Parameter] public T Checked { get; set; }
-        [Parameter] public EventCallback<T> CheckedChanged { get; set; }
-        [Parameter] public Expression<Func<T>> CheckedExpression { get; set; }
-        [Parameter] public T ValueChecked { get; set; } = Default(true);
-        [Parameter] public T ValueUnchecked { get; set; } = Default(false);
+        [Parameter] public TChecked Checked { get; set; }
+        [Parameter] public EventCallback<TChecked> CheckedChanged { get; set; }
+        [Parameter] public Expression<Func<TChecked>> CheckedExpression { get; set; }
+        [Parameter] public TChecked ValueChecked { get; set; } = Default(true);
+        [Parameter] public TChecked ValueUnchecked { get; set; } = Default(false);
         [Parameter] public bool AllowIndeterminateState { get; set; }
         [Parameter] public bool AllowIndeterminateStateByClick { get; set; }
         [Parameter] public CheckType CheckType { get; set; }
@@ -186,7 +186,7 @@ namespace DevExpress.Blazor
         [Parameter] public bool ReadOnly { get; set; }
         [Parameter] public RenderFragment ChildContent { get; set; }
 
-        private static T Default(bool value) => typeof(T) == typeof(bool) || typeof(T) == typeof(bool?) ? (T)(object)value : default;
+        private static TChecked Default(bool value) => typeof(TChecked) == typeof(bool) || typeof(TChecked) == typeof(bool?) ? (TChecked)(object)value : default;
 
         private bool IsChecked => Equals(Checked, ValueChecked);
         private bool IsUnchecked => Equals(Checked, ValueUnchecked);
@@ -195,7 +195,7 @@ namespace DevExpress.Blazor
         {
             if (ReadOnly || !Enabled) return;
             // Checked goes to undetermined (when clicks may set it) or unchecked, undetermined to unchecked, unchecked to checked.
-            T next = IsChecked ? (AllowIndeterminateStateByClick ? default : ValueUnchecked)
+            TChecked next = IsChecked ? (AllowIndeterminateStateByClick ? default : ValueUnchecked)
                 : IsUnchecked ? ValueChecked : ValueUnchecked;
             Checked = next;
             await CheckedChanged.InvokeAsync(next);

@@ -113,8 +113,9 @@ namespace Telerik.Blazor.Components
 
         internal void SetCustomTool(string name, RenderFragment fragment)
         {
+            var known = customTools.ContainsKey(name ?? "");
             customTools[name ?? ""] = fragment;
-            StateHasChanged();
+            if (!known) StateHasChanged();
         }
 
         protected override async Task OnAfterRenderAsync(bool firstRender)
