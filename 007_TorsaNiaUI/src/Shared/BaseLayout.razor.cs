@@ -6,7 +6,7 @@ using Microsoft.AspNetCore.Components.Rendering;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.LocalStorage;
 using TorsaNia.UI.Code.Util;
-using TorsaNia.UI.Controls;
+using Telerik.Blazor.Components;
 
 namespace TorsaNia.UI.Shared
 {

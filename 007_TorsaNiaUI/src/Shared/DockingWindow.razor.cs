@@ -7,7 +7,6 @@ using Microsoft.AspNetCore.Components.WebAssembly.Hosting;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.JSInterop;
 using TorsaNia.UI.Code.BaseComponent;
-using TorsaNia.UI.Code.DependencyInjection;
 using System.Threading.Tasks;
 
 namespace TorsaNia.UI.Shared

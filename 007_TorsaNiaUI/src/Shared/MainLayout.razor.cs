@@ -9,7 +9,6 @@ using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Appointment;
 using TorsaNia.UI.Code.Docking;
-using TorsaNia.UI.Code.DependencyInjection;
 using TorsaNia.UI.Code.Logout;
 using TorsaNia.UI.Code.Util;
 using TorsaNia.UI.Code.LocalStorage;

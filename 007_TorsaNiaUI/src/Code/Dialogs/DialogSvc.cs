@@ -10,7 +10,6 @@ using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Lookup;
 using TorsaNia.UI.Code.Util;
 using TorsaNia.UI.Shared.Dialogs;
-using TorsaNia.UI.Shared.Dialogs.MultiSelect;
 
 namespace TorsaNia.UI.Code.Dialogs;
 
