@@ -4,6 +4,7 @@ namespace DevExpress.Blazor
     public enum ButtonRenderStyle { Primary, Secondary, Info, Link, Danger, Dark, None }
     public enum ButtonRenderStyleMode { Contained, Outline, Text }
     public enum ButtonIconPosition { BeforeText, AfterText }
+    public enum LabelPosition { End, Left }
     public enum SizeMode { Small, Medium, Large }
     public enum BootstrapVersion { v5 }
     public enum Orientation { Horizontal, Vertical }

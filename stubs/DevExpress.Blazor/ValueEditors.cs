@@ -184,6 +184,7 @@ namespace DevExpress.Blazor
         [Parameter] public CheckType CheckType { get; set; }
         [Parameter] public bool Enabled { get; set; } = true;
         [Parameter] public bool ReadOnly { get; set; }
+        [Parameter] public LabelPosition LabelPosition { get; set; }
         [Parameter] public RenderFragment ChildContent { get; set; }
 
         private static TChecked Default(bool value) => typeof(TChecked) == typeof(bool) || typeof(TChecked) == typeof(bool?) ? (TChecked)(object)value : default;
@@ -206,7 +207,9 @@ namespace DevExpress.Blazor
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
             builder.OpenElement(0, "label");
-            builder.AddAttribute(1, "class", Css("form-check dxbl-checkbox", CheckType == CheckType.Switch ? "form-switch" : null, CssClass));
+            // A label on the left puts the box after it, at the end of the row.
+            builder.AddAttribute(1, "class", Css("form-check dxbl-checkbox", CheckType == CheckType.Switch ? "form-switch" : null,
+                LabelPosition == LabelPosition.Left ? "form-check-reverse d-inline-block" : null, CssClass));
             AddAttributes(builder, 2);
             builder.OpenElement(3, "input");
             builder.AddAttribute(4, "type", "checkbox");
