@@ -73,7 +73,8 @@ namespace DevExpress.Blazor
     {
         [Parameter] public string Id { get; set; }
         [Parameter] public bool Password { get; set; }
-        [Parameter] public int MaxLength { get; set; }
+        // Optional: the UI's editors hand on an int? (maxlength="@MaxLength" binds here).
+        [Parameter] public int? MaxLength { get; set; }
         [Parameter] public int? InputDelay { get; set; }
         [Parameter] public RenderFragment Buttons { get; set; }
 
