@@ -203,14 +203,14 @@ public abstract class PhsSelectableGridBase<T> : PhsComponentBase where T : Mode
     protected async Task UpdateItemsAndSelectionAfterDelete(T deletedItem)
     {
         //This should happen before the list is updated
-        var index = PagingHelper.CalcSortedList(GridRef).IndexOf(deletedItem);
+        var index = PagingHelper.CalcSortedList<T>(GridRef).IndexOf(deletedItem);
         SelectedItem = null;
         await LoadData();
         // Stops when the list is empty or the old position is now beyond the end of the list.
         if (!Items.Any() || index > Items.Count)
             return;
 
-        var sortedNewItems = PagingHelper.CalcSortedList(GridRef);
+        var sortedNewItems = PagingHelper.CalcSortedList<T>(GridRef);
         // Selects the row that moved into the deleted row's position, or the one before it when
         // the last row was deleted. Example: deleting index 4 of 5 leaves 4 rows and selects index
         // 3.

@@ -56,16 +56,29 @@ namespace TorsaNia.UI.Code.Controls.Editors
         {
             // CheckedChanged is wrapped with this component as receiver so the checkbox re-renders
             // after the parent callback runs.
-            __Blazor.TorsaNia.UI.Code.Controls.Editors.PhsCheckBox.TypeInference.CreateDxCheckBox_0<T>(__builder, 0, 1, Checked, 2, CheckedExpression, 3, LabelPosition, 4, EventCallback.Factory.Create<T>((object) this, CheckedChanged), 5, AllowIndeterminate, 6, CheckType, 7, CssClass, 8, Enabled, 9, ReadOnly, 10, Tooltip, 11, delegate (RenderTreeBuilder __builder2)
+            __builder.OpenComponent<DxCheckBox<T>>(0);
+            __builder.AddComponentParameter(1, "Checked", Checked);
+            __builder.AddComponentParameter(2, "CheckedExpression", CheckedExpression);
+            __builder.AddComponentParameter(3, "LabelPosition", LabelPosition);
+            __builder.AddComponentParameter(4, "CheckedChanged", EventCallback.Factory.Create<T>((object) this, CheckedChanged));
+            __builder.AddComponentParameter(5, "AllowIndeterminateState", AllowIndeterminate);
+            __builder.AddComponentParameter(6, "CheckType", CheckType);
+            __builder.AddComponentParameter(7, "CssClass", CssClass);
+            __builder.AddComponentParameter(8, "Enabled", Enabled);
+            __builder.AddComponentParameter(9, "ReadOnly", ReadOnly);
+            __builder.AddAttribute(10, "title", Tooltip);
+            __builder.AddComponentParameter(11, "ChildContent", (RenderFragment)(__builder2 =>
             {
                 __builder2.AddContent(12, ChildContent);
-            }
-            );
+            }));
+            __builder.CloseComponent();
             // Needs both an expression and an EditContext; outside a form, or without an
             // expression, no validation message is rendered.
             if (CheckedExpression != null && CurrentEditContext != null)
             {
-                __Blazor.TorsaNia.UI.Code.Controls.Editors.PhsCheckBox.TypeInference.CreateValidationMessage_1<T>(__builder, 13, 14, CheckedExpression);
+                __builder.OpenComponent<ValidationMessage<T>>(13);
+                __builder.AddComponentParameter(14, "For", CheckedExpression);
+                __builder.CloseComponent();
             }
         }
     }

@@ -61,13 +61,29 @@ namespace TorsaNia.UI.Code.Controls.Editors
             // Search is always contains-based and the list opens only from the button;
             // ShowClearButton false hides the clear button entirely, otherwise it appears on
             // demand.
-            __Blazor.TorsaNia.UI.Code.Controls.Editors.PhsCombo.TypeInference.CreateDxComboBox_0<TValue, TValue>(__builder, 0, 1, Data, 2, InputCssClass, 3, TextFieldName, 4, ValueFieldName, 5, Value, 6, ValueExpression, 7, EventCallback.Factory.Create<TValue>((object) this, ValueChanged), 8, ListSearchMode.AutoSearch, 9, ListSearchFilterCondition.Contains, 10, DropDownTriggerMode.ButtonClick, 11, ShowClearButton ? DataEditorClearButtonDisplayMode.Auto : DataEditorClearButtonDisplayMode.Never, 12, false, 13, ReadOnly, 14, "nope"
-            );
+            __builder.OpenComponent<DxComboBox<TValue, TValue>>(0);
+            __builder.AddComponentParameter(1, "Data", Data);
+            __builder.AddComponentParameter(2, "InputCssClass", InputCssClass);
+            __builder.AddComponentParameter(3, "TextFieldName", TextFieldName);
+            __builder.AddComponentParameter(4, "ValueFieldName", ValueFieldName);
+            __builder.AddComponentParameter(5, "Value", Value);
+            __builder.AddComponentParameter(6, "ValueExpression", ValueExpression);
+            __builder.AddComponentParameter(7, "ValueChanged", EventCallback.Factory.Create<TValue>((object) this, ValueChanged));
+            __builder.AddComponentParameter(8, "SearchMode", ListSearchMode.AutoSearch);
+            __builder.AddComponentParameter(9, "SearchFilterCondition", ListSearchFilterCondition.Contains);
+            __builder.AddComponentParameter(10, "DropDownTriggerMode", DropDownTriggerMode.ButtonClick);
+            __builder.AddComponentParameter(11, "ClearButtonDisplayMode", ShowClearButton ? DataEditorClearButtonDisplayMode.Auto : DataEditorClearButtonDisplayMode.Never);
+            __builder.AddComponentParameter(12, "AllowUserInput", false);
+            __builder.AddComponentParameter(13, "ReadOnly", ReadOnly);
+            __builder.AddAttribute(14, "autocomplete", "nope");
+            __builder.CloseComponent();
             // Validation output appears only when bound with an expression inside an EditForm;
             // otherwise errors for this field are not shown here.
             if (ValueExpression != null && CurrentEditContext != null)
             {
-                __Blazor.TorsaNia.UI.Code.Controls.Editors.PhsCombo.TypeInference.CreateValidationMessage_1<TValue>(__builder, 15, 16, ValueExpression);
+                __builder.OpenComponent<ValidationMessage<TValue>>(15);
+                __builder.AddComponentParameter(16, "For", ValueExpression);
+                __builder.CloseComponent();
             }
         }
     }

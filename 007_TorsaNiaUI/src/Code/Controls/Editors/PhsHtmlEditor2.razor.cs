@@ -11,7 +11,6 @@ using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.JsInterop;
 using Telerik.Blazor.Components;
 using Telerik.Blazor.Components.Editor;
-using Telerik.Blazor.Components.Editor.Models;
 
 namespace TorsaNia.UI.Code.Controls.Editors;
 
