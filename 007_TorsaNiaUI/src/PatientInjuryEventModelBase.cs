@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Rest;
 
 namespace 
 #nullable enable

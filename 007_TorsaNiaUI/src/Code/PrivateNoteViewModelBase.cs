@@ -7,7 +7,6 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.ComponentModel.DataAnnotations;
 using TorsaNia.Shared;
-using static TorsaNia.Shared.DravivelEnums;
 using DevExpress.Blazor;
 
 namespace TorsaNia.UI.Code
@@ -26,7 +25,7 @@ namespace Data
 		/// Required on an int? fails only for null. An id of 0 passes this validation, so any range
 		/// check must be done elsewhere.
 		/// </summary>
-		[PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = DravivelEnums.LogicalFieldType.None, Label = "Private Note Id", Description = "Unique identifier for the Private Note Table", Hint = "Unique identifier for the Private Note Table", ParentTable = "")]
+		[PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Private Note Id", Description = "Unique identifier for the Private Note Table", Hint = "Unique identifier for the Private Note Table", ParentTable = "")]
 		[DisplayName("Private Note Id")]
 		[Required(ErrorMessage = "Private Note Id is required")]
 
@@ -49,7 +48,7 @@ namespace Data
 		}
 
 		private int? _patientId;
-		[PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = DravivelEnums.LogicalFieldType.None, Label = "Patient Id", Description = "Unique identifier of the patient", Hint = "Unique identifier of the patient", ParentTable = "PATIENT")]
+		[PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Patient Id", Description = "Unique identifier of the patient", Hint = "Unique identifier of the patient", ParentTable = "PATIENT")]
 		[DisplayName("Patient Id")]
 		[Required(ErrorMessage = "Patient Id is required")]
 
@@ -71,7 +70,7 @@ namespace Data
 		/// Not required, unlike PatientId. A note may stay unlinked to an encounter, so null is a
 		/// valid saved state here.
 		/// </summary>
-		[PropertyDescription(Required = false, MaxLength = 9, Scale = 0, LogicalFieldType = DravivelEnums.LogicalFieldType.None, Label = "Encounter Id", Description = "Optional, unique identifier of the encounter", Hint = "Optional, unique identifier of the encounter", ParentTable = "ENCOUNTER")]
+		[PropertyDescription(Required = false, MaxLength = 9, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Encounter Id", Description = "Optional, unique identifier of the encounter", Hint = "Optional, unique identifier of the encounter", ParentTable = "ENCOUNTER")]
 		[DisplayName("Encounter Id")]
 		public virtual int? EncounterId 
 		{
@@ -91,7 +90,7 @@ namespace Data
 		/// This is the only date here with LogicalFieldType DateTime and with Required set.
 		/// CreateDate and UpdateDate use None and are optional.
 		/// </summary>
-		[PropertyDescription(Required = true, MaxLength = -1, Scale = 0, LogicalFieldType = DravivelEnums.LogicalFieldType.DateTime, Label = "Encounter Date", Description = "The date of the Encounter.", Hint = "The date of the Encounter.", ParentTable = "")]
+		[PropertyDescription(Required = true, MaxLength = -1, Scale = 0, LogicalFieldType = LogicalFieldType.DateTime, Label = "Encounter Date", Description = "The date of the Encounter.", Hint = "The date of the Encounter.", ParentTable = "")]
 		[DisplayName("Encounter Date")]
 		[Required(ErrorMessage = "Encounter Date is required")]
 
@@ -111,7 +110,7 @@ namespace Data
 		}
 
 		private int? _divisionId;
-		[PropertyDescription(Required = false, MaxLength = 9, Scale = 0, LogicalFieldType = DravivelEnums.LogicalFieldType.None, Label = "Division Id", Description = "Optional, unique identifier of the division", Hint = "Optional, unique identifier of the division", ParentTable = "DIVISION")]
+		[PropertyDescription(Required = false, MaxLength = 9, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Division Id", Description = "Optional, unique identifier of the division", Hint = "Optional, unique identifier of the division", ParentTable = "DIVISION")]
 		[DisplayName("Division Id")]
 		public virtual int? DivisionId 
 		{
@@ -131,7 +130,7 @@ namespace Data
 		/// The text field is separate from DivisionId and is not kept in step with it. Setting one
 		/// never updates the other.
 		/// </summary>
-		[PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = DravivelEnums.LogicalFieldType.None, Label = "Division", Description = "", Hint = "The Division associated with the Private Note.", ParentTable = "")]
+		[PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Division", Description = "", Hint = "The Division associated with the Private Note.", ParentTable = "")]
 		[DisplayName("Division")]
 		public virtual string? Division 
 		{
@@ -150,7 +149,7 @@ namespace Data
 		}
 
 		private int? _noteTypeId;
-		[PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = DravivelEnums.LogicalFieldType.None, Label = "Private Note Type Id", Description = "Unique identifier of the Private Note Type", Hint = "Unique identifier of the Private Note Type", ParentTable = "PRIVATE_NOTE_TYPE")]
+		[PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Private Note Type Id", Description = "Unique identifier of the Private Note Type", Hint = "Unique identifier of the Private Note Type", ParentTable = "PRIVATE_NOTE_TYPE")]
 		[DisplayName("Private Note Type Id")]
 		[Required(ErrorMessage = "Private Note Type Id is required")]
 
@@ -168,7 +167,7 @@ namespace Data
 		}
 
 		private string? _noteType;
-		[PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = DravivelEnums.LogicalFieldType.None, Label = "Note Type", Description = "", Hint = "The type of Private Note.", ParentTable = "")]
+		[PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Note Type", Description = "", Hint = "The type of Private Note.", ParentTable = "")]
 		[DisplayName("Note Type")]
 		public virtual string? NoteType 
 		{
@@ -184,7 +183,7 @@ namespace Data
 		}
 
 		private string? _note;
-		[PropertyDescription(Required = false, MaxLength = -1, Scale = 0, LogicalFieldType = DravivelEnums.LogicalFieldType.None, Label = "Note", Description = "Provider private note", Hint = "Provider private note", ParentTable = "")]
+		[PropertyDescription(Required = false, MaxLength = -1, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Note", Description = "Provider private note", Hint = "Provider private note", ParentTable = "")]
 		[DisplayName("Note")]
 		public virtual string? Note 
 		{
@@ -202,7 +201,7 @@ namespace Data
 		}
 
 		private int? _dravivelUserId;
-		[PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = DravivelEnums.LogicalFieldType.None, Label = "Dravivel User Id", Description = "Unique identifier of the author of the note", Hint = "Unique identifier of the author of the note", ParentTable = "DRAVIVEL_USER")]
+		[PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Dravivel User Id", Description = "Unique identifier of the author of the note", Hint = "Unique identifier of the author of the note", ParentTable = "DRAVIVEL_USER")]
 		[DisplayName("Dravivel User Id")]
 		[Required(ErrorMessage = "Dravivel User Id is required")]
 
@@ -224,7 +223,7 @@ namespace Data
 		/// The label and DisplayName read "Create User", not the property name. Grids and forms
 		/// that show labels will display that text.
 		/// </summary>
-		[PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = DravivelEnums.LogicalFieldType.None, Label = "Create User", Description = "", Hint = "The author of the Private Note.", ParentTable = "")]
+		[PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Create User", Description = "", Hint = "The author of the Private Note.", ParentTable = "")]
 		[DisplayName("Create User")]
 		public virtual string? DravivelUser 
 		{
@@ -240,7 +239,7 @@ namespace Data
 		}
 
 		private DateTime? _createDate;
-		[PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = DravivelEnums.LogicalFieldType.None, Label = "Create Date", Description = "", Hint = "The date the Private Note was created.", ParentTable = "")]
+		[PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Create Date", Description = "", Hint = "The date the Private Note was created.", ParentTable = "")]
 		[DisplayName("Create Date")]
 		public virtual DateTime? CreateDate 
 		{
@@ -256,7 +255,7 @@ namespace Data
 		}
 
 		private DateTime? _updateDate;
-		[PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = DravivelEnums.LogicalFieldType.None, Label = "Update Date", Description = "", Hint = "The date the Private Note was last updated.", ParentTable = "")]
+		[PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Update Date", Description = "", Hint = "The date the Private Note was last updated.", ParentTable = "")]
 		[DisplayName("Update Date")]
 		public virtual DateTime? UpdateDate 
 		{

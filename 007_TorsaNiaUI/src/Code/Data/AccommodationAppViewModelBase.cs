@@ -1,4 +1,3 @@
-using TorsaNia.UI.Code.Wrappers;
 using System;
 using System.ComponentModel;
 

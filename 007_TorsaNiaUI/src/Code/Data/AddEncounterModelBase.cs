@@ -2,7 +2,6 @@ namespace TorsaNia.UI.Code.Data
 {
     #region Usings
 
-    using TorsaNia.Shared.Metadata;
     using System;
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;

@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Model;
 using TorsaNia.UI.Code.Data;
 using System;
 using System.ComponentModel.DataAnnotations;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using TorsaNia.UI.Code.API.Endpoints;
 
 namespace TorsaNia.UI.Code.Data
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using TorsaNia.Shared.Code;
 
 namespace TorsaNia.UI.Code.Data
 {	

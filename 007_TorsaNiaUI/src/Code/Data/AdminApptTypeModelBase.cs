@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Runtime.CompilerServices;
 using System.Text.Json.Serialization;
 using System.ServiceModel;
-using TorsaNia.UI.Code.DataAccess;
 
 namespace TorsaNia.UI.Code.Data
 {

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System;
 using System.Text.Json.Serialization;
-using TorsaNia.Shared.Model;
 
 
 namespace TorsaNia.UI.Code.Data

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text.Json.Serialization;
 using System.ServiceModel;
-using TorsaNia.UI.Code.DataAccess;
 
 namespace TorsaNia.UI.Code.Data
 {

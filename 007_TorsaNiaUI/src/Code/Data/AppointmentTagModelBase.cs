@@ -1,7 +1,6 @@
 #nullable disable
 
 
-using FennoLia.Client.Objects;
 
 namespace TorsaNia.UI.Code.Data
 {

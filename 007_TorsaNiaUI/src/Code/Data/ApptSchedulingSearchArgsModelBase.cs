@@ -4,7 +4,6 @@ using DataAnnotations = System.ComponentModel.DataAnnotations;
 using System.Dynamic;
 using System.Text.Json;
 using System.Linq.Expressions;
-using TorsaNia.UI.Code.Data.Base.Common;
 
 namespace TorsaNia.UI.Code.Data
 {

@@ -1,6 +1,5 @@
 using System;
 
-using TorsaNia.UI.Code.Shared;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Text.Json;

@@ -22,7 +22,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  No summary available for property CheckSummaryResponseModel.RequiresSigning
         ///  </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Requires Signing", Description = "", Hint = "", ParentTable = "")]
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Requires Signing", Description = "", Hint = "", ParentTable = "")]
         [System.ComponentModel.DisplayName("Requires Signing")]
         public virtual bool RequiresSigning {
             get {
@@ -42,7 +42,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  No summary available for property CheckSummaryResponseModel.Summary
         ///  </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Summary", Description = "", Hint = "", ParentTable = "")]
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Summary", Description = "", Hint = "", ParentTable = "")]
         [System.ComponentModel.DisplayName("Summary")]
         public virtual string Summary {
             get {
@@ -62,7 +62,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  No summary available for property CheckSummaryResponseModel.ShowSummary
         ///  </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Show Summary", Description = "", Hint = "", ParentTable = "")]
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Show Summary", Description = "", Hint = "", ParentTable = "")]
         [System.ComponentModel.DisplayName("Show Summary")]
         public virtual bool ShowSummary {
             get {
@@ -80,7 +80,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  No summary available for property CheckSummaryResponseModel.Error
         ///  </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Error", Description = "", Hint = "", ParentTable = "")]
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Error", Description = "", Hint = "", ParentTable = "")]
         [System.ComponentModel.DisplayName("Error")]
         public virtual string SummaryError {
             get {

@@ -4,7 +4,6 @@ using System;
 using System.Text.Json;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using static TorsaNia.UI.Shared.Core.Helper;
 
 /// <summary>
 /// Editable model for a chest X-ray entry inside tuberculosis screening. It repeats the skin-test,

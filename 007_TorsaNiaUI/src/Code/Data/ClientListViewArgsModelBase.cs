@@ -4,7 +4,6 @@ using System.Dynamic;
 using System.Net.Http.Headers;
 using System.Net.Http.Json;
 using System.Text.Json;
-using TorsaNia.UI.Code.Rest;
 
 namespace TorsaNia.UI.Code.Data
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using TorsaNia.Shared;
-using TorsaNia.Shared.EntityModel;
 
 namespace TorsaNia.UI.Code.Data
 {

@@ -1,5 +1,4 @@
 using System;
-using TorsaNia.UI.Code.Core;
 using System.ComponentModel.DataAnnotations;
 
 namespace TorsaNia.UI.Code.Data

@@ -6,10 +6,7 @@ using Microsoft.AspNetCore.Components;
 using System.Collections.Generic;
 using TorsaNia.UI.Code.Data.Lookup;
 using System.Text.Json.Serialization;
-using TorsaNia.UI.Code.Validators;
 using TorsaNia.UI.Code.Data;
-using TorsaNia.UI.Code.ModelMetaData;
-using TorsaNia.UI.Resources;
 
 namespace TorsaNia.UI.Code.Data
 {

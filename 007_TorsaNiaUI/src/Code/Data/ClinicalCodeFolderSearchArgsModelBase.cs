@@ -5,9 +5,6 @@ using System.ComponentModel.DataAnnotations;
 using Microsoft.AspNetCore.Components;
 using System.Collections.Generic;
 using System.Text.Json.Serialization;
-using TorsaNia.UI.Code.Validators;
-using TorsaNia.UI.Code.ModelMetaData;
-using TorsaNia.UI.Resources;
 
 namespace TorsaNia.UI.Code.Data
 {

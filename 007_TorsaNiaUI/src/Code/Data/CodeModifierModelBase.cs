@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using TorsaNia.UI.Code.RecordManager;
 
 namespace TorsaNia.UI.Code.Data
 {

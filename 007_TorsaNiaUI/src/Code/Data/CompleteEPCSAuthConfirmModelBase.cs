@@ -1,7 +1,6 @@
 using TorsaNia.UI.Code.Data.Medication;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using TorsaNia.UI.Code.Utility;
 
 namespace TorsaNia.UI.Code.Data
 {

@@ -1,4 +1,3 @@
-using TorsaNia.UI.Code.Attributes;
 using System.ComponentModel;
 
 namespace TorsaNia.UI.Code.Data

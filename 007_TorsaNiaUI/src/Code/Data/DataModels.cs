@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using Microsoft.AspNetCore.Components;
 using Newtonsoft.Json;
-using TorsaNia.UI.Code.Classes;
 using TorsaNia.UI.Code.Data;
 
 namespace TorsaNia.UI.Code.Data

@@ -6,8 +6,6 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.Shared;
-using TorsaNia.Shared.Code.Data;
-using TorsaNia.Shared.Code.Action;
 using System.ComponentModel.DataAnnotations;
 
 // This file is written once. You can add whatever you want here.

@@ -22,7 +22,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  No summary available for property Deny.DradaraRenewalId
         ///  </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Dradara Renewal Id", Description = "", Hint = "", ParentTable = "")]
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Dradara Renewal Id", Description = "", Hint = "", ParentTable = "")]
         [System.ComponentModel.DisplayName("Dradara Renewal Id")]
         public virtual int? DradaraRenewalId {
             get {
@@ -40,7 +40,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  No summary available for property Deny.DenialReasonVTwo
         ///  </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Reason", Description = "", Hint = "", ParentTable = "")]
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Reason", Description = "", Hint = "", ParentTable = "")]
         [System.ComponentModel.DisplayName("Reason")]
         public virtual DradaraDenialReasonVTwo? DenialReasonVTwo {
             get {
@@ -58,7 +58,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  Denial Note.
         ///  </summary>
-        [PropertyDescription(Required = false, MaxLength = 70, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Denial Note", Description = "Denial Note.", Hint = "Denial Note.", ParentTable = "")]
+        [PropertyDescription(Required = false, MaxLength = 70, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Denial Note", Description = "Denial Note.", Hint = "Denial Note.", ParentTable = "")]
         [System.ComponentModel.DisplayName("Denial Note")]
         [System.ComponentModel.DataAnnotations.MaxLength(70, ErrorMessage = "Denial Note exceeds maximum length of 70")]
         public virtual string DenialNote {

@@ -1,7 +1,5 @@
 using System;
-using TorsaNia.UI.Code.Attributes;
 using System.ComponentModel.DataAnnotations;
-using TorsaNia.Shared.Data;
 
 namespace TorsaNia.UI.Code.Data
 {

@@ -4,10 +4,6 @@ namespace TorsaNia.UI.Code.Data
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
     using Code;
-    using Code.Services.Interface;
-    using Code.Data.Logic;
-    using Shared.Constants;
-    using Code.Repositories.Dto;
 
     public class DravivelRoleModelBase : EntityModelBase
     {
@@ -22,7 +18,7 @@ namespace TorsaNia.UI.Code.Data
         private DateTime? _deleteDate;
         private string _rowVersion;
 
-        [PropertyDescription(Required = false, MaxLength = 9, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 9, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Dravivel Role ID", Description = "", Hint = "The DraviVel Role ID.",
            ParentTable = "")]
         [DisplayName("Dravivel Role ID")]
@@ -47,7 +43,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = true, MaxLength = 40, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = true, MaxLength = 40, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Name", Description = "", Hint = "The DraviVel Role Name.",
            ParentTable = "")]
         [DisplayName("Name")]
@@ -73,7 +69,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = true, MaxLength = 1, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = true, MaxLength = 1, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Active", Description = "", Hint = "Indicates if the Role is Active.",
            ParentTable = "")]
         [DisplayName("Active")]
@@ -97,7 +93,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = false, MaxLength = 60, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 60, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Create User", Description = "", Hint = "",
            ParentTable = "")]
         [DisplayName("Create User")]
@@ -119,7 +115,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Create Date", Description = "", Hint = "",
            ParentTable = "")]
         [DisplayName("Create Date")]
@@ -142,7 +138,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = false, MaxLength = 60, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 60, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Update User", Description = "", Hint = "",
            ParentTable = "")]
         [DisplayName("Update User")]
@@ -164,7 +160,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Update Date", Description = "", Hint = "",
            ParentTable = "")]
         [DisplayName("Update Date")]
@@ -185,7 +181,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = false, MaxLength = 60, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 60, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Delete User", Description = "", Hint = "",
            ParentTable = "")]
         [DisplayName("Delete User")]
@@ -207,7 +203,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Delete Date", Description = "", Hint = "",
            ParentTable = "")]
         [DisplayName("Delete Date")]
@@ -232,7 +228,7 @@ namespace TorsaNia.UI.Code.Data
         /// This overrides the base RowVersion with the same guard-and-notify pattern, so setting an
         /// identical version string is a no-op.
         /// </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "RowVersion", Description = "", Hint = "", ParentTable = "")]
         [DisplayName("RowVersion")]
         public override string RowVersion

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.CompilerServices;
 using System.ComponentModel.Design.Serialization;
-using TorsaNia.UI.Code.Client;
 using TorsaNia.UI.Code;
 using TorsaNia.UI.Code.Data;
 

@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using TorsaNia.Shared;
-using TorsaNia.Shared.EntityModel;
 
 
 #endregion

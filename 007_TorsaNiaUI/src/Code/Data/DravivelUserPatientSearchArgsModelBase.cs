@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using TorsaNia.Shared;
-using TorsaNia.Shared.EntityModel;
 
 namespace TorsaNia.UI.Code.Data
 {

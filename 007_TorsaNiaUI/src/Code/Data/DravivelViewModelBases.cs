@@ -12,7 +12,6 @@ namespace TorsaNia.UI.Code.Data
     using DevExpress.Blazor;
     using DevExpress.Data;
     using Microsoft.AspNetCore.Components;
-    using TorsaNia.Shared.Properties;
 
     /// <summary>
     /// View-model state for one health resource shared during an encounter. Every property is

@@ -1,11 +1,9 @@
-using TorsaNia.UI.Code.Interfaces;
 using System;
 using System.Data.Common;
 using System.Linq.Expressions;
 using System.Net.Http;
 using System.Net.Http.Json;
 using System.Text.Json;
-using TorsaNia.UI.Code.Data.System;
 
 namespace TorsaNia.UI.Code.Data {
 /// <summary>

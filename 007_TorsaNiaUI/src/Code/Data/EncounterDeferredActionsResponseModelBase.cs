@@ -3,12 +3,6 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using TorsaNia.UI.Code.Data.Encounter;
 using TorsaNia.UI.Code.Data.Encounter.Forms;
-using TorsaNia.UI.Code.Enum;
-using TorsaNia.UI.Code.Extension;
-using TorsaNia.UI.Code.Localizer;
-using TorsaNia.UI.Code.Security;
-using TorsaNia.UI.Code.UI.Attribute;
-using TorsaNia.UI.Code.Validation.UI;
 
 namespace TorsaNia.UI.Code.Data;
 

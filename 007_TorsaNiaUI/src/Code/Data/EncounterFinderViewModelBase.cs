@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel;
-using TorsaNia.Code;
-using TorsaNia.UI.Code.RecordManager;
 
 namespace TorsaNia.UI.Code.Data
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using TorsaNia.UI.Code.Data.Chart;
 using TorsaNia.UI.Code.Data.Encounter.Diagnosis;
 using TorsaNia.UI.Code.Data.Encounter.Labs;
 using TorsaNia.UI.Code.Data.Encounter.Medications;
@@ -12,7 +11,6 @@ using TorsaNia.UI.Code.Data.Encounter.Radiologies;
 using TorsaNia.UI.Code.Data.Immunization;
 using TorsaNia.UI.Code.Data.Encounter.Immunizations;
 using TorsaNia.UI.Code.Data.Patient;
-using TorsaNia.UI.Code.Data.Practice.Activity.ChoiceList;
 
 namespace TorsaNia.UI.Code.Data
 {

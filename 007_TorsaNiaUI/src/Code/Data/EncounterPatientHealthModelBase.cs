@@ -1,5 +1,3 @@
-using TorsaNia.Shared.Model;
-using TorsaNia.Shared.UI;
 using TorsaNia.UI.Code.Data;
 using System;
 using System.ComponentModel.DataAnnotations;

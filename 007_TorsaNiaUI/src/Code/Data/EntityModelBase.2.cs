@@ -1,5 +1,3 @@
-using TorsaNia.UI.Code.Helpers;
-using TorsaNia.UI.Code.Platform;
 
 namespace TorsaNia.UI.Code.Data;
 

@@ -1,4 +1,3 @@
-using TorsaNia.UI.Code.PyAInfo; // friendly names, descriptions, logical field types
 using System;
 using System.Text.Json;
 using System.Text.Json.Serialization;

@@ -5,10 +5,7 @@ using System.Text.Json;
 using Microsoft.Extensions.Logging;
 using Microsoft.JSInterop;
 using TorsaNia.UI.Code;
-using TorsaNia.UI.Code.Services;
 using TorsaNia.UI.Code.Data;
-using TorsaNia.UI.Code.Events;
-using TorsaNia.UI.StoreClasses.Summary;
 
 namespace TorsaNia.UI.Code.Data
 {

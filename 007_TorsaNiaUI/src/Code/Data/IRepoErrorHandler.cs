@@ -1,4 +1,3 @@
-using TorsaNia.UI.Code.Helpers;
 
 namespace TorsaNia.UI.Code.Data;
 

@@ -1,5 +1,4 @@
 using TorsaNia.Shared.Models.Common;
-using TorsaNia.UI.Code.Helpers;
 
 namespace TorsaNia.UI.Code.Data;
 

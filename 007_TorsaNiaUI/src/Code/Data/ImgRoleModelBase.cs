@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
 using System;
-using TorsaNia.DataContracts.SharedModels;
 
 namespace TorsaNia.UI.Code.Data
 {

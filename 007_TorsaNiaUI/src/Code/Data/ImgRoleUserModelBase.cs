@@ -1,4 +1,3 @@
-using TorsaNia.DataContracts.SharedModels;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
 using System;

@@ -4,10 +4,6 @@ namespace TorsaNia.UI.Code.Data
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
     using Code;
-    using Code.Services.Interface;
-    using Code.Data.Logic;
-    using Shared.Constants;
-    using Code.Repositories.Dto;
 
     public class ImgTagModelBase : EntityModelBase
     {
@@ -24,7 +20,7 @@ namespace TorsaNia.UI.Code.Data
         private DateTime? _deleteDate;
         private string _rowVersion;
 
-        [PropertyDescription(Required = false, MaxLength = 9, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 9, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Image Tag ID", Description = "", Hint = "Image Tag unique number.",
            ParentTable = "")]
         [DisplayName("Image Tag ID")]
@@ -46,7 +42,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = true, MaxLength = 60, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = true, MaxLength = 60, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Name", Description = "", Hint = "The name of the Image Tag. An Image Tag can be applied when Indexing an Image and assists with ensuring consistency when Indexing Images.",
            ParentTable = "")]
         [DisplayName("Name")]
@@ -71,7 +67,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Image Type", Description = "", Hint = "Image Type associated with the Image Tag.",
            ParentTable = "")]
         [DisplayName("Image Type")]
@@ -95,7 +91,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = true, MaxLength = 1, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = true, MaxLength = 1, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Active", Description = "", Hint = "Indicates if the Image Tag is active.",
            ParentTable = "")]
         [DisplayName("Active")]
@@ -117,7 +113,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = true, MaxLength = 1, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = true, MaxLength = 1, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Published To Portal", Description = "", Hint = "The default Publish to Portal status for Images with the Image Tag.",
            ParentTable = "")]
         [DisplayName("Published To Portal")]
@@ -141,7 +137,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = false, MaxLength = 60, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 60, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Create User", Description = "", Hint = "",
            ParentTable = "")]
         [DisplayName("Create User")]
@@ -163,7 +159,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Create Date", Description = "", Hint = "",
            ParentTable = "")]
         [DisplayName("Create Date")]
@@ -186,7 +182,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = false, MaxLength = 60, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 60, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Update User", Description = "", Hint = "",
            ParentTable = "")]
         [DisplayName("Update User")]
@@ -208,7 +204,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Update Date", Description = "", Hint = "",
            ParentTable = "")]
         [DisplayName("Update Date")]
@@ -229,7 +225,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = false, MaxLength = 60, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 60, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Delete User", Description = "", Hint = "",
            ParentTable = "")]
         [DisplayName("Delete User")]
@@ -251,7 +247,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Delete Date", Description = "", Hint = "",
            ParentTable = "")]
         [DisplayName("Delete Date")]
@@ -276,7 +272,7 @@ namespace TorsaNia.UI.Code.Data
         /// This overrides the base row version. An identical string is not stored again and raises
         /// no notice.
         /// </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "RowVersion", Description = "", Hint = "", ParentTable = "")]
         [DisplayName("RowVersion")]
         public override string RowVersion

@@ -4,10 +4,6 @@ namespace TorsaNia.UI.Code.Data
     using System.ComponentModel;
     using System.ComponentModel.DataAnnotations;
     using Code;
-    using Code.Services.Interface;
-    using Code.Data.Logic;
-    using Shared.Constants;
-    using Code.Repositories.Dto;
 
     public class ImgTypeModelBase : EntityModelBase
     {
@@ -22,7 +18,7 @@ namespace TorsaNia.UI.Code.Data
         private DateTime? _deleteDate;
         private string _rowVersion;
 
-        [PropertyDescription(Required = false, MaxLength = 9, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 9, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Image Type ID", Description = "", Hint = "Image Type unique number.",
            ParentTable = "")]
         [DisplayName("Image Type ID")]
@@ -45,7 +41,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = true, MaxLength = 60, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = true, MaxLength = 60, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Name", Description = "", Hint = "The Image Type Name.",
            ParentTable = "")]
         [DisplayName("Name")]
@@ -70,7 +66,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = true, MaxLength = 1, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = true, MaxLength = 1, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Active", Description = "", Hint = "Indicates if the Image Type is active.",
            ParentTable = "")]
         [DisplayName("Active")]
@@ -92,7 +88,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = false, MaxLength = 60, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 60, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Create User", Description = "", Hint = "",
            ParentTable = "")]
         [DisplayName("Create User")]
@@ -114,7 +110,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Create Date", Description = "", Hint = "",
            ParentTable = "")]
         [DisplayName("Create Date")]
@@ -137,7 +133,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = false, MaxLength = 60, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 60, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Update User", Description = "", Hint = "",
            ParentTable = "")]
         [DisplayName("Update User")]
@@ -159,7 +155,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Update Date", Description = "", Hint = "",
            ParentTable = "")]
         [DisplayName("Update Date")]
@@ -180,7 +176,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = false, MaxLength = 60, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 60, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Delete User", Description = "", Hint = "",
            ParentTable = "")]
         [DisplayName("Delete User")]
@@ -202,7 +198,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "Delete Date", Description = "", Hint = "",
            ParentTable = "")]
         [DisplayName("Delete Date")]
@@ -227,7 +223,7 @@ namespace TorsaNia.UI.Code.Data
         /// This is the overridden base member. An unchanged version string leaves the stored value
         /// and listeners untouched.
         /// </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = TorsaNia.Shared.Constants.LogicalFieldType.None,
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None,
            Label = "RowVersion", Description = "", Hint = "", ParentTable = "")]
         [DisplayName("RowVersion")]
         public override string RowVersion

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using TorsaNia.UI.Code.Data.Immunization;
-using TorsaNia.UI.Code.Components.Forms;
 using TorsaNia.UI.Code.Data;
 
 namespace TorsaNia.UI.Code.Data

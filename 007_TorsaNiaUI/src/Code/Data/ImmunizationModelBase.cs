@@ -6,7 +6,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
 using System.Collections.Generic;
 using TorsaNia.Shared;
-using TorsaNia.UI.Code.Base;
 
 namespace TorsaNia.UI.Code.Data
 {

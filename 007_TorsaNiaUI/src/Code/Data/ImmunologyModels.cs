@@ -1,6 +1,4 @@
-using ApiClient.Code.Data;
 using TorsaNia.Shared;
-using TorsaNia.UI.Code.Web;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

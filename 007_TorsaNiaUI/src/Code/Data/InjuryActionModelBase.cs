@@ -36,7 +36,7 @@ namespace TorsaNia.UI.Code.Data
         
         #region Properties
 
-        [PropertyDescription(Required=false, MaxLength=9, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Injury Action ID", Description="", Hint="The unique number of the Injury Action record.", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=9, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Injury Action ID", Description="", Hint="The unique number of the Injury Action record.", ParentTable="")]
         [DisplayName("Injury Action ID")]
         public virtual System.Int32? InjuryActionId
         {
@@ -53,7 +53,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=true, MaxLength=80, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Name", Description="", Hint="The name of the Injury Action.", ParentTable="")]
+        [PropertyDescription(Required=true, MaxLength=80, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Name", Description="", Hint="The name of the Injury Action.", ParentTable="")]
         [DisplayName("Name")]
         [MaxLength(80, ErrorMessage = "Name exceeds maximum length of 80")]
         [Required(ErrorMessage = "Name is required")]
@@ -70,7 +70,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=true, MaxLength=1, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Active", Description="", Hint="Indicates if the Injury Action is active.", ParentTable="")]
+        [PropertyDescription(Required=true, MaxLength=1, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Active", Description="", Hint="Indicates if the Injury Action is active.", ParentTable="")]
         [DisplayName("Active")]
         [Required(ErrorMessage = "Active is required")]
         public virtual System.Boolean? Active
@@ -85,7 +85,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Create User", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Create User", Description="", Hint="", ParentTable="")]
         [DisplayName("Create User")]
         [MaxLength(60, ErrorMessage = "Create User exceeds maximum length of 60")]
         public virtual System.String CreateUser
@@ -100,7 +100,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Create Date", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Create Date", Description="", Hint="", ParentTable="")]
         [DisplayName("Create Date")]
         public virtual System.DateTime? CreateDate
         {
@@ -115,7 +115,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Update User", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Update User", Description="", Hint="", ParentTable="")]
         [DisplayName("Update User")]
         [MaxLength(60, ErrorMessage = "Update User exceeds maximum length of 60")]
         public virtual System.String UpdateUser
@@ -130,7 +130,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Update Date", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Update Date", Description="", Hint="", ParentTable="")]
         [DisplayName("Update Date")]
         public virtual System.DateTime? UpdateDate
         {
@@ -144,7 +144,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Delete User", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Delete User", Description="", Hint="", ParentTable="")]
         [DisplayName("Delete User")]
         [MaxLength(60, ErrorMessage = "Delete User exceeds maximum length of 60")]
         public virtual System.String DeleteUser
@@ -159,7 +159,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Delete Date", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Delete Date", Description="", Hint="", ParentTable="")]
         [DisplayName("Delete Date")]
         public virtual System.DateTime? DeleteDate
         {
@@ -173,7 +173,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="RowVersion", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="RowVersion", Description="", Hint="", ParentTable="")]
         [DisplayName("RowVersion")]
         public override System.String RowVersion 
         {

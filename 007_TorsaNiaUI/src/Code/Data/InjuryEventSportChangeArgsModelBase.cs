@@ -1,7 +1,5 @@
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using TorsaNia.UI.Code.Attributes;
-using TorsaNia.UI.Code.Validation;
 
 namespace TorsaNia.UI.Code.Data
 {

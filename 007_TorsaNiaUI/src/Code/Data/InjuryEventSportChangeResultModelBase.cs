@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using TorsaNia.UI.Code.Attributes;
 using TorsaNia.UI.Code.Data.Lookup;
-using TorsaNia.UI.Code.Validation;
 
 namespace TorsaNia.UI.Code.Data
 {

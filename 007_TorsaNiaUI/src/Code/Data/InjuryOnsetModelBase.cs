@@ -1,4 +1,3 @@
-using TalreviaAnywhere.UI.Code.Permissions;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

@@ -37,7 +37,7 @@ namespace TorsaNia.UI.Code.Data
         
         #region Properties
 
-        [PropertyDescription(Required=false, MaxLength=9, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Injury Severity ID", Description="", Hint="The unique number of the Injury Severity record.", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=9, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Injury Severity ID", Description="", Hint="The unique number of the Injury Severity record.", ParentTable="")]
         [DisplayName("Injury Severity ID")]
         public virtual System.Int32? InjurySeverityId
         {
@@ -54,7 +54,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=true, MaxLength=80, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Name", Description="", Hint="The Name of the Injury Severity.", ParentTable="")]
+        [PropertyDescription(Required=true, MaxLength=80, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Name", Description="", Hint="The Name of the Injury Severity.", ParentTable="")]
         [DisplayName("Name")]
         [MaxLength(80, ErrorMessage = "Name exceeds maximum length of 80")]
         [Required(ErrorMessage = "Name is required")]
@@ -72,7 +72,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=true, MaxLength=1, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Active", Description="", Hint="Indicates if the Injury Severity record is active.", ParentTable="")]
+        [PropertyDescription(Required=true, MaxLength=1, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Active", Description="", Hint="Indicates if the Injury Severity record is active.", ParentTable="")]
         [DisplayName("Active")]
         [Required(ErrorMessage = "Active is required")]
         public virtual System.Boolean? Active
@@ -87,7 +87,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Create User", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Create User", Description="", Hint="", ParentTable="")]
         [DisplayName("Create User")]
         [MaxLength(60, ErrorMessage = "Create User exceeds maximum length of 60")]
         public virtual System.String CreateUser
@@ -102,7 +102,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Create Date", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Create Date", Description="", Hint="", ParentTable="")]
         [DisplayName("Create Date")]
         public virtual System.DateTime? CreateDate
         {
@@ -118,7 +118,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Update User", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Update User", Description="", Hint="", ParentTable="")]
         [DisplayName("Update User")]
         [MaxLength(60, ErrorMessage = "Update User exceeds maximum length of 60")]
         public virtual System.String UpdateUser
@@ -133,7 +133,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Update Date", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Update Date", Description="", Hint="", ParentTable="")]
         [DisplayName("Update Date")]
         public virtual System.DateTime? UpdateDate
         {
@@ -147,7 +147,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Delete User", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Delete User", Description="", Hint="", ParentTable="")]
         [DisplayName("Delete User")]
         [MaxLength(60, ErrorMessage = "Delete User exceeds maximum length of 60")]
         public virtual System.String DeleteUser
@@ -162,7 +162,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Delete Date", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Delete Date", Description="", Hint="", ParentTable="")]
         [DisplayName("Delete Date")]
         public virtual System.DateTime? DeleteDate
         {
@@ -176,7 +176,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="RowVersion", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="RowVersion", Description="", Hint="", ParentTable="")]
         [DisplayName("RowVersion")]
         public override System.String RowVersion 
         {

@@ -45,7 +45,7 @@ namespace TorsaNia.UI.Code.Data
         /// The descriptor gives MaxLength -1 and there is no MaxLength attribute, so no length
         /// check applies to this string.
         /// </summary>
-        [PropertyDescription(Required=false, MaxLength=-1, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Dranelix Code", Description="", Hint="The Dranelix Code for the injury side of the body.", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=-1, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Dranelix Code", Description="", Hint="The Dranelix Code for the injury side of the body.", ParentTable="")]
         [DisplayName("Dranelix Code")]
         public virtual System.String FullDranelixInjurySideCode
         {
@@ -62,7 +62,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=9, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Injury Side ID", Description="", Hint="The unique number of the Injury Side record.", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=9, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Injury Side ID", Description="", Hint="The unique number of the Injury Side record.", ParentTable="")]
         [DisplayName("Injury Side ID")]
         public virtual System.Int32? InjurySideId
         {
@@ -77,7 +77,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=true, MaxLength=80, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Name", Description="", Hint="The Name of the Injury Side.", ParentTable="")]
+        [PropertyDescription(Required=true, MaxLength=80, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Name", Description="", Hint="The Name of the Injury Side.", ParentTable="")]
         [DisplayName("Name")]
         [MaxLength(80, ErrorMessage = "Name exceeds maximum length of 80")]
         [Required(ErrorMessage = "Name is required")]
@@ -93,7 +93,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=9, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Dranelix Code", Description="", Hint="The Dranelix side code for an injury.", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=9, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Dranelix Code", Description="", Hint="The Dranelix side code for an injury.", ParentTable="")]
         [DisplayName("Dranelix Code")]
         public virtual DranelixInjurySideCode? DranelixCode
         {
@@ -110,7 +110,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=true, MaxLength=1, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Active", Description="", Hint="Indicates if the Injury Side record is active.", ParentTable="")]
+        [PropertyDescription(Required=true, MaxLength=1, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Active", Description="", Hint="Indicates if the Injury Side record is active.", ParentTable="")]
         [DisplayName("Active")]
         [Required(ErrorMessage = "Active is required")]
         public virtual System.Boolean? Active
@@ -125,7 +125,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Create User", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Create User", Description="", Hint="", ParentTable="")]
         [DisplayName("Create User")]
         [MaxLength(60, ErrorMessage = "Create User exceeds maximum length of 60")]
         public virtual System.String CreateUser
@@ -140,7 +140,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Create Date", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Create Date", Description="", Hint="", ParentTable="")]
         [DisplayName("Create Date")]
         public virtual System.DateTime? CreateDate
         {
@@ -155,7 +155,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Update User", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Update User", Description="", Hint="", ParentTable="")]
         [DisplayName("Update User")]
         [MaxLength(60, ErrorMessage = "Update User exceeds maximum length of 60")]
         public virtual System.String UpdateUser
@@ -170,7 +170,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Update Date", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Update Date", Description="", Hint="", ParentTable="")]
         [DisplayName("Update Date")]
         public virtual System.DateTime? UpdateDate
         {
@@ -184,7 +184,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Delete User", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Delete User", Description="", Hint="", ParentTable="")]
         [DisplayName("Delete User")]
         [MaxLength(60, ErrorMessage = "Delete User exceeds maximum length of 60")]
         public virtual System.String DeleteUser
@@ -199,7 +199,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Delete Date", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Delete Date", Description="", Hint="", ParentTable="")]
         [DisplayName("Delete Date")]
         public virtual System.DateTime? DeleteDate
         {
@@ -213,7 +213,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="RowVersion", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="RowVersion", Description="", Hint="", ParentTable="")]
         [DisplayName("RowVersion")]
         public override System.String RowVersion 
         {

@@ -38,7 +38,7 @@ namespace TorsaNia.UI.Code.Data
         
         #region Properties
 
-        [PropertyDescription(Required=false, MaxLength=9, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Injury Site ID", Description="", Hint="The unique number of the Injury Site record.", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=9, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Injury Site ID", Description="", Hint="The unique number of the Injury Site record.", ParentTable="")]
         [DisplayName("Injury Site ID")]
         public virtual System.Int32? InjurySiteId
         {
@@ -55,7 +55,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=true, MaxLength=9, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Injury ID", Description="", Hint="The Injury type that the Injury Site is related to.", ParentTable="")]
+        [PropertyDescription(Required=true, MaxLength=9, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Injury ID", Description="", Hint="The Injury type that the Injury Site is related to.", ParentTable="")]
         [DisplayName("Injury ID")]
         [Required(ErrorMessage = "Injury ID is required")]
         public virtual System.Int32? InjuryId
@@ -72,7 +72,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=true, MaxLength=80, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Name", Description="", Hint="The name of the Injury Site.", ParentTable="")]
+        [PropertyDescription(Required=true, MaxLength=80, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Name", Description="", Hint="The name of the Injury Site.", ParentTable="")]
         [DisplayName("Name")]
         [MaxLength(80, ErrorMessage = "Name exceeds maximum length of 80")]
         [Required(ErrorMessage = "Name is required")]
@@ -90,7 +90,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=true, MaxLength=1, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Active", Description="", Hint="Indicates if the Injury Site is active.", ParentTable="")]
+        [PropertyDescription(Required=true, MaxLength=1, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Active", Description="", Hint="Indicates if the Injury Site is active.", ParentTable="")]
         [DisplayName("Active")]
         [Required(ErrorMessage = "Active is required")]
         public virtual System.Boolean? Active
@@ -105,7 +105,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Create User", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Create User", Description="", Hint="", ParentTable="")]
         [DisplayName("Create User")]
         [MaxLength(60, ErrorMessage = "Create User exceeds maximum length of 60")]
         public virtual System.String CreateUser
@@ -120,7 +120,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Create Date", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Create Date", Description="", Hint="", ParentTable="")]
         [DisplayName("Create Date")]
         public virtual System.DateTime? CreateDate
         {
@@ -135,7 +135,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Update User", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Update User", Description="", Hint="", ParentTable="")]
         [DisplayName("Update User")]
         [MaxLength(60, ErrorMessage = "Update User exceeds maximum length of 60")]
         public virtual System.String UpdateUser
@@ -150,7 +150,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Update Date", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Update Date", Description="", Hint="", ParentTable="")]
         [DisplayName("Update Date")]
         public virtual System.DateTime? UpdateDate
         {
@@ -164,7 +164,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Delete User", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=60, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Delete User", Description="", Hint="", ParentTable="")]
         [DisplayName("Delete User")]
         [MaxLength(60, ErrorMessage = "Delete User exceeds maximum length of 60")]
         public virtual System.String DeleteUser
@@ -179,7 +179,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="Delete Date", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="Delete Date", Description="", Hint="", ParentTable="")]
         [DisplayName("Delete Date")]
         public virtual System.DateTime? DeleteDate
         {
@@ -193,7 +193,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
         
-        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=TorsaNia.Code.Data.LogicalFieldType.None, Label="RowVersion", Description="", Hint="", ParentTable="")]
+        [PropertyDescription(Required=false, MaxLength=0, Scale=0, LogicalFieldType=LogicalFieldType.None, Label="RowVersion", Description="", Hint="", ParentTable="")]
         [DisplayName("RowVersion")]
         public override System.String RowVersion 
         {

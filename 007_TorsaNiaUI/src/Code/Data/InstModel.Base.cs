@@ -8,12 +8,9 @@ using System.Text.Json;
 using Newtonsoft.Json;
 using Telerik.Blazor.Components;
 using Telerik.DataSource.Extensions;
-using TorsaNia.Shared.Dto;
 
-using TorsaNia.UI.Code.App;
 using TorsaNia.UI.Code.Data;
 using Telerik.DataSource;
-using Zenberel.Clarity.EnterpriseServices.Custom.BusinessLogicLayer.Schemata.Client;
 
 
 

@@ -1,5 +1,4 @@
 using TorsaNia.UI.Code.Data;
-using TorsaNia.Shared.Attributes;
 using System.ComponentModel.DataAnnotations;
 
 namespace TorsaNia.UI.Code.Data

@@ -6,15 +6,8 @@ using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json.Converters;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;
-using Zenberel.Mobile.Commons.SecurableEntities.Models;
-using Zenberel.Mobile.Commons.SecurableEntities;
-using Zenberel.Mobile.Models;
-using Zenberel.Mobile.Models.Converters;
 using System.Web;
-using Zenberel.Mobile.Commons.SecurableEntities.Enums;
 using Newtonsoft.Json.Linq;
-using Zenberel.Mobile.Models.BaseModels;
-using TorsaNia.UI.Code.Services;
 using System.Text.Json.Serialization;
 using System.Text.Json;
 

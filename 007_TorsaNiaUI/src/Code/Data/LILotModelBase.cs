@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
-using TorsaNia.Shared.Code.Data;
-using TorsaNia.Shared.Code.Attributes;
-using TorsaNia.UI.Code.Common;
 namespace TorsaNia.UI.Code.Data
 {
     /// <summary>

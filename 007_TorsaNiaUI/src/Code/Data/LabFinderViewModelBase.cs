@@ -1,5 +1,4 @@
 using TorsaNia.UI.Code.Data;
-using TorsaNia.Shared.Attributes;
 
 namespace TorsaNia.UI.Code.Data
 {

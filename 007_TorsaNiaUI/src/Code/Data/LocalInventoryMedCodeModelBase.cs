@@ -1,6 +1,4 @@
 using System;
-using TorsaNia.UI.Code.Common;
-using WinFormsLibrary;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;    
-using TorsaNia.UI.Code.Magnum;
 
 namespace TorsaNia.UI.Code.Data
 {

@@ -1,5 +1,4 @@
 using System;
-using TorsaNia.Shared.DataAnnotationAttributes;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using TorsaNia.UI.Code.Data.Encounter.Medications;
-using TorsaNia.UI.Code.Data.System.Firm;
-using TorsaNia.UI.Code.SharedResources;
 using System.ComponentModel;
 using TorsaNia.UI.Code;
 using TorsaNia.UI.Code.Data;

@@ -51,7 +51,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  The unique number of the Medication Order.
         ///  </summary>
-        [PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Medication ID", Description = "The unique number of the Medication Order.", Hint = "The unique number of the Medication Order.", ParentTable = "")]
+        [PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Medication ID", Description = "The unique number of the Medication Order.", Hint = "The unique number of the Medication Order.", ParentTable = "")]
         [System.ComponentModel.DisplayName("Medication ID")]
         [System.ComponentModel.DataAnnotations.Required(ErrorMessage = "Medication ID is required")]
         public virtual int? MedicationId {
@@ -74,7 +74,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  The unique number of the Patient that the Medication is associated with.
         ///  </summary>
-        [PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Patient ID", Description = "The unique number of the Patient that the Medication is associated with.", Hint = "The unique number of the Patient that the Medication is associated with.", ParentTable = "PATIENT")]
+        [PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Patient ID", Description = "The unique number of the Patient that the Medication is associated with.", Hint = "The unique number of the Patient that the Medication is associated with.", ParentTable = "PATIENT")]
         [System.ComponentModel.DisplayName("Patient ID")]
         [System.ComponentModel.DataAnnotations.Required(ErrorMessage = "Patient ID is required")]
         public virtual int? PatientId {
@@ -93,7 +93,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  The name of the prescribed drug.
         ///  </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Name", Description = "The name of the prescribed drug.", Hint = "The name of the prescribed drug.", ParentTable = "")]
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Name", Description = "The name of the prescribed drug.", Hint = "The name of the prescribed drug.", ParentTable = "")]
         [System.ComponentModel.DisplayName("Name")]
         public virtual string Description {
             get {
@@ -113,7 +113,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  The date that the Medication was ordered.
         ///  </summary>
-        [PropertyDescription(Required = true, MaxLength = -1, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Order Date", Description = "The date that the Medication was ordered.", Hint = "The date that the Medication was ordered.", ParentTable = "")]
+        [PropertyDescription(Required = true, MaxLength = -1, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Order Date", Description = "The date that the Medication was ordered.", Hint = "The date that the Medication was ordered.", ParentTable = "")]
         [System.ComponentModel.DisplayName("Order Date")]
         [System.ComponentModel.DataAnnotations.Required(ErrorMessage = "Order Date is required")]
         public virtual System.DateTime? OrderDate {
@@ -134,7 +134,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  The provider who prescibed the medication.
         ///  </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Prescribing Provider", Description = "The provider who prescibed the medication.", Hint = "The provider who prescibed the medication.", ParentTable = "")]
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Prescribing Provider", Description = "The provider who prescibed the medication.", Hint = "The provider who prescibed the medication.", ParentTable = "")]
         [System.ComponentModel.DisplayName("Prescribing Provider")]
         public virtual string PrescribingProvider {
             get {
@@ -152,7 +152,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  The instructions for the patient.
         ///  </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Sig", Description = "The instructions for the patient.", Hint = "The instructions for the patient.", ParentTable = "")]
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Sig", Description = "The instructions for the patient.", Hint = "The instructions for the patient.", ParentTable = "")]
         [System.ComponentModel.DisplayName("Sig")]
         public virtual string Sig {
             get {
@@ -170,7 +170,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  The quantity for the Medication ordered.
         ///  </summary>
-        [PropertyDescription(Required = true, MaxLength = 8, Scale = 3, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Quantity", Description = "The quantity for the Medication ordered.", Hint = "The quantity for the Medication ordered.", ParentTable = "")]
+        [PropertyDescription(Required = true, MaxLength = 8, Scale = 3, LogicalFieldType = LogicalFieldType.None, Label = "Quantity", Description = "The quantity for the Medication ordered.", Hint = "The quantity for the Medication ordered.", ParentTable = "")]
         [System.ComponentModel.DisplayName("Quantity")]
         [System.ComponentModel.DataAnnotations.Required(ErrorMessage = "Quantity is required")]
         public virtual decimal? Quantity {
@@ -191,7 +191,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  The date the patient started taking the medication.
         ///  </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Start Date", Description = "The date the patient started taking the medication.", Hint = "The date the patient started taking the medication.", ParentTable = "")]
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Start Date", Description = "The date the patient started taking the medication.", Hint = "The date the patient started taking the medication.", ParentTable = "")]
         [System.ComponentModel.DisplayName("Start Date")]
         public virtual System.DateTime? StartDate {
             get {
@@ -209,7 +209,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  The date the patient stopped taking the medication.
         ///  </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Stop Date", Description = "The date the patient stopped taking the medication.", Hint = "The date the patient stopped taking the medication.", ParentTable = "")]
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Stop Date", Description = "The date the patient stopped taking the medication.", Hint = "The date the patient stopped taking the medication.", ParentTable = "")]
         [System.ComponentModel.DisplayName("Stop Date")]
         public virtual System.DateTime? StopDate {
             get {
@@ -227,7 +227,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  When true the medication is current
         ///  </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Is Current", Description = "", Hint = "When true the medication is current", ParentTable = "")]
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Is Current", Description = "", Hint = "When true the medication is current", ParentTable = "")]
         [System.ComponentModel.DisplayName("Is Current")]
         public virtual bool IsCurrent {
             get {
@@ -245,7 +245,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  No summary available for property Medication.MedicationType
         ///  </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Medication Type", Description = "", Hint = "", ParentTable = "")]
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Medication Type", Description = "", Hint = "", ParentTable = "")]
         [System.ComponentModel.DisplayName("Medication Type")]
         public virtual MedicationType? MedicationType {
             get {
@@ -263,7 +263,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  No summary available for property Medication.EntityType
         ///  </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Medication Entity Type", Description = "", Hint = "", ParentTable = "")]
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Medication Entity Type", Description = "", Hint = "", ParentTable = "")]
         [System.ComponentModel.DisplayName("Medication Entity Type")]
         public virtual MedicationEntityType EntityType {
             get {
@@ -283,7 +283,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  No summary available for property Medication.OutsideMedicationType
         ///  </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Outside Medication Type", Description = "", Hint = "", ParentTable = "")]
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Outside Medication Type", Description = "", Hint = "", ParentTable = "")]
         [System.ComponentModel.DisplayName("Outside Medication Type")]
         public virtual OutsideMedicationType? OutsideMedicationType {
             get {
@@ -301,7 +301,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  No summary available for property Medication.MedStatus
         ///  </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Medication Status", Description = "", Hint = "", ParentTable = "")]
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Medication Status", Description = "", Hint = "", ParentTable = "")]
         [System.ComponentModel.DisplayName("Medication Status")]
         public virtual MedicationStatus? MedStatus {
             get {
@@ -319,7 +319,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  No summary available for property Medication.RefillsRemaining
         ///  </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Refills Remaining", Description = "", Hint = "", ParentTable = "")]
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Refills Remaining", Description = "", Hint = "", ParentTable = "")]
         [System.ComponentModel.DisplayName("Refills Remaining")]
         public virtual decimal? RefillsRemaining {
             get {
@@ -337,7 +337,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  No summary available for property Medication.QuantityRemaining
         ///  </summary>
-        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Quantity Remaining", Description = "", Hint = "", ParentTable = "")]
+        [PropertyDescription(Required = false, MaxLength = 0, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Quantity Remaining", Description = "", Hint = "", ParentTable = "")]
         [System.ComponentModel.DisplayName("Quantity Remaining")]
         public virtual decimal? QuantityRemaining {
             get {

@@ -12,7 +12,7 @@ namespace TorsaNia.UI.Code.Data {
         ///  <summary>
         ///  Primary key for the Patients Table and is the unique DraviVel number for the patient.  This number is system generated.
         ///  </summary>
-        [PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = Shared.Types.LogicalFieldType.None, Label = "Patient ID", Description = "Primary key for the Patients Table and is the unique DraviVel number for the patient.  This number is system generated.", Hint = "Primary key for the Patients Table and is the unique DraviVel number for the patient.  This number is system generated.", ParentTable = "")]
+        [PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Patient ID", Description = "Primary key for the Patients Table and is the unique DraviVel number for the patient.  This number is system generated.", Hint = "Primary key for the Patients Table and is the unique DraviVel number for the patient.  This number is system generated.", ParentTable = "")]
         [System.ComponentModel.DisplayName("Patient ID")]
         [System.ComponentModel.DataAnnotations.Required(ErrorMessage = "Patient ID is required")]
         public virtual int PatientId {

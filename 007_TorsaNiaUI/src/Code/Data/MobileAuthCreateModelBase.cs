@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using TorsaNia.UI.Code.Utility;
 
 namespace TorsaNia.UI.Code.Data
 {

@@ -1,4 +1,3 @@
-using TorsaNia.UI.Code.KendoGrid;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

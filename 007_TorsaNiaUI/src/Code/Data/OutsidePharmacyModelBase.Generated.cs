@@ -1,4 +1,3 @@
-using TorsaNia.UI.Code.CodeGenerator;
 using System;
 using System.ComponentModel;
 using System.ServiceModel;

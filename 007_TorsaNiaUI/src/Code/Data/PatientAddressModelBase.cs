@@ -1,4 +1,3 @@
-using TorsaNia.Shared.ModelAttributes;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

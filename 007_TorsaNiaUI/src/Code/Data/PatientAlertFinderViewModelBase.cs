@@ -3,20 +3,7 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using TorsaNia.UI.Code;
 using TorsaNia.UI.Code.Data;
-using TorsaNia.UI.Code.Client;
-using TorsaNia.UI.Code.UX;
-using TorsaNia.UI.Code.Validation;
-using TorsaNia.UI.Code.Service;
-using TorsaNia.UI.Code.Authorization;
-using TorsaNia.UI.Code.Query;
-using TorsaNia.UI.Code.UX.Entity;
 using TorsaNia.Shared;
-using TorsaNia.Shared.Interface;
-using TorsaNia.Shared.Data;
-using TorsaNia.Shared.Exception;
-using TorsaNia.Shared.Utility;
-using TorsaNia.Shared.Query;
-using TorsaNia.Shared.Authorization;
 using System.Security.Cryptography.X509Certificates;
 namespace TorsaNia.UI.Code.Data
 {

@@ -5,7 +5,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using Newtonsoft.Json;
 using TorsaNia.UI.Code.Data.Appointment;
-using TorsaNia.UI.Code.State;
 
 namespace TorsaNia.UI.Code.Data;
 

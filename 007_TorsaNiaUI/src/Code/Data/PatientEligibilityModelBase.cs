@@ -1,8 +1,5 @@
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using TorsaNia.UI.Code.Attributes;
-using TorsaNia.UI.Code.Validation;
-using TorsaNia.UI.Code.Search;
 
 namespace TorsaNia.UI.Code.Data
 {

@@ -1,5 +1,4 @@
 using System;
-using TorsaNia.DTO;
 
 namespace TorsaNia.UI.Code.Data
 {

@@ -1,12 +1,9 @@
-using TorsaNia.UI.Code.ModelBaseClasses;
 using System;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using TorsaNia.UI.Code.DataObjects;
-using TorsaNia.UI.Code.Interfaces;
 using Newtonsoft.Json;
 
 

@@ -5,7 +5,6 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq.Expressions;
 using TorsaNia.UI.Code.Data;
-using TorsaNia.UI.Code.Dravivel;
 
 namespace TorsaNia.UI.Code.Data
 {

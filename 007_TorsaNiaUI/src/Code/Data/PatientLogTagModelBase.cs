@@ -2,7 +2,6 @@ using System;
 using System.Text.Json.Serialization;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using TorsaNia.UI.Code.Core;
 
 namespace TorsaNia.UI.Code.Data
 {

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using Microsoft.AspNetCore.Components;
 
 using TorsaNia;
-using TorsaNia.Data;
 
 namespace TorsaNia.UI.Code.Data {
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;    
-using TorsaNia.UI.Code.Magnum;
 using System.Linq;
 using System.Collections.Concurrent;
 

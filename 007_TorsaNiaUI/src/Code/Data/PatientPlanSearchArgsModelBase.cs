@@ -1,6 +1,5 @@
 namespace TorsaNia.UI.Code.Data
 {
-    using Mobsites.AppModeling;
 
     /// <summary>
     /// Search criteria naming one patient and one of that patient's plans. Both values are required
@@ -11,7 +10,7 @@ namespace TorsaNia.UI.Code.Data
         private int _patientId;
         private int _patientPlanId;
 
-        [PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = CoreEntities.LogicalFieldType.None, Label = "Patient", Description = "Patient's Unique Number", Hint = "Patient's Unique Number", ParentTable = "PATIENT")]
+        [PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Patient", Description = "Patient's Unique Number", Hint = "Patient's Unique Number", ParentTable = "PATIENT")]
         [System.ComponentModel.DisplayName("Patient")]
         [System.ComponentModel.DataAnnotations.Required(ErrorMessage = "Patient is required")]
         public virtual int PatientId
@@ -27,7 +26,7 @@ namespace TorsaNia.UI.Code.Data
             }
         }
 
-        [PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = CoreEntities.LogicalFieldType.None, Label = "Patient Plan ID", Description = "The unique number of the Patient Plan.", Hint = "The unique number of the Patient Plan.", ParentTable = "")]
+        [PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Patient Plan ID", Description = "The unique number of the Patient Plan.", Hint = "The unique number of the Patient Plan.", ParentTable = "")]
         [System.ComponentModel.DisplayName("Patient Plan ID")]
         [System.ComponentModel.DataAnnotations.Required(ErrorMessage = "Patient Plan ID is required")]
         public virtual int PatientPlanId

@@ -2,7 +2,6 @@ using TorsaNia.UI.Code.Data.Patient;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using TorsaNia.UI.Code.Utility;
 
 namespace TorsaNia.UI.Code.Data
 {

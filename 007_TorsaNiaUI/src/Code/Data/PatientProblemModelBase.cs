@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
 using TorsaNia.Shared;
-using TorsaNia.Shared.Api;
-using TorsaNia.Shared.Data;
 
 namespace TorsaNia.UI.Code.Data
 {

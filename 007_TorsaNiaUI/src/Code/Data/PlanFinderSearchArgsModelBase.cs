@@ -3,8 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using ProBase.UI.Code.Data;
-using ProBase.UI.Code.Description;
 
 namespace TorsaNia.UI.Code.Data;
 

@@ -2,8 +2,6 @@
 
 using System;
 using System.ComponentModel;
-using ProBase.UI.Code.Data;
-using ProBase.UI.Code.Description;
 
 namespace TorsaNia.UI.Code.Data;
 

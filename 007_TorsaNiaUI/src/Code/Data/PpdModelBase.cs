@@ -1,4 +1,3 @@
-using BlazorApp1.Code.Interface;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

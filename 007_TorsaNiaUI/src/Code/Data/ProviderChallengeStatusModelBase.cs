@@ -1,11 +1,5 @@
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using TorsaNia.UI.Code.Enum;
-using TorsaNia.UI.Code.Extension;
-using TorsaNia.UI.Code.Localizer;
-using TorsaNia.UI.Code.Security;
-using TorsaNia.UI.Code.UI.Attribute;
-using TorsaNia.UI.Code.Validation.UI;
 
 namespace TorsaNia.UI.Code.Data;
 

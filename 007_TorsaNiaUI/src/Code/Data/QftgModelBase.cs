@@ -2,7 +2,6 @@ using TorsaNia.Shared;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Linq.Expressions;
-using TorsaNia.UI.Code.Extensions;
 using TorsaNia.UI.Code.Data;
 
 namespace TorsaNia.UI.Code.Data

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using TorsaNia.Shared;
-using TorsaNia.UI.Code.Common;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using TorsaNia.UI.Code.Data.Encounter;

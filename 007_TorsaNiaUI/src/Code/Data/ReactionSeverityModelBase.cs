@@ -4,10 +4,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using Microsoft.AspNetCore.Components;
 using System.Text.Json.Serialization;
-using TorsaNia.UI.Code.Validators;
 using TorsaNia.UI.Code.Data;
-using TorsaNia.UI.Code.ModelMetaData;
-using TorsaNia.UI.Resources;
 
 namespace TorsaNia.UI.Code.Data
 {

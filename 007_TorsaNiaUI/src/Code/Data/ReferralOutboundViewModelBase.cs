@@ -1,7 +1,4 @@
 using TorsaNia.Shared;
-using TorsaNia.Shared.ApiModels;
-using TorsaNia.Shared.ApiModels.LookupData;
-using TorsaNia.Shared.ApiModels.TransactionData;
 using System.ComponentModel.DataAnnotations;
 
 namespace TorsaNia.UI.Code.Data

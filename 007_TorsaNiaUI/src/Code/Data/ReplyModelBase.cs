@@ -1,9 +1,4 @@
 using System;
-using TorsaNia.UI.Code.Data.Base;
-using TorsaNia.UI.Code.Data.DT;
-using TorsaNia.UI.Code.Data.Features;
-using TorsaNia.UI.Code.Data.Attributes;
-using TorsaNia.Shared.Enums;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
 

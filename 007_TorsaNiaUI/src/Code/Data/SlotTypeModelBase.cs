@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using TorsaNia.UI.Code.Core;
 using System.ComponentModel.DataAnnotations;
 
 namespace TorsaNia.UI.Code.Data

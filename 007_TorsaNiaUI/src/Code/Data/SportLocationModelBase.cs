@@ -2,7 +2,6 @@ namespace TorsaNia.UI.Code.Data
 {
   #region using statements
 
-  using TorsaNia.Shared.Utilities;
 using System.Threading.Tasks;using System.ComponentModel.DataAnnotations;
 
   #endregion using statements

@@ -5,12 +5,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
 using TorsaNia.Shared;
-using TorsaNia.Shared.Clinical;
-using TorsaNia.Shared.Communication;
-using TorsaNia.Shared.Hl7Structures;
-using TorsaNia.Shared.Helpers;
-using TorsaNia.Shared.Interfaces;
-using TorsaNia.Shared.Shared;
 using TorsaNia.UI.Code.Data.Tasks;
 
 namespace TorsaNia.UI.Code.Data;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 
-using TorsaNia.UI.Code.Enums;
 
 namespace TorsaNia.UI.Code.Data
 {

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 
 using HtmlAgilityPack;
 using TorsaNia.UI.Code.Data.Encounter;
-using TorsaNia.UI.Code.Utilities;
 
 namespace TorsaNia.UI.Code.Data
 {

@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using TorsaNia.Code;
-using TorsaNia.UI.Code.RecordManager;
 
 namespace TorsaNia.UI.Code.Data
 {

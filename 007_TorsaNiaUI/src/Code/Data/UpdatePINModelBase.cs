@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using TorsaNia.Shared.Data;
 
 namespace TorsaNia.UI.Code.Data
 {

@@ -1,5 +1,4 @@
 using TorsaNia.Shared;
-using TorsaNia.Shared.GeneratedEnums;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;

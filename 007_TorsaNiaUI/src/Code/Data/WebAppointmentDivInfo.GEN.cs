@@ -1,5 +1,4 @@
 using System;
-using TorsaNia.Shared.Code.Common;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel;
 

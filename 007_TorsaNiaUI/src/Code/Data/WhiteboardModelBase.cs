@@ -1,5 +1,3 @@
-using TorsaNia.UI.Code.Attributes;
-using Dravivel.Shared.Data.Business;
 using System.ComponentModel;
 using TorsaNia.UI.Code.Data.Whiteboard;
 using System.ComponentModel.DataAnnotations;

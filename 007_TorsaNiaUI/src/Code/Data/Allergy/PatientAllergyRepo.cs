@@ -1,5 +1,3 @@
-using TorsaNia.UI.Code.Pages;
-using TorsaNia.UI.Code.Validation;
 using TorsaNia.Shared.Models.Common;
 
 namespace TorsaNia.UI.Code.Data.Allergy;

@@ -1,5 +1,4 @@
 using TorsaNia.Shared.Models.Common;
-using TorsaNia.UI.Code.Absence;
 
 namespace TorsaNia.UI.Code.Data.Appointment;
 public class AppointmentTypeRepo : RepoBase, IAppointmentTypeRepo

@@ -1,4 +1,3 @@
-using TorsaNia.UI.Code.Absence;
 using TorsaNia.UI.Code.Navigation;
 
 namespace TorsaNia.UI.Code.Data.ClientList;

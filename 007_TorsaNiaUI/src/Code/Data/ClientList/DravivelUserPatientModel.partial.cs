@@ -1,4 +1,3 @@
-using TorsaNia.UI.Code.Absence;
 
 namespace TorsaNia.UI.Code.Data.ClientList;
 

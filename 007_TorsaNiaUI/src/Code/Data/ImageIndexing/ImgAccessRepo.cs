@@ -1,7 +1,6 @@
 using TorsaNia.UI.Code.Data.Encounter.Medications;
 using TorsaNia.UI.Code.Data.Lookup;
 using TorsaNia.UI.Code.Data.Scheduling;
-using TorsaNia.UI.Code.Services;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 

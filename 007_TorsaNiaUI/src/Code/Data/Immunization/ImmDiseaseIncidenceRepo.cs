@@ -1,4 +1,3 @@
-using TorsaNia.UI.Code.Services;
 
 namespace TorsaNia.UI.Code.Data.Immunization
 {

@@ -1,6 +1,5 @@
 using TorsaNia.Shared.Models.Common;
 using TorsaNia.UI.Code.Data.Encounter;
-using TorsaNia.UI.Code.Services;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 

@@ -1,5 +1,4 @@
 using TorsaNia.Shared.Models.Common;
-using TorsaNia.UI.Code.Services;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 

@@ -1,5 +1,4 @@
 using TorsaNia.UI.Code.Data.Encounter.Medications;
-using TorsaNia.UI.Code.Services;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 

@@ -1,4 +1,3 @@
-using TorsaNia.UI.Code.Services;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;

@@ -1,4 +1,3 @@
-using TorsaNia.UI.Code.Services;
 using System.Threading.Tasks;
 
 namespace TorsaNia.UI.Code.Data.Label

@@ -1,4 +1,3 @@
-using TorsaNia.Logic.Models.Locking;
 
 namespace TorsaNia.UI.Code.Data.Lock;
 

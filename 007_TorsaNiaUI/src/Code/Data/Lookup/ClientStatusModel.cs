@@ -1,4 +1,3 @@
-using TorsaNia.UI.Code.Security;
 
 namespace TorsaNia.UI.Code.Data.Lookup
 {

@@ -1,5 +1,4 @@
 using System.Linq;
-using TorsaNia.UI.Code.Data.Encounter.Orders;
 
 namespace TorsaNia.UI.Code.Data.Lookup
 {

@@ -1,5 +1,3 @@
-using TorsaNia.UI.Code.Data.Encounter.Orders;
-using TorsaNia.UI.Code.Data.Encounter.VitalSign;
 using TorsaNia.UI.Code.Navigation;
 
 namespace TorsaNia.UI.Code.Data.Lookup

@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Models.DataBase;
 using TorsaNia.UI.Code.Navigation;
 
 namespace TorsaNia.UI.Code.Data.Lookup

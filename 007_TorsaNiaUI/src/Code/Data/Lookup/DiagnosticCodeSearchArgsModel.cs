@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Net.Http;
-using TorsaNia.DataAccess.BaseRecords;
 
 namespace TorsaNia.UI.Code.Data.Lookup
 {

@@ -1,4 +1,3 @@
-using TorsaNia.DataAccess.BaseRecords;
 
 namespace TorsaNia.UI.Code.Data.Lookup
 {

@@ -1,4 +1,3 @@
-using TorsaNia.Common.Communication;
 
 namespace TorsaNia.UI.Code.Data.Lookup;
 

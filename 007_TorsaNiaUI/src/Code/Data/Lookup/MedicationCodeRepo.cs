@@ -1,4 +1,3 @@
-using TorsaNia.Common.Communication;
 using TorsaNia.UI.Code.Data.Medication;
 using TorsaNia.UI.Code.Navigation;
 

@@ -1,4 +1,3 @@
-using TorsaNia.Logic.Models.Pharmacy;
 
 namespace TorsaNia.UI.Code.Data.Lookup;
 

@@ -1,5 +1,3 @@
-using TorsaNia.Common.Communication;
-using TorsaNia.Logic.Models.Pharmacy;
 
 namespace TorsaNia.UI.Code.Data.Lookup;
 

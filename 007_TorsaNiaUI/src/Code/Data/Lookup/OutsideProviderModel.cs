@@ -1,4 +1,3 @@
-using TorsaNia.Logic.Models.Providers;
 
 namespace TorsaNia.UI.Code.Data.Lookup;
 

@@ -1,5 +1,3 @@
-using TorsaNia.CellManagement.Attributes;
-using TorsaNia.Logic.Models.Providers;
 using TorsaNia.UI.Code.Navigation;
 
 namespace TorsaNia.UI.Code.Data.Lookup;

@@ -1,4 +1,3 @@
-using TorsaNia.Logic.Models.Lookups;
 
 namespace TorsaNia.UI.Code.Data.Lookup;
 

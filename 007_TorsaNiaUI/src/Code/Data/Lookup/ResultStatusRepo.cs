@@ -1,4 +1,3 @@
-using TorsaNia.Common.Communication;
 using TorsaNia.UI.Code.Util;
 
 namespace TorsaNia.UI.Code.Data.Lookup;

@@ -1,5 +1,4 @@
 using System.Drawing;
-using TorsaNia.Logic.Models.Lookups;
 
 namespace TorsaNia.UI.Code.Data.Lookup;
 

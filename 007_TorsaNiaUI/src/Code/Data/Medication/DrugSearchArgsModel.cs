@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Interfaces.Data.Medication;
 
 namespace TorsaNia.UI.Code.Data.Medication;
 

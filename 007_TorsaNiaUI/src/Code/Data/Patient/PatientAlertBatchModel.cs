@@ -1,4 +1,3 @@
-using TorsaNia.UI.Code.Data.Login;
 
 namespace TorsaNia.UI.Code.Data.Patient
 {

@@ -1,4 +1,3 @@
-using TorsaNia.UI.Code.Changes;
 
 namespace TorsaNia.UI.Code.Data.Patient
 {

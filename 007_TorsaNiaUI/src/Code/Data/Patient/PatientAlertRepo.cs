@@ -1,5 +1,4 @@
 using TorsaNia.UI.Code.Data.PrivateNote;
-using TorsaNia.UI.Code.Notes;
 
 namespace TorsaNia.UI.Code.Data.Patient
 {

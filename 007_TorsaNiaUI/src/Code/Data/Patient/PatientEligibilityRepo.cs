@@ -1,4 +1,3 @@
-using TorsaNia.UI.Code.Grid;
 using TorsaNia.UI.Code.Util;
 
 namespace TorsaNia.UI.Code.Data.Patient

@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Models.PatientEmergencyContact;
 
 namespace TorsaNia.UI.Code.Data.Patient
 {

@@ -1,5 +1,4 @@
 using TorsaNia.UI.Code.Navigation;
-using TorsaNia.Shared.Models.Patient;
 
 namespace TorsaNia.UI.Code.Data.Patient
 {

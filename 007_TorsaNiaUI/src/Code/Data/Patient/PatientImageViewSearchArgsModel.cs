@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Models.Patient;
 
 namespace TorsaNia.UI.Code.Data.Patient
 {

@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Models.Encounter.Injury;
 
 namespace TorsaNia.UI.Code.Data.Patient
 {

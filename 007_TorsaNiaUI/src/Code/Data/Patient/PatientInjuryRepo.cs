@@ -1,5 +1,3 @@
-using TorsaNia.Shared.Models.Encounter;
-using TorsaNia.Shared.Models.Encounter.Injury;
 using TorsaNia.UI.Code.Data.Encounter;
 using TorsaNia.UI.Code.Data.Encounter.Injury;
 using TorsaNia.UI.Code.Data.Lookup;

@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Models.Patient;
 using TorsaNia.UI.Code.Data.Lookup;
 
 namespace TorsaNia.UI.Code.Data.Patient

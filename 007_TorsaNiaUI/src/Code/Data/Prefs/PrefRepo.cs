@@ -1,6 +1,5 @@
 using ValueType = System.Object;
 using TorsaNia.UI.Code.Data.PrivateNote;
-using TorsaNia.UI.Code.Notes;
 
 namespace TorsaNia.UI.Code.Data.Prefs
 {

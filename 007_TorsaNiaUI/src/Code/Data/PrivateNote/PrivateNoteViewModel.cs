@@ -1,4 +1,3 @@
-using TorsaNia.UI.Code.Grid;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 

@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Models.Appointments;
 using TorsaNia.UI.Code.Scheduling;
 
 namespace TorsaNia.UI.Code.Data.Scheduling;

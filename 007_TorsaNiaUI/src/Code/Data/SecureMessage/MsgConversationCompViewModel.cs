@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Models.SecureMessage;
 using TorsaNia.UI.Code.Util;
 
 namespace TorsaNia.UI.Code.Data.SecureMessage;

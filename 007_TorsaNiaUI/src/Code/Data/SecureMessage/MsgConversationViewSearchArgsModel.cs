@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Models.SecureMessage;
 
 namespace TorsaNia.UI.Code.Data.SecureMessage;
 

@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using TorsaNia.Shared.Models.SecureMessage;
 
 namespace TorsaNia.UI.Code.Data.SecureMessage;
 

@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Models.Users;
 
 namespace TorsaNia.UI.Code.Data.Tasks;
 

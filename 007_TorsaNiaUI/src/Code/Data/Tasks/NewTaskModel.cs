@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using TorsaNia.Shared.Models.Task;
 
 namespace TorsaNia.UI.Code.Data.Tasks;
 

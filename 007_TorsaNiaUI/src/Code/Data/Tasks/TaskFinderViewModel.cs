@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using TorsaNia.Shared.Models.Task;
 using TorsaNia.UI.Code.Util;
 
 namespace TorsaNia.UI.Code.Data.Tasks;

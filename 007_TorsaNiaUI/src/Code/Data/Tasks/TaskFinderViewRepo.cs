@@ -1,6 +1,5 @@
 using System.Net.Http.Json;
 using System.Text.Json;
-using TorsaNia.Shared.Models.Task;
 
 namespace TorsaNia.UI.Code.Data.Tasks;
 

@@ -1,5 +1,4 @@
 using TorsaNia.Shared.Models.Common;
-using TorsaNia.Shared.Models.Task;
 
 namespace TorsaNia.UI.Code.Data.Tasks;
 

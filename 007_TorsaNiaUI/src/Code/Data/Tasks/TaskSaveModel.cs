@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Models.Task;
 
 namespace TorsaNia.UI.Code.Data.Tasks;
 

@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Models.Tasks;
 
 namespace TorsaNia.UI.Code.Data.Tasks;
 

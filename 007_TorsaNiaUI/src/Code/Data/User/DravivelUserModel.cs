@@ -1,13 +1,9 @@
 using System.ComponentModel.DataAnnotations;
 
-using TorsaNia.UI.Code.Data.Customizations;
-using TorsaNia.UI.Code.Data.JobTypes;
 using TorsaNia.UI.Code.Data.Lookup;
 using TorsaNia.UI.Code.Data.Tasks;
 using TorsaNia.UI.Code.Data.User;
 using TorsaNia.UI.Code.Util;
-using TorsaNia.UI.Code.Validation;
-using TorsaNia.UI.Code.Validation.Attributes;
 
 namespace TorsaNia.UI.Code.Data.User
 {

@@ -2,8 +2,6 @@ using System.ComponentModel.DataAnnotations;
 
 using TorsaNia.UI.Code.Data.Tasks;
 using TorsaNia.UI.Code.Data.User;
-using TorsaNia.UI.Code.Validation;
-using TorsaNia.UI.Code.Validation.Attributes;
 
 namespace TorsaNia.UI.Code.Data.User
 {

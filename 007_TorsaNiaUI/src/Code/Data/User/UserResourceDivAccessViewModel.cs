@@ -1,13 +1,9 @@
 using System.ComponentModel.DataAnnotations;
 
-using TorsaNia.UI.Code.Data.JobTypes;
 using TorsaNia.UI.Code.Data.Lookup;
 using TorsaNia.UI.Code.Data.Tasks;
 using TorsaNia.UI.Code.Data.User;
 using TorsaNia.UI.Code.Util;
-using TorsaNia.UI.Code.Validation;
-using TorsaNia.UI.Code.Validation.Attributes;
-using TorsaNia.UI.Code.ModelDefs;
 
 namespace TorsaNia.UI.Code.Data.User
 {

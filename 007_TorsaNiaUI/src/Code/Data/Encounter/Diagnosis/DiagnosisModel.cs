@@ -1,14 +1,6 @@
 using System.ComponentModel;
 using HtmlAgilityPack;
 using TorsaNia.UI.Code.Data.Lookup;
-using TorsaNia.UI.Code.Data.Notes;
-using TorsaNia.UI.Code.Data.Orders;
-using TorsaNia.UI.Code.Data.Orders.Generic;
-using TorsaNia.UI.Code.Data.Orders.Laboratory;
-using TorsaNia.UI.Code.Data.Orders.Physician;
-using TorsaNia.UI.Code.Data.Orders.Procedures;
-using TorsaNia.UI.Code.Data.Orders.Radiology;
-using TorsaNia.UI.Code.Data.Universal;
 using TorsaNia.UI.Code.Util;
 
 namespace TorsaNia.UI.Code.Data.Encounter.Diagnosis;

@@ -1,11 +1,7 @@
 using Blazored.LocalStorage;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.Extensions.Logging;
-using TorsaNia.UI.Code.Authentication;
-using TorsaNia.UI.Code.Data.Common;
 using TorsaNia.UI.Code.Data.Immunization;
-using TorsaNia.UI.Code.Data.Universal;
-using TorsaNia.UI.Code.ErrorHandling;
 
 namespace TorsaNia.UI.Code.Data.Encounter.Immunizations;
 

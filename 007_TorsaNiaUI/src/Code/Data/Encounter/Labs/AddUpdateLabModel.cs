@@ -1,5 +1,4 @@
 using TorsaNia.UI.Code.Data.Patient;
-using TorsaNia.UI.Code.Data.Universal;
 
 namespace TorsaNia.UI.Code.Data.Encounter.Labs;
 

@@ -1,4 +1,3 @@
-using TorsaNia.UI.Code.Data.Universal;
 
 namespace TorsaNia.UI.Code.Data.Encounter.Labs;
 

@@ -2,10 +2,6 @@ using Blazored.LocalStorage;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.Extensions.Logging;
-using TorsaNia.UI.Code.Authentication;
-using TorsaNia.UI.Code.Data.Common;
-using TorsaNia.UI.Code.Data.Universal;
-using TorsaNia.UI.Code.ErrorHandling;
 using TorsaNia.Shared.Models.Common;
 
 namespace TorsaNia.UI.Code.Data.Encounter.Labs;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using TorsaNia.UI.Code.Data;
-using TorsaNia.Shared.Models.MedFills;
 
 namespace TorsaNia.UI.Code.Data.Encounter.Medications;
 

@@ -1,5 +1,3 @@
-using TorsaNia.UI.Code.Extensions;
-using TorsaNia.Shared.Models.MedCodes;
 
 namespace TorsaNia.UI.Code.Data.Encounter.Medications;
 

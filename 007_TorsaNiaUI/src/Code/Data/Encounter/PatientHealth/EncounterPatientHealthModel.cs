@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Models.Encounter.PatientHealth;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json.Serialization;

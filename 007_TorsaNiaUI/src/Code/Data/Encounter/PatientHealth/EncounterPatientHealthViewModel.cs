@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Models.Encounter.PatientHealth;
 
 namespace TorsaNia.UI.Code.Data.Encounter.PatientHealth
 {

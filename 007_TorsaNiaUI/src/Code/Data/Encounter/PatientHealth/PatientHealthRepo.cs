@@ -1,5 +1,3 @@
-using TorsaNia.Shared.Models.Encounter;
-using TorsaNia.Shared.Models.Encounter.PatientHealth;
 using System;
 using System.Threading.Tasks;
 

@@ -1,6 +1,4 @@
 using TorsaNia.Shared.Models;
-using TorsaNia.Shared.Models.Encounter;
-using TorsaNia.Shared.Models.Encounter.Procedure;
 using System.Threading.Tasks;
 
 namespace TorsaNia.UI.Code.Data.Encounter.Procedures

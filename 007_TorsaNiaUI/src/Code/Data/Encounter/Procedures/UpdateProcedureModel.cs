@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Models.Encounter.Procedure;
 
 namespace TorsaNia.UI.Code.Data.Encounter.Procedures
 {

@@ -1,5 +1,3 @@
-using TorsaNia.Shared.Models.Catalog.ClinicalCode;
-using TorsaNia.Shared.Models.Encounter.Radiology;
 
 namespace TorsaNia.UI.Code.Data.Encounter.Radiologies
 {

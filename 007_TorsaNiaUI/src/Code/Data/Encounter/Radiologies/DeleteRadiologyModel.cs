@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Models.Encounter.Radiology;
 
 namespace TorsaNia.UI.Code.Data.Encounter.Radiologies
 {

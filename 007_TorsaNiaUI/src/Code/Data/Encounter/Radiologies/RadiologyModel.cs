@@ -1,5 +1,3 @@
-using TorsaNia.Shared.Models.Catalog.ClinicalCode;
-using TorsaNia.Shared.Models.Encounter.Radiology;
 using TorsaNia.UI.Code.Data.Lookup;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Models.Encounter.Radiology;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 

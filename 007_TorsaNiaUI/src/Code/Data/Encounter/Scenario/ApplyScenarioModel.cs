@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Models.Encounter.Scenarios;
 
 namespace TorsaNia.UI.Code.Data.Encounter.Scenario
 {

@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Models.Encounter.Vital;
 
 namespace TorsaNia.UI.Code.Data.Encounter.Vitals
 {

@@ -1,6 +1,4 @@
 using TorsaNia.Shared.Models;
-using TorsaNia.Shared.Models.Encounter;
-using TorsaNia.Shared.Models.Encounter.Vital;
 using System.Threading.Tasks;
 
 namespace TorsaNia.UI.Code.Data.Encounter.Vitals

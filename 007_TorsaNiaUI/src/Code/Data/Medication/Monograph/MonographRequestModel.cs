@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Models.DRKCApi;
 
 namespace TorsaNia.UI.Code.Data.Medication.Monograph
 {
