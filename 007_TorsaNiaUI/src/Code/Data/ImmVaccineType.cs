@@ -13,246 +13,246 @@ public enum ImmVaccineType
     /// <summary>
     /// HepB has no explicit value and so is stored as 0, which is also default(ImmVaccineType).
     /// </summary>
-    [Description($"{Immunization.HepB}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.HepB}")]
     HepB,
     /// <summary>
     /// The explicit 2 leaves 1 unused, and every member after it counts on from here: HepA is 3,
     /// Mumps 4, through Diphtheria at 15.
     /// </summary>
-    [Description($"{Immunization.HepAB}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.HepAB}")]
     HepAB = 2,
-    [Description($"{Immunization.HepA}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.HepA}")]
     HepA,
-    [Description($"{Immunization.Mumps}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Mumps}")]
     Mumps,
-    [Description($"{Immunization.Measles}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Measles}")]
     Measles,
-    [Description($"{Immunization.Rubella}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Rubella}")]
     Rubella,
-    [Description($"{Immunization.MMR}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.MMR}")]
     MMR,
-    [Description($"{Immunization.Varicella}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Varicella}")]
     Varicella,
-    [Description($"{Immunization.MeningococcalMCV}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.MeningococcalMCV}")]
     MeningococcalMCV,
-    [Description($"{Immunization.HPV}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.HPV}")]
     HPV,
-    [Description($"{Immunization.Influenza}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Influenza}")]
     Influenza,
-    [Description($"{Immunization.HOneNOne}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.HOneNOne}")]
     HOneNOne,
-    [Description($"{Immunization.IPV}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.IPV}")]
     IPV,
-    [Description($"{Immunization.Tetanus}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Tetanus}")]
     Tetanus,
-    [Description($"{Immunization.Diphtheria}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Diphtheria}")]
     Diphtheria,
     // missing 16, 17
-    [Description($"{Immunization.YellowFever}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.YellowFever}")]
     YellowFever = 18,
     /// <summary>
     /// The explicit 18 above skips 16 and 17; counting resumes from YellowFever, so TyphoidOral is
     /// 19, Rabies 20 and OPV 27.
     /// </summary>
-    [Description($"{Immunization.TyphoidOral}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.TyphoidOral}")]
     TyphoidOral,
-    [Description($"{Immunization.Rabies}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Rabies}")]
     Rabies,
-    [Description($"{Immunization.JapaneseEncephalitisJeVax}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.JapaneseEncephalitisJeVax}")]
     JapaneseEncephalitisJeVax,
-    [Description($"{Immunization.Anthrax}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Anthrax}")]
     Anthrax,
-    [Description($"{Immunization.Smallpox}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Smallpox}")]
     Smallpox,
-    [Description($"{Immunization.PCV}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.PCV}")]
     PCV,
-    [Description($"{Immunization.Rotavirus}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Rotavirus}")]
     Rotavirus,
-    [Description($"{Immunization.Hib}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Hib}")]
     Hib,
-    [Description($"{Immunization.OPV}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.OPV}")]
     OPV,
     // missing 28
-    [Description($"{Immunization.BCG}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.BCG}")]
     BCG = 29,
     // missing 30, 31, 32, 33, 34, 35, 36, 37, 38, 39
-    [Description($"{Immunization.TyphoidViCPS}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.TyphoidViCPS}")]
     TyphoidViCPS = 40,
 
     /// <summary>
     /// Counting resumes from 40 after the skipped 30 to 39, so this is 41, PPSV 42 and Td 43.
     /// </summary>
-    [Description($"{Immunization.JapaneseEncephalitisIXIARO}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.JapaneseEncephalitisIXIARO}")]
     JapaneseEncephalitisIXIARO,
-    [Description($"{Immunization.PPSV}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.PPSV}")]
     PPSV,
-    [Description($"{Immunization.Td}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Td}")]
     Td,
-    [Description($"{Immunization.TdapUnspecified}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.TdapUnspecified}")]
     TdapUnspecified,
 
     /// <summary>
     /// TdapAdacel is 45 and TdapBoostrix 46, following TdapUnspecified at 44.
     /// </summary>
-    [Description($"{Immunization.TdapAdacel}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.TdapAdacel}")]
     TdapAdacel,
-    [Description($"{Immunization.TdapBoostrix}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.TdapBoostrix}")]
     TdapBoostrix,
-    [Description($"{Immunization.DTaP}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.DTaP}")]
     DTaP,
-    [Description($"{Immunization.DTP}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.DTP}")]
     DTP,
-    [Description($"{Immunization.DT}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.DT}")]
     DT,
-    [Description($"{Immunization.TIG}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.TIG}")]
     TIG,
 
     /// <summary>
     /// MeningococcalNOS is 51; DTaP is 47, DTP 48, DT 49 and TIG 50.
     /// </summary>
-    [Description($"{Immunization.MeningococcalNOS}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.MeningococcalNOS}")]
     MeningococcalNOS,
     // missing 52
-    [Description($"{Immunization.JapaneseEncephalitisNOS}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.JapaneseEncephalitisNOS}")]
     JapaneseEncephalitisNOS = 53,
 
     /// <summary>
     /// Counting resumes from the explicit 53, so DTaPHepBIPV is 54; only 52 in this range is
     /// unassigned.
     /// </summary>
-    [Description($"{Immunization.DTaPHepBIPV}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.DTaPHepBIPV}")]
     DTaPHepBIPV,
-    [Description($"{Immunization.RubellaMumps}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.RubellaMumps}")]
     RubellaMumps,
-    [Description($"{Immunization.MeaslesRubella}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.MeaslesRubella}")]
     MeaslesRubella,
-    [Description($"{Immunization.DTaPIPV}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.DTaPIPV}")]
     DTaPIPV,
-    [Description($"{Immunization.MMRV}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.MMRV}")]
     MMRV,
-    [Description($"{Immunization.Zoster}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Zoster}")]
     Zoster,
-    [Description($"{Immunization.MeningococcalMPSV}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.MeningococcalMPSV}")]
     MeningococcalMPSV,
-    [Description($"{Immunization.Pertussis}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Pertussis}")]
     Pertussis,
-    [Description($"{Immunization.HDCV}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.HDCV}")]
     HDCV,
-    [Description($"{Immunization.PCEC}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.PCEC}")]
     PCEC,
-    [Description($"{Immunization.RIG}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.RIG}")]
     RIG,
-    [Description($"{Immunization.LymeDisease}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.LymeDisease}")]
     LymeDisease,
-    [Description($"{Immunization.MeningococcalSerB}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.MeningococcalSerB}")]
     MeningococcalSerB,
-    [Description($"{Immunization.MenBC}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.MenBC}")]
     MenBC,
-    [Description($"{Immunization.MenBFHbp}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.MenBFHbp}")]
     MenBFHbp,
-    [Description($"{Immunization.HPVNine}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.HPVNine}")]
     HPVNine,
-    [Description($"{Immunization.HPVTwo}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.HPVTwo}")]
     HPVTwo,
-    [Description($"{Immunization.HPVNOS}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.HPVNOS}")]
     HPVNOS,
-    [Description($"{Immunization.HEPLISAVB}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.HEPLISAVB}")]
     HEPLISAVB,
-    [Description($"{Immunization.MenBFHbpTwoDose}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.MenBFHbpTwoDose}")]
     MenBFHbpTwoDose,
-    [Description($"{Immunization.Vaxchora}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Vaxchora}")]
     Vaxchora,
-    [Description($"{Immunization.CholeraNOS}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.CholeraNOS}")]
     CholeraNOS,
-    [Description($"{Immunization.TyphoidNOS}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.TyphoidNOS}")]
     TyphoidNOS,
-    [Description($"{Immunization.Covid19NOS2Dose}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Covid19NOS2Dose}")]
     Covid19NOS2Dose,
-    [Description($"{Immunization.Covid19NOS1Dose}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Covid19NOS1Dose}")]
     Covid19NOS1Dose,
-    [Description($"{Immunization.COVID19Moderna}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19Moderna}")]
     COVID19Moderna,
-    [Description($"{Immunization.COVID19PfizerBioNTech}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19PfizerBioNTech}")]
     COVID19PfizerBioNTech,
-    [Description($"{Immunization.COVID19AstraZeneca}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19AstraZeneca}")]
     COVID19AstraZeneca,
-    [Description($"{Immunization.COVID19JanssenJohnsonJohnson}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19JanssenJohnsonJohnson}")]
     COVID19JanssenJohnsonJohnson,
-    [Description($"{Immunization.COVID19Novavax}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19Novavax}")]
     COVID19Novavax,
-    [Description($"{Immunization.COVID19Sinopharm}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19Sinopharm}")]
     COVID19Sinopharm,
-    [Description($"{Immunization.COVID19Sinovac}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19Sinovac}")]
     COVID19Sinovac,
-    [Description($"{Immunization.COVID19Sputnik}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19Sputnik}")]
     COVID19Sputnik,
-    [Description($"{Immunization.COVID19Covishield}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19Covishield}")]
     COVID19Covishield,
-    [Description($"{Immunization.COVID19CanSino}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19CanSino}")]
     COVID19CanSino,
-    [Description($"{Immunization.MenQuadfi}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.MenQuadfi}")]
     MenQuadfi,
-    [Description($"{Immunization.COVID19SinopharmBIBP}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19SinopharmBIBP}")]
     COVID19SinopharmBIBP,
-    [Description($"{Immunization.COVID19Covaxin}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19Covaxin}")]
     COVID19Covaxin,
-    [Description($"{Immunization.COVID19PfizerBioNTechBooster}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19PfizerBioNTechBooster}")]
     COVID19PfizerBioNTechBooster,
-    [Description($"{Immunization.COVID19ModernaBooster}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19ModernaBooster}")]
     COVID19ModernaBooster,
-    [Description($"{Immunization.COVID19NOSBooster}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19NOSBooster}")]
     COVID19NOSBooster,
-    [Description($"{Immunization.COVID19AstraZenecaBooster}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19AstraZenecaBooster}")]
     COVID19AstraZenecaBooster,
-    [Description($"{Immunization.COVID19JanssenJohnsonJBooster}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19JanssenJohnsonJBooster}")]
     COVID19JanssenJohnsonJBooster,
 
     /// <summary>
     /// Members from here on still take implicit consecutive numbers, so a new entry must go after
     /// the last one.
     /// </summary>
-    [Description($"{Immunization.JYNNEOS}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.JYNNEOS}")]
     JYNNEOS,
-    [Description($"{Immunization.ACAM2000}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.ACAM2000}")]
     ACAM2000,
-    [Description($"{Immunization.COVID19ModernaBvtBooster}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19ModernaBvtBooster}")]
     COVID19ModernaBvtBooster,
-    [Description($"{Immunization.COVID19PfizerBioBvtBooster}")]              
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19PfizerBioBvtBooster}")]              
     COVID19PfizerBioBvtBooster,
-    [Description($"{Immunization.MeningococcalMenomune}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.MeningococcalMenomune}")]
     MeningococcalMenomune,
-    [Description($"{Immunization.MeningococcalMenactra}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.MeningococcalMenactra}")]
     MeningococcalMenactra,
-    [Description($"{Immunization.MeningococcalMenveo}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.MeningococcalMenveo}")]
     MeningococcalMenveo,
-    [Description($"{Immunization.Abrysvo}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Abrysvo}")]
     Abrysvo,
-    [Description($"{Immunization.Arexvy}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Arexvy}")]
     Arexvy,
-    [Description($"{Immunization.Beyfortus}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.Beyfortus}")]
     Beyfortus,
-    [Description($"{Immunization.COVID19PfizerBioMonovalent}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19PfizerBioMonovalent}")]
     COVID19PfizerBioMonovalent,
-    [Description($"{Immunization.COVID19ModernaMonovalent}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19ModernaMonovalent}")]
     COVID19ModernaMonovalent,
-    [Description($"{Immunization.COVID19PfizerBio2324Formula}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19PfizerBio2324Formula}")]
     COVID19PfizerBio2324Formula ,
-    [Description($"{Immunization.COVID19PfizerBio2324COMIRNATY}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19PfizerBio2324COMIRNATY}")]
     COVID19PfizerBio2324COMIRNATY,
-    [Description($"{Immunization.COVID19ModernaSpikevax}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19ModernaSpikevax}")]
     COVID19ModernaSpikevax,
-    [Description($"{Immunization.COVID19NOSMonovalent}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.COVID19NOSMonovalent}")]
     COVID19NOSMonovalent,
-    [Description($"{Immunization.MenACWYMenBFHbpPenbraya}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.MenACWYMenBFHbpPenbraya}")]
     MenACWYMenBFHbpPenbraya,
-    [Description($"{Immunization.RSVNOS}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.RSVNOS}")]
     RSVNOS,
-    [Description($"{Immunization.MenACWYMenBPenmenvy}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.MenACWYMenBPenmenvy}")]
     MenACWYMenBPenmenvy,
-    [Description($"{Immunization.ChikungunyaIxchiq}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.ChikungunyaIxchiq}")]
     ChikungunyaIxchiq,
-    [Description($"{Immunization.ChikungunyaVimkunya}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.ChikungunyaVimkunya}")]
     ChikungunyaVimkunya,
-    [Description($"{Immunization.ChikungunyaNOS}")]
+    [Description($"{TorsaNia.Shared.Resources.Immunization.ChikungunyaNOS}")]
     ChikungunyaNOS,
 }
