@@ -1,0 +1,5 @@
+namespace TorsaNia.UI.Code.Data.ClientList;
+
+public interface IDravivelUserPatientRepo : IPagedEntityRepoBase<DravivelUserPatientModel, DravivelUserPatientSearchArgsModel>
+{
+}

@@ -1,0 +1,5 @@
+namespace TorsaNia.UI.Code.Data.Encounter.Labs;
+
+public interface ILabResultDetailRepo : IPagedEntityRepoBase<LabResultDetailModel, LabResultDetailModelSearchArgsModel>
+{
+}

@@ -1,0 +1,5 @@
+namespace TorsaNia.UI.Code.Data.Immunization;
+
+public interface IQftgRepo : IEntityRepoBase<QftgModel>
+{
+}

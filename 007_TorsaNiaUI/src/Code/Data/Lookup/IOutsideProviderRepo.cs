@@ -1,0 +1,5 @@
+namespace TorsaNia.UI.Code.Data.Lookup;
+
+public interface IOutsideProviderRepo : IPagedEntityRepoBase<OutsideProviderModel, OutsideProviderSearchArgsModel>
+{
+}

@@ -1,0 +1,5 @@
+namespace TorsaNia.UI.Code.Data.Patient;
+
+public interface IPatientEligibilityRepo : IEntityRepoBase<PatientEligibilityModel>
+{
+}

@@ -1,0 +1,5 @@
+namespace TorsaNia.UI.Code.Data.PrivateNote;
+
+public interface IPrivateNoteRepo : IEntityRepoBase<PrivateNoteModel>
+{
+}

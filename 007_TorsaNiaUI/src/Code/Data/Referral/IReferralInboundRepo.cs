@@ -1,0 +1,5 @@
+namespace TorsaNia.UI.Code.Data.Referral;
+
+public interface IReferralInboundRepo : IEntityRepoBase<ReferralInboundModel>
+{
+}

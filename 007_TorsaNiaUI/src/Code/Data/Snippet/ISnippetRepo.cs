@@ -1,0 +1,5 @@
+namespace TorsaNia.UI.Code.Data.Snippet;
+
+public interface ISnippetRepo : IPagedEntityRepoBase<SnippetModel, SnippetSearchArgsModel>
+{
+}

@@ -1,0 +1,5 @@
+namespace TorsaNia.UI.Code.Data.SportMedicine;
+
+public interface IExposureRepo : IEntityRepoBase<ExposureModel>
+{
+}
