@@ -1,8 +1,5 @@
 using System;
-using TorsaNia.UI.Code.Attributes;
 using System.ComponentModel.DataAnnotations;
-using TorsaNia.Shared.Data;
-using TorsaNia.Shared.Enums;
 
 namespace TorsaNia.UI.Code.Data
 {
@@ -20,7 +17,7 @@ namespace TorsaNia.UI.Code.Data
 		/// </summary>
 		private Int32? _pregnancyStatusId = (Int32?) null;
         private String _description;
-        private TorsaNia.Shared.Enums.PregnancyStatus? _pregnancyStatus = (TorsaNia.Shared.Enums.PregnancyStatus?) null;
+        private PregnancyStatus? _pregnancyStatus = (PregnancyStatus?) null;
         private Boolean? _active;
         private String _createUser;
         private DateTime? _createDate = (DateTime?) null;
@@ -83,7 +80,7 @@ namespace TorsaNia.UI.Code.Data
         [PropertyDescription(Required = true, MaxLength = 9, Scale = 0, LogicalFieldType = LogicalFieldType.None, Label = "Pregnancy Status", Description = "", Hint = "Indicates if the Patient is pregnant.", ParentTable = "")]
         [System.ComponentModel.DisplayName("Pregnancy Status")]
 		[Required(ErrorMessage = "Pregnancy Status is required")]
-        public virtual TorsaNia.Shared.Enums.PregnancyStatus? PregnancyStatus
+        public virtual PregnancyStatus? PregnancyStatus
         {
 			get { return _pregnancyStatus; }
             set

@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using TorsaNia.Shared;
-using TorsaNia.Shared.DRData;
-using TorsaNia.Shared.DRData.UI;
 
 namespace TorsaNia.UI.Code.Data
 {
@@ -11,7 +9,7 @@ namespace TorsaNia.UI.Code.Data
     /// notify, and it raises a change only when the value actually differs. Properties are virtual,
     /// so an override that does not call the base setter will not raise the change.
     /// </summary>
-    public class TaskFinderViewModelBase : TorsaNia.Shared.ModelBase
+    public class TaskFinderViewModelBase : ModelBase
     {
     		
     	
