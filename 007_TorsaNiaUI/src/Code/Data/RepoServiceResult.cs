@@ -64,7 +64,7 @@ namespace TorsaNia.UI.Code.Data
         /// <summary>
         /// Set after construction by whatever parses the error body; null when not parsed.
         /// </summary>
-        public Shared.Models.Error.ErrorsModel ErrorsModel { get; set; }
+        public TorsaNia.Shared.Models.Error.ErrorsModel ErrorsModel { get; set; }
         public EditConflictModel EditConflictModel { get; set; }
     }
 

@@ -2,6 +2,7 @@ using System.Threading.Tasks;
 using System;
 using System.Net.Http;
 using System.Timers;
+using Timer = System.Timers.Timer;
 
 using Microsoft.AspNetCore.Components;
 

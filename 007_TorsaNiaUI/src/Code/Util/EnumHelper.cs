@@ -49,7 +49,7 @@ public static class EnumHelper
     /// Extension method to pull custom descriptions from enums</summary>
     /// <param name="value">
     /// Enum value</param>
-    public static string GetEnumDescription(Enum value)
+    public static string GetEnumDescription(this Enum value)
     {
         // A null value gives an empty label, so callers can bind it without a check.
         if (value == null)

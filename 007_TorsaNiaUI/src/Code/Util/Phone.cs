@@ -11,7 +11,7 @@ public static class Phone
     /// A four digit extension</param>
     /// <returns>
     /// String representation of a 10 digit phone number with extension</returns>
-    public static string FormatPhone(string phone, string extension = "")
+    public static string FormatPhone(this string phone, string extension = "")
     {
         if (string.IsNullOrEmpty(phone))
         {

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using TorsaNia.UI.Code.Extensions;
 using TorsaNia.UI.Code.Util;
 
 namespace TorsaNia.UI.Code.Data.Appointment
@@ -296,8 +295,8 @@ namespace TorsaNia.UI.Code.Data.Appointment
 
             // The daily helpers always add StartDate as the first date, even when it is a weekend
             // day under the weekdays-only pattern.
-            if (EndType == EndType.AfterXOccurrences) return GetDatesEndByOcurrences(DayRecurrencePattern == DayRecurrencePattern.EveryXDays ? everyXDays : weekDaysOnly);
-            return GetDatesEndByDate(DayRecurrencePattern == DayRecurrencePattern.EveryXDays ? everyXDays : weekDaysOnly);
+            if (EndType == EndType.Occurrences) return GetDatesEndByOcurrences(DayRecurrencePattern == DayRecurrencePattern.Days ? everyXDays : weekDaysOnly);
+            return GetDatesEndByDate(DayRecurrencePattern == DayRecurrencePattern.Days ? everyXDays : weekDaysOnly);
         }
 
         private IList<DateTime> GetWeeklyDates()
@@ -305,7 +304,7 @@ namespace TorsaNia.UI.Code.Data.Appointment
             IList<DateTime> dates = new List<DateTime>();
             // Weekly and monthly scanning begins at StartDate itself with an empty list, so the
             // start date appears only if the rule accepts it.
-            if (EndType == EndType.AfterXOccurrences) return this.GetDatesEndByOcurrences(dates, this.IncludeByDOWForWeekly, this.StartDate.Value);
+            if (EndType == EndType.Occurrences) return this.GetDatesEndByOcurrences(dates, this.IncludeByDOWForWeekly, this.StartDate.Value);
             return this.GetDatesEndByDate(dates, this.IncludeByDOWForWeekly, this.StartDate.Value);
         }
 
@@ -313,7 +312,7 @@ namespace TorsaNia.UI.Code.Data.Appointment
         {
             IList<DateTime> dates = new List<DateTime>();
             Func<DateTime, bool> fIncludeByDate = MonthlyRecurrenceType == UI.Code.Data.Appointment.MonthlyRecurrenceType.DayXOfEveryYMonths ? this.IncludeByFreqForMonthly : this.IncludeByDOWForMonthly;
-            if (EndType == EndType.AfterXOccurrences) return this.GetDatesEndByOcurrences(dates, fIncludeByDate, this.StartDate.Value);
+            if (EndType == EndType.Occurrences) return this.GetDatesEndByOcurrences(dates, fIncludeByDate, this.StartDate.Value);
             return this.GetDatesEndByDate(dates, fIncludeByDate, this.StartDate.Value);
         }
 
@@ -481,7 +480,7 @@ namespace TorsaNia.UI.Code.Data.Appointment
                 if (EndByDate < StartDate) ValidationErrors.Add("End By Date cannot be less than first appointment.");
             }
 
-            if(EndType == EndType.AfterXOccurrences)
+            if(EndType == EndType.Occurrences)
             {
                 if (!Occurrences.HasValue) ValidationErrors.Add("Occurrences is required.");
             }
@@ -515,7 +514,7 @@ namespace TorsaNia.UI.Code.Data.Appointment
 
         private void ValidateDailyRecurrence()
         {
-            if(DayRecurrencePattern == DayRecurrencePattern.EveryXDays)
+            if(DayRecurrencePattern == DayRecurrencePattern.Days)
             {
                 if (!RecurrenceFrequencyDays.HasValue) ValidationErrors.Add("Recurrence Frequency Days is Required.");
             }
@@ -576,7 +575,7 @@ namespace TorsaNia.UI.Code.Data.Appointment
             }
 
             // Uses the end type to pick the ending. The date is formatted as month/day/year.
-            if (EndType == EndType.AfterXOccurrences) summary += string.Format(" ending after {0} occurrences.", Occurrences);
+            if (EndType == EndType.Occurrences) summary += string.Format(" ending after {0} occurrences.", Occurrences);
             else summary += string.Format(" ending by {0:MM/dd/yyyy}.", EndByDate);
 
             return summary;
@@ -595,7 +594,7 @@ namespace TorsaNia.UI.Code.Data.Appointment
 
         private string GetDailySummary()
         {
-            if (DayRecurrencePattern == DayRecurrencePattern.EveryXDays)
+            if (DayRecurrencePattern == DayRecurrencePattern.Days)
             {
                 return string.Format("Every {0} day(s)", RecurrenceFrequencyDays);
             }

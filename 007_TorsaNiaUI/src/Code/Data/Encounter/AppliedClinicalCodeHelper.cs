@@ -11,7 +11,7 @@ public static class AppliedClinicalCodeHelper
     ///<returns>
     ///True if the CodeId of the two ClinicalCodes is not null and it, and the type are equal.
     ///</returns>
-    public static bool CodesAreEqual(IAppliedClinicalCode code1, IAppliedClinicalCode code2)
+    public static bool CodesAreEqual(this IAppliedClinicalCode code1, IAppliedClinicalCode code2)
     {
         // A null on either side counts as not equal, even when both are null.
         if (code1 == null || code2 == null)

@@ -1,4 +1,3 @@
-using global::TorsaNia.Common.Communication;
 using SelveMex.Common.Shared.Exceptions;
 using System.Reflection;
 

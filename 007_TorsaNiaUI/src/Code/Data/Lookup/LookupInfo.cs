@@ -1,9 +1,3 @@
-using SelveMex.Common.Shared.Extensions;
-using SelveMex.Common.Shared.ModelBase;
-using TorsaNia.CellManagement.Enums;
-using TorsaNia.Data.Entities;
-using TorsaNia.Enums;
-using TorsaNia.Logic.Models.Lookups;
 using TorsaNia.UI.Pages.Admin.Lookups;
 
 namespace TorsaNia.UI.Code.Data.Lookup;

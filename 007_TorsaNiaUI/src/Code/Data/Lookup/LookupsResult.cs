@@ -1,4 +1,3 @@
-using SelveMex.Common.Shared.Logging;
 
 namespace TorsaNia.UI.Code.Data.Lookup;
 

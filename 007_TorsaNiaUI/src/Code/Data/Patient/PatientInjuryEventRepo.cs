@@ -1,3 +1,5 @@
+using TorsaNia.Shared.Models.Common;
+
 namespace TorsaNia.UI.Code.Data.Patient
 {
     /// <summary>

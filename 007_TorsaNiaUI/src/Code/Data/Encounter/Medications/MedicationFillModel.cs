@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json.Serialization;
-using TorsaNia.Shared.Models.MedFills;
 
 namespace TorsaNia.UI.Code.Data.Encounter.Medications;
 
@@ -61,5 +60,5 @@ public class MedicationFillModel : MedicationFillModelBase, IServicesOrdersTreeI
     /// <summary>
     /// Billable can be changed unless the fill is already Billed or Reversed.
     /// </summary>
-    public bool CanChangeBillable => BillStatus != BillStatus.Billed && BillStatus != BillStatus.Reversed;
+    public bool CanChangeBillable => BillStatus != Data.BillStatus.Billed && BillStatus != Data.BillStatus.Reversed;
 }
