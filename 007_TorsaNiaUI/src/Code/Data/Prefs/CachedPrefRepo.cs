@@ -32,16 +32,17 @@ namespace TorsaNia.UI.Code.Data.Prefs
 
             if (prefCache.TryGetValue(key, out object val))
             {
-                var cachedVal = new PrefDictionary { { key, val } };
+                var cachedVal = new PrefDictionary { { PrefDictionary.MakeKey(prefName), val } };
                 return new RepoServiceResult<PrefDictionary>(HttpStatusCode.OK, cachedVal);
             }
 
             var repoResponse = await repo.Get(prefName, sourceObjectId);
             if (repoResponse.Success)
             {
-                // Caches null if the response lacks the expected key; TryAdd keeps whichever
-                // concurrent fetch stored first.
-                prefCache.TryAdd(key, repoResponse.Result.SingleOrDefault(x => x.Key == key).Value);
+                // The server answers under the pref's own key, with or without a source object;
+                // the cache key keeps per-object values apart. Caches null if the response lacks
+                // the key; TryAdd keeps whichever concurrent fetch stored first.
+                prefCache.TryAdd(key, repoResponse.Result.SingleOrDefault(x => x.Key == PrefDictionary.MakeKey(prefName)).Value);
             }
 
             return repoResponse;
