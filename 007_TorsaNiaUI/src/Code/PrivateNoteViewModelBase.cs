@@ -1,5 +1,4 @@
 using Newtonsoft.Json.Converters;
-using Syncfusion.Blazor.Grids;
 using Syncfusion.Blazor.Inputs;
 using Syncfusion.Blazor.Layouts;
 using System.ComponentModel;

@@ -5,7 +5,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using Telerik.Blazor;
 using Telerik.Blazor.Components;
-using Telerik.Blazor.Components.Common;
 using TorsaNia.UI.Code.Data.Appointment;
 
 namespace TorsaNia.UI.Code.Data

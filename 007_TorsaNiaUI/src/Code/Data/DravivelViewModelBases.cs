@@ -10,7 +10,6 @@ namespace TorsaNia.UI.Code.Data
     using System.Text.Json.Serialization;
     using Blazored.LocalStorage;
     using DevExpress.Blazor;
-    using DevExpress.Data;
     using Microsoft.AspNetCore.Components;
 
     /// <summary>

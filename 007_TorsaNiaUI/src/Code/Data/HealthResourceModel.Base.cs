@@ -7,10 +7,8 @@ using System.ComponentModel;
 using System.Text.Json;
 using Newtonsoft.Json;
 using Telerik.Blazor.Components;
-using Telerik.DataSource.Extensions;
 
 using TorsaNia.UI.Code.Data;
-using Telerik.DataSource;
 
 
 

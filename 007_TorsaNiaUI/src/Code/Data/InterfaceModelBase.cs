@@ -1,5 +1,4 @@
 using System;
-using Telerik.DataSource;
 using System.Net.Http;
 using System.Net.Http.Json;
 using System.ServiceModel;

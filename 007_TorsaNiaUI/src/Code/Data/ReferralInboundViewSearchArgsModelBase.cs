@@ -7,8 +7,6 @@ using System.Collections.Immutable;
 using System.ServiceModel.Channels;
 using Newtonsoft.Json;
 using System.Linq.Expressions;
-using Telerik.DataSource;
-using Telerik.DataSource.Extensions;
 using TorsaNia.Shared;
 using HtmlAgilityPack;
 
