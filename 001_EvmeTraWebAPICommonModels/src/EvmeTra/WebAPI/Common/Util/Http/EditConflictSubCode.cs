@@ -7,6 +7,11 @@ namespace EvmeTra.WebAPI.Common.Util.Http
     {
         InUse = 1,
         Concurrency = 2,
-        HasChildren = 3
+        HasChildren = 3,
+
+        // The names the Web API gives the same conflicts; the UI knows the codes above.
+        Locked = InUse,
+        Deleted = Concurrency,
+        RowVersion = Concurrency
     }
 }
