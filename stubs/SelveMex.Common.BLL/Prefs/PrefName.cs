@@ -741,6 +741,8 @@ namespace SelveMex.Common.BLL.Prefs
         PasswordLifetimeInDays,
         DravivelUserPINVerificationEnabled,
         MinPinLength,
+        LABWP_VIEW,
+        LABCREATEORDIN,
     }
 
     /// <summary>How a preference is shown; Label names it in messages.</summary>

@@ -104,6 +104,8 @@ namespace SelveMex.Common.BLL.Prefs
         object FetchPrefValue(PrefName prefName);
 
         SecurityPrefs Security { get; }
+
+        ClinicalPrefs Clinical { get; }
     }
 
     public interface IPrefMgrFactory
@@ -124,6 +126,19 @@ namespace SelveMex.Common.BLL.Prefs
         public int MinPinLength => (int)prefMgr.FetchPrefValue(PrefName.MinPinLength);
     }
 
+    /// <summary>The clinical preferences, typed.</summary>
+    public class ClinicalPrefs
+    {
+        private readonly IPrefMgr prefMgr;
+
+        public ClinicalPrefs(IPrefMgr prefMgr)
+        {
+            this.prefMgr = prefMgr;
+        }
+
+        public bool LabWPView => (bool)prefMgr.FetchPrefValue(PrefName.LABWP_VIEW);
+    }
+
     /// <summary>The preferences of the signed-in user in the institution.</summary>
     public class PrefMgrInj : IPrefMgr
     {
@@ -139,9 +154,12 @@ namespace SelveMex.Common.BLL.Prefs
             this.finder = finder;
             this.prefDefMgr = prefDefMgr;
             Security = new SecurityPrefs(this);
+            Clinical = new ClinicalPrefs(this);
         }
 
         public SecurityPrefs Security { get; }
+
+        public ClinicalPrefs Clinical { get; }
 
         public object FetchPrefValue(PrefName prefName)
         {
