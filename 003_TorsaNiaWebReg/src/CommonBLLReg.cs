@@ -1,5 +1,3 @@
-using SelveMex.Common.BLL.Lab.FileProcessing;
-using SelveMex.Common.BLL.Services;
 using SelveMex.Common.BLL.Medication;
 using Ninject.Extensions.Factory;
 using Ninject.Modules;

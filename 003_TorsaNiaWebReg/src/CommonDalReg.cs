@@ -1,7 +1,3 @@
-using SelveMex.Common.DAL.LabDataExchange;
-using SelveMex.Common.DAL.Lab.ProcessFile;
-using SelveMex.Common.DAL.LabReporting.BuildMessages;
-using SelveMex.Common.DAL.Medication;
 using Ninject.Extensions.Factory;
 using Ninject.Modules;
 
