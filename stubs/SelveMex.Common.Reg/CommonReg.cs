@@ -1,0 +1,35 @@
+// Stand-in for the framework's registration module: binds its services to their implementations.
+using Ninject.Extensions.Factory;
+using Ninject.Modules;
+using Ninject.Web.Common;
+using SelveMex.Common.BLL;
+using SelveMex.Common.BLL.AuditTrail;
+using SelveMex.Common.BLL.PAInterop;
+using SelveMex.Common.BLL.Prefs;
+using SelveMex.Common.BLL.RestrictedAccess;
+using SelveMex.Common.BLL.Util;
+using SelveMex.Common.DAL;
+
+namespace SelveMex.Common.Reg
+{
+    /// <summary>
+    /// Loaded by the application with its other ".Reg" modules; the connection string, the current
+    /// user and the preference manager these services take are bound by the application.
+    /// </summary>
+    public class CommonReg : NinjectModule
+    {
+        public override void Load()
+        {
+            Bind<IDALConfig>().To<DALConfig>();
+            Bind<ITransFactory>().To<TransFactory>();
+            Bind<IEntityFactory>().To<EntityFactory>();
+            Bind<IEntityFinder>().To<EntityFinder>();
+            Bind<ITimeSvc>().To<TimeSvc>();
+            Bind<INonceHelper>().To<NonceHelper>();
+            Bind<IAppAuditHelper>().To<AppAuditHelper>();
+            Bind<IPrefMgrFactory>().ToFactory();
+            // Its answers hold for one user, so it lives for one request.
+            Bind<IRestrictedAccessCache>().To<RestrictedAccessCache>().InRequestScope();
+        }
+    }
+}
