@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using Ninject.Infrastructure.Language;
 
 namespace TorsaNia.Web.Models 
 {
