@@ -75,7 +75,7 @@ namespace SelveMex.Common.BLL
 
     public interface IEntityFactory
     {
-        T Create<T>() where T : EntityBase, new();
+        T Create<T>() where T : EntityBase;
     }
 
     public class EntityFactory : IEntityFactory
@@ -87,7 +87,7 @@ namespace SelveMex.Common.BLL
             this.connectionString = connectionString;
         }
 
-        public T Create<T>() where T : EntityBase, new()
+        public T Create<T>() where T : EntityBase
         {
             return EntityBase.New<T>(connectionString);
         }
@@ -96,20 +96,24 @@ namespace SelveMex.Common.BLL
     public interface IEntityFinder
     {
         /// <summary>Throws when there is no entity with the id.</summary>
-        T Load<T>(int id) where T : EntityBase, new();
+        T Load<T>(int id) where T : EntityBase;
 
         /// <summary>Null when there is no entity with the id.</summary>
-        T SafeLoad<T>(int id) where T : EntityBase, new();
+        T SafeLoad<T>(int id) where T : EntityBase;
 
-        List<T> LoadAll<T>() where T : EntityBase, new();
+        List<T> LoadAll<T>() where T : EntityBase;
 
-        List<T> LoadAll<T>(bool loadChildCollections) where T : EntityBase, new();
+        List<T> LoadAll<T>(bool loadChildCollections) where T : EntityBase;
 
         /// <summary>The entities matching every predicate, ordered by sortExpression ("COL [DESC], ...").</summary>
-        List<T> Search<T>(string sortExpression, params Predicate[] predicates) where T : EntityBase, new();
+        List<T> Search<T>(string sortExpression, params Predicate[] predicates) where T : EntityBase;
 
         List<T> Search<T>(string sortExpression, bool loadChildCollections, params Predicate[] predicates)
-            where T : EntityBase, new();
+            where T : EntityBase;
+
+        /// <summary>One page of the entities matching every predicate, ordered by sortExpression.</summary>
+        List<T> PagedSearch<T>(string sortExpression, PagingArg pagingArg, params Predicate[] predicates)
+            where T : EntityBase;
     }
 
     public class EntityFinder : IEntityFinder
@@ -121,7 +125,7 @@ namespace SelveMex.Common.BLL
             this.connectionString = connectionString;
         }
 
-        public T Load<T>(int id) where T : EntityBase, new()
+        public T Load<T>(int id) where T : EntityBase
         {
             T entity = SafeLoad<T>(id);
             if (entity == null)
@@ -130,36 +134,47 @@ namespace SelveMex.Common.BLL
             return entity;
         }
 
-        public T SafeLoad<T>(int id) where T : EntityBase, new()
+        public T SafeLoad<T>(int id) where T : EntityBase
         {
             var map = EntityMap.For(typeof(T));
             List<T> found = Search<T>("", new Predicate(map.KeyField, Operator.Equal, id));
             return found.Count == 0 ? null : found[0];
         }
 
-        public List<T> LoadAll<T>() where T : EntityBase, new()
+        public List<T> LoadAll<T>() where T : EntityBase
         {
             return Search<T>("");
         }
 
-        public List<T> LoadAll<T>(bool loadChildCollections) where T : EntityBase, new()
+        public List<T> LoadAll<T>(bool loadChildCollections) where T : EntityBase
         {
             return Search<T>("", loadChildCollections);
         }
 
-        public List<T> Search<T>(string sortExpression, params Predicate[] predicates) where T : EntityBase, new()
+        public List<T> Search<T>(string sortExpression, params Predicate[] predicates) where T : EntityBase
         {
             return Search<T>(sortExpression, false, predicates);
         }
 
         public List<T> Search<T>(string sortExpression, bool loadChildCollections, params Predicate[] predicates)
-            where T : EntityBase, new()
+            where T : EntityBase
         {
             using (var trans = new TransBLL(connectionString))
             {
                 List<T> list = EntityBase.Search<T>(trans, sortExpression, predicates);
                 if (loadChildCollections)
                     list.ForEach(e => e.LoadAllChildCollections(trans));
+                trans.Commit();
+                return list;
+            }
+        }
+
+        public List<T> PagedSearch<T>(string sortExpression, PagingArg pagingArg, params Predicate[] predicates)
+            where T : EntityBase
+        {
+            using (var trans = new TransBLL(connectionString))
+            {
+                List<T> list = EntityBase.Search<T>(trans, sortExpression, predicates, pagingArg);
                 trans.Commit();
                 return list;
             }

@@ -14,6 +14,12 @@ namespace SelveMex.Common.Shared
         /// <summary>The key column; TableName + "_ID" when not given.</summary>
         public string KeyField { get; set; }
 
+        /// <summary>
+        /// For a class that shares its table with the other classes of its hierarchy: the value of the
+        /// table's TYPE_DISCRIM column that marks its rows (the class name).
+        /// </summary>
+        public string TypeDiscrim { get; set; }
+
         /// <summary>Whether saves of the entity write change history (DATA_AUDIT).</summary>
         public bool DataAudited { get; set; } = true;
 

@@ -13,6 +13,28 @@ namespace SelveMex.Common.Shared
         {
         }
 
+        public PropertyDescriptionAttribute(LogicalFieldType logicalFieldType)
+        {
+            LogicalFieldType = logicalFieldType;
+        }
+
+        /// <summary>Copies the description of the named property of type (which must have one).</summary>
+        public PropertyDescriptionAttribute(Type type, string propertyName)
+        {
+            PropertyDescriptionAttribute pda = GetPDA(type.GetProperty(propertyName));
+            Required = pda.Required;
+            FieldName = pda.FieldName;
+            MaxLength = pda.MaxLength;
+            Scale = pda.Scale;
+            LogicalFieldType = pda.LogicalFieldType;
+            Reportable = pda.Reportable;
+            Label = pda.Label;
+            Description = pda.Description;
+            Hint = pda.Hint;
+            UIOrder = pda.UIOrder;
+            ParentTable = pda.ParentTable;
+        }
+
         public static PropertyDescriptionAttribute GetPDA(PropertyInfo pi)
         {
             return (PropertyDescriptionAttribute)pi.GetCustomAttribute(typeof(PropertyDescriptionAttribute), true);
@@ -33,6 +55,8 @@ namespace SelveMex.Common.Shared
         public string Description { get; set; }
 
         public string Hint { get; set; }
+
+        public string DisplayFormat { get; set; }
 
         public bool Reportable { get; set; }
 

@@ -82,12 +82,16 @@ namespace SelveMex.Common.BLL.ORMapping
                 throw new DravivelException(GetType().Name + ": create entities through IEntityFactory or IEntityFinder.");
         }
 
-        internal static T New<T>(string connectionString) where T : EntityBase, new()
+        internal static T New<T>(string connectionString) where T : EntityBase => (T)New(typeof(T), connectionString);
+
+        internal static EntityBase New(Type type, string connectionString)
         {
             creating = true;
             try
             {
-                return new T { ConnectionString = connectionString };
+                var entity = (EntityBase)Activator.CreateInstance(type);
+                entity.ConnectionString = connectionString;
+                return entity;
             }
             finally
             {
@@ -132,6 +136,27 @@ namespace SelveMex.Common.BLL.ORMapping
 
         public override bool Dirty => IsNew || Map.Fields.Any(f => IsModified(f));
 
+        /// <summary>The version of the record as loaded (its UPDATE_DATE); null for a new entity.</summary>
+        public string RowVersion => original?["UPDATE_DATE"] is DateTime d ? d.Ticks.ToString() : null;
+
+        /// <summary>
+        /// Takes the version a client loaded the record at: a save or delete then fails with
+        /// DBConcurrencyException when the record has changed since.
+        /// </summary>
+        public void SetRowVersion(string rowVersion)
+        {
+            if (original != null && !string.IsNullOrEmpty(rowVersion))
+                original["UPDATE_DATE"] = new DateTime(long.Parse(rowVersion));
+        }
+
+        /// <summary>Set by MarkForDeletion before a delete is validated.</summary>
+        public bool IsMarkedForDeletion { get; private set; }
+
+        public void MarkForDeletion()
+        {
+            IsMarkedForDeletion = true;
+        }
+
         public string ObjectTypeFriendlyName => Map.FriendlyName ?? GetEntityName();
 
         public string GetEntityName() => ORHelper.GetEntityName(GetType());
@@ -152,28 +177,52 @@ namespace SelveMex.Common.BLL.ORMapping
             return original == null ? default(K) : (K)original[f.FieldName];
         }
 
-        private void AcceptChanges()
+        /// <summary>Takes the current values as the loaded ones: the entity is no longer dirty.</summary>
+        public void AcceptChanges()
         {
             original = Map.Fields.ToDictionary(f => f.FieldName, f => f.Get(this));
         }
 
         #region Load and search
 
-        internal static List<T> Search<T>(TransBLL trans, string sortExpression, Predicate[] predicates)
-            where T : EntityBase, new()
+        /// <summary>
+        /// The entities matching every predicate in sort order; with paging only the page asked for,
+        /// the rows that sort alike ordered by the paging's unique field.
+        /// </summary>
+        internal static List<T> Search<T>(TransBLL trans, string sortExpression, Predicate[] predicates, PagingArg paging = null)
+            where T : EntityBase
         {
             EntityMap map = EntityMap.For(typeof(T));
             var dal = new BaseDAL();
             var preds = predicates ?? new Predicate[0];
-            string sql = "SELECT " + string.Join(", ", map.Fields.Select(f => f.FieldName)) + " FROM " + map.TableName
-                         + dal.BuildWhereClause(preds) + OrderBy(map, sortExpression);
+            if (map.TypeDiscrim != null)
+                preds = preds.Concat(new[] { new Predicate(EntityMap.TypeDiscrimField, Operator.Equal, map.TypeDiscrim) }).ToArray();
             var values = new SearchHelper();
             preds.ToList().ForEach(values.AddPredicate);
-            DataTable table = dal.AdHocSelect(trans.TransDAL, sql, map.TableName, values.PredicateValues).Tables[0];
+            List<object> parameters = values.PredicateValues;
+            string sql = "SELECT " + string.Join(", ", map.SelectFields(typeof(T))) + " FROM " + map.SqlTableName
+                         + dal.BuildWhereClause(preds);
+            if (paging == null)
+                sql += OrderBy(map, sortExpression);
+            else
+            {
+                if (paging.Page < 1 || paging.PageSize < 1)
+                    throw new ArgumentException("A page counts from 1 and holds at least one row.");
+                string unique = paging.UniqueField ?? map.KeyField;
+                bool sortsByUnique = (sortExpression ?? "").Split(',')
+                    .Any(s => string.Equals(s.Trim().Split(' ')[0], unique, StringComparison.OrdinalIgnoreCase));
+                sql += OrderBy(map, string.IsNullOrWhiteSpace(sortExpression) ? unique : sortsByUnique ? sortExpression : sortExpression + ", " + unique)
+                       + " LIMIT @p" + parameters.Count + " OFFSET @p" + (parameters.Count + 1);
+                parameters.Add(paging.PageSize);
+                parameters.Add((paging.Page - 1) * paging.PageSize);
+            }
+            DataTable table = dal.AdHocSelect(trans.TransDAL, sql, map.TableName, parameters).Tables[0];
             var list = new List<T>();
             foreach (DataRow row in table.Rows)
             {
-                T entity = New<T>(trans.ConnectionString);
+                T entity = map.IsHierarchy
+                    ? (T)New(map.TypeOfRow(typeof(T), row[EntityMap.TypeDiscrimField]), trans.ConnectionString)
+                    : New<T>(trans.ConnectionString);
                 entity.Fill(row);
                 list.Add(entity);
             }
@@ -225,7 +274,7 @@ namespace SelveMex.Common.BLL.ORMapping
         public void Refresh(TransBLL trans, bool refreshChildCollections)
         {
             var dal = new BaseDAL();
-            string sql = "SELECT " + string.Join(", ", Map.Fields.Select(f => f.FieldName)) + " FROM " + TableName
+            string sql = "SELECT " + string.Join(", ", Map.Fields.Select(f => f.FieldName)) + " FROM " + Map.SqlTableName
                          + dal.BuildWhereClause(new[] { new Predicate(Map.KeyField, Operator.Equal, UniqueNumber) });
             DataTable table = dal.AdHocSelect(trans.TransDAL, sql, TableName, new object[] { UniqueNumber }).Tables[0];
             if (table.Rows.Count == 0)
@@ -307,12 +356,14 @@ namespace SelveMex.Common.BLL.ORMapping
             var dal = new BaseDAL();
             if (IsNew)
             {
+                if (Map.TypeDiscrim != null)
+                    Map.Field(EntityMap.TypeDiscrimField).Property.SetValue(this, Map.TypeDiscrim);
                 CreateUser = user;
                 CreateDate = now;
                 UpdateUser = user;
                 UpdateDate = now;
                 List<EntityField> fields = Map.Fields.Where(f => f != Map.Key || UniqueNumber != null).ToList();
-                string sql = "INSERT INTO " + TableName + " (" + string.Join(", ", fields.Select(f => f.FieldName))
+                string sql = "INSERT INTO " + Map.SqlTableName + " (" + string.Join(", ", fields.Select(f => f.FieldName))
                              + ") VALUES (" + string.Join(", ", fields.Select((f, i) => "@p" + i)) + ")";
                 long id = dal.Insert(trans.TransDAL, sql, fields.Select(f => f.Get(this)).ToList());
                 if (UniqueNumber == null)
@@ -326,7 +377,7 @@ namespace SelveMex.Common.BLL.ORMapping
                 UpdateDate = now;
                 List<EntityField> fields = Map.Fields.Where(IsModified).ToList();
                 var where = new[] { new Predicate(Map.KeyField, Operator.Equal, UniqueNumber), UpdateDatePredicate() };
-                string sql = "UPDATE " + TableName + " SET " + string.Join(", ", fields.Select((f, i) => f.FieldName + " = @p" + i))
+                string sql = "UPDATE " + Map.SqlTableName + " SET " + string.Join(", ", fields.Select((f, i) => f.FieldName + " = @p" + i))
                              + dal.BuildWhereClause(where, fields.Count);
                 var values = fields.Select(f => f.Get(this)).ToList();
                 values.Add(UniqueNumber);
@@ -371,7 +422,7 @@ namespace SelveMex.Common.BLL.ORMapping
             var values = new List<object> { UniqueNumber };
             if (original["UPDATE_DATE"] != null)
                 values.Add(original["UPDATE_DATE"]);
-            if (dal.Execute(trans.TransDAL, "DELETE FROM " + TableName + dal.BuildWhereClause(where), values) == 0)
+            if (dal.Execute(trans.TransDAL, "DELETE FROM " + Map.SqlTableName + dal.BuildWhereClause(where), values) == 0)
                 throw new DBConcurrencyException("Concurrency violation: the DeleteCommand affected 0 of the expected 1 records.");
             WriteDataAudit(trans, DataAuditType.Delete, new EntityField[0]);
         }

@@ -53,6 +53,7 @@ namespace SelveMex.Common.BLL.ORMapping
             KeyField = cda.KeyField ?? TableName + "_ID";
             DataAudited = cda.DataAudited;
             FriendlyName = cda.FriendlyName;
+            TypeDiscrim = cda.TypeDiscrim;
             foreach (PropertyInfo pi in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
                 string field = PropertyDescriptionAttribute.GetPDA(pi)?.FieldName;
@@ -68,7 +69,40 @@ namespace SelveMex.Common.BLL.ORMapping
 
         public static EntityMap For(Type type) => maps.GetOrAdd(type, t => new EntityMap(t));
 
+        public const string TypeDiscrimField = "TYPE_DISCRIM";
+
+        /// <summary>The TYPE_DISCRIM value of this class's rows; null for a class with a table of its own or a hierarchy's base.</summary>
+        public string TypeDiscrim { get; }
+
+        /// <summary>Whether the table holds rows of several classes, told apart by TYPE_DISCRIM.</summary>
+        public bool IsHierarchy => Field(TypeDiscrimField) != null;
+
+        private List<Type> subclasses;
+
+        /// <summary>The classes below this one that share its table.</summary>
+        private List<Type> Subclasses(Type type) =>
+            subclasses ?? (subclasses = type.Assembly.GetTypes()
+                .Where(t => t != type && type.IsAssignableFrom(t) && !t.IsAbstract
+                            && ClassDescriptionAttribute.GetClassDescriptionAttribute(t)?.TableName == TableName)
+                .ToList());
+
+        /// <summary>The class of a row of this class's table: the subclass its TYPE_DISCRIM names, else this class.</summary>
+        public Type TypeOfRow(Type type, object typeDiscrim) =>
+            typeDiscrim as string == null ? type : Subclasses(type).FirstOrDefault(t => For(t).TypeDiscrim == (string)typeDiscrim) ?? type;
+
+        /// <summary>The columns of this class and, for a hierarchy, of its subclasses.</summary>
+        public List<string> SelectFields(Type type)
+        {
+            IEnumerable<string> fields = Fields.Select(f => f.FieldName);
+            if (IsHierarchy)
+                fields = fields.Concat(Subclasses(type).SelectMany(t => For(t).Fields.Select(f => f.FieldName)));
+            return fields.Distinct(StringComparer.OrdinalIgnoreCase).ToList();
+        }
+
         public string TableName { get; }
+
+        /// <summary>The table as SQL names it (quoted: PROCEDURE is a reserved word).</summary>
+        public string SqlTableName => "`" + TableName + "`";
 
         public string KeyField { get; }
 

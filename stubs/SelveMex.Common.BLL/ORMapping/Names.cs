@@ -1,5 +1,6 @@
 // Stand-in for the framework's entity naming helpers.
 using System;
+using SelveMex.Common.Shared;
 
 namespace SelveMex.Common.BLL.ORMapping
 {
@@ -11,6 +12,21 @@ namespace SelveMex.Common.BLL.ORMapping
             string name = t.Name;
             return name.EndsWith("BLL") ? name.Substring(0, name.Length - 3) : name;
         }
+
+        /// <summary>Whether the property holds the key of the entity type t (false for a type with no table).</summary>
+        public static bool IsPrimaryKeyProperty(Type t, string propertyName) =>
+            ClassDescriptionAttribute.GetClassDescriptionAttribute(t)?.TableName != null
+            && typeof(EntityBase).IsAssignableFrom(t)
+            && EntityMap.For(t).Key.Property.Name == propertyName;
+    }
+
+    /// <summary>Marks the field that holds a column; KeyField marks the key's.</summary>
+    [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property)]
+    public class FieldMapAttribute : Attribute
+    {
+        public string FieldName { get; set; }
+
+        public bool KeyField { get; set; }
     }
 
     public static class EntityNameHelper

@@ -26,6 +26,7 @@ namespace SelveMex.Common.Shared.Enums
         [Description("TimeOnly")]
         TimeOnly = 9,
         // The names the server code gives these kinds (the first, None, is "no special kind").
+        none = None,
         Alpha = None,
         AlphaNumeric = None,
         Any = None,

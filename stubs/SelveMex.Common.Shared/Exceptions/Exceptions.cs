@@ -46,4 +46,12 @@ namespace SelveMex.Common.Shared.Exceptions
         {
         }
     }
+
+    /// <summary>Arguments that do not fit together (a model whose ids do not match the record it updates).</summary>
+    public class SuspiciousArgumentsException : DravivelException
+    {
+        public SuspiciousArgumentsException(string message) : base(message)
+        {
+        }
+    }
 }

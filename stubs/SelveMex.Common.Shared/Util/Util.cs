@@ -85,4 +85,10 @@ namespace SelveMex.Common.Shared.Util
                 action(item);
         }
     }
+
+    public static class ReflectionHelper
+    {
+        /// <summary>The property's attribute of type T (inherited ones too), or null.</summary>
+        public static T GetAttribute<T>(PropertyInfo pi) where T : Attribute => (T)Attribute.GetCustomAttribute(pi, typeof(T), true);
+    }
 }
