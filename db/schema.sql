@@ -143,50 +143,2750 @@ CREATE TABLE nonce (
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
--- Patients and the inventory tables the reports of 002 read.
+-- The records of the entities (stubs/SelveMex.Common.BLL): a table an entity, a hierarchy's classes
+-- in one table told apart by TYPE_DISCRIM.
 
-CREATE TABLE patient (
-    patient_id INT AUTO_INCREMENT PRIMARY KEY,
-    last_name VARCHAR(60),
-    first_name VARCHAR(30),
-    institutionid VARCHAR(30),
-    date_of_birth DATETIME,
-    email_address VARCHAR(100),
-    restrict_access TINYINT(1),
+CREATE TABLE academic_division (
+    academic_division_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(60) NOT NULL,
+    active TINYINT(1) NOT NULL,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
-CREATE TABLE patient_address (
-    patient_address_id INT AUTO_INCREMENT PRIMARY KEY,
+CREATE TABLE academic_school (
+    academic_school_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(20) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE accommodation_application (
+    accommodation_application_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_id INT NOT NULL,
+    phone_number VARCHAR(30),
+    email_address VARCHAR(60),
+    preferred_pronoun VARCHAR(60),
+    term_id INT,
+    site_id INT,
+    impact1 TEXT,
+    impact2 TEXT,
+    previous_accommodations TEXT,
+    application_status INT,
+    reviewers_note TEXT,
+    assigned_to_id INT,
+    submitted_date DATETIME,
+    other_accommodations_requested TEXT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE admin_appt_type (
+    admin_appt_type_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(200) NOT NULL,
+    length INT NOT NULL,
+    color INT,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE allergic_reaction (
+    allergic_reaction_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(200) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE appointment (
+    appointment_id INT AUTO_INCREMENT PRIMARY KEY,
+    type_discrim VARCHAR(60),
+    admin_appt_type_id INT,
+    start_date DATETIME,
+    appt_status INT,
+    appointment_series_id INT,
+    end_date DATETIME,
+    subject VARCHAR(100),
+    note TEXT,
+    schedule_info TEXT,
+    scheduling_source INT,
+    moved_count INT,
+    location_id INT,
+    reminder_sent_date DATETIME,
+    sms_sent_date DATETIME,
+    call_back_number VARCHAR(20),
+    length INT,
+    primary_provider_id INT,
+    provider_of_record_id INT,
+    division_id INT,
+    appointment_type_id INT,
+    cancellation_reason_id INT,
+    appointments_remaining_text TEXT,
+    appt_label TEXT,
+    is_couples TINYINT(1),
+    walk_in TINYINT(1),
+    restricted_access TINYINT(1),
+    patient_plan_id INT,
     patient_id INT,
-    address_type INT,
-    phone1 VARCHAR(30),
-    phone2 VARCHAR(30),
+    exam_in DATETIME,
+    exam_out DATETIME,
+    check_in DATETIME,
+    check_out DATETIME,
+    triage_in DATETIME,
+    triage_out DATETIME,
+    appointment_tag_id INT,
+    appointment_tag_name TEXT,
+    first_appt_offered_date DATETIME,
+    reason_refused_id INT,
+    whiteboard_note TEXT,
+    group_appointment_id INT,
+    patient_display_name VARCHAR(100),
+    appointment_lookup_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE appointment_lookup (
+    appointment_lookup_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(30) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE appointment_series (
+    appointment_series_id INT AUTO_INCREMENT PRIMARY KEY,
+    type_discrim VARCHAR(60),
+    maximum_slots INT,
+    note TEXT,
+    recurrence_pattern_storage LONGBLOB,
+    name VARCHAR(40),
+    active TINYINT(1),
+    show_in_list TINYINT(1),
+    division_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE appointment_tag (
+    appointment_tag_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(20) NOT NULL,
+    color INT,
+    appointment_action INT,
+    description VARCHAR(500),
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE appointment_type (
+    appointment_type_id INT AUTO_INCREMENT PRIMARY KEY,
+    default_length INT NOT NULL,
+    default_max INT,
+    default_web_max INT,
+    name VARCHAR(30) NOT NULL,
+    display_code VARCHAR(1) NOT NULL,
+    description VARCHAR(500),
+    color INT,
+    place_of_service_id INT,
+    active TINYINT(1) NOT NULL,
+    default_appt_tag_id INT,
+    ccmh_appointment_category INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE appt_type_division (
+    appt_type_division_id INT AUTO_INCREMENT PRIMARY KEY,
+    appointment_type_id INT NOT NULL,
+    division_id INT NOT NULL,
+    chart_template_id INT NOT NULL,
+    hide_from_portal TINYINT(1),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE body_area (
+    body_area_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(80) NOT NULL,
+    dranelix_code INT,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE body_part (
+    body_part_id INT AUTO_INCREMENT PRIMARY KEY,
+    body_area_id INT NOT NULL,
+    name VARCHAR(80) NOT NULL,
+    dranelix_code INT,
+    preventive TINYINT(1) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE cancellation_reason (
+    cancellation_reason_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(200) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE chart_template (
+    chart_template_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(40) NOT NULL,
+    template LONGBLOB NOT NULL,
+    task_tag_id INT,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE client_status (
+    client_status_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(30) NOT NULL,
+    active TINYINT(1) NOT NULL,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
 CREATE TABLE clinical_code (
     clinical_code_id INT AUTO_INCREMENT PRIMARY KEY,
-    description VARCHAR(200),
+    type_discrim VARCHAR(60),
+    code VARCHAR(40),
+    code_folder_name TEXT,
+    code_type INT,
+    code_source INT,
+    input_code VARCHAR(40),
+    description VARCHAR(2000),
+    short_description VARCHAR(255),
+    revenue_code VARCHAR(20),
+    bursar_code VARCHAR(20),
+    fee DECIMAL(11,2),
+    rvus DECIMAL(5,2),
+    show_on_statement TINYINT(1),
+    place_of_service_id INT,
+    searchable TINYINT(1),
+    active TINYINT(1),
+    restricted TINYINT(1),
+    billable TINYINT(1),
+    units VARCHAR(30),
+    publish_lab_results TINYINT(1),
+    prn TINYINT(1),
+    package_size DECIMAL(11,3),
+    cost DECIMAL(11,2),
+    on_hand DECIMAL(11,3),
+    reorder_point INT,
+    default_days_supply INT,
+    default_refills INT,
+    default_sig TEXT,
+    default_quantity DECIMAL(8,3),
+    medid INT,
+    pmid VARCHAR(20),
+    labeler VARCHAR(50),
+    custom_medication TINYINT(1),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE cms_claim_setup (
+    cms_claim_setup_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(80) NOT NULL,
+    claim_contents LONGBLOB NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE code_folder (
+    code_folder_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(60) NOT NULL,
+    folder_type INT NOT NULL,
+    default_to_open TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE collected_location (
+    collected_location_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(40) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE country (
+    country_id INT AUTO_INCREMENT PRIMARY KEY,
+    country_name VARCHAR(100) NOT NULL,
+    short_name VARCHAR(3),
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE custom_vaccine_type (
+    custom_vaccine_type_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(40) NOT NULL,
+    include_in_series TINYINT(1),
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE dental_claim_setup (
+    dental_claim_setup_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(80) NOT NULL,
+    dental_claim_contents LONGBLOB NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE diagnosis (
+    diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    encounter_id INT NOT NULL,
+    diagnostic_code_id INT NOT NULL,
+    code VARCHAR(40),
+    description VARCHAR(2000) NOT NULL,
+    short_description VARCHAR(255),
+    coding_user_id INT NOT NULL,
+    action_guid VARCHAR(128),
+    axis INT,
+    certainty INT,
+    specifiers VARCHAR(2000),
+    note VARCHAR(2000),
+    gaf_score_current INT,
+    gaf_score_long_term INT,
+    do_not_include_on_claims TINYINT(1),
+    encounter_seq INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE diagnostic_code (
+    diagnostic_code_id INT AUTO_INCREMENT PRIMARY KEY,
+    dsm_iv TINYINT(1) NOT NULL,
+    diagnostic_code_type INT,
+    code_folder_name TEXT,
+    code VARCHAR(8),
+    description VARCHAR(2000) NOT NULL,
+    short_description VARCHAR(255),
+    axis INT,
+    create_problem TINYINT(1) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    searchable TINYINT(1) NOT NULL,
+    restricted TINYINT(1) NOT NULL,
+    do_not_include_on_claims TINYINT(1),
+    order_number INT,
+    header_level TINYINT(1),
+    specifiers VARCHAR(2000),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE division (
+    division_id INT AUTO_INCREMENT PRIMARY KEY,
+    site_id INT NOT NULL,
+    name VARCHAR(200) NOT NULL,
+    note TEXT,
+    active TINYINT(1) NOT NULL,
+    division_npi VARCHAR(10),
+    counseling TINYINT(1) NOT NULL,
+    chart_template_id INT NOT NULL,
+    tax_id_number VARCHAR(20),
+    web_portal_display_name VARCHAR(60),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE dradara_renewal (
+    dradara_renewal_id INT AUTO_INCREMENT PRIMARY KEY,
+    message TEXT NOT NULL,
+    patient_id INT,
+    medication_id INT,
+    status INT NOT NULL,
+    interface_task_id INT NOT NULL,
+    denial_reason INT,
+    denial_note VARCHAR(70),
+    original_prescriber_id INT NOT NULL,
+    renewal_response_message_id VARCHAR(32),
+    outside_pharmacy_id INT NOT NULL,
+    ndc VARCHAR(11),
+    version INT NOT NULL,
+    denial_reason_v2 INT,
+    replace_note VARCHAR(70),
+    message_id VARCHAR(35),
+    relates_to_message_id VARCHAR(35),
+    encounter_id INT,
+    multistep TINYINT(1),
+    last_completed_step INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE dravivel_role (
+    dravivel_role_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(40) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE dravivel_user_group (
+    dravivel_user_group_id INT AUTO_INCREMENT PRIMARY KEY,
+    owner_dravivel_user_id INT NOT NULL,
+    name VARCHAR(100) NOT NULL,
+    shared TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE dravivel_user_group_member (
+    dravivel_user_group_member_id INT AUTO_INCREMENT PRIMARY KEY,
+    dravivel_user_group_id INT NOT NULL,
+    member_dravivel_user_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE dravivel_user_patient (
+    dravivel_user_patient_id INT AUTO_INCREMENT PRIMARY KEY,
+    dravivel_user_id INT NOT NULL,
+    patient_id INT NOT NULL,
+    active TINYINT(1) NOT NULL,
+    client_status_id INT,
+    note TEXT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE eclaim_setup (
+    eclaim_setup_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(40) NOT NULL,
+    script TEXT NOT NULL,
+    provider_grouping INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE eligibility (
+    eligibility_id INT AUTO_INCREMENT PRIMARY KEY,
+    plan_id INT,
+    name VARCHAR(200) NOT NULL,
+    effective_date DATETIME,
+    expiration_date DATETIME,
+    active TINYINT(1) NOT NULL,
+    disallow_termination TINYINT(1) NOT NULL,
+    can_schedule_web_appointments TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE encounter (
+    encounter_id INT AUTO_INCREMENT PRIMARY KEY,
+    locked TINYINT(1) NOT NULL,
+    finalized TINYINT(1) NOT NULL,
+    encounter_length INT,
+    provider_id INT,
+    appointment_id INT,
+    published_to_portal TINYINT(1),
+    appointment_info TEXT,
+    encounter_tag_id INT,
+    encounter_tag_name TEXT,
+    patient_id INT NOT NULL,
+    encounter_type INT NOT NULL,
+    encounter_date DATETIME NOT NULL,
+    provider_of_record_id INT,
+    division_id INT NOT NULL,
+    reason_for_encounter TEXT,
+    patient_plan_id INT,
+    code_complete TINYINT(1) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    note TEXT,
+    chart_template_id INT NOT NULL,
+    restricted TINYINT(1) NOT NULL,
+    external_id VARCHAR(50),
+    do_not_publish_reason VARCHAR(250),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE encounter_patient_health (
+    encounter_patient_health_id INT AUTO_INCREMENT PRIMARY KEY,
+    create_date_with_time DATETIME,
+    patient_id INT NOT NULL,
+    encounter_id INT,
+    health_resource_id INT NOT NULL,
+    who_provided INT NOT NULL,
+    restricted TINYINT(1) NOT NULL,
+    action_guid VARCHAR(128),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE encounter_tag (
+    encounter_tag_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(20) NOT NULL,
+    description VARCHAR(500),
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE environment (
+    environment_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(80) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE ethnicity (
+    ethnicity_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(60) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    cdc_id VARCHAR(50),
+    cdc_rollup_id VARCHAR(50),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE exposure (
+    exposure_id INT AUTO_INCREMENT PRIMARY KEY,
+    event_date DATETIME NOT NULL,
+    event_time DATETIME,
+    sport_name TEXT,
+    sport_id INT NOT NULL,
+    event_type INT,
+    sport_season_id INT NOT NULL,
+    sport_surface_id INT,
+    total_athletes INT,
+    number_athletes INT,
+    event_order INT,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE fee_schedule (
+    fee_schedule_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(60) NOT NULL,
+    description TEXT,
+    parent_fee_schedule_id INT,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE frm_group (
+    frm_group_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(50) NOT NULL,
+    parent_frm_folder_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE guarantor (
+    guarantor_id INT AUTO_INCREMENT PRIMARY KEY,
+    relationship INT NOT NULL,
+    patient_id INT NOT NULL,
+    last_name VARCHAR(40) NOT NULL,
+    first_name VARCHAR(30),
+    middle_name VARCHAR(30),
+    name_prefix INT,
+    name_suffix INT,
+    date_of_birth DATETIME,
+    gender INT,
+    address_line1 VARCHAR(200),
+    address_line2 VARCHAR(200),
+    address_line3 VARCHAR(200),
+    city VARCHAR(60),
+    state_id INT,
+    zip_code VARCHAR(9),
+    phone VARCHAR(20),
+    employer VARCHAR(100),
+    employer_address1 VARCHAR(200),
+    employer_address2 VARCHAR(200),
+    employer_address3 VARCHAR(200),
+    employer_city VARCHAR(60),
+    employer_state VARCHAR(20),
+    employer_zip_code VARCHAR(9),
+    note TEXT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE health_resource (
+    health_resource_id INT AUTO_INCREMENT PRIMARY KEY,
+    code_folder_name TEXT,
+    name VARCHAR(255) NOT NULL,
+    description TEXT,
+    contents LONGBLOB NOT NULL,
+    file_name VARCHAR(255) NOT NULL,
+    restricted TINYINT(1) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE holiday (
+    holiday_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(25) NOT NULL,
+    holiday_date DATETIME NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE img_access (
+    img_access_id INT AUTO_INCREMENT PRIMARY KEY,
+    img_role_id INT NOT NULL,
+    img_type_id INT NOT NULL,
+    add_image TINYINT(1) NOT NULL,
+    edit_image TINYINT(1) NOT NULL,
+    delete_image TINYINT(1) NOT NULL,
+    print_image TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE img_role (
+    img_role_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(60) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE img_role_user (
+    img_role_user_id INT AUTO_INCREMENT PRIMARY KEY,
+    dravivel_user_id INT NOT NULL,
+    img_role_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE img_tag (
+    img_tag_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(60) NOT NULL,
+    img_type_id INT NOT NULL,
+    active TINYINT(1) NOT NULL,
+    published_to_portal TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE img_type (
+    img_type_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(60) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE imm_disease_incidence (
+    imm_disease_incidence_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_id INT NOT NULL,
+    target_disease INT NOT NULL,
+    incidence_date DATETIME NOT NULL,
+    note TEXT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE imm_exemption (
+    imm_exemption_id INT AUTO_INCREMENT PRIMARY KEY,
+    global TINYINT(1) NOT NULL,
+    target_disease INT,
+    imm_exemption_reason_id INT NOT NULL,
+    patient_id INT NOT NULL,
+    start_date DATETIME,
+    stop_date DATETIME,
+    note TEXT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE imm_exemption_reason (
+    imm_exemption_reason_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(50) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE imm_exposure (
+    imm_exposure_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_id INT NOT NULL,
+    exposure_type INT NOT NULL,
+    exposure_date DATETIME NOT NULL,
+    note TEXT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE imm_tb_info (
+    imm_tb_info_id INT AUTO_INCREMENT PRIMARY KEY,
+    type_discrim VARCHAR(60),
+    test_date DATETIME,
+    result_date DATETIME,
+    chest_xray_result INT,
+    patient_id INT,
+    imm_tb_info_type INT,
+    inh_start_date DATETIME,
+    note TEXT,
+    reason VARCHAR(30),
+    dose VARCHAR(20),
+    units VARCHAR(30),
+    route VARCHAR(30),
+    site VARCHAR(30),
+    manufacturer VARCHAR(40),
+    lot VARCHAR(40),
+    expiration_date DATETIME,
+    inh_completion_date DATETIME,
+    mtbrif_result INT,
+    qft_result INT,
+    tspot_result INT,
+    test_time DATETIME,
+    induration DECIMAL(5,3),
+    result_time DATETIME,
+    ppd_result INT,
+    read_by INT,
+    read_by_name TEXT,
+    step_number INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE imm_titer (
+    imm_titer_id INT AUTO_INCREMENT PRIMARY KEY,
+    description TEXT,
+    patient_id INT NOT NULL,
+    target_disease INT NOT NULL,
+    titer_date DATETIME NOT NULL,
+    titer_result INT NOT NULL,
+    note TEXT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE immunization (
+    immunization_id INT AUTO_INCREMENT PRIMARY KEY,
+    on_site TINYINT(1),
+    on_site_display TEXT,
+    custom_vaccine_type_id INT,
+    vaccine_type INT,
+    patient_id INT NOT NULL,
+    encounter_id INT,
+    clinical_code_id INT,
+    code VARCHAR(40),
+    input_code VARCHAR(40),
+    description VARCHAR(2000),
+    short_description VARCHAR(255),
+    bill_status INT,
+    ordering_user_id INT,
+    note TEXT,
+    reason VARCHAR(30),
+    route VARCHAR(30),
+    site VARCHAR(30),
+    dose VARCHAR(20),
+    manufacturer VARCHAR(40),
+    lot VARCHAR(40),
+    expiration_date DATETIME,
+    vis_provided TINYINT(1),
+    vis_date DATETIME,
+    immunization_date DATETIME NOT NULL,
+    restricted TINYINT(1),
+    show_on_statement TINYINT(1),
+    include_in_compliance_check TINYINT(1) NOT NULL,
+    completed_date DATETIME,
+    completed_by INT,
+    action_guid VARCHAR(128),
+    ndc_code VARCHAR(50),
+    registry_sent_date DATETIME,
+    included_in_local_inventory TINYINT(1),
+    units VARCHAR(30),
+    verified TINYINT(1),
+    dose_number INT,
+    series_complete TINYINT(1),
+    whiteboard_status INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE immunization_manufacturer (
+    immunization_manufacturer_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(40) NOT NULL,
+    code VARCHAR(20) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE immunization_modifier (
+    immunization_modifier_id INT AUTO_INCREMENT PRIMARY KEY,
+    immunization_id INT NOT NULL,
+    code VARCHAR(2) NOT NULL,
+    description VARCHAR(2000) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE immunization_reason (
+    immunization_reason_id INT AUTO_INCREMENT PRIMARY KEY,
+    description VARCHAR(30) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE immunization_route (
+    immunization_route_id INT AUTO_INCREMENT PRIMARY KEY,
+    description VARCHAR(30) NOT NULL,
+    code VARCHAR(20),
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE immunization_site (
+    immunization_site_id INT AUTO_INCREMENT PRIMARY KEY,
+    description VARCHAR(30) NOT NULL,
+    code VARCHAR(20),
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE injury (
+    injury_id INT AUTO_INCREMENT PRIMARY KEY,
+    diagnostic_code_description TEXT,
+    body_part_id INT NOT NULL,
+    name VARCHAR(80) NOT NULL,
+    dranelix_code INT,
+    active TINYINT(1) NOT NULL,
+    diagnostic_code_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE injury_action (
+    injury_action_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(80) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE injury_onset (
+    injury_onset_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(80) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE injury_severity (
+    injury_severity_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(80) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE injury_side (
+    injury_side_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(80) NOT NULL,
+    dranelix_code INT,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE injury_site (
+    injury_site_id INT AUTO_INCREMENT PRIMARY KEY,
+    injury_id INT NOT NULL,
+    name VARCHAR(80) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE interface (
+    interface_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(100) NOT NULL,
+    direction INT NOT NULL,
+    code_editor_display_type INT NOT NULL,
+    display_in_user_editor TINYINT(1) NOT NULL,
+    send_on_appt_check_in TINYINT(1),
+    max_sig_length INT,
+    medication_type INT,
+    display_in_plan_editor TINYINT(1) NOT NULL,
+    sign_controlled_meds TINYINT(1),
+    non_cs_summary TINYINT(1),
+    service_token VARCHAR(30),
+    med_payload_type INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE inventory_location (
+    inventory_location_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(60) NOT NULL,
+    active TINYINT(1) NOT NULL,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
 CREATE TABLE kit (
     kit_id INT AUTO_INCREMENT PRIMARY KEY,
-    name VARCHAR(100),
-    bar_code VARCHAR(60),
     patient_id INT,
+    kit_template_id INT NOT NULL,
+    name VARCHAR(50) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    discontinued TINYINT(1) NOT NULL,
+    note TEXT,
+    bar_code VARCHAR(200),
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
 CREATE TABLE kit_item (
     kit_item_id INT AUTO_INCREMENT PRIMARY KEY,
-    kit_id INT,
+    kit_id INT NOT NULL,
+    clinical_code_id INT NOT NULL,
+    sig TEXT NOT NULL,
+    quantity DECIMAL(8,3) NOT NULL,
+    days_supply INT NOT NULL,
+    discontinued TINYINT(1) NOT NULL,
+    discontinued_reason TEXT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE kit_template (
+    kit_template_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(50) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    note TEXT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE kit_template_item (
+    kit_template_item_id INT AUTO_INCREMENT PRIMARY KEY,
+    kit_template_id INT NOT NULL,
+    clinical_code_id INT NOT NULL,
+    sig TEXT NOT NULL,
+    quantity DECIMAL(8,3) NOT NULL,
+    days_supply INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE lab (
+    lab_id INT AUTO_INCREMENT PRIMARY KEY,
+    route TINYINT(1),
+    standing_order TINYINT(1) NOT NULL,
+    outside_provider_id INT,
+    clinical_code_id INT NOT NULL,
+    encounter_id INT NOT NULL,
+    code VARCHAR(40) NOT NULL,
+    input_code VARCHAR(40),
+    description VARCHAR(2000) NOT NULL,
+    short_description VARCHAR(255),
+    bill_status INT NOT NULL,
+    ordering_user_id INT NOT NULL,
+    test_date DATETIME NOT NULL,
+    collect_date DATETIME,
+    collected_by VARCHAR(200),
+    certified_date DATETIME,
+    certified_by VARCHAR(200),
+    specimen_type VARCHAR(40),
+    body_site VARCHAR(40),
+    container VARCHAR(40),
+    storage VARCHAR(40),
+    result_status VARCHAR(1),
+    note TEXT,
+    accession_number VARCHAR(40),
+    active TINYINT(1) NOT NULL,
+    ordering_provider_id INT,
+    performed_date DATETIME,
+    performed_by VARCHAR(200),
+    interface_status INT,
+    interface_id INT,
+    reference_lab_address VARCHAR(2000),
+    collected_location VARCHAR(40),
+    psc_hold TINYINT(1) NOT NULL,
+    sample_volume DECIMAL(6,2),
+    fasting TINYINT(1),
+    external_specimen_number VARCHAR(2000),
+    request_status INT NOT NULL,
+    start_date DATETIME,
+    stop_date DATETIME,
+    frequency INT,
+    restricted TINYINT(1) NOT NULL,
+    show_on_statement TINYINT(1) NOT NULL,
+    action_guid VARCHAR(128),
+    form_xml TEXT,
+    frm_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE lab_body_site (
+    lab_body_site_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(40) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE lab_container (
+    lab_container_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(40) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE lab_modifier (
+    lab_modifier_id INT AUTO_INCREMENT PRIMARY KEY,
+    lab_id INT NOT NULL,
+    code VARCHAR(2) NOT NULL,
+    description VARCHAR(2000) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE lab_result (
+    lab_result_id INT AUTO_INCREMENT PRIMARY KEY,
+    published_to_portal TINYINT(1),
+    sign_off_status_text TEXT,
+    published_to_portal_text TEXT,
+    lab_id INT NOT NULL,
+    lab_result_status VARCHAR(20),
+    result_date DATETIME,
+    order_note TEXT,
+    other_data_type INT,
+    interface_task_id INT,
+    lab_address TEXT,
+    do_not_publish_reason VARCHAR(250),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE lab_result_detail (
+    lab_result_detail_id INT AUTO_INCREMENT PRIMARY KEY,
+    has_notes TEXT,
+    lab_result_id INT NOT NULL,
+    value_type VARCHAR(2),
+    observation_sub_id VARCHAR(20),
+    name VARCHAR(2000),
+    observation_value VARCHAR(72),
+    units VARCHAR(15),
+    references_range VARCHAR(24),
+    abnormal_flag VARCHAR(5),
+    observation_result_status VARCHAR(20),
+    observation_date DATETIME,
+    responsible_observer VARCHAR(80),
+    observation_method VARCHAR(60),
+    date_of_last_chng_rnge_units DATETIME,
+    note TEXT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE lab_specimen_type (
+    lab_specimen_type_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(40) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE lab_storage (
+    lab_storage_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(40) NOT NULL,
+    active TINYINT(1),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE li_lot (
+    li_lot_id INT AUTO_INCREMENT PRIMARY KEY,
+    starting_units DECIMAL(11,3) NOT NULL,
+    clinical_code_id INT NOT NULL,
+    remaining_units DECIMAL(11,3) NOT NULL,
+    date_received DATETIME NOT NULL,
+    expiration_date DATETIME NOT NULL,
+    supplier VARCHAR(100) NOT NULL,
+    lot_number VARCHAR(100) NOT NULL,
+    alternate_lot_number VARCHAR(100),
+    imm_funding_source_id INT,
+    note TEXT,
+    barcode VARCHAR(100),
+    cost DECIMAL(11,2),
+    active TINYINT(1) NOT NULL,
+    inventory_location_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE li_transaction (
+    li_transaction_id INT AUTO_INCREMENT PRIMARY KEY,
+    transaction_date DATETIME NOT NULL,
+    quantity DECIMAL(11,3) NOT NULL,
+    medication_fill_id INT,
+    li_lot_id INT NOT NULL,
+    description VARCHAR(100) NOT NULL,
+    transaction_type INT NOT NULL,
+    immunization_id INT,
+    procedure_id INT,
+    kit_item_fill_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE location (
+    location_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(20) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE mechanism (
+    mechanism_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(80) NOT NULL,
+    dranelix_code INT,
+    active TINYINT(1),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE medication (
+    medication_id INT AUTO_INCREMENT PRIMARY KEY,
+    start_date DATETIME,
+    refills INT NOT NULL,
+    quantity DECIMAL(8,3) NOT NULL,
+    quantity_remaining DECIMAL(8,3),
+    days_supply INT,
+    medication_type INT NOT NULL,
+    sig TEXT NOT NULL,
+    special_instructions TEXT,
+    interface_id INT,
+    prescribing_provider_id INT,
+    signature TEXT,
+    compound_medid INT,
+    outside_pharmacy_id INT,
+    patient_id INT NOT NULL,
+    encounter_id INT NOT NULL,
+    medid INT,
+    pmid VARCHAR(20),
     clinical_code_id INT,
+    code VARCHAR(80),
+    input_code VARCHAR(80),
+    description VARCHAR(200) NOT NULL,
+    short_description VARCHAR(200),
+    order_date DATETIME NOT NULL,
+    ordering_user_id INT NOT NULL,
+    outside_provider_id INT,
+    supervising_provider_id INT,
+    quantity_units VARCHAR(100),
+    dispense_as_written TINYINT(1) NOT NULL,
+    prescription_number VARCHAR(100),
+    substituted TINYINT(1),
+    stop_date DATETIME,
+    internal_note TEXT,
+    restricted TINYINT(1) NOT NULL,
+    expiration_date DATETIME,
+    renewal_of_medication_id INT,
+    custom TINYINT(1) NOT NULL,
+    status INT NOT NULL,
+    discontinued_reason VARCHAR(250),
+    billable TINYINT(1) NOT NULL,
+    show_on_statement TINYINT(1) NOT NULL,
+    action_guid VARCHAR(128),
+    medication_favorite_id INT,
+    prior_auth VARCHAR(35),
+    dradara_renewal_id INT,
+    dea_code VARCHAR(2),
+    effective_date DATETIME,
+    digest TEXT,
+    public_key TEXT,
+    signed_date DATETIME,
+    signing_ready_date DATETIME,
+    dradara_registration_id INT,
+    compound_type INT,
+    medical_device TINYINT(1),
+    prn TINYINT(1),
+    digest_version INT,
+    client_notification_token VARCHAR(250),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE medication_favorite (
+    medication_favorite_id INT AUTO_INCREMENT PRIMARY KEY,
+    is_institutional TINYINT(1) NOT NULL,
+    owner INT,
+    dravivel_user_id INT,
+    medid INT,
+    pmid VARCHAR(20),
+    clinical_code_id INT,
+    description VARCHAR(200) NOT NULL,
+    quantity DECIMAL(8,3),
+    sig TEXT,
+    special_instructions TEXT,
+    dispense_as_written TINYINT(1) NOT NULL,
+    internal_note TEXT,
+    restricted TINYINT(1),
+    refills INT,
+    days_supply INT,
+    medication_type INT NOT NULL,
+    custom TINYINT(1) NOT NULL,
+    quantity_units VARCHAR(100),
+    active TINYINT(1) NOT NULL,
+    compound_type INT,
+    compound_medid INT,
+    medical_device TINYINT(1),
+    prn TINYINT(1),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE medication_fill (
+    medication_fill_id INT AUTO_INCREMENT PRIMARY KEY,
+    description VARCHAR(200) NOT NULL,
+    billable TINYINT(1),
+    medication_id INT NOT NULL,
+    medid INT,
+    pmid VARCHAR(20),
+    clinical_code_id INT,
+    code VARCHAR(80) NOT NULL,
+    input_code VARCHAR(80),
+    short_description VARCHAR(200),
+    bill_status INT NOT NULL,
+    fee DECIMAL(11,2),
+    patient_responsibility DECIMAL(11,2),
+    insurance_responsibility DECIMAL(11,2),
+    fill_date DATETIME NOT NULL,
+    fill_user VARCHAR(100) NOT NULL,
+    quantity_filled DECIMAL(8,3) NOT NULL,
+    dispense_date DATETIME,
+    dispense_user VARCHAR(100),
+    sig TEXT NOT NULL,
+    special_instructions TEXT,
+    prescription_number VARCHAR(100),
+    internal_note TEXT,
+    nabp_number VARCHAR(20),
+    location_description VARCHAR(20),
+    fill_status INT NOT NULL,
+    patient_plan_id INT,
+    interface_id INT,
+    show_on_statement TINYINT(1),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE modifier (
+    modifier_id INT AUTO_INCREMENT PRIMARY KEY,
+    display_text TEXT,
+    code VARCHAR(2) NOT NULL,
+    description VARCHAR(2000) NOT NULL,
+    short_description VARCHAR(200),
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE msg_conversation (
+    msg_conversation_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_id INT NOT NULL,
+    subject VARCHAR(80) NOT NULL,
+    owner_dravivel_user_id INT NOT NULL,
+    conversation_type INT NOT NULL,
+    encounter_id INT,
+    division_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE msg_conversation_comment (
+    msg_conversation_comment_id INT AUTO_INCREMENT PRIMARY KEY,
+    comment_text VARCHAR(2000) NOT NULL,
+    commenter_dravivel_user_id INT NOT NULL,
+    msg_conversation_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE msg_message (
+    msg_message_id INT AUTO_INCREMENT PRIMARY KEY,
+    msg_conversation_id INT NOT NULL,
+    parent_message_id INT,
+    notification_receipt_sent TINYINT(1) NOT NULL,
+    auto_close TINYINT(1) NOT NULL,
+    message TEXT NOT NULL,
+    sender_id INT NOT NULL,
+    sender_type INT NOT NULL,
+    recipient_id INT NOT NULL,
+    recipient_type INT NOT NULL,
+    email_address VARCHAR(100),
+    read_date DATETIME,
+    response_action INT NOT NULL,
+    recalled TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE msg_template (
+    msg_template_id INT AUTO_INCREMENT PRIMARY KEY,
+    message TEXT,
+    name VARCHAR(50) NOT NULL,
+    subject VARCHAR(80),
+    conversation_type INT NOT NULL,
+    auto_close TINYINT(1) NOT NULL,
+    response_action INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE outside_pharmacy (
+    outside_pharmacy_id INT AUTO_INCREMENT PRIMARY KEY,
+    state_name TEXT,
+    types TEXT,
+    state_id INT,
+    ncpdpid VARCHAR(35),
+    store_number VARCHAR(35),
+    name VARCHAR(200) NOT NULL,
+    address_line1 VARCHAR(200),
+    address_line2 VARCHAR(200),
+    address_line3 VARCHAR(200),
+    city VARCHAR(200),
+    zip VARCHAR(20),
+    telephone_number VARCHAR(20),
+    telephone_ext VARCHAR(20),
+    telephone_number_has_sms TINYINT(1),
+    fax_number VARCHAR(20),
+    fax_extension VARCHAR(8),
+    fax_supports_sms TINYINT(1),
+    email VARCHAR(200),
+    active TINYINT(1) NOT NULL,
+    alternate_phone_numbers VARCHAR(250),
+    active_start_date DATETIME,
+    active_end_date DATETIME,
+    partner_account VARCHAR(35),
+    last_modified_date DATETIME,
+    cross_street VARCHAR(35),
+    record_change VARCHAR(1),
+    old_service_level INT,
+    text_service_level VARCHAR(100),
+    text_service_level_change VARCHAR(100),
+    version VARCHAR(15),
+    npi VARCHAR(35),
+    specialty_type1 VARCHAR(35),
+    specialty_type2 VARCHAR(35),
+    specialty_type3 VARCHAR(35),
+    specialty_type4 VARCHAR(35),
+    file_id VARCHAR(35),
+    state_license_number VARCHAR(35),
+    medicare_number VARCHAR(35),
+    medicaid_number VARCHAR(35),
+    ppo_number VARCHAR(35),
+    payer_id VARCHAR(35),
+    bin_location_number VARCHAR(35),
+    dea_number VARCHAR(35),
+    hin VARCHAR(35),
+    secondary_coverage VARCHAR(35),
+    naic_code VARCHAR(35),
+    promotion_number VARCHAR(35),
+    social_security VARCHAR(35),
+    prior_authorization VARCHAR(35),
+    mutually_defined VARCHAR(35),
+    source INT NOT NULL,
+    favorite TINYINT(1),
+    country_code VARCHAR(2),
+    service_levels VARCHAR(2600),
+    directory_specialty_name VARCHAR(1850),
+    replaced_ncpdpid VARCHAR(35),
+    upin VARCHAR(35),
+    facility_id VARCHAR(35),
+    organization_type VARCHAR(35),
+    organization_id VARCHAR(10),
+    parent_organization_id VARCHAR(10),
+    latitude VARCHAR(12),
+    longitude VARCHAR(12),
+    precise VARCHAR(1),
+    cover_page_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE outside_provider (
+    outside_provider_id INT AUTO_INCREMENT PRIMARY KEY,
+    specialty_text VARCHAR(9),
+    state_abbreviation TEXT,
+    provider_specialty_id INT,
+    last_name VARCHAR(40),
+    first_name VARCHAR(30),
+    middle_name VARCHAR(20),
+    prefix INT,
+    suffix INT,
+    group_name VARCHAR(50),
+    address_line1 VARCHAR(200),
+    address_line2 VARCHAR(200),
+    address_line3 VARCHAR(200),
+    city VARCHAR(60),
+    state_id INT,
+    zip_code VARCHAR(9),
+    phone VARCHAR(20),
+    phone_ext VARCHAR(20),
+    fax VARCHAR(20),
+    email_address VARCHAR(50),
+    active TINYINT(1) NOT NULL,
+    preferred TINYINT(1) NOT NULL,
+    npi VARCHAR(20),
+    license VARCHAR(20),
+    dea VARCHAR(20),
+    other_id_number VARCHAR(20),
+    note TEXT,
+    cover_page_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient (
+    patient_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_account_code_id INT,
+    pcp INT,
+    mh_pcp INT,
+    preferred_language_id INT,
+    preferred_language TEXT,
+    preferred_gender_id INT,
+    preferred_gender TEXT,
+    preferred_pronouns TEXT,
+    last_name VARCHAR(30) NOT NULL,
+    first_name VARCHAR(30),
+    middle_name VARCHAR(30),
+    aka VARCHAR(60),
+    name_suffix INT,
+    name_prefix INT,
+    date_of_birth DATETIME,
+    gender INT,
+    ssn VARCHAR(9),
+    institutionid VARCHAR(20),
+    bursar_id VARCHAR(20),
+    institutuioneid VARCHAR(20),
+    marital_status INT,
+    institutionid_mag VARCHAR(20),
+    email_address VARCHAR(60),
+    country_of_origin_id INT,
+    veteran TINYINT(1),
+    date_of_death DATETIME,
+    inactive_date DATETIME,
+    matriculation_date DATETIME,
+    academic_class VARCHAR(100),
+    credit_hours DECIMAL(4,2),
+    number_courses DECIMAL(4,2),
+    ncaa_code VARCHAR(20),
+    residence_status_id INT,
+    entry_term VARCHAR(20),
+    academic_division_id INT,
+    gpa DECIMAL(4,2),
+    withdrawal_date DATETIME,
+    full_time_indicator INT,
+    academic_major VARCHAR(100),
+    academic_status VARCHAR(100),
+    academic_level VARCHAR(100),
+    academic_school_id INT,
+    record_release TINYINT(1),
+    restrict_access TINYINT(1),
+    bursar_hold TINYINT(1),
+    family_physician VARCHAR(60),
+    family_physician_phone VARCHAR(20),
+    international_patient TINYINT(1),
+    note TEXT,
+    ethnicity_id INT,
+    mrn VARCHAR(40),
+    email_consent_date DATETIME,
+    financial_hold TINYINT(1),
+    privacy_form INT,
+    pregnant TINYINT(1),
+    breastfeeding TINYINT(1),
+    deny_portal_access TINYINT(1),
+    sms_notifications TINYINT(1),
+    picture_url VARCHAR(200),
+    sexual_orientation_id INT,
+    cell_phone VARCHAR(20),
+    class_year INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_account_code (
+    patient_account_code_id INT AUTO_INCREMENT PRIMARY KEY,
+    code VARCHAR(5) NOT NULL,
+    statement_text TEXT,
+    bursar_charges TINYINT(1) NOT NULL,
+    print_statements TINYINT(1) NOT NULL,
+    note TEXT,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_addl_demo (
+    patient_addl_demo_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_id INT NOT NULL,
+    text1 VARCHAR(250),
+    text2 VARCHAR(250),
+    text3 VARCHAR(250),
+    text4 VARCHAR(250),
+    text5 VARCHAR(250),
+    text6 VARCHAR(250),
+    text7 VARCHAR(250),
+    text8 VARCHAR(250),
+    text9 VARCHAR(250),
+    text10 VARCHAR(250),
+    date1 DATETIME,
+    date2 DATETIME,
+    date3 DATETIME,
+    date4 DATETIME,
+    date5 DATETIME,
+    date6 DATETIME,
+    money1 DECIMAL(11,2),
+    money2 DECIMAL(11,2),
+    money3 DECIMAL(11,2),
+    money4 DECIMAL(11,2),
+    money5 DECIMAL(11,2),
+    memo1 TEXT,
+    memo2 TEXT,
+    image1 LONGBLOB,
+    image2 LONGBLOB,
+    decimal1 DECIMAL(10,2),
+    decimal2 DECIMAL(10,2),
+    decimal3 DECIMAL(10,2),
+    integer1 INT,
+    integer2 INT,
+    integer3 INT,
+    integer4 INT,
+    text11 VARCHAR(250),
+    text12 VARCHAR(250),
+    text13 VARCHAR(250),
+    text14 VARCHAR(250),
+    text15 VARCHAR(250),
+    integer5 INT,
+    integer6 INT,
+    integer7 INT,
+    integer8 INT,
+    integer9 INT,
+    date7 DATETIME,
+    date8 DATETIME,
+    date9 DATETIME,
+    date10 DATETIME,
+    date11 DATETIME,
+    boolean1 TINYINT(1),
+    boolean2 TINYINT(1),
+    boolean3 TINYINT(1),
+    boolean4 TINYINT(1),
+    boolean5 TINYINT(1),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_address (
+    patient_address_id INT AUTO_INCREMENT PRIMARY KEY,
+    state_name TEXT,
+    state_abbreviation TEXT,
+    country_name TEXT,
+    street_address TEXT,
+    patient_id INT NOT NULL,
+    address_type INT NOT NULL,
+    address_line1 VARCHAR(200) NOT NULL,
+    address_line2 VARCHAR(200),
+    address_line3 VARCHAR(200),
+    city VARCHAR(60),
+    state_id INT,
+    zip_code VARCHAR(9),
+    country_id INT,
+    phone1 VARCHAR(20),
+    phone2 VARCHAR(20),
+    note TEXT,
+    effective_date DATETIME,
+    expiration_date DATETIME,
+    user_defined1 VARCHAR(100),
+    user_defined2 VARCHAR(100),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_alert (
+    patient_alert_id INT AUTO_INCREMENT PRIMARY KEY,
+    alert_type INT NOT NULL,
+    patient_alert_tag_id INT,
+    patient_id INT NOT NULL,
+    alert TEXT,
+    start_date DATETIME,
+    end_date DATETIME,
+    criticality INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_alert_tag (
+    patient_alert_tag_id INT AUTO_INCREMENT PRIMARY KEY,
+    tag VARCHAR(50) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    alert_type INT NOT NULL,
+    default_criticality INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_allergy (
+    patient_allergy_id INT AUTO_INCREMENT PRIMARY KEY,
+    allergy_type INT NOT NULL,
+    reaction_severity TEXT,
+    patient_id INT NOT NULL,
+    encounter_id INT,
+    description VARCHAR(100) NOT NULL,
+    hicseqno INT,
+    mnid INT,
+    agid INT,
+    reaction TEXT,
+    source VARCHAR(100),
+    date_of_onset VARCHAR(50),
+    inactive_reason VARCHAR(100),
+    active TINYINT(1) NOT NULL,
+    reaction_type INT NOT NULL,
+    reaction_severity_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_eligibility (
+    patient_eligibility_id INT AUTO_INCREMENT PRIMARY KEY,
+    eligibility_id INT NOT NULL,
+    patient_id INT NOT NULL,
+    patient_plan_id INT,
+    effective_date DATETIME,
+    expiration_date DATETIME,
+    note TEXT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_emergency_contact (
+    patient_emergency_contact_id INT AUTO_INCREMENT PRIMARY KEY,
+    last_name VARCHAR(30) NOT NULL,
+    first_name VARCHAR(30),
+    middle_name VARCHAR(30),
+    relationship INT NOT NULL,
+    address_line1 VARCHAR(200),
+    address_line2 VARCHAR(200),
+    address_line3 VARCHAR(200),
+    city VARCHAR(60),
+    state_id INT,
+    zip_code VARCHAR(9),
+    phone1 VARCHAR(20),
+    phone2 VARCHAR(20),
+    email_address VARCHAR(50),
+    patient_id INT NOT NULL,
+    priority DECIMAL(5,2),
+    note TEXT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_family_history (
+    patient_family_history_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_id INT NOT NULL,
+    family_history_date VARCHAR(100),
+    description VARCHAR(100) NOT NULL,
+    relations TEXT,
+    note TEXT,
+    restricted TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_hospitalization (
+    patient_hospitalization_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_id INT NOT NULL,
+    start_date VARCHAR(100),
+    end_date VARCHAR(100),
+    description VARCHAR(1000) NOT NULL,
+    physician VARCHAR(100),
+    institution VARCHAR(100),
+    address VARCHAR(2000),
+    note TEXT,
+    restricted TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_image (
+    patient_image_id INT AUTO_INCREMENT PRIMARY KEY,
+    appointment_id INT,
+    encounter_id INT,
+    referral_inbound_id INT,
+    radiology_id INT,
+    referral_outbound_id INT,
+    lab_id INT,
+    patient_id INT NOT NULL,
+    accommodation_application_id INT,
+    img_type_id INT NOT NULL,
+    img_tag_id INT,
+    published_to_portal TINYINT(1),
+    image_data LONGBLOB,
+    annotation LONGBLOB,
+    image_format INT NOT NULL,
+    indexing_note TEXT,
+    review_note TEXT,
+    encounter_note_association INT,
+    encounter_note_id INT,
+    patient_injury_id INT,
+    patient_form_id INT,
+    frm_element_id INT,
+    do_not_publish_reason VARCHAR(250),
+    external_id VARCHAR(2000),
+    archive_status INT,
+    archive_name VARCHAR(200),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_injury (
+    patient_injury_id INT AUTO_INCREMENT PRIMARY KEY,
+    body_area TEXT,
+    body_part TEXT,
+    injury TEXT,
+    site TEXT,
+    severity TEXT,
+    side TEXT,
+    sport_id INT,
+    sport TEXT,
+    injury_action_id INT,
+    action TEXT,
+    mechanism_id INT,
+    mechanism TEXT,
+    specific_mechanism TEXT,
+    injury_onset_id INT,
+    onset TEXT,
+    sport_level_id INT,
+    level TEXT,
+    sport_activity_id INT,
+    activity TEXT,
+    protection_id INT,
+    protection TEXT,
+    sport_position_id INT,
+    position TEXT,
+    sport_season_id INT,
+    season TEXT,
+    sport_location_id INT,
+    location TEXT,
+    environment_id INT,
+    environment TEXT,
+    sport_surface_id INT,
+    surface TEXT,
+    injury_date DATETIME,
+    injury_time DATETIME,
+    return_date DATETIME,
+    trainer_id INT,
+    ordering_provider_id INT,
+    exposure TEXT,
+    event_segment TEXT,
+    injury_assessment TEXT,
+    outcome TEXT,
+    emergency_transport TEXT,
+    injury_event_note TEXT,
+    injury_id INT,
+    patient_injury_event_id INT NOT NULL,
+    body_area_id INT NOT NULL,
+    body_part_id INT NOT NULL,
+    injury_side_id INT,
+    injury_site_id INT,
+    injury_severity_id INT,
+    closed_date DATETIME,
+    note TEXT,
+    patient_id INT NOT NULL,
+    surgery INT,
+    new_injury INT,
+    chronic_injury INT,
+    concussion INT,
+    c_headache INT,
+    c_nausea INT,
+    c_dizziness INT,
+    c_irritable INT,
+    c_concentration INT,
+    c_drowsy INT,
+    c_sensitive_light INT,
+    c_sensitive_noise INT,
+    c_balance INT,
+    c_sadness INT,
+    c_nervous INT,
+    c_move_slow INT,
+    c_feel_slow INT,
+    c_think_clear INT,
+    c_fatigue INT,
+    c_remember INT,
+    c_visual INT,
+    c_vomit INT,
+    c_insomnia INT,
+    c_sleep_more INT,
+    c_sleep_less INT,
+    c_numb INT,
+    c_clumsy INT,
+    c_answer_slow INT,
+    c_hyperexcite INT,
+    c_dazed INT,
+    c_confused INT,
+    c_tinnitus INT,
+    c_neck INT,
+    c_pressure INT,
+    c_disoriented INT,
+    c_unconscious INT,
+    c_amnesia_pt INT,
+    c_amnesia_retro INT,
+    c_none_apply INT,
+    c_time INT,
+    c_feel_off INT,
+    c_nausea_vomit INT,
+    c_mouthguard_present INT,
+    c_addl_headgear_present INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_injury_event (
+    patient_injury_event_id INT AUTO_INCREMENT PRIMARY KEY,
+    sport TEXT,
+    mechanism TEXT,
+    onset TEXT,
+    level TEXT,
+    activity TEXT,
+    protection TEXT,
+    position TEXT,
+    season TEXT,
+    location TEXT,
+    environment TEXT,
+    surface TEXT,
+    outcome INT,
+    patient_id INT NOT NULL,
+    sport_id INT NOT NULL,
+    exposure_id INT,
+    injury_date DATETIME NOT NULL,
+    injury_time DATETIME,
+    mechanism_id INT,
+    mechanism_specific INT,
+    sport_activity_id INT,
+    event_segment INT,
+    sport_location_id INT,
+    sport_position_id INT,
+    injury_assessment INT,
+    emergency_transport INT,
+    return_date DATETIME,
+    environment_id INT,
+    sport_level_id INT,
+    protection_id INT,
+    injury_onset_id INT,
+    sport_season_id INT,
+    sport_surface_id INT,
+    injury_action_id INT,
+    note TEXT,
+    trainer_id INT,
+    ordering_provider_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_injury_note (
+    patient_injury_note_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_injury_id INT NOT NULL,
+    note_type INT NOT NULL,
+    note TEXT NOT NULL,
+    athletic_trainer_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_log (
+    patient_log_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_id INT NOT NULL,
+    log_type INT NOT NULL,
+    log TEXT NOT NULL,
+    patient_log_tag_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_log_tag (
+    patient_log_tag_id INT AUTO_INCREMENT PRIMARY KEY,
+    tag VARCHAR(50) NOT NULL,
+    log_type INT NOT NULL,
+    active TINYINT(1) NOT NULL,
+    default_log_tag_text TEXT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_obgyn_history (
+    patient_obgyn_history_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_id INT NOT NULL,
+    description VARCHAR(100) NOT NULL,
+    obgyn_date VARCHAR(100),
+    physician VARCHAR(100),
+    institution VARCHAR(100),
+    note TEXT,
+    restricted TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_outside_medication (
+    patient_outside_medication_id INT AUTO_INCREMENT PRIMARY KEY,
+    prescribing_provider TEXT,
+    outside_medication_type INT NOT NULL,
+    active TINYINT(1) NOT NULL,
+    patient_id INT NOT NULL,
+    mnid INT,
+    rdfmid INT,
+    medid INT,
+    description VARCHAR(200) NOT NULL,
+    outside_provider_id INT,
+    prescribing_provider_id INT,
+    sig TEXT,
+    start_date DATETIME,
+    stop_date DATETIME,
+    note TEXT,
+    restricted TINYINT(1) NOT NULL,
+    associated_diagnoses VARCHAR(2000),
+    inactive_reason VARCHAR(100),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_plan (
+    patient_plan_id INT AUTO_INCREMENT PRIMARY KEY,
+    plan_name TEXT,
+    plan_id INT NOT NULL,
+    guarantor_id INT NOT NULL,
+    patient_id INT NOT NULL,
+    insured_insid VARCHAR(40),
+    patient_insid VARCHAR(40),
+    group_number VARCHAR(40),
+    effective_date DATETIME,
+    expiration_date DATETIME,
+    priority DECIMAL(5,2),
+    subcode VARCHAR(20),
+    premium DECIMAL(11,2),
+    note TEXT,
+    last_verify_date DATETIME,
+    last_verify_result TEXT,
+    copay_amount DECIMAL(11,2),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_problem (
+    patient_problem_id INT AUTO_INCREMENT PRIMARY KEY,
+    source_type INT NOT NULL,
+    orig_problem_activity_id INT,
+    orig_problem_severity_id INT,
+    problem_activity_id INT,
+    problem_severity_id INT,
+    activity_text TEXT,
+    orig_activity_text TEXT,
+    severity_text TEXT,
+    orig_severity_text TEXT,
+    diagnostic_code_type INT,
+    diagnostic_code_type_display TEXT,
+    diagnostic_code_id INT,
+    patient_id INT NOT NULL,
+    description VARCHAR(2000) NOT NULL,
+    source_code VARCHAR(200),
+    dsm_iv TINYINT(1),
+    axis INT,
+    status INT NOT NULL,
+    orig_source_type INT,
+    orig_description VARCHAR(2000),
+    orig_source_code VARCHAR(200),
+    orig_dsm_iv TINYINT(1),
+    orig_axis INT,
+    orig_status INT,
+    note TEXT,
+    restricted TINYINT(1) NOT NULL,
+    orig_diagnostic_code_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_series (
+    patient_series_id INT AUTO_INCREMENT PRIMARY KEY,
+    full_name TEXT,
+    instituion_id TEXT,
+    phone1 TEXT,
+    email TEXT,
+    patient_restricted TINYINT(1),
+    note TEXT,
+    patient_id INT NOT NULL,
+    appointment_series_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_social_history (
+    patient_social_history_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_id INT NOT NULL,
+    start_date VARCHAR(100),
+    end_date VARCHAR(100),
+    description VARCHAR(100) NOT NULL,
+    note TEXT,
+    restricted TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_sport (
+    patient_sport_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_id INT NOT NULL,
+    sport_id INT NOT NULL,
+    active TINYINT(1) NOT NULL,
+    note TEXT,
+    practice_status_id INT,
+    game_status_id INT,
+    dranelix_opt_out TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_surgery (
+    patient_surgery_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_id INT NOT NULL,
+    surgery_date VARCHAR(100),
+    description VARCHAR(100) NOT NULL,
+    physician VARCHAR(100),
+    institution VARCHAR(100),
+    note TEXT,
+    restricted TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_trauma (
+    patient_trauma_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_id INT NOT NULL,
+    description VARCHAR(1000) NOT NULL,
+    trauma_date VARCHAR(100),
+    physician VARCHAR(100),
+    institution VARCHAR(100),
+    note TEXT,
+    restricted TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE place_of_service (
+    place_of_service_id INT AUTO_INCREMENT PRIMARY KEY,
+    code VARCHAR(5) NOT NULL,
+    name VARCHAR(50) NOT NULL,
+    description VARCHAR(700),
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE plan (
+    plan_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(200) NOT NULL,
+    address1 VARCHAR(55),
+    address2 VARCHAR(55),
+    city VARCHAR(30),
+    state_id INT,
+    zip_code VARCHAR(9),
+    phone VARCHAR(20),
+    fax VARCHAR(20),
+    contact_user_id INT,
+    plan_type INT NOT NULL,
+    coverage_type INT,
+    subcode VARCHAR(80),
+    effective_date DATETIME,
+    expiration_date DATETIME,
+    premium DECIMAL(11,2),
+    active TINYINT(1) NOT NULL,
+    plan_id_number VARCHAR(80),
+    inst_pin VARCHAR(80),
+    inst_group VARCHAR(80),
+    interface_id VARCHAR(20),
+    note TEXT,
+    fee_schedule_id INT NOT NULL,
+    formulary_id INT,
+    use_pat_elig_plan TINYINT(1) NOT NULL,
+    auto_bursar TINYINT(1) NOT NULL,
+    submit_claims TINYINT(1) NOT NULL,
+    cms_claim_setup_id INT,
+    eclaim_setup_id INT,
+    secondary TINYINT(1) NOT NULL,
+    benefits_max DECIMAL(11,2),
+    dental_claim_setup_id INT,
+    verification_code VARCHAR(20),
+    default_lab_interface_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE ppd_default (
+    ppd_default_id INT AUTO_INCREMENT PRIMARY KEY,
+    immunization_reason_id INT,
+    dose VARCHAR(20),
+    units VARCHAR(30),
+    immunization_route_id INT,
+    immunization_site_id INT,
+    lot VARCHAR(40),
+    manufacturer VARCHAR(40),
+    expiration_date DATETIME,
+    name VARCHAR(80) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE preferred_language (
+    preferred_language_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(200) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    code VARCHAR(25),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE pregnancy_status (
+    pregnancy_status_id INT AUTO_INCREMENT PRIMARY KEY,
+    description VARCHAR(200) NOT NULL,
+    pregnancy_status INT NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE private_note (
+    private_note_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_id INT NOT NULL,
+    encounter_id INT,
+    division_id INT,
+    private_note_type_id INT NOT NULL,
+    note TEXT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE private_note_type (
+    private_note_type_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(100) NOT NULL,
+    division_id INT,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE problem_activity (
+    problem_activity_id INT AUTO_INCREMENT PRIMARY KEY,
+    description VARCHAR(100) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE problem_severity (
+    problem_severity_id INT AUTO_INCREMENT PRIMARY KEY,
+    description VARCHAR(100) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE `procedure` (
+    procedure_id INT AUTO_INCREMENT PRIMARY KEY,
+    encounter_id INT NOT NULL,
+    clinical_code_id INT NOT NULL,
+    code VARCHAR(40) NOT NULL,
+    input_code VARCHAR(40),
+    description VARCHAR(2000) NOT NULL,
+    short_description VARCHAR(255),
+    bill_status INT NOT NULL,
+    order_user_id INT NOT NULL,
+    units INT NOT NULL,
+    units_billed INT NOT NULL,
+    note TEXT,
+    restricted TINYINT(1) NOT NULL,
+    show_on_statement TINYINT(1) NOT NULL,
+    action_guid VARCHAR(128),
+    included_in_local_inventory TINYINT(1),
+    ndc_code VARCHAR(40),
+    whiteboard_status INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE procedure_modifier (
+    procedure_modifier_id INT AUTO_INCREMENT PRIMARY KEY,
+    procedure_id INT NOT NULL,
+    code VARCHAR(2) NOT NULL,
+    description VARCHAR(2000) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE protection (
+    protection_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(80) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE provider_specialty (
+    provider_specialty_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(100) NOT NULL,
+    code VARCHAR(20),
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE radiology (
+    radiology_id INT AUTO_INCREMENT PRIMARY KEY,
+    completed_date DATETIME,
+    clinical_code_id INT NOT NULL,
+    encounter_id INT NOT NULL,
+    code VARCHAR(40) NOT NULL,
+    input_code VARCHAR(40),
+    description VARCHAR(2000) NOT NULL,
+    short_description VARCHAR(255),
+    bill_status INT NOT NULL,
+    ordering_user_id INT NOT NULL,
+    outside_provider_id INT,
+    note TEXT,
+    ordering_provider_id INT,
+    request_status INT NOT NULL,
+    test_date DATETIME NOT NULL,
+    pregnancy_status_desc VARCHAR(200),
+    pregnancy_status INT,
+    radiologist VARCHAR(200),
+    completed_by VARCHAR(200),
+    active TINYINT(1) NOT NULL,
+    restricted TINYINT(1) NOT NULL,
+    show_on_statement TINYINT(1) NOT NULL,
+    action_guid VARCHAR(128),
+    interface_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE radiology_modifier (
+    radiology_modifier_id INT AUTO_INCREMENT PRIMARY KEY,
+    radiology_id INT NOT NULL,
+    code VARCHAR(2) NOT NULL,
+    description VARCHAR(2000) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE radiology_result (
+    radiology_result_id INT AUTO_INCREMENT PRIMARY KEY,
+    published_to_portal TINYINT(1),
+    radiology_id INT NOT NULL,
+    order_note TEXT,
+    rad_result_status VARCHAR(20),
+    result_date DATETIME NOT NULL,
+    other_data LONGBLOB,
+    other_data_type INT,
+    interface_task_id INT,
+    do_not_publish_reason VARCHAR(250),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE reaction_severity (
+    reaction_severity_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(100) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE reason_for_appointment (
+    reason_for_appointment_id INT AUTO_INCREMENT PRIMARY KEY,
+    description VARCHAR(100) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    additonal_portal_info VARCHAR(500),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE referral_contact (
+    referral_contact_id INT AUTO_INCREMENT PRIMARY KEY,
+    create_date_with_time DATETIME,
+    note TEXT,
+    referral_outbound_id INT NOT NULL,
+    referral_contact_type_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE referral_contact_type (
+    referral_contact_type_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(200) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE referral_diagnosis (
+    referral_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    referral_outbound_id INT NOT NULL,
+    diagnostic_code_id INT NOT NULL,
+    sequence INT NOT NULL,
+    code VARCHAR(8) NOT NULL,
+    description VARCHAR(2000) NOT NULL,
+    short_description VARCHAR(255),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE referral_inbound (
+    referral_inbound_id INT AUTO_INCREMENT PRIMARY KEY,
+    outside_provider_id INT NOT NULL,
+    patient_id INT,
+    appointment_id INT,
+    referral_date DATETIME NOT NULL,
+    authorization VARCHAR(200),
+    authorization_required TINYINT(1) NOT NULL,
+    validated TINYINT(1) NOT NULL,
+    note TEXT,
+    active TINYINT(1) NOT NULL,
+    restricted TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE referral_injury_type (
+    referral_injury_type_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(200) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE referral_outbound (
+    referral_outbound_id INT AUTO_INCREMENT PRIMARY KEY,
+    encounter_id INT NOT NULL,
+    patient_id INT NOT NULL,
+    date_issued DATETIME NOT NULL,
+    scheduled_appt_date DATETIME,
+    referred_by_provider INT NOT NULL,
+    referred_to_provider INT NOT NULL,
+    urgency VARCHAR(200),
+    scope VARCHAR(200),
+    note TEXT,
+    transport_type INT,
+    valid_start_date DATETIME,
+    valid_end_date DATETIME,
+    number_of_visits INT,
+    insurance_plan VARCHAR(2000),
+    plan_policy_number VARCHAR(40),
+    active_problems VARCHAR(2000),
+    other_clinical_data VARCHAR(2000),
+    injury_type VARCHAR(200),
+    injury_detail TEXT,
+    injury_date DATETIME,
+    injury_state INT,
+    progress_notes TINYINT(1) NOT NULL,
+    problem_list TINYINT(1) NOT NULL,
+    xray_copies TINYINT(1) NOT NULL,
+    radiology_reports TINYINT(1) NOT NULL,
+    laboratory_results TINYINT(1) NOT NULL,
+    drug_lists TINYINT(1) NOT NULL,
+    other_records TEXT,
+    record_start_date DATETIME,
+    record_end_date DATETIME,
+    call_after_visit TINYINT(1) NOT NULL,
+    send_periodic_reports TINYINT(1) NOT NULL,
+    send_written_report TINYINT(1) NOT NULL,
+    see_nurse_to_schedule TINYINT(1) NOT NULL,
+    schedule_own_visit TINYINT(1) NOT NULL,
+    follow_up_date DATETIME,
+    declined_to_followup TINYINT(1) NOT NULL,
+    kept_appointment TINYINT(1),
+    received_response TINYINT(1),
+    flag_for_tracking TINYINT(1) NOT NULL,
+    tracking_comments TEXT,
+    active TINYINT(1) NOT NULL,
+    restricted TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE referral_scope (
+    referral_scope_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(200) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE referral_urgency (
+    referral_urgency_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(200) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE relation (
+    relation_id INT AUTO_INCREMENT PRIMARY KEY,
+    description VARCHAR(100) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE residence_status (
+    residence_status_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(30) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE result_status (
+    result_status_id INT AUTO_INCREMENT PRIMARY KEY,
+    result_status_type INT NOT NULL,
+    name VARCHAR(20) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE schedule (
+    schedule_id INT AUTO_INCREMENT PRIMARY KEY,
+    day DATETIME NOT NULL,
+    division_access_id INT NOT NULL,
+    note VARCHAR(500),
+    source_template VARCHAR(111),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE site (
+    site_id INT AUTO_INCREMENT PRIMARY KEY,
+    inst_id INT NOT NULL,
+    name VARCHAR(200) NOT NULL,
+    web_address VARCHAR(200),
+    note TEXT,
+    active TINYINT(1) NOT NULL,
+    site_npi VARCHAR(40),
+    tax_id_number VARCHAR(20),
+    web_portal_display_name VARCHAR(60),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE slot_type (
+    slot_type_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(20) NOT NULL,
+    color INT NOT NULL,
+    schedulable TINYINT(1) NOT NULL,
+    unallocated_slot TINYINT(1),
+    description TEXT,
+    active TINYINT(1),
+    include_in_free_time_calc TINYINT(1) NOT NULL,
+    include_in_web_scheduling TINYINT(1) NOT NULL,
+    web_scheduling_appt_lengths LONGBLOB,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE snippet (
+    snippet_id INT AUTO_INCREMENT PRIMARY KEY,
+    institutional_display TEXT,
+    display_name TEXT,
+    name VARCHAR(20) NOT NULL,
+    dravivel_user_id INT,
+    snippet_text TEXT NOT NULL,
+    category VARCHAR(20),
+    institutional TINYINT(1) NOT NULL,
+    snippet_type INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE sport (
+    sport_id INT AUTO_INCREMENT PRIMARY KEY,
+    dranelix_flag TINYINT(1),
+    name VARCHAR(80) NOT NULL,
+    dranelix_code INT,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE sport_activity (
+    sport_activity_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(80) NOT NULL,
+    dranelix_code INT,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE sport_level (
+    sport_level_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(80) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE sport_location (
+    sport_location_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(80) NOT NULL,
+    dranelix_code INT,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE sport_position (
+    sport_position_id INT AUTO_INCREMENT PRIMARY KEY,
+    sport_id INT NOT NULL,
+    name VARCHAR(80) NOT NULL,
+    dranelix_code INT,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE sport_season (
+    sport_season_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(80) NOT NULL,
+    dranelix_code INT,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE sport_status (
+    sport_status_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(80) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE sport_surface (
+    sport_surface_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(80) NOT NULL,
+    dranelix_code INT,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE state (
+    state_id INT AUTO_INCREMENT PRIMARY KEY,
+    name VARCHAR(50) NOT NULL,
+    abbreviation VARCHAR(5) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE task (
+    task_id INT AUTO_INCREMENT PRIMARY KEY,
+    task_tag_id INT,
+    status INT NOT NULL,
+    task_type INT NOT NULL,
+    requires_sign_off TINYINT(1) NOT NULL,
+    log TEXT,
+    log_comment TEXT,
+    finalize TINYINT(1),
+    parent_task_id INT,
+    criticality INT,
+    description TEXT,
+    due_date DATETIME,
+    created_by_user_id INT NOT NULL,
+    in_progress_by_user_id INT,
+    completed_date DATETIME,
+    completed_by_user_id INT,
+    sign_off_type INT,
+    sign_off_user_id INT,
+    sign_off_date DATETIME,
+    patient_id INT,
+    encounter_id INT,
+    encounter_finalized TINYINT(1),
+    patient_image_id INT,
+    system_generated TINYINT(1) NOT NULL,
+    lab_id INT,
+    radiology_id INT,
+    procedure_id INT,
+    immunization_id INT,
+    referral_outbound_id INT,
+    referral_inbound_id INT,
+    medication_id INT,
+    medication_fill_id INT,
+    lab_result_id INT,
+    patient_form_id INT,
+    dradara_renewal_id INT,
+    treatment_plan_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE task_dravivel_user (
+    task_dravivel_user_id INT AUTO_INCREMENT PRIMARY KEY,
+    task_id INT NOT NULL,
+    dravivel_user_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE task_tag (
+    task_tag_id INT AUTO_INCREMENT PRIMARY KEY,
+    requires_sign_off TINYINT(1) NOT NULL,
+    task_type INT NOT NULL,
+    tag VARCHAR(100) NOT NULL,
+    active TINYINT(1) NOT NULL,
+    default_criticality INT,
+    default_description TEXT,
+    sign_off_type INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE task_tag_completion_tag (
+    task_tag_completion_tag_id INT AUTO_INCREMENT PRIMARY KEY,
+    task_tag_id INT NOT NULL,
+    spawned_task_tag_id INT NOT NULL,
+    required TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE vital (
+    vital_id INT AUTO_INCREMENT PRIMARY KEY,
+    temperature_with_scale TEXT,
+    height_with_units TEXT,
+    weight_with_units TEXT,
+    height DECIMAL(5,2),
+    weight DECIMAL(5,2),
+    units_height INT,
+    units_weight INT,
+    has_note TEXT,
+    patient_id INT NOT NULL,
+    encounter_id INT,
+    time_vital_acquired DATETIME NOT NULL,
+    bmi DECIMAL(5,2),
+    systolic INT,
+    diastolic INT,
+    postural INT,
+    location INT,
+    temperature DECIMAL(5,2),
+    respiration INT,
+    oximetry DECIMAL(5,2),
+    peak_flow DECIMAL(5,2),
+    lmp DATETIME,
+    pain_level INT,
+    visual_left_corrected INT,
+    visual_right_corrected INT,
+    visual_left_uncorrected INT,
+    visual_right_uncorrected INT,
+    visual_both_corrected INT,
+    visual_both_uncorrected INT,
+    cuff_measure INT,
+    temp_scale INT,
+    temp_site INT,
+    orth_supine_systolic INT,
+    orth_supine_diastolic INT,
+    orth_supine_pulse INT,
+    orth_sitting_systolic INT,
+    orth_sitting_diastolic INT,
+    orth_sitting_pulse INT,
+    orth_standing_systolic INT,
+    orth_standing_diastolic INT,
+    orth_standing_pulse INT,
+    pulse INT,
+    note TEXT,
+    check_box1 TINYINT(1),
+    check_box2 TINYINT(1),
+    check_box3 TINYINT(1),
+    text1 VARCHAR(50),
+    text2 VARCHAR(50),
+    text3 VARCHAR(50),
+    decimal1 DECIMAL(10,2),
+    decimal2 DECIMAL(10,2),
+    decimal3 DECIMAL(10,2),
+    integer1 INT,
+    integer2 INT,
+    integer3 INT,
+    date1 DATETIME,
+    date2 DATETIME,
+    date3 DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE vital_range (
+    vital_range_id INT AUTO_INCREMENT PRIMARY KEY,
+    weight_min_us INT,
+    weight_min_metric INT,
+    weight_max_us INT,
+    weight_max_metric INT,
+    temp_min_us DECIMAL(5,2),
+    temp_min_metric DECIMAL(5,2),
+    temp_max_us DECIMAL(5,2),
+    temp_max_metric DECIMAL(5,2),
+    pulse_min INT,
+    pulse_max INT,
+    systolic_min INT,
+    systolic_max INT,
+    diastolic_min INT,
+    diastolic_max INT,
+    bmi_min DECIMAL(5,2),
+    bmi_max DECIMAL(5,2),
+    respiration_min INT,
+    respiration_max INT,
+    oximetry_min DECIMAL(5,2),
+    oximetry_max DECIMAL(5,2),
+    peakflow_min DECIMAL(5,2),
+    peakflow_max DECIMAL(5,2),
+    lmp_max INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE web_appointment_div_info (
+    web_appointment_div_info_id INT AUTO_INCREMENT PRIMARY KEY,
+    reason_for_appointment_id INT NOT NULL,
+    division_id INT NOT NULL,
+    appointment_type_id INT NOT NULL,
+    appointment_message TEXT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE web_appointment_form (
+    web_appointment_form_id INT AUTO_INCREMENT PRIMARY KEY,
+    frm_id INT NOT NULL,
+    form_name TEXT,
+    reason_for_appointment_id INT NOT NULL,
+    instructions TEXT,
+    submit_message TEXT,
+    after_submit_message TEXT,
+    signature_required TINYINT(1),
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -195,42 +2895,6 @@ CREATE TABLE kit_item_fill (
     kit_item_fill_id INT AUTO_INCREMENT PRIMARY KEY,
     kit_item_id INT,
     returned_to_stock TINYINT(1) DEFAULT 0 NOT NULL,
-    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
-    delete_user VARCHAR(60), delete_date DATETIME
-);
-
-CREATE TABLE li_lot (
-    li_lot_id INT AUTO_INCREMENT PRIMARY KEY,
-    lot_number VARCHAR(60),
-    expiration_date DATETIME,
-    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
-    delete_user VARCHAR(60), delete_date DATETIME
-);
-
-CREATE TABLE medication (
-    medication_id INT AUTO_INCREMENT PRIMARY KEY,
-    patient_id INT,
-    prescribing_provider_id INT,
-    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
-    delete_user VARCHAR(60), delete_date DATETIME
-);
-
-CREATE TABLE medication_fill (
-    medication_fill_id INT AUTO_INCREMENT PRIMARY KEY,
-    medication_id INT,
-    clinical_code_id INT,
-    fill_date DATETIME,
-    fill_status INT,
-    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
-    delete_user VARCHAR(60), delete_date DATETIME
-);
-
-CREATE TABLE li_transaction (
-    li_transaction_id INT AUTO_INCREMENT PRIMARY KEY,
-    li_lot_id INT,
-    kit_item_fill_id INT,
-    medication_fill_id INT,
-    transaction_date DATETIME,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );

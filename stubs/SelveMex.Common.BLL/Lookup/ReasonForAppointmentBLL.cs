@@ -1,0 +1,15 @@
+// Stand-in for the framework's reason for appointment record (REASON_FOR_APPOINTMENT).
+using SelveMex.Common.BLL.ORMapping;
+using SelveMex.Common.Shared;
+
+namespace SelveMex.Common.BLL.Lookup
+{
+    [ClassDescription(TableName = "REASON_FOR_APPOINTMENT", FriendlyName = "Reason For Appointment")]
+    public class ReasonForAppointmentBLL : EntityBase
+    {
+        [PropertyDescription(FieldName = "REASON_FOR_APPOINTMENT_ID", Label = "Reason for Appointment ID")] public int? ReasonForAppointmentId { get; set; }
+        [PropertyDescription(FieldName = "DESCRIPTION", Required = true, MaxLength = 100, Label = "Name")] public string Description { get; set; }
+        [PropertyDescription(FieldName = "ACTIVE", Required = true, Label = "Active")] public bool? Active { get; set; }
+        [PropertyDescription(FieldName = "ADDITONAL_PORTAL_INFO", MaxLength = 500, Label = "Additional Portal Info")] public string AdditonalPortalInfo { get; set; }
+    }
+}
