@@ -3,12 +3,11 @@ using System.Net.Http;
 using System.Net.Http.Formatting;
 using Newtonsoft.Json;
 
-using EvmeTra.WebAPI.Common.Providers;
 
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Accommodation;
-using SelveMex.Common.Locale;
 using SelveMex.Common.Shared;
+using Enums = SelveMex.Common.Shared.Enums;
 using SelveMex.Common.Shared.Exceptions;
 
 namespace EvmeTra.WebAPI.Common.Models

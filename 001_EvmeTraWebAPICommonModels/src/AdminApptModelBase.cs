@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using SelveMex.Common.BLL.ORMapping;
-using SelveMex.Common.Shared.CollectionClasses;
 using SelveMex.Common.BLL;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;

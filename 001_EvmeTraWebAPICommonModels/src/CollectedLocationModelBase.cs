@@ -2,13 +2,9 @@ namespace EvmeTra.WebAPI.Common.Models
 {
 	using System;
 	using SelveMex.Common.Shared;
-	using SelveMex.Common.Shared.Utilities;
 	using SelveMex.Common.Shared.Validation;
 	using SelveMex.Common.Shared.Enums;
 	using SelveMex.Common.BLL;
-	using SelveMex.Common.BLL.Utilities;
-	using SelveMex.Common.BLL.Logging;
-	using SelveMex.Common.BLL.Validation;
 	using SelveMex.Common.BLL.Lookup;
 	
 	using EvmeTra.WebAPI.Common.Models;

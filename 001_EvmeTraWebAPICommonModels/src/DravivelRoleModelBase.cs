@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;
-using SelveMex.Common.Shared.Interfaces;
 
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.BLL;

@@ -1,13 +1,6 @@
-using SelveMex.Common.BLL.Logic;
 using SelveMex.Common.BLL.Lookup;
 using SelveMex.Common.BLL.ORMapping;
-using SelveMex.Common.Shared.A.Logic;
-using SelveMex.Common.Shared.Data;
 using SelveMex.Common.Shared.Enums;
-using SelveMex.Common.Shared.Exports;
-using SelveMex.Common.Shared.ORMapping;
-using EvmeTra.WebAPI.Common.Exports;
-using EvmeTra.WebAPI.Common.Interfaces;
 using System;
 using System.Web.Http;
 using SelveMex.Common.Shared;

@@ -2,9 +2,7 @@ using System;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Encounter;
 using SelveMex.Common.BLL.SportsMedicine;
-using SelveMex.Common.Logging;
 using SelveMex.Common.Shared;
-using SelveMex.Common.Utility;
 
 namespace EvmeTra.WebAPI.Common.Models
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using SelveMex.Common.BLL.ORMapping;
-using SelveMex.Common.BLL.Context;
 using SelveMex.Common.Shared.Enums;
 using SelveMex.Common.BLL.Encounter;
 using SelveMex.Common.Shared;

@@ -1,9 +1,7 @@
 using System;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Forms;
-using SelveMex.Common.Logging;
 using SelveMex.Common.Shared;
-using SelveMex.Common.Utility;
 
 namespace EvmeTra.WebAPI.Common.Models
 {

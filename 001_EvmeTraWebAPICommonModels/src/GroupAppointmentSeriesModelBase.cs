@@ -6,7 +6,6 @@ using SelveMex.Common.BLL.Appointment;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;
-using EvmeTra.WebAPI.Common.Security;
 
 namespace EvmeTra.WebAPI.Common.Models {
     /// <summary>

@@ -11,14 +11,10 @@ namespace EvmeTra.WebAPI.Common.Models
 
 	using SelveMex.Common.BLL;
 	using SelveMex.Common.BLL.Appointment;
-	using SelveMex.Common.BLL.MVC;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;
 
-using SelveMex.Common.Shared.Controllers;
-using SelveMex.Common.Shared.Models;
-using SelveMex.Common.Shared.SQL.Parsers;
 
 using Newtonsoft.Json;
 using EvmeTra.WebAPI.Common.Models;

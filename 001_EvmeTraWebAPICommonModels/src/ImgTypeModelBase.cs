@@ -2,11 +2,6 @@ using System;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;
 using SelveMex.Common.BLL.ImageIndexing;
-using SelveMex.Common.BLL.ProfileManagement;
-using SelveMex.Common.BLL.ReferralMgmt;
-using SelveMex.Common.BLL.SessionManagement;
-using SelveMex.Common.BLL.Workflow;
-using EvmeTra.WebAPI.Common.Services;
 
 namespace EvmeTra.WebAPI.Common.Models 
 {		 

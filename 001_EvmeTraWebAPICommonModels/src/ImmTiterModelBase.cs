@@ -9,7 +9,6 @@ namespace EvmeTra.WebAPI.Common.Models
     using SelveMex.Common.Shared.Enums;
     using SelveMex.Common.BLL;
     using SelveMex.Common.BLL.ORMapping;
-    using SelveMex.Common.BLL.ORMapping.Models;
 
     using SelveMex.Common.BLL.Immunization;
 

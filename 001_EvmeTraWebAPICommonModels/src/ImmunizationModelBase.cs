@@ -4,16 +4,11 @@ using System.Web;
 using Newtonsoft.Json;
 
 using SelveMex.Common.BLL;
-using SelveMex.Common.BLL.Exceptions;
 using SelveMex.Common.BLL.Encounter;
-using SelveMex.Common.Constants;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;
 using SelveMex.Common.Shared.Exceptions;
-using SelveMex.Common.Shared.Attributes;
-using SelveMex.Common.Shared.Helpers;
 using System.ComponentModel;
-using EvmeTra.WebAPI.Common.Helpers;
 #endregion
 namespace EvmeTra.WebAPI.Common.Models
 {

@@ -1,17 +1,12 @@
 using System;
 
 using SelveMex.Common.Shared;
-using SelveMex.Common.Shared.Interfaces;
 using SelveMex.Common.Shared.Enums;
 using SelveMex.Common.Shared.Exceptions;
 
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Lookup;
-using SelveMex.Common.BLL.AG;
 using SelveMex.Common.BLL.ORMapping;
-using SelveMex.Common.BLL.WinModel;
-using SelveMex.Common.BLL.WinModel.WinUI;
-using SelveMex.Common.BLL.Filters;
 
 namespace EvmeTra.WebAPI.Common.Models
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using SelveMex.Common.Shared;
-using SelveMex.Common.Shared.Attributes;
 using SelveMex.Common.BLL.Lookup;
 
 namespace EvmeTra.WebAPI.Common.Models

@@ -1,6 +1,5 @@
 using System;
 using SelveMex.Common.Shared;
-using SelveMex.Common.Shared.Attributes;
 using SelveMex.Common.BLL.Organization;
 
 namespace EvmeTra.WebAPI.Common.Models

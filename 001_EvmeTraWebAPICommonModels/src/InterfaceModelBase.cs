@@ -6,8 +6,6 @@ using SelveMex.Common.BLL.Interfaces;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;
-using EvmeTra.WebAPI.Common.Errors;
-using EvmeTra.WebAPI.Common.Processors;
 using Newtonsoft.Json;
 
 namespace EvmeTra.WebAPI.Common.Models

@@ -2,7 +2,6 @@ namespace EvmeTra.WebAPI.Common.Models
 {
 	using System;
 	using SelveMex.Common.BLL;
-	using SelveMex.Common.BLL.Common;
 	using SelveMex.Common.BLL.ORMapping;
 	using SelveMex.Common.Shared;
 	using SelveMex.Common.Shared.Enums;

@@ -4,7 +4,6 @@ using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Medication;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;
-using SelveMex.Common.Shared.Utilities;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Linq;

@@ -4,7 +4,6 @@ using System.Net.Http.Headers;
 using System.Web.Http;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.ORMapping;
-using SelveMex.Common.BLL.Search;
 using SelveMex.Common.Shared;
 using Newtonsoft.Json;
 

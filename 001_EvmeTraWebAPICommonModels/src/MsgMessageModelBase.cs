@@ -1,9 +1,7 @@
 using System;
 using EvmeTra.WebAPI.Common.Models;
-using EvmeTra.WebAPI.Common.Helper;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
-using SelveMex.Common.Shared.Instrumentation;
 using SelveMex.Common.Shared.Enums;
 using SelveMex.Common.BLL.SecureMessaging;
 using SelveMex.Common.BLL;

@@ -2,7 +2,6 @@ using System;
 using SelveMex.Common.Shared.Enums;
 using SelveMex.Common.Shared;
 using SelveMex.Common.BLL;
-using SelveMex.Common.BLL.DataAccess;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.BLL.Lookup;
 

@@ -1,6 +1,7 @@
 using System;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Lookup;
+using SelveMex.Common.Shared.Enums;
 
 namespace EvmeTra.WebAPI.Common.Models
 {

@@ -3,11 +3,8 @@ using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Patient;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;
-using SelveMex.Common.Shared.Interfaces;
-using SelveMex.Common.Shared.Resources;
 using Newtonsoft.Json;
 using System.Web.Http;
-using EvmeTra.WebAPI.Common.APIs;
 using SelveMex.Common.BLL.ORMapping;
 
 namespace EvmeTra.WebAPI.Common.Models

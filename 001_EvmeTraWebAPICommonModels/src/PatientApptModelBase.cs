@@ -3,7 +3,6 @@ using System.Linq;
 using System.Web.Http;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Appointment;
-using SelveMex.Common.BLL.Logging;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Problem;
 using SelveMex.Common.BLL.ORMapping;
-using SelveMex.Common.BLL.BizLogic;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;
 

@@ -9,7 +9,6 @@ namespace EvmeTra.WebAPI.Common.Models
 	using System.Web.Http;
 
 	using SelveMex.Common.Shared;
-	using SelveMex.Common.Shared.Security.Session;
 	using SelveMex.Common.BLL;
 	using SelveMex.Common.BLL.Patient;
 

@@ -1,12 +1,9 @@
 using SelveMex.Common.BLL;
 using SelveMex.Common.Shared;
-using SelveMex.Common.Shared.DataAccess;
 using System;
 using SelveMex.Common.BLL.Patient;
 using SelveMex.Common.Shared.Enums;
 using SelveMex.Common.BLL.Scheduling;
-using SelveMex.Common.BLL.ADmin;
-using SelveMex.Common.BLL.Multimedia;
 
 namespace EvmeTra.WebAPI.Common.Models
 {

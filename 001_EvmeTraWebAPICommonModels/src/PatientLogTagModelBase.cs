@@ -2,11 +2,7 @@ namespace EvmeTra.WebAPI.Common.Models
 {
     using SelveMex.Common.BLL.Patient;
     using SelveMex.Common.Shared;
-    using SelveMex.Common.Shared.Converters;
     using SelveMex.Common.BLL;
-    using SelveMex.Common.BLL.Security;
-    using SelveMex.Data.BI;
-    using SelveMex.Data.Utilities;
     using Newtonsoft.Json;
     using System;
     using SelveMex.Common.BLL.ORMapping;

@@ -4,7 +4,6 @@ using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.BLL.Problem;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;
-using EvmeTra.WebAPI.Common.Utilities;
 
 namespace EvmeTra.WebAPI.Common.Models
 {

@@ -2,16 +2,12 @@ using System;
 using System.Data.SqlClient;
 using System.Linq;
 using SelveMex.Common.BLL;
-using SelveMex.Common.BLL.Utility;
 using SelveMex.Common.BLL.Patient;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;
-using SelveMex.Common.BLL.LookupTable;
-using SelveMex.Common.BLL.Security;
 using Newtonsoft.Json;
 using EvmeTra.WebAPI.Common.Models;
-using EvmeTra.WebAPI.Common.Validation;
 
 namespace EvmeTra.WebAPI.Common.Models
 {

@@ -7,9 +7,6 @@ using System.Collections.Concurrent;
 
 using SelveMex.Common.Shared;
 using SelveMex.Common.BLL;
-using SelveMex.Common.BLL.Search;
-using SelveMex.Common.BLL.Sec;
-using SelveMex.Common.BLL.Generic;
 using SelveMex.Common.BLL.Lookup;
 
 #endregion

@@ -3,9 +3,7 @@ using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.BLL.Referral;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;
-using SelveMex.WebAPI.Common.Models;
 using Newtonsoft.Json.Linq;
-using EvmeTra.WebAPI.Common.Models.Core;
 
 namespace EvmeTra.WebAPI.Common.Models
 {

@@ -5,15 +5,9 @@ namespace EvmeTra.WebAPI.Common.Models
 	using SelveMex.Common.BLL;
 	using SelveMex.Common.BLL.Scheduling;
 	using SelveMex.Common.Shared;
-	using SelveMex.Common.Shared.Keys;
 	using SelveMex.Common.Shared.Enums;
-	using EvmeTra.WebAPI.Common.Core.MachineLearning;
 	using System.Web.Http;
-	using EvmeTra.WebAPI.Common.Exceptions;
 	using EvmeTra.WebAPI.Common.Controllers;
-	using EvmeTra.WebAPI.Common.Services;
-	using EvmeTra.WebAPI.Common.Services.Clustering;
-	using EvmeTra.WebAPI.Common.Events;
 	#region CLASS ScheduleModelBase
 	/// <summary>
 	///  Base class to define the ScheduleModel.

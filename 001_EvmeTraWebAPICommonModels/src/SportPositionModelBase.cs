@@ -5,7 +5,6 @@ using System.Web.Http.ModelBinding;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Lookup;
 using SelveMex.Common.Shared;
-using SelveMex.Common.Shared.Attributes;
 using SelveMex.Common.Shared.Enums;
 
 namespace EvmeTra.WebAPI.Common.Models

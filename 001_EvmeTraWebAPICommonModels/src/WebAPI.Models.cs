@@ -6,20 +6,12 @@ using Newtonsoft.Json;
 using EvmeTra.WebAPI.Common;
 using SelveMex.Common.BLL.Lookup;
 using SelveMex.Common.BLL;
-using SelveMex.Common.BLL.Security.Access;
 using SelveMex.Common.BLL.Organization;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.BLL.Scheduling;
 using SelveMex.Common.BLL.Patient;
-using SelveMex.Common.BLL.Security.Auth;
-using SelveMex.Common.BLL.Config;
-using SelveMex.Common.BLL.ORMapping.Collections;
-using SelveMex.Common.Data;
 using SelveMex.Common.Shared;
-using SelveMex.Common.Shared.DTO;
 using SelveMex.Common.Shared.Enums;
-using SelveMex.Common.BLL.Patient.Exam.Lab;
-using SelveMex.Common.BLL.List;
 
 namespace EvmeTra.WebAPI.Common.Models
 {

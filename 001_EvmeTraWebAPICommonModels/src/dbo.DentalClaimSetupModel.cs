@@ -1,9 +1,6 @@
 using System;
-using SelveMex.Common.BLL.Core;
-using SelveMex.Common.BLL.Global;
 using SelveMex.Common.BLL.Lookup;
 using SelveMex.Common.BLL.ORMapping;
-using SelveMex.Common.BLL.Search;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;
 using Newtonsoft.Json;

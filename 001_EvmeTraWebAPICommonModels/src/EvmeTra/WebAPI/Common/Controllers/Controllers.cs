@@ -4,8 +4,6 @@ namespace EvmeTra.WebAPI.Common.Controllers {
     using System.Web.Http;
     using SelveMex.Common.BLL.ORMapping;
     using SelveMex.Common.BLL;
-    using SelveMex.Common.BLL.ActionCallback;
     using System.Net.Http;
-    using SelveMex.Common.BLL.Utilities;
     using System.Web;
 }

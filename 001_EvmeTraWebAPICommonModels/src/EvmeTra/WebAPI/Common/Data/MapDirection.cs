@@ -6,6 +6,28 @@ namespace EvmeTra.WebAPI.Common.Data
     public enum MapDirection
     {
         ToModel,
-        ToEntity
+        ToEntity,
+
+        // The other names the callers give the two directions.
+        FromEntity = ToModel,
+        FromEntityToModel = ToModel,
+        FromObject = ToModel,
+        Back = ToModel,
+        Read = ToModel,
+        ToDestination = ToModel,
+        ToSource = ToModel,
+        GetAll = ToModel,
+        ModelToEntity = ToEntity,
+        FromModelToEntity = ToEntity,
+        MapFromThisToEntity = ToEntity,
+        FromModel = ToEntity,
+        FromParent = ToEntity,
+        FromSource = ToEntity,
+        ModelToBll = ToEntity,
+        UIToBLL = ToEntity,
+        ToObject = ToEntity,
+        Front = ToEntity,
+        RhsToLhs = ToEntity,
+        Write = ToEntity
     }
 }
