@@ -475,11 +475,14 @@ namespace SelveMex.Common.BLL.ORMapping
         #region Logical locks
 
         /// <summary>
-        /// Takes the LOGICAL_LOCK row of this record for the current user, or reports who holds it.
+        /// Takes the LOGICAL_LOCK row of this record for the current user, or reports who holds it;
+        /// a new entity has no record to lock, so it is always the current user's.
         /// </summary>
         public LockResult LockAndReport()
         {
             string user = CommonFieldsSetter?.UserName;
+            if (IsNew)
+                return new LockResult(true, user, null);
             using (TransBLL trans = OwnTrans())
             {
                 var preds = new[] { new Predicate("TABLE_NAME", Operator.Equal, TableName), new Predicate("RECORD_ID", Operator.Equal, UniqueNumber) };
