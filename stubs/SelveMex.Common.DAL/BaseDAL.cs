@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using MySqlConnector;
 using SelveMex.Common.Shared;
 
@@ -41,7 +42,7 @@ namespace SelveMex.Common.DAL
                 if (i > 0)
                     sb.Append(" AND ");
                 Predicate p = predicates[i];
-                sb.Append(p.FieldName).Append(' ');
+                sb.Append(SqlName(p.FieldName)).Append(' ');
                 switch (p.Operator)
                 {
                     case Operator.IsNull:
@@ -50,11 +51,22 @@ namespace SelveMex.Common.DAL
                     case Operator.IsNotNull:
                         sb.Append("IS NOT NULL");
                         continue;
+                    case Operator.In:
+                        int count = p.Values.Count();
+                        sb.Append(count == 0 ? "IN (NULL)" : "IN (" + string.Join(", ", Enumerable.Range(n, count).Select(i => "@p" + i)) + ")");
+                        n += count;
+                        continue;
+                    case Operator.BeginsWith:
+                        sb.Append("LIKE CONCAT(@p").Append(n++).Append(", '%')");
+                        continue;
                 }
                 sb.Append(OperatorSql(p.Operator)).Append(" @p").Append(n++);
             }
             return sb.ToString();
         }
+
+        /// <summary>A bare column name quoted (KEY is a reserved word); "k.kit_id" and expressions as they are.</summary>
+        public static string SqlName(string name) => Regex.IsMatch(name, @"^\w+$") ? "`" + name + "`" : name;
 
         private static string OperatorSql(Operator op)
         {

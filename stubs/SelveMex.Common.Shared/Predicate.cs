@@ -1,5 +1,7 @@
 // Stand-in for the framework's search predicates: a column, an operator and a value, sent as a parameter.
+using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace SelveMex.Common.Shared
 {
@@ -14,7 +16,35 @@ namespace SelveMex.Common.Shared
         Like,
         IsNull,
         IsNotNull,
+        /// <summary>The column holds one of the values of a list.</summary>
+        In,
+        /// <summary>The column starts with the text.</summary>
+        BeginsWith,
+
+        // The other names the callers give the operators.
         Equal_To = Equal,
+        EQ = Equal,
+        EQUAL = Equal,
+        EQUALS = Equal,
+        EqualTo = Equal,
+        Equals = Equal,
+        IsEqualTo = Equal,
+        isEqualTo = Equal,
+        OP_EQUALS = Equal,
+        Is = Equal,
+        NotEQ = NotEqual,
+        OP_NOT_EQUALS = NotEqual,
+        EqualOrGreater = GreaterThanEqual,
+        LessOrEqual = LessThanEqual,
+        LessThanOrEqual = LessThanEqual,
+        LIKE = Like,
+        ILike = Like,
+        IS_NULL = IsNull,
+        DoesNotExist = IsNull,
+        IN = In,
+        InList = In,
+        IsAnyOf = In,
+        BEGINS_WITH = BeginsWith,
     }
 
     public class Predicate
@@ -34,8 +64,17 @@ namespace SelveMex.Common.Shared
 
         /// <summary>False for the operators that compare with no value.</summary>
         public bool HasValue => Operator != Operator.IsNull && Operator != Operator.IsNotNull;
-    }
 
+        /// <summary>The values the predicate sends: one, or for In each value of its list.</summary>
+        public IEnumerable<object> Values =>
+            !HasValue ? new object[0]
+            : Operator == Operator.In && Value is IEnumerable list && !(Value is string) ? list.Cast<object>()
+            : new[] { Value };
+    }
+}
+
+namespace SelveMex.Common.Shared.Util
+{
     /// <summary>
     /// Collects predicates; PredicateValues lists the values in the order BuildWhereClause numbers them.
     /// </summary>
@@ -49,10 +88,7 @@ namespace SelveMex.Common.Shared
             {
                 var values = new List<object>();
                 foreach (var p in Predicates)
-                {
-                    if (p.HasValue)
-                        values.Add(p.Value);
-                }
+                    values.AddRange(p.Values);
                 return values;
             }
         }
@@ -65,6 +101,13 @@ namespace SelveMex.Common.Shared
         public void AddPredicate(string fieldName, object value, Operator op)
         {
             Predicates.Add(new Predicate(fieldName, op, value));
+        }
+
+        /// <summary>The column equals the value; a value left out (null) adds nothing.</summary>
+        public void AddPredicate(string fieldName, object value)
+        {
+            if (value != null)
+                AddPredicate(fieldName, value, Operator.Equal);
         }
     }
 }

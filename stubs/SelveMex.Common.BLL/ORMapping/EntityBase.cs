@@ -32,6 +32,7 @@ using SelveMex.Common.DAL;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;
 using SelveMex.Common.Shared.Exceptions;
+using SelveMex.Common.Shared.Util;
 
 namespace SelveMex.Common.BLL.ORMapping
 {
@@ -200,7 +201,7 @@ namespace SelveMex.Common.BLL.ORMapping
             var values = new SearchHelper();
             preds.ToList().ForEach(values.AddPredicate);
             List<object> parameters = values.PredicateValues;
-            string sql = "SELECT " + string.Join(", ", map.SelectFields(typeof(T))) + " FROM " + map.SqlTableName
+            string sql = "SELECT " + string.Join(", ", map.SelectFields(typeof(T)).Select(BaseDAL.SqlName)) + " FROM " + map.SqlTableName
                          + dal.BuildWhereClause(preds);
             if (paging == null)
                 sql += OrderBy(map, sortExpression);
@@ -242,7 +243,7 @@ namespace SelveMex.Common.BLL.ORMapping
                 string dir = words.Length > 1 ? words[1].ToUpperInvariant() : "ASC";
                 if (f == null || words.Length > 2 || (dir != "ASC" && dir != "DESC"))
                     throw new ArgumentException("Cannot sort " + map.TableName + " by '" + item.Trim() + "'.");
-                parts.Add(f.FieldName + " " + dir);
+                parts.Add(BaseDAL.SqlName(f.FieldName) + " " + dir);
             }
             return " ORDER BY " + string.Join(", ", parts);
         }
@@ -274,7 +275,7 @@ namespace SelveMex.Common.BLL.ORMapping
         public void Refresh(TransBLL trans, bool refreshChildCollections)
         {
             var dal = new BaseDAL();
-            string sql = "SELECT " + string.Join(", ", Map.Fields.Select(f => f.FieldName)) + " FROM " + Map.SqlTableName
+            string sql = "SELECT " + string.Join(", ", Map.Fields.Select(f => BaseDAL.SqlName(f.FieldName))) + " FROM " + Map.SqlTableName
                          + dal.BuildWhereClause(new[] { new Predicate(Map.KeyField, Operator.Equal, UniqueNumber) });
             DataTable table = dal.AdHocSelect(trans.TransDAL, sql, TableName, new object[] { UniqueNumber }).Tables[0];
             if (table.Rows.Count == 0)
@@ -363,7 +364,7 @@ namespace SelveMex.Common.BLL.ORMapping
                 UpdateUser = user;
                 UpdateDate = now;
                 List<EntityField> fields = Map.Fields.Where(f => f != Map.Key || UniqueNumber != null).ToList();
-                string sql = "INSERT INTO " + Map.SqlTableName + " (" + string.Join(", ", fields.Select(f => f.FieldName))
+                string sql = "INSERT INTO " + Map.SqlTableName + " (" + string.Join(", ", fields.Select(f => BaseDAL.SqlName(f.FieldName)))
                              + ") VALUES (" + string.Join(", ", fields.Select((f, i) => "@p" + i)) + ")";
                 long id = dal.Insert(trans.TransDAL, sql, fields.Select(f => f.Get(this)).ToList());
                 if (UniqueNumber == null)
@@ -377,7 +378,7 @@ namespace SelveMex.Common.BLL.ORMapping
                 UpdateDate = now;
                 List<EntityField> fields = Map.Fields.Where(IsModified).ToList();
                 var where = new[] { new Predicate(Map.KeyField, Operator.Equal, UniqueNumber), UpdateDatePredicate() };
-                string sql = "UPDATE " + Map.SqlTableName + " SET " + string.Join(", ", fields.Select((f, i) => f.FieldName + " = @p" + i))
+                string sql = "UPDATE " + Map.SqlTableName + " SET " + string.Join(", ", fields.Select((f, i) => BaseDAL.SqlName(f.FieldName) + " = @p" + i))
                              + dal.BuildWhereClause(where, fields.Count);
                 var values = fields.Select(f => f.Get(this)).ToList();
                 values.Add(UniqueNumber);
