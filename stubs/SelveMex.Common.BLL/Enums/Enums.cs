@@ -271,6 +271,36 @@ namespace SelveMex.Common.BLL
         V = 5,
     }
 
+    public enum DefaultExpression
+    {
+        [Description("Today")]
+        Today,
+        [Description("Tomorrow")]
+        Tomorrow,
+        [Description("Yesterday")]
+        Yesterday,
+        [Description("End of Week")]
+        EndOfWeek,
+        [Description("End of Month")]
+        EndOfMonth,
+        [Description("End of Year")]
+        EndOfYear,
+        [Description("Start of Week")]
+        StartOfWeek,
+        [Description("Start of Month")]
+        StartOfMonth,
+        [Description("Start of Year")]
+        StartOfYear,
+        [Description("My User Id")]
+        MyUserId,
+        [Description("My Division Id")]
+        MyDivsionId,
+        [Description("My Role Id")]
+        MyRole,
+        [Description("My Site Id")]
+        MySite
+    }
+
     public enum DiagnosisCertainty
     {
         [Description("Provisional")]
@@ -3379,6 +3409,54 @@ namespace SelveMex.Common.BLL
         NineNineNineNine = 9999
     }
 
+    public enum DrugUtilizationResultSeverity
+    {
+        [Description("Allergy")]
+        Allergy,
+        [Description("Food")]
+        Food,
+        [Description("DuplicateTherapy")]
+        DuplicateTherapy,
+        [Description("DrugDrugCritical")]
+        DrugDrugCritical,
+        [Description("DrugDrugWarning")]
+        DrugDrugWarning,
+        [Description("BreastfeedingCritical")]
+        BreastfeedingCritical,
+        [Description("BreastfeedingWarning")]
+        BreastfeedingWarning,
+        [Description("BreastfeedingInfo")]
+        BreastfeedingInfo,
+        [Description("PregnancyCrticial")]
+        PregnancyCrticial,
+        [Description("PregnancyWarning")]
+        PregnancyWarning,
+        [Description("PregnancyInfo")]
+        PregnancyInfo,
+        [Description("DrugDiseaseCritical")]
+        DrugDiseaseCritical,
+        [Description("DrugDiseaseWarning")]
+        DrugDiseaseWarning
+    }
+
+    public enum DrugUtilizationResultType
+    {
+        [Description("Pregnancy")]
+        Pregnancy,
+        [Description("Breast Feeding")]
+        Lacating,
+        [Description("Allergy")]
+        Allergy,
+        [Description("Drug Interaction")]
+        Interaction,
+        [Description("Drug-Disease")]
+        DrugDisease,
+        [Description("Duplicate Therapy")]
+        DuplicateTherapy,
+        [Description("Food")]
+        Food
+    }
+
     public enum EClaimProviderGrouping
     {
         [Description("Institution")]
@@ -3441,6 +3519,36 @@ namespace SelveMex.Common.BLL
         VersionOne,
         [Description("Version Two")]
         VersionTwo
+    }
+
+    public enum FormPublishDestination
+    {
+        [Description("Portal & Self Check-In")]
+        Both,
+        [Description("Portal")]
+        Portal,
+        [Description("Self Check-In")]
+        SelfCheckin
+    }
+
+    public enum FormType
+    {
+        [Description("Exam")]
+        Exam,
+        [Description("Lab")]
+        Lab,
+        [Description("Rad")]
+        Rad,
+        [Description("Immunization")]
+        Immunization,
+        [Description("Health History")]
+        HealthHistory,
+        [Description("Appointment")]
+        Appointment,
+        [Description("Administrative")]
+        Administrative,
+        [Description("Accommodations")]
+        Accommodations
     }
 
     public enum FullTime
@@ -3855,6 +3963,24 @@ namespace SelveMex.Common.BLL
         PDF
     }
 
+    public enum LabelType
+    {
+        [Description("Medication")]
+        Medication,
+        [Description("MedicationFill")]
+        MedicationFill,
+        [Description("Encounter")]
+        Encounter,
+        [Description("Lab")]
+        Lab,
+        [Description("Radiology")]
+        Radiology,
+        [Description("Patient")]
+        Patient,
+        [Description("Appointment")]
+        Appointment
+    }
+
     public enum LevelOfPain
     {
         [Description("One")]
@@ -3879,6 +4005,964 @@ namespace SelveMex.Common.BLL
         Ten,
         [Description("Zero")]
         Zero = 999
+    }
+
+    public enum LockType
+    {
+        [Description("locks the patient table")]
+        Patient =0,
+        [Description("Locks the test_patient table")]
+        TestPatient= 1,
+        [Description("Locks all the addresses for a single patient")]
+        TestPateintAddreses= 2,
+        [Description("")]
+        Inst = 3,
+        [Description("")]
+        Site = 4,
+        [Description("")]
+        Division = 5,
+        [Description("")]
+        Plan = 6,
+        [Description("")]
+        TestGuarantor = 7,
+        [Description("")]
+        InstitutionAddress = 8,
+        [Description("")]
+        SiteAddress = 9,
+        [Description("")]
+        DivisionAddress = 10,
+        [Description("")]
+        PatientAddress = 11,
+        [Description("")]
+        PatientMrn = 12,
+        [Description("")]
+        AvailResource = 13,
+        [Description("")]
+        PatientEmergencyContact = 14,
+        [Description("")]
+        Alert = 15,
+        [Description("")]
+        AcademicDivision = 16,
+        [Description("")]
+        Guarantor = 17,
+        [Description("")]
+        PatientPlan = 18,
+        [Description("")]
+        Ethnicity = 19,
+        [Description("")]
+        ResidenceStatus = 20,
+        [Description("")]
+        Consent = 21,
+        [Description("")]
+        PatientConsent = 22,
+        [Description("")]
+        PatientAccountCode =23,
+        [Description("")]
+        AcademicSchool = 24,
+        [Description("")]
+        FinderPref = 25,
+        [Description("")]
+        UserAccount = 26,
+        [Description("")]
+        DravivelRole = 27,
+        [Description("")]
+        Country = 28,
+        [Description("")]
+        Preference = 29,
+        [Description("")]
+        State = 30,
+        [Description("")]
+        Machine = 31,
+        [Description("")]
+        QueryParameter = 32,
+        [Description("")]
+        Query = 33,
+        [Description("")]
+        Report = 34,
+        [Description("")]
+        ReportParameter = 35,
+        [Description("")]
+        ReportFolder = 36,
+        [Description("")]
+        TestPatientAddress = 37,
+        [Description("")]
+        LogicalLock = 38,
+        [Description("Locks all of the addresses for a Pateint")]
+        PatientAddresses = 39,
+        [Description("")]
+        QueryFolder = 40,
+        [Description("")]
+        Audit = 41,
+        [Description("")]
+        DravivelAudit = 42,
+        [Description("Locks all of the slots for editing")]
+        SlotTypes = 43,
+        [Description("")]
+        PasswordHistory = 44,
+        [Description("")]
+        PasswordEntry = 45,
+        [Description("")]
+        AppointmentType =46,
+        [Description("")]
+        ScheduleTemplateFolder =47,
+        [Description("")]
+        ScheduleTemplate= 48,
+        [Description("")]
+        UserAccountDivision= 49,
+        [Description("")]
+        SlotType = 50,
+        [Description("")]
+        Appointment = 52,
+        [Description("")]
+        DivisionAccess =65,
+        [Description("") ]
+        Schedule = 66,
+        [Description("")]
+        ScheduleAllocation = 68,
+        [Description("")]
+        ApptReason = 69,
+        [Description("")]
+        AppointmentApptReason = 71,
+        [Description("")]
+        ReasonForAppointment = 72,
+        [Description("")]
+        AppointmentReason = 73,
+        [Description("")]
+        ServicePlace = 74,
+        [Description("")]
+        UserApptType= 75,
+        [Description("")]
+        Resources = 76,
+        [Description("")]
+        ReasonApptType = 77,
+        [Description("")]
+        CancellationReason = 78,
+        [Description("")]
+        DravivelUser = 79,
+        [Description("")]
+        DravivelResource = 80,
+        [Description("")]
+        AppointmentFinderSearch = 81,
+        [Description("")]
+        Assistant = 82,
+        [Description("")]
+        PatientAddlDemo = 83,
+        [Description ("")]
+        PatientAlert = 84,
+        [Description("")]
+        PatientAlertTag = 85,
+        [Description("")]
+        PlaceOFService = 86,
+        [Description("")]
+        Task = 87,
+        [Description("")]
+        TaskTag = 88,
+        [Description("")]
+        TaskLog = 89,
+        [Description("")]
+        TaskDravivelUser = 90,
+        [Description("")]
+        DravivelUserProxy = 91,
+        [Description("")]
+        DravivelUserProxyTask = 92,
+        [Description("")]
+        DravivelUserGroup = 93,
+        [Description("")]
+        DravivelUserGroupMember = 94,
+        [Description("")]
+        ProviderSpecialty = 95,
+        [Description("")]
+        OutsideProvider = 96,
+        [Description("")]
+        OutsideProviderNumber = 97,
+        [Description("")]
+        SMConversation = 98,
+        [Description("")]
+        SMConversationComment = 99,
+        [Description("")]
+        SMMessage = 100,
+        [Description("")]
+        SMRecipient = 101,
+        [Description("")]
+        SMTemplate = 102,
+        [Description("")]
+        SMConversationStatus = 103,
+        [Description("")]
+        Code = 104,
+        [Description("")]
+        TypeOfService = 105,
+        [Description("")]
+        MsgConversation = 106,
+        [Description("")]
+        MsgConversationComment = 107,
+        [Description("")]
+        MsgMessage = 108,
+        [Description("")]
+        MsgConversationStatus = 109,
+        [Description("")]
+        MsgRecipient = 110,
+        [Description("")]
+        MsgTemplate = 111,
+        [Description("")]
+        ClinCode = 112,
+        [Description("")]
+        Container = 113,
+        [Description("")]
+        SpecimenType = 114,
+        [Description("")]
+        BodySite = 115,
+        [Description("")]
+        Storage = 116,
+        [Description("")]
+        Modifier = 117,
+        [Description("")]
+        PatientImage = 118,
+        [Description("")]
+        MsgPortalRecipient = 126,
+        [Description("")]
+        ImgType = 133,
+        [Description("")]
+        ImgTag = 134,
+        [Description("")]
+        ImgRole = 135,
+        [Description("")]
+        ImgAccess = 136,
+        [Description("")]
+        ImgRoleUser = 137,
+        [Description("")]
+        Vital = 138,
+        [Description("")]
+        TaskTagDivision = 139,
+        [Description("")]
+        TaskTagCompletionTag = 140,
+        [Description("")]
+        StockImage = 141,
+        [Description("")]
+        VitalRange = 142,
+        [Description("")]
+        UserLog = 143,
+        [Description("")]
+        DiagnosticCode = 144,
+        [Description("")]
+        ClinicalCode = 147,
+        [Description("")]
+        ProcedureCode = 148,
+        [Description("")]
+        RadiologyPanel = 149,
+        [Description("")]
+        ImmunizationReason = 150,
+        [Description("")]
+        ImmunizationRoute = 151,
+        [Description("")]
+        ImmunizationSite = 152,
+        [Description("")]
+        LaboratoryContainer = 153,
+        [Description("")]
+        LaboratorySpecimenType = 154,
+        [Description("")]
+        LaboratoryBodySite = 155,
+        [Description("")]
+        LaboratoryStorage = 156,
+        [Description("")]
+        Panel = 157,
+        [Description("")]
+        ApptWaitList = 158,
+        [Description("")]
+        ReferralInbound = 159,
+        [Description("")]
+        Encounter = 160,
+        [Description("")]
+        Procedure = 162,
+        [Description("")]
+        EncounterNote = 163,
+        [Description("")]
+        Diagnosis = 164,
+        [Description("")]
+        ProcedureDiagnosis = 165,
+        [Description("")]
+        LabContainer = 166,
+        [Description("")]
+        LabSpecimenType = 167,
+        [Description("")]
+        LabBodySite = 168,
+        [Description("")]
+        LabStorage = 169,
+        [Description("")]
+        Lab = 170,
+        [Description("")]
+        LabDiagnosis = 171,
+        [Description("")]
+        Interface = 172,
+        [Description("")]
+        LabResult = 173,
+        [Description("")]
+        InterfaceTask = 174,
+        [Description("")]
+        LabResultDetail = 175,
+        [Description("")]
+        PatientHealthResource = 176,
+        [Description("")]
+        EncounterPatientHealth = 177,
+        [Description("")]
+        Immunization =178,
+        [Description("")]
+        Radiology = 179,
+        [Description("")]
+        EncounterReason = 180,
+        [Description("")]
+        ImmunizationDiagnosis = 181,
+        [Description("")]
+        RadiologyDiagnosis = 182,
+        [Description("")]
+        ChartTemplate = 183,
+        [Description("")]
+        PatientAllergy = 184,
+        [Description("")]
+        AllergicReaction = 185,
+        [Description("")]
+        ReferralScope = 186,
+        [Description("")]
+        ReferrealUrgency = 187,
+        [Description("")]
+        ReferralUrgency = 188,
+        [Description("")]
+        ReferralOutbound = 189,
+        [Description("Locks all the patient allergies for editing")]
+        PatientAllergies = 190,
+        [Description("")]
+        ReferralDiagnosis = 191,
+        [Description("")]
+        ReferralInjuryType = 192,
+        [Description("")]
+        ReferralContactType = 193,
+        [Description("")]
+        ReferralContact = 194,
+        [Description("")]
+        Snippet = 196,
+        [Description("")]
+        ProcedureModifier = 197,
+        [Description("")]
+        ImmunizationModifier = 198,
+        [Description("")]
+        LabModifier = 199,
+        [Description("")]
+        RadiologyModifier = 200,
+        [Description("")]
+        PregnancyStatus = 201,
+        [Description("")]
+        RadiologyResult = 202,
+        [Description("")]
+        ChartNoteTemplate = 203,
+        [Description("")]
+        ApptTypeDivision = 204,
+        [Description("")]
+        Problem = 205,
+        [Description("")]
+        ProblemNote = 206,
+        [Description("")]
+        ProblemActivity = 207,
+        [Description("")]
+        ProblemSeverity = 208,
+        [Description("")]
+        AppointmentTag =209,
+        [Description("")]
+        Hospitalization = 210,
+        [Description("")]
+        Trauma = 211,
+        [Description("")]
+        SocialHistory = 212,
+        [Description("")]
+        FamilyHistory = 213,
+        [Description("")]
+        Surgery = 214,
+        [Description("")]
+        ObstetricHistory = 215,
+        [Description("")]
+        PatientProblem = 216,
+        [Description("")]
+        PatientHospitalization = 217,
+        [Description("")]
+        PatientTrauma = 218,
+        [Description("")]
+        PatientSocialHistory = 219,
+        [Description("")]
+        PatientFamilyHistory = 220,
+        [Description("")]
+        Relation = 221,
+        [Description("")]
+        PatientSurgery = 222,
+        [Description("")]
+        PatientObgynHistory = 223,
+        [Description("")]
+        Obgyn = 224,
+        [Description("")]
+        Timeline = 225,
+        [Description("")]
+        PatientProblemEncounter= 226,
+        [Description("")]
+        HealthResource = 227,
+        [Description("")]
+        EncNoteImage = 228,
+        [Description("")]
+        Location = 229,
+        [Description("")]
+        FrmGroup = 233,
+        [Description("")]
+        Frm = 234,
+        [Description("")]
+        FrmObject = 235,
+        [Description("")]
+        Object = 236,
+        [Description("")]
+        FrmObjectAction = 237,
+        [Description("")]
+        FrmNotApplicable = 238,
+        [Description("")]
+        NotApplicableReason = 239,
+        [Description("")]
+        ObjectGroup = 240,
+        [Description("")]
+        Medication = 241,
+        [Description("")]
+        MedicationDiagnosis = 242,
+        [Description("")]
+        Address = 243,
+        [Description("")]
+        FrmElement = 244,
+        [Description("")]
+        OutsidePharmacy = 245,
+        [Description("")]
+        LIPackagedInventory = 246,
+        [Description("")]
+        LILot = 247,
+        [Description("")]
+        LITransaction = 248,
+        [Description("")]
+        FormDivision = 249,
+        [Description("")]
+        MedicationFavorite = 250,
+        [Description("")]
+        InterfaceClinicalCode = 251,
+        [Description("")]
+        EncounterForm = 252,
+        [Description("")]
+        MedicationFavDivision = 253,
+        [Description("")]
+        PatientOutsideMedication = 254,
+        [Description("Locks all outside medications for editing.")]
+        PatientOutsideMedications = 255,
+        [Description("")]
+        PaymentType = 256,
+        [Description("")]
+        Charge = 257,
+        [Description("")]
+        PatientProblemMedication = 258,
+        [Description("")]
+        PatientProblemLab = 259,
+        [Description("")]
+        PatientProblemRadiology = 260,
+        [Description("")]
+        PatientProblemOutsideMed = 261,
+        [Description("")]
+        PatientProblemOutMed = 262,
+        [Description("")]
+        AppAudit = 263,
+        [Description("")]
+        Eligibility = 264,
+        [Description("")]
+        FeeSchedule = 265,
+        [Description("")]
+        PatientEligibility = 266,
+        [Description("")]
+        FeeScheduleItem = 267,
+        [Description("")]
+        Formulary = 268,
+        [Description("")]
+        FormularyItem = 269,
+        [Description("")]
+        MedicationFill = 270,
+        [Description("")]
+        MedicationFil = 271,
+        [Description("")]
+        ChargeTransaction = 272,
+        [Description("")]
+        CostCenterType = 273,
+        [Description("")]
+        CostCenter = 274,
+        [Description("")]
+        Payment = 275,
+        [Description("")]
+        CreditCardType = 276,
+        [Description("")]
+        AdjustmentType = 279,
+        [Description("")]
+        FinTran = 280,
+        [Description("")]
+        PrintPreference = 282,
+        [Description("")]
+        AdjustmentReason = 283,
+        [Description("")]
+        BursarExport = 284,
+        [Description("")]
+        Label = 285,
+        [Description("")]
+        TestProcess = 286,
+        [Description("")]
+        UpdateHistory = 287,
+        [Description("")]
+        ImmProgram = 289,
+        [Description("")]
+        ImmComplTemplate = 290,
+        [Description("")]
+        ImmComplResult = 291,
+        [Description("")]
+        ImmDiseaseIncidence = 292,
+        [Description("")]
+        ImmExemption = 293,
+        [Description("")]
+        ImmExemptionReason = 294,
+        [Description("")]
+        ImmTiter = 295,
+        [Description("")]
+        ImmVaccination = 296,
+        [Description("")]
+        InterfaceTransform = 297,
+        [Description("")]
+        InterfaceTransport = 298,
+        [Description("")]
+        InterfaceFifo = 299,
+        [Description("")]
+        InterfaceAdtField = 300,
+        [Description("")]
+        ImmExposure = 301,
+        [Description("")]
+        ImmTBInfo = 302,
+        [Description("")]
+        CustomVaccinationType = 303,
+        [Description("")]
+        CustomVaccineType = 304,
+        [Description("")]
+        CustomVaccination = 305,
+        [Description("")]
+        CustomDiseaseType = 307,
+        [Description("")]
+        WebAppointmentForm = 308,
+        [Description("")]
+        WebAppointmentDivInfo = 309,
+        [Description("")]
+        PortalSecurityQuestion = 311,
+        [Description("")]
+        PatientPortalInfo = 312,
+        [Description("")]
+        Scenario = 313,
+        [Description("")]
+        ScenarioCode = 314,
+        [Description("")]
+        ScenarioDivision = 315,
+        [Description("")]
+        ScenarioDiagnosis = 316,
+        [Description("")]
+        ScenarioCodeDiag = 317,
+        [Description("")]
+        ScenarioForm = 318,
+        [Description("")]
+        InterfaceComponent = 319,
+        [Description("")]
+        InterfaceQue = 320,
+        [Description("")]
+        InterfaceProviderInfo = 321,
+        [Description("")]
+        Claim = 322,
+        [Description("")]
+        ClaimItem = 323,
+        [Description("")]
+        PlanProviderInfo = 324,
+        [Description("")]
+        EncounterClaimInfo = 325,
+        [Description("")]
+        CmsClaimSetup = 326,
+        [Description("")]
+        InventoryLocation = 327,
+        [Description("")]
+        InterfaceTaskLab = 328,
+        [Description("")]
+        PatientForm = 329,
+        [Description("")]
+        ResultStatus = 330,
+        [Description("")]
+        AlertLetter = 331,
+        [Description("")]
+        InterfaceAdtProperty = 332,
+        [Description("")]
+        MedicationFillCharge = 333,
+        [Description("")]
+        MedicationFillChgInfo = 334,
+        [Description("")]
+        EclaimSetup = 335,
+        [Description("")]
+        QuestReportable = 336,
+        [Description("")]
+        QuestOrdcode = 337,
+        [Description("")]
+        AppointmentSeries = 338,
+        [Description("")]
+        InterfaceTaskRad = 339,
+        [Description("")]
+        BenefitClass = 340,
+        [Description("")]
+        BenefitClassCode = 341,
+        [Description("")]
+        BenefitClassDiag = 342,
+        [Description("Locks the patient so benefits management charges can be calculated")]
+        BenefitsMgmtCharges = 343,
+        [Description("")]
+        ProviderSelfcheckinInfo = 344,
+        [Description("")]
+        Tooth = 345,
+        [Description("")]
+        ToothSurface = 346,
+        [Description("")]
+        AreaOralCavity = 347,
+        [Description("")]
+        ProcedureToothInfo = 348,
+        [Description("")]
+        ProcedureTooth = 349,
+        [Description("")]
+        ProcedureSurface = 350,
+        [Description("")]
+        DentalClaimSetup = 351,
+        [Description("")]
+        DivisionReasonForAppt = 352,
+        [Description("")]
+        CodeFolder = 353,
+        [Description("")]
+        CodeFolderItem = 354,
+        [Description("")]
+        CodeFolderDivision = 355,
+        [Description("")]
+        AdminApptType = 356,
+        [Description("")]
+        PatientSeries = 357,
+        [Description("")]
+        PatientQuery = 358,
+        [Description("")]
+        PatientQueryDivision = 359,
+        [Description("")]
+        AxisivProblem = 360,
+        [Description("")]
+        DiagnosisAxisivProblem = 361,
+        [Description("")]
+        ProblemReviewHistory = 362,
+        [Description("")]
+        CollectedLocation = 363,
+        [Description("")]
+        Race = 365,
+        [Description("")]
+        PatientRace = 366,
+        [Description("")]
+        PreferredLanguage = 367,
+        [Description("")]
+        InterfaceComponentSched = 368,
+        [Description("")]
+        DradaraRegistration = 369,
+        [Description("")]
+        DradaraRenewal = 370,
+        [Description("")]
+        ImportDef = 371,
+        [Description("")]
+        DataAnalysisFolder = 372,
+        [Description("")]
+        DataAnalysis = 373,
+        [Description("")]
+        EncounterTag = 374,
+        [Description("")]
+        LabResultDetailTempl = 375,
+        [Description("")]
+        PatientLogTag = 376,
+        [Description("")]
+        PatientLog = 377,
+        [Description("")]
+        PatientSport = 378,
+        [Description("")]
+        Sport = 379,
+        [Description("")]
+        PatientInjury = 380,
+        [Description("")]
+        Injury = 381,
+        [Description("")]
+        BodyArea = 382,
+        [Description("")]
+        BodyPart = 383,
+        [Description("")]
+        InjurySite = 384,
+        [Description("")]
+        Position = 385,
+        [Description("")]
+        SportLevel = 386,
+        [Description("")]
+        FieldType = 387,
+        [Description("")]
+        InjuryActivity = 388,
+        [Description("")]
+        SportSeason = 389,
+        [Description("")]
+        Mechanism = 390,
+        [Description("")]
+        Environment = 391,
+        [Description("")]
+        SportSurface = 392,
+        [Description("")]
+        SportLocation = 393,
+        [Description("")]
+        Protection = 394,
+        [Description("")]
+        InjurySide = 395,
+        [Description("")]
+        InjuryAction = 396,
+        [Description("")]
+        InjurySeverity = 397,
+        [Description("")]
+        SportPosition = 398,
+        [Description("")]
+        SportActivity = 399,
+        [Description("")]
+        InjuryOnset = 400,
+        [Description("")]
+        SportStatus = 401,
+        [Description("")]
+        PatientRestrictedAccess = 403,
+        [Description("")]
+        CrossDivisionAccess = 404,
+        [Description("")]
+        ProcedurePatInjury = 405,
+        [Description("")]
+        Gems = 407,
+        [Description("")]
+        Gem = 408,
+        [Description("")]
+        EntityWatcher = 409,
+        [Description("")]
+        EntityWatcherField = 410,
+        [Description("")]
+        InterfacePlanInfo = 411,
+        [Description("")]
+        PortalUploadCategory = 412,
+        [Description("")]
+        InsightPanel = 413,
+        [Description("")]
+        InsightPanelFolder = 414,
+        [Description("")]
+        FlowsheetFolder =415,
+        [Description("")]
+        FlowsheetTemplate = 416,
+        [Description("")]
+        PatientFlowsheet = 418,
+        [Description("")]
+        FlowsheetTemplateDiv = 419,
+        [Description("")]
+        FlowsheetTemplateFolder = 420,
+        [Description("")]
+        ImmunizationManufacturer = 421,
+        [Description("")]
+        Eob = 422,
+        [Description("")]
+        EobItem = 423,
+        [Description("")]
+        EobItemTransaction = 424,
+        [Description("")]
+        DravivelUserHistory = 425,
+        [Description("")]
+        EncounterPpdInfo = 427,
+        [Description("")]
+        PpdDefault = 428,
+        [Description("")]
+        Holiday = 429,
+        [Description("")]
+        UserResourceFilter = 430,
+        [Description("")]
+        PreferredGender = 431,
+        [Description("")]
+        PatientChat =432,
+        [Description("")]
+        PatientChatMessage = 433,
+        [Description("")]
+        PatientChatQuestUser = 434,
+        [Description("")]
+        PatientChatQuestion =435,
+        [Description("")]
+        SubscaleScore = 436,
+        [Description("")]
+        KitTemplate = 437,
+        [Description("")]
+        KitTemplateItem = 438,
+        [Description("")]
+        Kit = 439,
+        [Description("")]
+        KitItem = 440,
+        [Description("")]
+        KitItemFill = 441,
+        [Description("")]
+        PatientFindHistory = 442,
+        [Description("")]
+        ScenarioPpd = 443,
+        [Description("")]
+        AppointmentLookup = 444,
+        [Description("")]
+        DravivelUserPatient = 445,
+        [Description("")]
+        ClientStatus = 446,
+        [Description("")]
+        PreferredPronoun = 447,
+        [Description("")]
+        PatientPreferredPronoun = 448,
+        [Description("")]
+        PatientEthnicity = 449,
+        [Description("")]
+        SexualOrientation = 450,
+        [Description("")]
+        PortalMsg = 451,
+        [Description("")]
+        SnippetDivision = 452,
+        [Description("")]
+        Accommodation = 453,
+        [Description("")]
+        Disability = 454,
+        [Description("")]
+        Term = 455,
+        [Description("")]
+        Year = 456,
+        [Description("")]
+        AccommodationApplication = 457,
+        [Description("")]
+        AccommodationApplicationForm = 458,
+        [Description("")]
+        PatientDisability = 459,
+        [Description("")]
+        PatientAccommodation = 460,
+        [Description("")]
+        AccommodationAppForm = 461,
+        [Description("")]
+        PatientInjuryNote = 462,
+        [Description("")]
+        EncounterInjury = 463,
+        [Description("")]
+        PatientCourse = 464,
+        [Description("")]
+        PatientCourseAccom = 465,
+        [Description("")]
+        TermRequest = 466,
+        [Description("")]
+        Exposure = 467,
+        [Description("")]
+        PatientInjuryEvent = 468,
+        [Description("")]
+        DeaStateOverride = 469,
+        [Description("")]
+        DravivelStorage = 470,
+        [Description("")]
+        Case = 471,
+        [Description("")]
+        Activity = 472,
+        [Description("")]
+        CaseClassification = 473,
+        [Description("")]
+        CaseLogTag1 = 474,
+        [Description("")]
+        CaseLogType = 475,
+        [Description("")]
+        ExposureType = 476,
+        [Description("")]
+        CaseTag1 = 477,
+        [Description("")]
+        CaseTag2 = 478,
+        [Description("")]
+        ContactLogTag1 = 479,
+        [Description("")]
+        ContactLogType = 480,
+        [Description("")]
+        LocalResidence = 481,
+        [Description("")]
+        TrackingCategory = 482,
+        [Description("")]
+        TrackingLocation = 483,
+        [Description("")]
+        CaseActivity = 484,
+        [Description("")]
+        CaseLog = 485,
+        [Description("")]
+        Contact = 486,
+        [Description("")]
+        ContactTag1 = 487,
+        [Description("")]
+        ContactTag2 = 488,
+        [Description("")]
+        ContactLog = 489,
+        [Description("")]
+        CvxCode = 490,
+        [Description("")]
+        ImmFundingSource = 491,
+        [Description("")]
+        DravivelUserNotification = 492,
+        [Description("")]
+        PatientFormStatus = 493,
+        [Description("Patient Forms Evaluator")]
+        PatientFormsEvaluator = 494,
+        [Description("")]
+        PatientPharmacyFavorite = 495,
+        [Description("")]
+        ReasonRefused = 496,
+        [Description("")]
+        ProgressOutcome = 497,
+        [Description("")]
+        ProgressOutcomeDivision = 498,
+        [Description("")]
+        TreatmentPlanStatus = 501,
+        [Description("")]
+        TreatmentPlanStatusDiv = 502,
+        [Description("")]
+        TreatmentPlanRole = 503,
+        [Description("")]
+        TreatPlanRoleDivision = 504,
+        [Description("")]
+        TreatmentPlanModality = 505,
+        [Description("")]
+        TreatPlanModalityDiv = 506,
+        [Description("")]
+        TreatmentPlan = 507,
+        [Description("")]
+        TreatmentPlanDivision = 508,
+        [Description("")]
+        TreatmentPlanUser = 509,
+        [Description("")]
+        TreatmentPlanComponent = 510,
+        [Description("")]
+        TreatmentPlanDiagnosis = 511,
+        [Description("")]
+        EncounterTreatmentPlan = 512,
+        [Description("")]
+        PrivateNoteType = 513,
+        [Description("")]
+        PrivateNote = 514,
+        [Description("")]
+        EncounterFormScript = 515,
+        [Description("")]
+        EnctrFormScriptDiv = 516,
+        [Description("")]
+        FaxLog = 517,
+        [Description("")]
+        CoverPage = 518,
+        [Description("")]
+        FaxNumber = 519,
+        [Description("")]
+        FaxNumberDivision = 520,
+        [Description("")]
+        OutsideOrgType = 521,
+        [Description("")]
+        OutsideOrganization = 522,
+        [Description("")]
+        AllergySeverity = 523,
+        [Description("")]
+        ReactionSeverity = 524
     }
 
     public enum MTBRIFResult
@@ -3917,6 +5001,14 @@ namespace SelveMex.Common.BLL
         NCPDP20171 = 1,
     }
 
+    public enum MedicationEntityType
+    {
+        [Description("Ordered")]
+        Ordered = 0,
+        [Description("Outside")]
+        Outside = 1
+    }
+
     public enum MedicationFillStatus
     {
         [Description("Filled")]
@@ -3943,6 +5035,32 @@ namespace SelveMex.Common.BLL
         OutsidePharmacy = 1,
         [Description("Local Inventory")]
         LocalInventory = 2,
+    }
+
+    public enum MsgConversationSearchStatus
+    {
+        [Description("All Except Closed")]
+        AllExceptClosed = 0,
+        [Description("Pending Closure")]
+        PendingClosure = 1,
+        [Description("Pending Receipt")]
+        PendingReceipt = 2,
+        [Description("Pending Response")]
+        PendingResponse = 3,
+        [Description("Closed")]
+        Closed = 4
+    }
+
+    public enum MsgConversationStatus
+    {
+        [Description("Pending Receipt")]
+        PendingReceipt = 0,
+        [Description("Pending Response")]
+        PendingResponse = 1,
+        [Description("Pending Closure")]
+        PendingClosure = 2,
+        [Description("Closed")]
+        Closed = 3
     }
 
     public enum MsgConversationType
@@ -4109,6 +5227,28 @@ namespace SelveMex.Common.BLL
         Refused = 2
     }
 
+    public enum ProblemReviewType
+    {
+        [Description("Problems")]
+        Problems,
+        [Description("Allergies")]
+        Allergies,
+        [Description("Medications")]
+        Medications,
+        [Description("Hospitalizations")]
+        Hospitalizations,
+        [Description("Traumas")]
+        Traumas,
+        [Description("Social History")]
+        SocialHistory,
+        [Description("Family History")]
+        FamilyHistory,
+        [Description("Surgeries")]
+        Surgeries,
+        [Description("OB-GYN History")]
+        OBGYNHistory
+    }
+
     public enum ProblemSource
     {
         [Description("Reason")]
@@ -4191,6 +5331,26 @@ namespace SelveMex.Common.BLL
         Other
     }
 
+    public enum ReportPublishContext
+    {
+        [Description("Patient")]
+        Patient = 0,
+        [Description("Encounter")]
+        Encounter = 1
+    }
+
+    public enum RequisitionType
+    {
+        [Description("Standard")]
+        Standard = 0,
+        [Description("LabCorp")]
+        LabCorp = 1,
+        [Description("Quest")]
+        Quest = 2,
+        [Description("CLP")]
+        CLP = 3
+    }
+
     public enum ResultStatusType
     {
         [Description("Lab")]
@@ -4265,6 +5425,30 @@ namespace SelveMex.Common.BLL
         Medium = 2,
         [Description("Low")]
         Low = 3
+    }
+
+    public enum TaskFinderSearchType
+    {
+        [Description("Tasks assigned to me")]
+        AssignedToMe = 0,
+        [Description("Tasks I assigned")]
+        AssignedByMe  = 1,
+        [Description("All Tasks")]
+        AllTasks  = 2,
+    }
+
+    public enum TaskSearchStatus
+    {
+        [Description("All Except Complete")]
+        AllExceptComplete = 0,
+        [Description("New")]
+        New = 1,
+        [Description("In Progress")]
+        InProgress = 2,
+        [Description("Reviewed")]
+        Reviewed = 3,
+        [Description("Complete")]
+        Complete = 4
     }
 
     public enum TaskStatus
@@ -4426,6 +5610,79 @@ namespace SelveMex.Common.BLL
     }
 }
 
+namespace SelveMex.Common.BLL.Appointment
+{
+    public enum AdminApptCancelType
+    {
+        [Description("SelectedApptOneProvider")]
+        SelectedApptOneProvider = 0,
+        [Description("SelectedApptAllProviders")]
+        SelectedApptAllProviders = 1,
+        [Description("AllRemainingApptsOneProvider")]
+        AllRemainingApptsOneProvider = 2,
+        [Description("AllRemainingApptsAllProviders")]
+        AllRemainingApptsAllProviders = 3,
+    }
+
+    public enum AllowableAppointmentChange
+    {
+        [Description("Single")]
+        Single = 0,
+        [Description("Series")]
+        Series = 1,
+        [Description("Recurrence")]
+        Recurrence = 2,
+    }
+
+    public enum AppointmentChangeSource
+    {
+        [Description("PatientApptSlip")]
+        PatientApptSlip = 0,
+        [Description("GroupApptSlip")]
+        GroupApptSlip = 1,
+        [Description("AdminApptSlip")]
+        AdminApptSlip = 2,
+        [Description("SchedulingWorkplace")]
+        SchedulingWorkplace = 3,
+        [Description("RecurrenceUpdate")]
+        RecurrenceUpdate = 4,
+    }
+}
+
+namespace SelveMex.Common.BLL.FDB
+{
+    public enum FDBDrugType
+    {
+        [Description("Name only")]
+        DrugName,
+        [Description("Name and Form")]
+        RoutedDoseFormDrug,
+        [Description("Name, Form, and Strength")]
+        DispensableDrug,
+        [Description("Name, Form, Strength, and Package")]
+        PackagedDrug
+    }
+}
+
+namespace SelveMex.Common.BLL.Lookup
+{
+    public enum OutsidePharmacySpecialty
+    {
+        [Description("Mail Order Pharmacy")]
+        MailOrder = 0,
+        [Description("Fax Pharmacy")]
+        FaxPharmacyDradara = 1,
+        [Description("Retail Pharmacy")]
+        Retail = 2,
+        [Description("Specialty Pharmacy")]
+        Specialty = 3,
+        [Description("Long-Term Care Pharmacy")]
+        LongTermCare = 4,
+        [Description("24 Hour Pharmacy")]
+        TwentyFourHourStore = 5
+    }
+}
+
 namespace SelveMex.Common.BLL.Medication
 {
     public enum MedicationFavoriteOwner
@@ -4434,5 +5691,232 @@ namespace SelveMex.Common.BLL.Medication
         Institution = 0,
         [Description("User")]
         User = 1
+    }
+}
+
+namespace SelveMex.Common.BLL.Medication.EPCS
+{
+    public enum ChallengeStatus
+    {
+        [Description("Pending")]
+        Pending = 0,
+        [Description("Approved")]
+        Approved = 1,
+        [Description("Denied")]
+        Denied = 2,
+        [Description("Failed")]
+        Failed = 3,
+    }
+}
+
+namespace SelveMex.Common.BLL.Patient.Workplace
+{
+    public enum PatientWPNavItemId
+    {
+        [Description("Demographics")]
+        Demographics,
+        [Description("Addresses")]
+        Addresses,
+        [Description("Guarantors")]
+        Guarantors,
+        [Description("Plans")]
+        Plans,
+        [Description("Eligibilities")]
+        Eligibilities,
+        [Description("Contacts")]
+        Contacts,
+        [Description("Immunization")]
+        Immunization,
+        [Description("Appointments")]
+        Appointments,
+        [Description("Charges")]
+        Charges,
+        [Description("Log")]
+        Log,
+        [Description("Alerts")]
+        Alerts,
+        [Description("Secure Messages")]
+        SecureMessages,
+        [Description("Sports")]
+        Sports,
+        [Description("Sports Injuries")]
+        SportsInjuries,
+        [Description("Forms")]
+        Forms,
+        [Description("Health Resources")]
+        HealthResources,
+        [Description("Images")]
+        Images,
+        [Description("Vitals")]
+        Vitals,
+        [Description("Allergies")]
+        Allergies,
+        [Description("Medications")]
+        Medications,
+        [Description("Referrals")]
+        Referrals,
+        [Description("Problem List")]
+        ProblemList,
+        [Description("Lab History")]
+        LabHistory,
+        [Description("Radiology History")]
+        RadiologyHistory,
+        [Description("Procedures")]
+        Procedures,
+        [Description("Analytics")]
+        Analytics,
+        [Description("Encounters")]
+        Encounters,
+        [Description("Flowsheets")]
+        Flowsheets,
+        [Description("Patient Chats")]
+        PatientChats,
+        [Description("Treatment Plans")]
+        TreatmentPlans,
+        [Description("Encounter Form")]
+        EncounterFormPanel,
+        [Description("Additional Demographics")]
+        AddlDemographics
+    }
+}
+
+namespace SelveMex.Common.BLL.Prefs
+{
+    public enum PrefCategory
+    {
+        [Description("General")]
+        General,
+        [Description("Patient Workplace")]
+        PatientWorkPlace,
+        [Description("Test")]
+        Test,
+        [Description("Reports and Queries")]
+        ReportsAndQueries,
+        [Description("Custom Reports")]
+        CustomReports,
+        [Description("Custom Queries")]
+        CustomQueries,
+        [Description("Custom Data Analyses")]
+        CustomDataAnalyses,
+        [Description("Custom Insight Panels")]
+        CustomInsightPanel,
+        [Description("Security")]
+        Security,
+        [Description("Scheduling")]
+        Scheduling,
+        [Description("Dashboard")]
+        Dashboard,
+        [Description("Lookup Editor")]
+        LookupEditor,
+        [Description("Appointment Finder")]
+        AppointmentFinder,
+        [Description("Plans")]
+        Plans,
+        [Description("Secure Messaging")]
+        SecureMessaging,
+        [Description("Image Indexing")]
+        ImageIndexing,
+        [Description("Organization")]
+        Organization,
+        [Description("Clinical")]
+        Clinical,
+        [Description("Tasks")]
+        Tasks,
+        [Description("Referrals")]
+        Referrals,
+        [Description("Problem List")]
+        ProblemList,
+        [Description("Financial")]
+        Financial,
+        [Description("Immunization")]
+        Immunization,
+        [Description("Web Portal")]
+        WebPortal,
+        [Description("Patient Alert Workplace")]
+        PatientAlertWP,
+        [Description("I-Link")]
+        ILink,
+        [Description("Other Interfaces")]
+        OtherInterfaces,
+        [Description("Self Check-In")]
+        SelfCheckIn,
+        [Description("Other Workplaces")]
+        OtherWorkplaces,
+        [Description("TorsaNia")]
+        TorsaNia,
+        [Description("Counseling")]
+        Counseling,
+        [Description("Clinical Decision Support")]
+        ClinicalDecisionSupport,
+        [Description("Accommodations")]
+        Accommodations,
+        [Description("Case Tracking")]
+        CaseTracking,
+        [Description("Treatment Plans")]
+        TreatmentPlan,
+        [Description("Whiteboard")]
+        Whiteboard
+    }
+}
+
+namespace SelveMex.Common.BLL.Problem
+{
+    public enum ProblemLinkedItemType
+    {
+        [Description("Encounter")]
+        Encounter,
+        [Description("Medication")]
+        Medication,
+        [Description("OutsideMedication")]
+        OutsideMedication,
+        [Description("Lab")]
+        Lab,
+        [Description("Radiology")]
+        Radiology
+    }
+
+    public enum ProblemListFolderType
+    {
+        [Description("Problems")]
+        Problems,
+        [Description("Active Problems")]
+        ActiveProblems,
+        [Description("Chronic Problems")]
+        ChronicProblems,
+        [Description("Inactive Problems")]
+        InactiveProblems,
+        [Description("Allergies and Intolerances")]
+        Allergies,
+        [Description("Medications")]
+        Meds,
+        [Description("Current Medications")]
+        CurrentMeds,
+        [Description("Inactive Medications")]
+        InactiveMeds,
+        [Description("Hospitalizations")]
+        Hospitalizations,
+        [Description("Traumas")]
+        Traumas,
+        [Description("Social History")]
+        SocialHistory,
+        [Description("Family History")]
+        FamilyHistory,
+        [Description("Surgeries")]
+        Surgeries,
+        [Description("OB-GYN History")]
+        OBGYNHistory,
+        [Description("PMP")]
+        PMP
+    }
+}
+
+namespace SelveMex.Common.BLL.Scheduling
+{
+    public enum SchedulingExceptionLevel
+    {
+        [Description("Error")]
+        Error = 0,
+        [Description("Warning")]
+        Warning = 1
     }
 }
