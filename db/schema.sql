@@ -47,6 +47,9 @@ CREATE TABLE dravivel_user (
     twofa_secret VARCHAR(100),
     password_date DATETIME,
     pin VARCHAR(200),
+    type_discrim VARCHAR(60),
+    supervising_provider_id INT,
+    dea_expiration DATETIME,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME,
     CONSTRAINT uk_dravivel_user_name UNIQUE (user_name)
@@ -256,14 +259,22 @@ CREATE TABLE appointment_lookup (
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
+CREATE TABLE appointment_reason (
+    appointment_reason_id INT AUTO_INCREMENT PRIMARY KEY,
+    appointment_id INT,
+    reason_for_appointment_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
 CREATE TABLE appointment_series (
     appointment_series_id INT AUTO_INCREMENT PRIMARY KEY,
     type_discrim VARCHAR(60),
     maximum_slots INT,
     note TEXT,
-    recurrence_pattern_storage LONGBLOB,
     name VARCHAR(40),
     active TINYINT(1),
+    recurrence_pattern_storage LONGBLOB,
     show_in_list TINYINT(1),
     division_id INT,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
@@ -389,6 +400,7 @@ CREATE TABLE clinical_code (
     pmid VARCHAR(20),
     labeler VARCHAR(50),
     custom_medication TINYINT(1),
+    include_in_local_inventory TINYINT(1),
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -406,6 +418,16 @@ CREATE TABLE code_folder (
     name VARCHAR(60) NOT NULL,
     folder_type INT NOT NULL,
     default_to_open TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE code_folder_item (
+    code_folder_item_id INT AUTO_INCREMENT PRIMARY KEY,
+    type_discrim VARCHAR(60),
+    code_folder_id INT,
+    health_resource_id INT,
+    medid INT,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -461,6 +483,7 @@ CREATE TABLE diagnosis (
     gaf_score_long_term INT,
     do_not_include_on_claims TINYINT(1),
     encounter_seq INT NOT NULL,
+    axis_iv_problem_text TEXT,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -501,6 +524,27 @@ CREATE TABLE division (
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
+CREATE TABLE division_reason_for_appt (
+    division_reason_for_appt_id INT AUTO_INCREMENT PRIMARY KEY,
+    division_id INT,
+    reason_for_appointment_id INT,
+    show_in_patient_appt_slip TINYINT(1),
+    show_in_self_checkin TINYINT(1),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE dradara_registration (
+    dradara_registration_id INT AUTO_INCREMENT PRIMARY KEY,
+    dravivel_user_id INT,
+    spi TEXT,
+    dea TEXT,
+    address1 TEXT,
+    has_any_service_level TINYINT(1),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
 CREATE TABLE dradara_renewal (
     dradara_renewal_id INT AUTO_INCREMENT PRIMARY KEY,
     message TEXT NOT NULL,
@@ -534,6 +578,15 @@ CREATE TABLE dravivel_role (
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
+CREATE TABLE dravivel_storage (
+    dravivel_storage_id INT AUTO_INCREMENT PRIMARY KEY,
+    `key` TEXT,
+    storage TEXT,
+    count INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
 CREATE TABLE dravivel_user_group (
     dravivel_user_group_id INT AUTO_INCREMENT PRIMARY KEY,
     owner_dravivel_user_id INT NOT NULL,
@@ -547,6 +600,14 @@ CREATE TABLE dravivel_user_group_member (
     dravivel_user_group_member_id INT AUTO_INCREMENT PRIMARY KEY,
     dravivel_user_group_id INT NOT NULL,
     member_dravivel_user_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE dravivel_user_notification (
+    dravivel_user_notification_id INT AUTO_INCREMENT PRIMARY KEY,
+    dravivel_user_id INT,
+    notif_for_division_access_id INT,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -613,6 +674,33 @@ CREATE TABLE encounter (
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
+CREATE TABLE encounter_form (
+    encounter_form_id INT AUTO_INCREMENT PRIMARY KEY,
+    encounter_id INT,
+    patient_form_id INT,
+    frm_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE encounter_injury (
+    encounter_injury_id INT AUTO_INCREMENT PRIMARY KEY,
+    encounter_id INT,
+    patient_injury_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE encounter_note (
+    encounter_note_id INT AUTO_INCREMENT PRIMARY KEY,
+    encounter_id INT,
+    note TEXT,
+    chart_template TEXT,
+    last_addendum_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
 CREATE TABLE encounter_patient_health (
     encounter_patient_health_id INT AUTO_INCREMENT PRIMARY KEY,
     create_date_with_time DATETIME,
@@ -622,6 +710,14 @@ CREATE TABLE encounter_patient_health (
     who_provided INT NOT NULL,
     restricted TINYINT(1) NOT NULL,
     action_guid VARCHAR(128),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE encounter_ppd_info (
+    encounter_ppd_info_id INT AUTO_INCREMENT PRIMARY KEY,
+    encounter_id INT,
+    imm_tb_info_id INT,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -670,12 +766,31 @@ CREATE TABLE exposure (
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
+CREATE TABLE family_history (
+    family_history_id INT AUTO_INCREMENT PRIMARY KEY,
+    description TEXT,
+    active TINYINT(1),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
 CREATE TABLE fee_schedule (
     fee_schedule_id INT AUTO_INCREMENT PRIMARY KEY,
     name VARCHAR(60) NOT NULL,
     description TEXT,
     parent_fee_schedule_id INT,
     active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE frm (
+    frm_id INT AUTO_INCREMENT PRIMARY KEY,
+    frm_group_id INT,
+    parent_folder_id INT,
+    name TEXT,
+    form_type INT,
+    active TINYINT(1),
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -735,6 +850,14 @@ CREATE TABLE holiday (
     holiday_id INT AUTO_INCREMENT PRIMARY KEY,
     name VARCHAR(25) NOT NULL,
     holiday_date DATETIME NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE hospitalization (
+    hospitalization_id INT AUTO_INCREMENT PRIMARY KEY,
+    description TEXT,
+    active TINYINT(1),
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -1031,6 +1154,19 @@ CREATE TABLE interface (
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
+CREATE TABLE interface_task (
+    interface_task_id INT AUTO_INCREMENT PRIMARY KEY,
+    interface_id INT,
+    patient_id INT,
+    encounter_id INT,
+    payload TEXT,
+    send_date DATETIME,
+    req_printed_by INT,
+    req_printed_date DATETIME,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
 CREATE TABLE inventory_location (
     inventory_location_id INT AUTO_INCREMENT PRIMARY KEY,
     name VARCHAR(60) NOT NULL,
@@ -1048,6 +1184,7 @@ CREATE TABLE kit (
     discontinued TINYINT(1) NOT NULL,
     note TEXT,
     bar_code VARCHAR(200),
+    assigned_date DATETIME,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -1061,6 +1198,15 @@ CREATE TABLE kit_item (
     days_supply INT NOT NULL,
     discontinued TINYINT(1) NOT NULL,
     discontinued_reason TEXT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE kit_item_fill (
+    kit_item_fill_id INT AUTO_INCREMENT PRIMARY KEY,
+    kit_item_id INT,
+    medication_fill_id INT,
+    returned_to_stock TINYINT(1) DEFAULT 0 NOT NULL,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -1131,6 +1277,7 @@ CREATE TABLE lab (
     action_guid VARCHAR(128),
     form_xml TEXT,
     frm_id INT,
+    form_data TEXT,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -1173,6 +1320,7 @@ CREATE TABLE lab_result (
     interface_task_id INT,
     lab_address TEXT,
     do_not_publish_reason VARCHAR(250),
+    other_data TEXT,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -1210,6 +1358,15 @@ CREATE TABLE lab_storage (
     lab_storage_id INT AUTO_INCREMENT PRIMARY KEY,
     name VARCHAR(40) NOT NULL,
     active TINYINT(1),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE label (
+    label_id INT AUTO_INCREMENT PRIMARY KEY,
+    name TEXT,
+    label_type INT,
+    label_definition TEXT,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -1454,6 +1611,14 @@ CREATE TABLE msg_template (
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
+CREATE TABLE obgyn (
+    obgyn_id INT AUTO_INCREMENT PRIMARY KEY,
+    description TEXT,
+    active TINYINT(1),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
 CREATE TABLE outside_pharmacy (
     outside_pharmacy_id INT AUTO_INCREMENT PRIMARY KEY,
     state_name TEXT,
@@ -1622,6 +1787,7 @@ CREATE TABLE patient (
     sexual_orientation_id INT,
     cell_phone VARCHAR(20),
     class_year INT,
+    picture LONGBLOB,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -1809,6 +1975,21 @@ CREATE TABLE patient_family_history (
     relations TEXT,
     note TEXT,
     restricted TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_form (
+    patient_form_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_id INT,
+    appointment_id INT,
+    division_id INT,
+    frm_id INT,
+    name TEXT,
+    note TEXT,
+    published_to_portal TINYINT(1),
+    submitted_by_patient TINYINT(1),
+    last_submitted_date DATETIME,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -2124,6 +2305,46 @@ CREATE TABLE patient_problem (
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
+CREATE TABLE patient_problem_encounter (
+    patient_problem_encounter_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_problem_id INT,
+    encounter_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_problem_lab (
+    patient_problem_lab_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_problem_id INT,
+    lab_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_problem_medication (
+    patient_problem_medication_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_problem_id INT,
+    medication_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_problem_out_med (
+    patient_problem_out_med_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_problem_id INT,
+    patient_outside_medication_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE patient_problem_radiology (
+    patient_problem_radiology_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_problem_id INT,
+    radiology_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
 CREATE TABLE patient_series (
     patient_series_id INT AUTO_INCREMENT PRIMARY KEY,
     full_name TEXT,
@@ -2279,6 +2500,7 @@ CREATE TABLE private_note (
     division_id INT,
     private_note_type_id INT NOT NULL,
     note TEXT,
+    dravivel_user_id INT,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -2296,6 +2518,17 @@ CREATE TABLE problem_activity (
     problem_activity_id INT AUTO_INCREMENT PRIMARY KEY,
     description VARCHAR(100) NOT NULL,
     active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE problem_review_history (
+    problem_review_history_id INT AUTO_INCREMENT PRIMARY KEY,
+    patient_id INT,
+    encounter_id INT,
+    reviewer_id INT,
+    review_date DATETIME,
+    problem_review_type INT,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -2357,6 +2590,14 @@ CREATE TABLE provider_specialty (
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
+CREATE TABLE race (
+    race_id INT AUTO_INCREMENT PRIMARY KEY,
+    name TEXT,
+    active TINYINT(1),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
 CREATE TABLE radiology (
     radiology_id INT AUTO_INCREMENT PRIMARY KEY,
     completed_date DATETIME,
@@ -2414,6 +2655,15 @@ CREATE TABLE reaction_severity (
     reaction_severity_id INT AUTO_INCREMENT PRIMARY KEY,
     name VARCHAR(100) NOT NULL,
     active TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE reason_appt_type (
+    reason_appt_type_id INT AUTO_INCREMENT PRIMARY KEY,
+    reason_for_appointment_id INT,
+    appointment_type_id INT,
+    division_id INT,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -2554,6 +2804,26 @@ CREATE TABLE relation (
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
+CREATE TABLE report (
+    report_id INT AUTO_INCREMENT PRIMARY KEY,
+    report_folder_id INT,
+    name TEXT,
+    description TEXT,
+    is_published TINYINT(1),
+    publish_context INT,
+    report_contents TEXT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE report_folder (
+    report_folder_id INT AUTO_INCREMENT PRIMARY KEY,
+    parent_folder_id INT,
+    name TEXT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
 CREATE TABLE residence_status (
     residence_status_id INT AUTO_INCREMENT PRIMARY KEY,
     name VARCHAR(30) NOT NULL,
@@ -2571,12 +2841,34 @@ CREATE TABLE result_status (
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
+CREATE TABLE scenario (
+    scenario_id INT AUTO_INCREMENT PRIMARY KEY,
+    name TEXT,
+    category TEXT,
+    description TEXT,
+    note TEXT,
+    is_divisional TINYINT(1),
+    temporary TINYINT(1),
+    active TINYINT(1),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE scenario_form (
+    scenario_form_id INT AUTO_INCREMENT PRIMARY KEY,
+    scenario_id INT,
+    frm_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
 CREATE TABLE schedule (
     schedule_id INT AUTO_INCREMENT PRIMARY KEY,
     day DATETIME NOT NULL,
     division_access_id INT NOT NULL,
     note VARCHAR(500),
     source_template VARCHAR(111),
+    slot_storage LONGBLOB,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -2620,6 +2912,22 @@ CREATE TABLE snippet (
     category VARCHAR(20),
     institutional TINYINT(1) NOT NULL,
     snippet_type INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE snippet_division (
+    snippet_division_id INT AUTO_INCREMENT PRIMARY KEY,
+    snippet_id INT,
+    division_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE social_history (
+    social_history_id INT AUTO_INCREMENT PRIMARY KEY,
+    description TEXT,
+    active TINYINT(1),
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -2705,6 +3013,22 @@ CREATE TABLE state (
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
+CREATE TABLE stock_image (
+    stock_image_id INT AUTO_INCREMENT PRIMARY KEY,
+    name TEXT,
+    image LONGBLOB,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE surgery (
+    surgery_id INT AUTO_INCREMENT PRIMARY KEY,
+    description TEXT,
+    active TINYINT(1),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
 CREATE TABLE task (
     task_id INT AUTO_INCREMENT PRIMARY KEY,
     task_tag_id INT,
@@ -2772,6 +3096,22 @@ CREATE TABLE task_tag_completion_tag (
     task_tag_id INT NOT NULL,
     spawned_task_tag_id INT NOT NULL,
     required TINYINT(1) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE task_tag_division (
+    task_tag_division_id INT AUTO_INCREMENT PRIMARY KEY,
+    task_tag_id INT,
+    division_id INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE TABLE trauma (
+    trauma_id INT AUTO_INCREMENT PRIMARY KEY,
+    description TEXT,
+    active TINYINT(1),
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -2891,10 +3231,1002 @@ CREATE TABLE web_appointment_form (
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
-CREATE TABLE kit_item_fill (
-    kit_item_fill_id INT AUTO_INCREMENT PRIMARY KEY,
-    kit_item_id INT,
-    returned_to_stock TINYINT(1) DEFAULT 0 NOT NULL,
+-- The finder views: a record of a table with the names and values the finders show beside it.
+
+CREATE VIEW accommodation_app_view AS
+    SELECT m.accommodation_application_id,
+           m.patient_id,
+           p.last_name AS last_name,
+           p.first_name AS first_name,
+           p.last_name || ', ' || p.first_name AS display_name,
+           m.phone_number,
+           m.email_address,
+           m.preferred_pronoun,
+           NULL AS term,
+           NULL AS year,
+           NULL AS site,
+           m.impact1,
+           m.impact2,
+           m.previous_accommodations,
+           NULL AS status,
+           p.restrict_access AS patient_restricted,
+           NULL AS assigned_to,
+           m.reviewers_note,
+           m.submitted_date,
+           m.other_accommodations_requested,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM accommodation_application m
+    LEFT JOIN patient p ON p.patient_id = m.patient_id;
+
+CREATE TABLE allergy_finder_view (
+    id INT PRIMARY KEY,
+    description VARCHAR(400),
+    allergy_type INT,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
+
+CREATE VIEW appointment_finder_view AS
+    SELECT m.appointment_id,
+           m.appt_status AS status,
+           m.appointment_tag_id,
+           m.appointment_tag_name,
+           m.check_in,
+           m.check_out,
+           m.exam_in,
+           m.exam_out,
+           m.triage_in,
+           m.triage_out,
+           CASE WHEN m.note IS NULL THEN 0 ELSE 1 END AS has_note,
+           m.start_date,
+           p.last_name || ', ' || p.first_name AS patient_name,
+           m.patient_id,
+           p.institutionid AS institutionid,
+           m.walk_in,
+           p.mrn AS mrn,
+           p.aka AS patient_aka,
+           (SELECT x.name FROM cancellation_reason x WHERE x.cancellation_reason_id = m.cancellation_reason_id) AS cancellation_reason_text,
+           p.cell_phone AS patient_cell_phone,
+           p.date_of_birth AS date_of_birth,
+           m.end_date,
+           NULL AS privacy_form,
+           (SELECT x.name FROM appointment_series x WHERE x.appointment_series_id = m.appointment_series_id) AS appointment_series_name,
+           NULL AS sign_off_status,
+           NULL AS sign_off_status_text,
+           (SELECT x.name FROM location x WHERE x.location_id = m.location_id) AS location_name,
+           m.location_id,
+           m.subject,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.primary_provider_id) AS provider_name,
+           NULL AS other_providers,
+           NULL AS resources,
+           (SELECT x.name FROM appointment_type x WHERE x.appointment_type_id = m.appointment_type_id) AS type_name,
+           NULL AS reasons,
+           (SELECT x.name FROM division x WHERE x.division_id = m.division_id) AS division_name,
+           NULL AS patient_phone,
+           CASE WHEN m.type_discrim = 'AdminApptBLL' THEN 1 ELSE 0 END AS is_admin_appt,
+           CASE WHEN m.type_discrim = 'PatientApptBLL' THEN 1 ELSE 0 END AS is_pat_appt,
+           NULL AS can_goto_encounter,
+           m.note,
+           NULL AS note_as_html,
+           NULL AS admin_color,
+           NULL AS not_checked_in_color,
+           NULL AS should_use_not_checked_in_color,
+           p.restrict_access AS patient_restricted,
+           NULL AS can_access,
+           NULL AS has_images,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM appointment m
+    LEFT JOIN patient p ON p.patient_id = m.patient_id;
+
+CREATE VIEW client_list_view AS
+    SELECT m.dravivel_user_patient_id,
+           NULL AS description,
+           m.patient_id,
+           m.dravivel_user_id,
+           p.last_name AS last_name,
+           p.first_name AS first_name,
+           p.last_name || ', ' || p.first_name AS display_name,
+           p.aka AS aka,
+           p.email_address AS e_mail,
+           m.active,
+           (SELECT x.name FROM client_status x WHERE x.client_status_id = m.client_status_id) AS status,
+           NULL AS next_appt,
+           NULL AS next_appt_type,
+           NULL AS prev_appt,
+           NULL AS prev_appt_type,
+           NULL AS next_group_appt,
+           m.note,
+           NULL AS active_groups,
+           NULL AS times_seen,
+           NULL AS times_seen_overall,
+           NULL AS diags,
+           p.restrict_access AS patient_restricted,
+           NULL AS can_access,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM dravivel_user_patient m
+    LEFT JOIN patient p ON p.patient_id = m.patient_id;
+
+CREATE VIEW dravivel_user_view AS
+    SELECT m.dravivel_user_id,
+           m.first_name,
+           m.last_name,
+           m.last_name || ', ' || m.first_name AS display_name,
+           m.user_name,
+           (SELECT x.name FROM division x WHERE x.division_id = m.division_id) AS division,
+           NULL AS site,
+           (SELECT x.name FROM dravivel_role x WHERE x.dravivel_role_id = m.dravivel_role_id) AS role,
+           m.active,
+           m.is_provider,
+           m.is_administrator,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM dravivel_user m;
+
+CREATE VIEW encounter_patient_health_view AS
+    SELECT m.encounter_patient_health_id,
+           m.health_resource_id,
+           NULL AS division_id,
+           m.encounter_id,
+           NULL AS name,
+           NULL AS description,
+           NULL AS encounter_date,
+           NULL AS who_provided_display_name,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM encounter_patient_health m;
+
+CREATE VIEW exposure_finder_view AS
+    SELECT m.exposure_id AS expr_exposure_id,
+           m.sport_id AS expr_sport_id,
+           NULL AS expr_sport_id_text,
+           m.event_date AS expr_event_date,
+           m.event_time AS expr_event_time,
+           m.event_order AS expr_event_order,
+           NULL AS expr_event_order_text,
+           m.event_type AS expr_event_type,
+           NULL AS expr_event_type_text,
+           m.sport_season_id AS expr_sport_season_id,
+           NULL AS expr_sport_season_id_text,
+           m.sport_surface_id AS expr_sport_surface_id,
+           NULL AS expr_sport_surface_id_text,
+           m.total_athletes AS expr_total_athletes,
+           m.number_athletes AS expr_number_athletes,
+           m.active AS expr_active,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM exposure m;
+
+CREATE VIEW health_resource_view AS
+    SELECT m.health_resource_id,
+           m.name,
+           m.description,
+           m.file_name,
+           m.active,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM health_resource m;
+
+CREATE VIEW immunization_finder_view AS
+    SELECT m.immunization_id,
+           m.patient_id,
+           m.ordering_user_id,
+           m.immunization_date,
+           m.description,
+           m.code,
+           NULL AS diagnoses,
+           CASE WHEN m.note IS NULL THEN 0 ELSE 1 END AS has_note,
+           m.note,
+           e.encounter_date AS encounter_date,
+           NULL AS sign_off_status,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM immunization m
+    LEFT JOIN encounter e ON e.encounter_id = m.encounter_id;
+
+CREATE VIEW kit_finder_view AS
+    SELECT m.kit_id,
+           m.kit_template_id,
+           m.name,
+           m.active,
+           m.discontinued,
+           m.note,
+           m.bar_code,
+           m.assigned_date,
+           m.patient_id,
+           p.first_name AS first_name,
+           p.last_name AS last_name,
+           p.last_name || ', ' || p.first_name AS patient_display_name,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM kit m
+    LEFT JOIN patient p ON p.patient_id = m.patient_id;
+
+CREATE VIEW kit_item_finder_view AS
+    SELECT m.kit_item_id,
+           m.kit_id,
+           m.clinical_code_id,
+           m.sig,
+           m.quantity,
+           m.days_supply,
+           m.discontinued,
+           m.discontinued_reason,
+           NULL AS filled,
+           NULL AS description,
+           NULL AS code,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM kit_item m;
+
+CREATE VIEW kit_template_item_finder_view AS
+    SELECT m.kit_template_item_id,
+           m.kit_template_id,
+           m.clinical_code_id,
+           m.sig,
+           m.quantity,
+           m.days_supply,
+           NULL AS description,
+           NULL AS code,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM kit_template_item m;
+
+CREATE VIEW lab_finder_view AS
+    SELECT m.lab_id,
+           NULL AS order_date,
+           m.description,
+           m.code,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.ordering_provider_id) AS ordering_provider_display_name,
+           NULL AS diagnosis,
+           m.collect_date,
+           m.collected_by,
+           m.performed_date,
+           m.result_status,
+           CASE WHEN m.note IS NULL THEN 0 ELSE 1 END AS has_notes,
+           NULL AS has_images,
+           e.encounter_date AS encounter_date,
+           NULL AS sign_off_status,
+           NULL AS should_use_alt_text_color,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM lab m
+    LEFT JOIN encounter e ON e.encounter_id = m.encounter_id;
+
+CREATE VIEW lab_result_detail_view AS
+    SELECT m.lab_result_detail_id,
+           m.lab_result_id,
+           NULL AS lab_id,
+           NULL AS result_date,
+           NULL AS lab_result_status,
+           m.value_type,
+           m.name,
+           m.observation_value,
+           m.units,
+           m.references_range,
+           m.abnormal_flag,
+           m.observation_result_status,
+           m.observation_date,
+           NULL AS value_as_double,
+           NULL AS abnormal_color,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM lab_result_detail m;
+
+CREATE VIEW label_finder_view AS
+    SELECT m.label_id,
+           m.name,
+           m.label_type,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM label m;
+
+CREATE TABLE medication_finder_view (
+    medid INT PRIMARY KEY,
+    description VARCHAR(400),
+    sig VARCHAR(400),
+    refills INT,
+    days_supply INT,
+    quantity DECIMAL(18,4),
+    quantity_units VARCHAR(400),
+    pmid VARCHAR(400),
+    type INT,
+    ndc VARCHAR(400),
+    form VARCHAR(400),
+    strength VARCHAR(400),
+    route VARCHAR(400),
+    package_description VARCHAR(400),
+    labeler VARCHAR(400),
+    package_size DECIMAL(18,4),
+    fee DECIMAL(18,4),
+    on_hand DECIMAL(18,4),
+    clinical_code_id INT,
+    code VARCHAR(400),
+    input_code VARCHAR(400),
+    medication_type INT,
+    dispensable_description VARCHAR(400),
+    billable TINYINT(1),
+    show_on_statement TINYINT(1),
+    custom TINYINT(1),
+    code_folder_name VARCHAR(400),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+CREATE VIEW msg_conversation_thread_view AS
+    SELECT m.msg_message_id,
+           NULL AS from_display_name,
+           NULL AS to_display_name,
+           NULL AS send_date,
+           m.read_date,
+           NULL AS is_read,
+           m.parent_message_id,
+           m.sender_type,
+           m.message,
+           NULL AS subject,
+           NULL AS patient_display_name,
+           NULL AS start_date,
+           NULL AS conversation_type,
+           NULL AS owner_display_name,
+           NULL AS status,
+           m.msg_conversation_id,
+           m.recalled,
+           NULL AS patient_id,
+           NULL AS level,
+           NULL AS message_body,
+           NULL AS sanitized_message_body,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM msg_message m;
+
+CREATE VIEW msg_conversation_view AS
+    SELECT m.msg_conversation_id,
+           p.last_name || ', ' || p.first_name AS patient_display_name,
+           p.institutionid AS patient_inst_id,
+           m.patient_id,
+           m.conversation_type,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.owner_dravivel_user_id) AS owner_display_name,
+           NULL AS status,
+           m.subject,
+           NULL AS days_since_last_message,
+           NULL AS days_since_last_message_display,
+           (SELECT x.name FROM division x WHERE x.division_id = m.division_id) AS division_name,
+           NULL AS last_message_create_date,
+           p.restrict_access AS patient_restricted,
+           NULL AS can_access,
+           NULL AS has_unread_user_messages,
+           p.aka AS patient_aka,
+           m.encounter_id,
+           NULL AS encounter_string,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM msg_conversation m
+    LEFT JOIN patient p ON p.patient_id = m.patient_id;
+
+CREATE VIEW patient_alert_finder_view AS
+    SELECT m.patient_alert_id,
+           NULL AS patient_phone,
+           m.patient_id,
+           m.alert_type,
+           m.alert,
+           m.patient_alert_tag_id,
+           m.start_date,
+           m.end_date,
+           m.criticality,
+           NULL AS is_calculated,
+           NULL AS tag,
+           p.email_address AS email_address,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM patient_alert m
+    LEFT JOIN patient p ON p.patient_id = m.patient_id;
+
+CREATE VIEW patient_eligibility_view AS
+    SELECT m.patient_eligibility_id,
+           m.patient_id,
+           NULL AS elig_name,
+           m.effective_date,
+           m.expiration_date,
+           m.eligibility_id,
+           NULL AS elig_note,
+           NULL AS elig_active,
+           NULL AS plan_name,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM patient_eligibility m;
+
+CREATE VIEW patient_finder_view AS
+    SELECT m.patient_id,
+           m.last_name || ', ' || m.first_name AS display_name,
+           m.first_name,
+           m.last_name,
+           m.middle_name,
+           m.date_of_birth,
+           m.institutionid,
+           m.institutuioneid AS institution_e_id,
+           m.institutionid_mag AS institution_id_mag,
+           m.mrn,
+           m.aka,
+           a.address_line1 AS address_line1,
+           a.address_line2 AS address_line2,
+           a.city AS city,
+           a.state_abbreviation AS state,
+           a.zip_code AS zip_code,
+           a.phone1 AS phone1,
+           a.phone2 AS phone2,
+           m.matriculation_date,
+           (SELECT x.name FROM academic_division x WHERE x.academic_division_id = m.academic_division_id) AS academic_division_name,
+           m.academic_class,
+           m.academic_major,
+           m.academic_status,
+           m.academic_level,
+           m.full_time_indicator,
+           m.gender,
+           m.international_patient,
+           m.email_address,
+           a.address_line1 || ' ' || a.city AS address_display,
+           (SELECT x.code FROM patient_account_code x WHERE x.patient_account_code_id = m.patient_account_code_id) AS account_code,
+           m.ssn,
+           m.restrict_access AS patient_restricted,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM patient m
+    LEFT JOIN patient_address a ON a.patient_id = m.patient_id AND a.address_type = 0;
+
+CREATE VIEW patient_form_view AS
+    SELECT m.patient_form_id,
+           m.patient_id,
+           m.appointment_id,
+           NULL AS form_type,
+           NULL AS form_type_desc,
+           m.published_to_portal,
+           m.submitted_by_patient,
+           m.name,
+           p.last_name || ', ' || p.first_name AS display_name,
+           NULL AS combined_name,
+           m.note,
+           CASE WHEN m.note IS NULL THEN 0 ELSE 1 END AS has_note,
+           NULL AS sign_off_status,
+           NULL AS appointment_date,
+           NULL AS instructions,
+           NULL AS submit_message,
+           NULL AS instructions_elided,
+           m.last_submitted_date,
+           NULL AS form_o_form_publish_destination,
+           NULL AS show_on_portal,
+           NULL AS show_in_self_check_in,
+           m.division_id,
+           (SELECT x.name FROM division x WHERE x.division_id = m.division_id) AS division_name,
+           NULL AS primary_provider_display_name,
+           NULL AS appointment,
+           NULL AS patient_form_status_id,
+           NULL AS patient_form_status_name,
+           NULL AS patient_form_status_color,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM patient_form m
+    LEFT JOIN patient p ON p.patient_id = m.patient_id;
+
+CREATE VIEW patient_image_view AS
+    SELECT m.patient_image_id,
+           m.patient_id,
+           NULL AS assigned,
+           NULL AS assignment_details,
+           NULL AS image_type_name,
+           m.img_type_id,
+           NULL AS tag_name,
+           NULL AS sign_off_status,
+           m.review_note,
+           m.indexing_note,
+           NULL AS chart_note_association_details,
+           NULL AS can_edit,
+           NULL AS can_print,
+           NULL AS can_delete,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM patient_image m;
+
+CREATE VIEW patient_log_finder_view AS
+    SELECT m.patient_log_id,
+           m.patient_id,
+           m.log_type,
+           m.log,
+           m.patient_log_tag_id,
+           NULL AS tag,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM patient_log m;
+
+CREATE VIEW patient_plan_view AS
+    SELECT m.patient_plan_id,
+           NULL AS name,
+           m.patient_id,
+           NULL AS plan_type,
+           m.plan_id,
+           m.effective_date,
+           m.expiration_date,
+           m.priority,
+           NULL AS coverage_type,
+           m.group_number,
+           NULL AS guarantor_name,
+           m.patient_insid,
+           m.insured_insid,
+           NULL AS summary_plan_info,
+           NULL AS guarantor_relationship,
+           CASE WHEN m.note IS NULL THEN 0 ELSE 1 END AS has_note,
+           NULL AS actual_priority,
+           NULL AS processing_order,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM patient_plan m;
+
+CREATE VIEW patient_sport_finder_view AS
+    SELECT m.patient_sport_id,
+           m.patient_id,
+           m.sport_id,
+           m.active,
+           p.first_name AS first_name,
+           p.last_name AS last_name,
+           p.last_name || ', ' || p.first_name AS display_name,
+           m.note,
+           (SELECT x.name FROM sport x WHERE x.sport_id = m.sport_id) AS sport_name,
+           NULL AS practice_status,
+           m.game_status_id,
+           m.practice_status_id,
+           NULL AS game_status,
+           p.institutionid AS institutionid,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM patient_sport m
+    LEFT JOIN patient p ON p.patient_id = m.patient_id;
+
+CREATE VIEW plan_finder_view AS
+    SELECT m.plan_id,
+           m.name,
+           m.address1,
+           m.address2,
+           m.city,
+           m.zip_code,
+           m.phone,
+           m.fax,
+           m.plan_type,
+           m.coverage_type,
+           m.subcode,
+           m.effective_date,
+           m.expiration_date,
+           m.premium,
+           m.active,
+           m.plan_id_number,
+           m.inst_pin,
+           m.inst_group,
+           m.interface_id,
+           m.note,
+           NULL AS state,
+           m.auto_bursar,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.contact_user_id) AS contact_display_name,
+           (SELECT x.name FROM fee_schedule x WHERE x.fee_schedule_id = m.fee_schedule_id) AS fee_schedule_name,
+           m.secondary,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM plan m;
+
+CREATE VIEW private_note_view AS
+    SELECT m.private_note_id,
+           m.patient_id,
+           m.encounter_id,
+           NULL AS encounter_date,
+           m.division_id,
+           NULL AS division,
+           NULL AS note_type_id,
+           NULL AS note_type,
+           m.note,
+           m.dravivel_user_id,
+           NULL AS dravivel_user,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM private_note m;
+
+CREATE VIEW provider_view AS
+    SELECT m.dravivel_user_id,
+           m.dravivel_user_id AS provider_of_record_id,
+           m.supervising_provider_id,
+           m.first_name || ' ' || m.last_name AS full_display_name,
+           m.is_provider,
+           m.last_name || ', ' || m.first_name AS display_name,
+           m.last_name,
+           m.first_name,
+           m.middle_name,
+           m.name_suffix,
+           m.name_prefix,
+           m.active,
+           m.is_administrator,
+           m.dravivel_role_id,
+           m.division_id,
+           m.phone,
+           m.extension,
+           m.fax,
+           m.email_address,
+           m.provider_specialty_id,
+           m.is_pcp,
+           m.can_finalize,
+           m.npi,
+           m.medical_license,
+           m.upin,
+           m.gender,
+           m.global_restricted_access,
+           m.epcs_authorized,
+           NULL AS torsa_nia,
+           m.emergency_role_id,
+           m.enabled_emergency_access,
+           m.global_restricted_acc_emerg,
+           m.license_expiration,
+           m.dea_expiration,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM dravivel_user m;
+
+CREATE VIEW radiology_finder_view AS
+    SELECT m.radiology_id,
+           p.restrict_access AS patient_restricted,
+           e.patient_id AS patient_id,
+           m.ordering_provider_id,
+           m.outside_provider_id,
+           m.ordering_user_id,
+           m.test_date,
+           NULL AS test_date_date_and_time,
+           m.description,
+           m.code,
+           m.input_code,
+           p.last_name AS patient_last_name,
+           p.first_name AS patient_first_name,
+           p.last_name || ', ' || p.first_name AS patient_display_name,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.ordering_provider_id) AS ordering_provider_display_name,
+           NULL AS diagnosis,
+           m.completed_by,
+           m.completed_date,
+           m.request_status,
+           CASE WHEN m.note IS NULL THEN 0 ELSE 1 END AS has_notes,
+           m.note,
+           NULL AS note_as_html,
+           e.encounter_date AS encounter_date,
+           m.bill_status,
+           m.short_description,
+           NULL AS has_images,
+           NULL AS sign_off_status,
+           NULL AS rad_result_status,
+           p.date_of_birth AS date_of_birth,
+           p.institutionid AS institutionid,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM radiology m
+    LEFT JOIN encounter e ON e.encounter_id = m.encounter_id
+    LEFT JOIN patient p ON p.patient_id = e.patient_id;
+
+CREATE VIEW referral_inbound_view AS
+    SELECT m.referral_inbound_id,
+           NULL AS sign_off_status,
+           NULL AS outside_provider_friendly_name,
+           m.patient_id,
+           m.appointment_id,
+           m.validated,
+           m.active,
+           m.authorization,
+           m.authorization_required,
+           m.note,
+           CASE WHEN m.note IS NULL THEN 0 ELSE 1 END AS has_note,
+           m.referral_date,
+           NULL AS specialty_text,
+           NULL AS primary_provider,
+           NULL AS appointment_date,
+           NULL AS has_images,
+           NULL AS group_and_display_name,
+           NULL AS npi,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM referral_inbound m;
+
+CREATE VIEW referral_outbound_view AS
+    SELECT m.referral_outbound_id,
+           p.mrn AS mrn,
+           NULL AS sign_off_status,
+           NULL AS to_provider_display_name,
+           NULL AS by_provider_display_name,
+           NULL AS specialty,
+           m.active,
+           NULL AS division_id,
+           m.patient_id,
+           m.encounter_id,
+           m.date_issued,
+           NULL AS appt_date_time,
+           m.urgency,
+           m.scope,
+           m.note,
+           m.transport_type,
+           m.valid_start_date,
+           m.valid_end_date,
+           m.number_of_visits,
+           m.insurance_plan,
+           m.plan_policy_number,
+           m.active_problems,
+           m.other_clinical_data,
+           m.injury_type,
+           m.injury_detail,
+           m.injury_date,
+           m.injury_state,
+           NULL AS injury_state_abbrev,
+           m.progress_notes,
+           m.problem_list,
+           m.xray_copies,
+           m.radiology_reports,
+           m.laboratory_results,
+           m.other_records,
+           m.record_start_date,
+           m.record_end_date,
+           m.call_after_visit,
+           m.send_periodic_reports,
+           m.send_written_report,
+           m.see_nurse_to_schedule,
+           m.schedule_own_visit,
+           m.follow_up_date,
+           m.kept_appointment,
+           m.declined_to_followup,
+           m.received_response,
+           m.flag_for_tracking,
+           m.drug_lists,
+           m.tracking_comments,
+           NULL AS encounter_summary,
+           NULL AS has_images,
+           NULL AS group_and_display_name,
+           NULL AS npi,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM referral_outbound m
+    LEFT JOIN patient p ON p.patient_id = m.patient_id;
+
+CREATE VIEW report_view AS
+    SELECT m.report_id AS id,
+           m.name,
+           0 AS is_folder,
+           m.is_published,
+           m.publish_context,
+           m.description,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM report m;
+
+CREATE VIEW scenario_view AS
+    SELECT m.scenario_id,
+           m.name,
+           m.category,
+           m.description,
+           m.is_divisional,
+           m.temporary,
+           m.active,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM scenario m;
+
+CREATE VIEW task_finder_view AS
+    SELECT m.task_id,
+           m.status,
+           m.criticality,
+           m.description,
+           m.due_date,
+           m.task_type,
+           p.last_name || ', ' || p.first_name AS patient_display_name,
+           p.aka AS patient_aka,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.in_progress_by_user_id) AS in_progress_by_user_display_name,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.created_by_user_id) AS create_user_display_name,
+           (SELECT x.tag FROM task_tag x WHERE x.task_tag_id = m.task_tag_id) AS task_tag,
+           NULL AS assigned_users,
+           m.requires_sign_off,
+           m.system_generated,
+           m.created_by_user_id,
+           NULL AS can_delete,
+           NULL AS has_follow_ups,
+           NULL AS img_type_id,
+           NULL AS sign_off_status,
+           m.sign_off_date,
+           m.sign_off_type,
+           m.patient_id,
+           NULL AS current_user_can_access,
+           m.log,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM task m
+    LEFT JOIN patient p ON p.patient_id = m.patient_id;
+
+CREATE VIEW transform_lab_view AS
+    SELECT m.interface_task_id,
+           m.send_date,
+           p.last_name || ', ' || p.first_name AS patient_name,
+           e.encounter_date AS encounter_date,
+           (SELECT x.name FROM division x WHERE x.division_id = e.division_id) AS division_name,
+           e.provider_id AS provider_id,
+           m.encounter_id,
+           m.patient_id,
+           m.req_printed_by,
+           m.req_printed_date,
+           NULL AS primary_prov_display_name,
+           NULL AS prov_of_record_display_name,
+           NULL AS requisition_type,
+           NULL AS auto_print_label,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM interface_task m
+    LEFT JOIN encounter e ON e.encounter_id = m.encounter_id
+    LEFT JOIN patient p ON p.patient_id = m.patient_id;
+
+CREATE VIEW user_resource_div_access_view AS
+    SELECT m.division_access_id,
+           NULL AS site_name,
+           (SELECT x.name FROM division x WHERE x.division_id = m.division_id) AS division_name,
+           NULL AS user_account_id,
+           m.division_id,
+           NULL AS free_time,
+           NULL AS next_avail_appt_time,
+           NULL AS is_user,
+           NULL AS type,
+           NULL AS display_name,
+           NULL AS counseling,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM division_access m;
+
+CREATE VIEW vaccine_quick_add_view AS
+    SELECT m.custom_vaccine_type_id,
+           NULL AS imm_vaccine_type,
+           NULL AS imm_vaccine_type_text,
+           NULL AS vaccine_date1,
+           NULL AS vaccine_date2,
+           NULL AS vaccine_date3,
+           NULL AS vaccine_date4,
+           NULL AS vaccine_date5,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM custom_vaccine_type m;

@@ -11,8 +11,8 @@ INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
     ('MinPinLength', 1, 'Minimum PIN Length', '4');
 
 INSERT INTO dravivel_user (user_name, last_name, first_name, active, is_administrator, torsania,
-                           global_restricted_access, is_provider, create_user, create_date)
-VALUES ('admin', 'Administrator', 'Clinic', 1, 1, 1, 1, 1, 'seed', sysdate);
+                           global_restricted_access, is_provider, type_discrim, create_user, create_date)
+VALUES ('admin', 'Administrator', 'Clinic', 1, 1, 1, 1, 1, 'ProviderBLL', 'seed', sysdate);
 
 CREATE USER 'admin'@'%' IDENTIFIED BY 'TorsaNia1_65AaC_';
 GRANT SELECT ON torsania.* TO 'admin'@'%';

@@ -8,6 +8,5 @@ namespace SelveMex.Common.BLL.Appointment
     {
         [PropertyDescription(FieldName = "MAXIMUM_SLOTS", Required = true, Label = "Slots")] public int? MaximumSlots { get; set; }
         [PropertyDescription(FieldName = "NOTE", Label = "Note")] public string Note { get; set; }
-        [PropertyDescription(FieldName = "RECURRENCE_PATTERN_STORAGE", Label = "Reccurrence Pattern Storage")] public byte[] RecurrencePatternStorage { get; set; }
     }
 }

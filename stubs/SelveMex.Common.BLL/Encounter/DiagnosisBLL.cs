@@ -23,5 +23,6 @@ namespace SelveMex.Common.BLL.Encounter
         [PropertyDescription(FieldName = "GAF_SCORE_LONG_TERM", Label = "GAF Score Long Term")] public int? GafScoreLongTerm { get; set; }
         [PropertyDescription(FieldName = "DO_NOT_INCLUDE_ON_CLAIMS", Label = "Do not include on Claims")] public bool? DoNotIncludeOnClaims { get; set; }
         [PropertyDescription(FieldName = "ENCOUNTER_SEQ", Required = true, Label = "Encounter Sequence")] public int? EncounterSeq { get; set; }
+        [PropertyDescription(FieldName = "AXIS_IV_PROBLEM_TEXT")] public string AxisIVProblemText { get; set; }
     }
 }

@@ -1,6 +1,10 @@
 // Stand-in for the framework's encounter record (ENCOUNTER).
 using System;
+using System.Collections.Generic;
+using SelveMex.Common.BLL.Immunization;
+using SelveMex.Common.BLL.Medication;
 using SelveMex.Common.BLL.ORMapping;
+using SelveMex.Common.BLL.Referral;
 using SelveMex.Common.Shared;
 
 namespace SelveMex.Common.BLL.Encounter
@@ -32,5 +36,17 @@ namespace SelveMex.Common.BLL.Encounter
         [PropertyDescription(FieldName = "RESTRICTED", Required = true, Label = "Restricted")] public bool? Restricted { get; set; }
         [PropertyDescription(FieldName = "EXTERNAL_ID", MaxLength = 50, Label = "External ID")] public string ExternalId { get; set; }
         [PropertyDescription(FieldName = "DO_NOT_PUBLISH_REASON", MaxLength = 250, Label = "Do Not Publish Reason")] public string DoNotPublishReason { get; set; }
+        public List<EncounterFormBLL> AllEncounterForms => Children<EncounterFormBLL>("ENCOUNTER_ID");
+        public List<EncounterPatientHealthBLL> AllEncounterPatientHealthDocs => Children<EncounterPatientHealthBLL>("ENCOUNTER_ID");
+        public List<ProcedureBLL> AllProcedures => Children<ProcedureBLL>("ENCOUNTER_ID");
+        public List<DiagnosisBLL> AllDiagnoses => Children<DiagnosisBLL>("ENCOUNTER_ID");
+        public List<EncounterNoteBLL> AllNotes => Children<EncounterNoteBLL>("ENCOUNTER_ID");
+        public List<EncounterPpdInfoBLL> AllPPDInfos => Children<EncounterPpdInfoBLL>("ENCOUNTER_ID");
+        public List<MedicationBLL> AllMedications => Children<MedicationBLL>("ENCOUNTER_ID");
+        public List<ImmunizationBLL> AllImmunizations => Children<ImmunizationBLL>("ENCOUNTER_ID");
+        public List<ReferralOutboundBLL> AllOutboundReferrals => Children<ReferralOutboundBLL>("ENCOUNTER_ID");
+        public List<LabBLL> AllLabs => Children<LabBLL>("ENCOUNTER_ID");
+        public List<RadiologyBLL> AllRadiologyOrders => Children<RadiologyBLL>("ENCOUNTER_ID");
+        public List<EncounterInjuryBLL> AllEncounterInjuries => Children<EncounterInjuryBLL>("ENCOUNTER_ID");
     }
 }

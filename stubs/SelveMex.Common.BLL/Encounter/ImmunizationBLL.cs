@@ -1,5 +1,6 @@
 // Stand-in for the framework's immunization record (IMMUNIZATION).
 using System;
+using System.Collections.Generic;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
 
@@ -47,5 +48,6 @@ namespace SelveMex.Common.BLL.Encounter
         [PropertyDescription(FieldName = "DOSE_NUMBER", Label = "Dose Number")] public int? DoseNumber { get; set; }
         [PropertyDescription(FieldName = "SERIES_COMPLETE", Label = "Series Complete")] public bool? SeriesComplete { get; set; }
         [PropertyDescription(FieldName = "WHITEBOARD_STATUS", Label = "Whiteboard Status")] public WhiteboardStatus? WhiteboardStatus { get; set; }
+        public List<ImmunizationModifierBLL> AllImmunizationModifiers => Children<ImmunizationModifierBLL>("IMMUNIZATION_ID");
     }
 }

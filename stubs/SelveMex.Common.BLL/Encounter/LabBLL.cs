@@ -1,5 +1,6 @@
 // Stand-in for the framework's lab record (LAB).
 using System;
+using System.Collections.Generic;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
 
@@ -53,5 +54,8 @@ namespace SelveMex.Common.BLL.Encounter
         [PropertyDescription(FieldName = "ACTION_GUID", MaxLength = 128, Label = "Action GUID")] public string ActionGuid { get; set; }
         [PropertyDescription(FieldName = "FORM_XML", Label = "Form XML")] public string FormXml { get; set; }
         [PropertyDescription(FieldName = "FRM_ID", Label = "Frm Id")] public int? FrmId { get; set; }
+        [PropertyDescription(FieldName = "FORM_DATA")] public string FormData { get; set; }
+        public List<LabResultBLL> AllLabResults => Children<LabResultBLL>("LAB_ID");
+        public List<LabModifierBLL> AllLabModifiers => Children<LabModifierBLL>("LAB_ID");
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the framework's lab result record (LAB_RESULT).
 using System;
+using System.Collections.Generic;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
 
@@ -20,5 +21,7 @@ namespace SelveMex.Common.BLL.Encounter
         [PropertyDescription(FieldName = "INTERFACE_TASK_ID", Label = "Interface Task ID")] public int? InterfaceTaskId { get; set; }
         [PropertyDescription(FieldName = "LAB_ADDRESS", Label = "Lab Address")] public string LabAddress { get; set; }
         [PropertyDescription(FieldName = "DO_NOT_PUBLISH_REASON", MaxLength = 250, Label = "Do Not Publish Reason")] public string DoNotPublishReason { get; set; }
+        [PropertyDescription(FieldName = "OTHER_DATA")] public string OtherData { get; set; }
+        public List<LabResultDetailBLL> AllLabResultDetails => Children<LabResultDetailBLL>("LAB_RESULT_ID");
     }
 }

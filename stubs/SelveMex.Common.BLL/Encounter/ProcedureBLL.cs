@@ -1,4 +1,5 @@
 // Stand-in for the framework's procedure record (PROCEDURE).
+using System.Collections.Generic;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
 
@@ -25,5 +26,6 @@ namespace SelveMex.Common.BLL.Encounter
         [PropertyDescription(FieldName = "INCLUDED_IN_LOCAL_INVENTORY", Label = "Included In Local Inventory")] public bool? IncludedInLocalInventory { get; set; }
         [PropertyDescription(FieldName = "NDC_CODE", MaxLength = 40, Label = "NDC Code")] public string NdcCode { get; set; }
         [PropertyDescription(FieldName = "WHITEBOARD_STATUS", Label = "Whiteboard Status")] public WhiteboardStatus? WhiteboardStatus { get; set; }
+        public List<ProcedureModifierBLL> AllProcedureModifiers => Children<ProcedureModifierBLL>("PROCEDURE_ID");
     }
 }

@@ -1,4 +1,5 @@
 // Stand-in for the framework's kit record (KIT).
+using System;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
 
@@ -15,5 +16,21 @@ namespace SelveMex.Common.BLL.Inventory
         [PropertyDescription(FieldName = "DISCONTINUED", Required = true, Label = "Discontinued")] public bool? Discontinued { get; set; }
         [PropertyDescription(FieldName = "NOTE", Label = "Note")] public string Note { get; set; }
         [PropertyDescription(FieldName = "BAR_CODE", MaxLength = 200, Label = "Barcode")] public string BarCode { get; set; }
+        [PropertyDescription(FieldName = "ASSIGNED_DATE")] public DateTime? AssignedDate { get; set; }
+
+        /// <summary>The columns of the properties the callers name.</summary>
+        public static class FieldNames
+        {
+            public const string Name = "NAME";
+            public const string KitTemplateId = "KIT_TEMPLATE_ID";
+            public const string KitId = "KIT_ID";
+            public const string Discontinued = "DISCONTINUED";
+            public const string CreateDate = "CREATE_DATE";
+            public const string BarCode = "BAR_CODE";
+            public const string Active = "ACTIVE";
+            public const string PatientId = "PATIENT_ID";
+            public const string Note = "NOTE";
+            public const string AssignedDate = "ASSIGNED_DATE";
+        }
     }
 }

@@ -1,4 +1,5 @@
 // Stand-in for the framework's code folder record (CODE_FOLDER).
+using System.Collections.Generic;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
 
@@ -11,5 +12,6 @@ namespace SelveMex.Common.BLL.Lookup
         [PropertyDescription(FieldName = "NAME", Required = true, MaxLength = 60, Label = "Name")] public string Name { get; set; }
         [PropertyDescription(FieldName = "FOLDER_TYPE", Required = true, Label = "Code Folder Type")] public CodeFolderType? FolderType { get; set; }
         [PropertyDescription(FieldName = "DEFAULT_TO_OPEN", Required = true, Label = "Default To Open")] public bool? DefaultToOpen { get; set; }
+        public List<CodeFolderItemBLL> AllCodeFolderItems => Children<CodeFolderItemBLL>("CODE_FOLDER_ID");
     }
 }

@@ -16,5 +16,11 @@ namespace SelveMex.Common.BLL.Lookup
         [PropertyDescription(FieldName = "ACTIVE", Required = true, Label = "Active")] public bool? Active { get; set; }
         [PropertyDescription(FieldName = "DISALLOW_TERMINATION", Required = true, Label = "Disallow Patient Eligibility Termination")] public bool? DisallowTermination { get; set; }
         [PropertyDescription(FieldName = "CAN_SCHEDULE_WEB_APPOINTMENTS", Required = true, Label = "Can Schedule Web Appointments")] public bool? CanScheduleWebAppointments { get; set; }
+
+        /// <summary>The columns of the properties the callers name.</summary>
+        public static class PropName
+        {
+            public const string EligibilityId = "ELIGIBILITY_ID";
+        }
     }
 }

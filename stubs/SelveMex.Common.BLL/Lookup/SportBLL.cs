@@ -12,5 +12,11 @@ namespace SelveMex.Common.BLL.Lookup
         [PropertyDescription(FieldName = "NAME", Required = true, MaxLength = 80, Label = "Name")] public string Name { get; set; }
         [PropertyDescription(FieldName = "DRANELIX_CODE", Label = "Dranelix Code")] public DranelixSportCode? DranelixCode { get; set; }
         [PropertyDescription(FieldName = "ACTIVE", Required = true, Label = "Active")] public bool? Active { get; set; }
+
+        /// <summary>The columns of the properties the callers name.</summary>
+        public static class PropName
+        {
+            public const string SportId = "SPORT_ID";
+        }
     }
 }

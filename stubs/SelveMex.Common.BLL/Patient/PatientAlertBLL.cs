@@ -16,5 +16,11 @@ namespace SelveMex.Common.BLL.Patient
         [PropertyDescription(FieldName = "START_DATE", Label = "Start Date")] public DateTime? StartDate { get; set; }
         [PropertyDescription(FieldName = "END_DATE", Label = "Stop Date")] public DateTime? EndDate { get; set; }
         [PropertyDescription(FieldName = "CRITICALITY", Required = true, Label = "Criticality")] public PatientAlertCriticality? Criticality { get; set; }
+
+        /// <summary>The columns of the properties the callers name.</summary>
+        public static class PropName
+        {
+            public const string PatientId = "PATIENT_ID";
+        }
     }
 }

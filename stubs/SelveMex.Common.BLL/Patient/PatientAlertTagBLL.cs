@@ -12,5 +12,12 @@ namespace SelveMex.Common.BLL.Patient
         [PropertyDescription(FieldName = "ACTIVE", Required = true, Label = "Active")] public bool? Active { get; set; }
         [PropertyDescription(FieldName = "ALERT_TYPE", Required = true, Label = "Alert Type")] public PatientAlertType? AlertType { get; set; }
         [PropertyDescription(FieldName = "DEFAULT_CRITICALITY", Required = true, Label = "Default Criticality")] public PatientAlertCriticality? DefaultCriticality { get; set; }
+
+        /// <summary>The columns of the properties the callers name.</summary>
+        public static class PropName
+        {
+            public const string Tag = "TAG";
+            public const string AlertType = "ALERT_TYPE";
+        }
     }
 }

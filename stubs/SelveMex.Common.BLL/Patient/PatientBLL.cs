@@ -1,5 +1,8 @@
 // Stand-in for the framework's patient record (PATIENT).
 using System;
+using System.Collections.Generic;
+using SelveMex.Common.BLL.Immunization;
+using SelveMex.Common.BLL.Medication;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;
@@ -74,5 +77,22 @@ namespace SelveMex.Common.BLL.Patient
         [PropertyDescription(FieldName = "SEXUAL_ORIENTATION_ID", Label = "Sexual Orientation")] public int? SexualOrientationId { get; set; }
         [PropertyDescription(FieldName = "CELL_PHONE", MaxLength = 20, Label = "Cell Phone")] public string CellPhone { get; set; }
         [PropertyDescription(FieldName = "CLASS_YEAR", Label = "CLASS_YEAR")] public DranelixClassYear? ClassYear { get; set; }
+        [PropertyDescription(FieldName = "PICTURE")] public byte[] Picture { get; set; }
+        public List<PatientAllergyBLL> AllPatientAllergies => Children<PatientAllergyBLL>("PATIENT_ID");
+        public List<PatientOutsideMedicationBLL> AllPatientOutsideMedications => Children<PatientOutsideMedicationBLL>("PATIENT_ID");
+        public List<ImmTBInfoBLL> AllTBInfo => Children<ImmTBInfoBLL>("PATIENT_ID");
+        public List<PatientSportBLL> AllPatientSports => Children<PatientSportBLL>("PATIENT_ID");
+        public List<ImmTiterBLL> AllImmTiters => Children<ImmTiterBLL>("PATIENT_ID");
+        public List<ImmExposureBLL> AllImmExposurses => Children<ImmExposureBLL>("PATIENT_ID");
+        public List<ImmExemptionBLL> AllImmExemptions => Children<ImmExemptionBLL>("PATIENT_ID");
+        public List<ImmDiseaseIncidenceBLL> AllImmDiseaseIncidences => Children<ImmDiseaseIncidenceBLL>("PATIENT_ID");
+        public List<PatientEligibilityBLL> Eligibilities => Children<PatientEligibilityBLL>("PATIENT_ID");
+
+        /// <summary>The columns of the properties the callers name.</summary>
+        public static class FieldNames
+        {
+            public const string LastName = "LAST_NAME";
+            public const string FirstName = "FIRST_NAME";
+        }
     }
 }

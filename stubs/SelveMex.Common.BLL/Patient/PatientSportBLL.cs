@@ -15,5 +15,12 @@ namespace SelveMex.Common.BLL.Patient
         [PropertyDescription(FieldName = "PRACTICE_STATUS_ID", Label = "Practice Status")] public int? PracticeStatusId { get; set; }
         [PropertyDescription(FieldName = "GAME_STATUS_ID", Label = "Game Status")] public int? GameStatusId { get; set; }
         [PropertyDescription(FieldName = "DRANELIX_OPT_OUT", Required = true, Label = "Dranelix Opt Out")] public bool? DranelixOptOut { get; set; }
+
+        /// <summary>The columns of the properties the callers name.</summary>
+        public static class PropName
+        {
+            public const string PatientId = "PATIENT_ID";
+            public const string Active = "ACTIVE";
+        }
     }
 }

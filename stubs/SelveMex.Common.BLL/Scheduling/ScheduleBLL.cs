@@ -13,5 +13,6 @@ namespace SelveMex.Common.BLL.Scheduling
         [PropertyDescription(FieldName = "DIVISION_ACCESS_ID", Required = true, Label = "Division Access ID")] public int? DivisionAccessId { get; set; }
         [PropertyDescription(FieldName = "NOTE", MaxLength = 500, Label = "Note")] public string Note { get; set; }
         [PropertyDescription(FieldName = "SOURCE_TEMPLATE", MaxLength = 111, Label = "Source Template")] public string SourceTemplate { get; set; }
+        [PropertyDescription(FieldName = "SLOT_STORAGE")] public byte[] SlotStorage { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 // Stand-in for the framework's msg conversation record (MSG_CONVERSATION).
+using System.Collections.Generic;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
 
@@ -14,5 +15,6 @@ namespace SelveMex.Common.BLL.SecureMessaging
         [PropertyDescription(FieldName = "CONVERSATION_TYPE", Required = true, Label = "Conversation Type")] public MsgConversationType? ConversationType { get; set; }
         [PropertyDescription(FieldName = "ENCOUNTER_ID", Label = "Encounter Id")] public int? EncounterId { get; set; }
         [PropertyDescription(FieldName = "DIVISION_ID", Required = true, Label = "Division")] public int? DivisionId { get; set; }
+        public List<MsgMessageBLL> AllMessages => Children<MsgMessageBLL>("MSG_CONVERSATION_ID");
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the framework's task record (TASK).
 using System;
+using System.Collections.Generic;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
 
@@ -44,5 +45,6 @@ namespace SelveMex.Common.BLL.Task
         [PropertyDescription(FieldName = "PATIENT_FORM_ID", Label = "Patient Form Id")] public int? PatientFormId { get; set; }
         [PropertyDescription(FieldName = "DRADARA_RENEWAL_ID", Label = "Dradara Renewal Id")] public int? DradaraRenewalId { get; set; }
         [PropertyDescription(FieldName = "TREATMENT_PLAN_ID", Label = "Treatment Plan Id")] public int? TreatmentPlanId { get; set; }
+        public List<TaskDravivelUserBLL> AllTaskAssignees => Children<TaskDravivelUserBLL>("TASK_ID");
     }
 }

@@ -46,6 +46,8 @@ namespace SelveMex.Common.BLL.User
         [PropertyDescription(FieldName = "PASSWORD_DATE")] public DateTime? PasswordDate { get; set; }
         /// <summary>The PIN's salted hash (PinHash).</summary>
         [PropertyDescription(FieldName = "PIN", MaxLength = 200)] public string Pin { get; set; }
+        /// <summary>The class of the row (its name): providers are ProviderBLL rows.</summary>
+        [PropertyDescription(FieldName = "TYPE_DISCRIM", MaxLength = 60)] public string TypeDiscrim { get; set; }
 
         public string DisplayName => string.IsNullOrEmpty(FirstName) ? LastName : LastName + ", " + FirstName;
 

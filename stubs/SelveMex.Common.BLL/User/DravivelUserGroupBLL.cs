@@ -1,4 +1,5 @@
 // Stand-in for the framework's dravivel user group record (DRAVIVEL_USER_GROUP).
+using System.Collections.Generic;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
 
@@ -11,5 +12,6 @@ namespace SelveMex.Common.BLL.User
         [PropertyDescription(FieldName = "OWNER_DRAVIVEL_USER_ID", Required = true, Label = "Owner")] public int? OwnerDravivelUserId { get; set; }
         [PropertyDescription(FieldName = "NAME", Required = true, MaxLength = 100, Label = "Name")] public string Name { get; set; }
         [PropertyDescription(FieldName = "SHARED", Required = true, Label = "Shared")] public bool? Shared { get; set; }
+        public List<DravivelUserGroupMemberBLL> AllDravivelUserGroupMemembers => Children<DravivelUserGroupMemberBLL>("DRAVIVEL_USER_GROUP_ID");
     }
 }

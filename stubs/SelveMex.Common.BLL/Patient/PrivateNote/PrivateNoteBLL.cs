@@ -13,5 +13,6 @@ namespace SelveMex.Common.BLL.Patient.PrivateNote
         [PropertyDescription(FieldName = "DIVISION_ID", Label = "Division Id")] public int? DivisionId { get; set; }
         [PropertyDescription(FieldName = "PRIVATE_NOTE_TYPE_ID", Required = true, Label = "Private Note Type Id")] public int? PrivateNoteTypeId { get; set; }
         [PropertyDescription(FieldName = "NOTE", Label = "Note")] public string Note { get; set; }
+        [PropertyDescription(FieldName = "DRAVIVEL_USER_ID")] public int? DravivelUserId { get; set; }
     }
 }

@@ -1,0 +1,32 @@
+// Stand-in for the framework's accommodation app view (the ACCOMMODATION_APP_VIEW view of db/schema.sql).
+using System;
+using SelveMex.Common.BLL.ORMapping;
+using SelveMex.Common.Shared;
+
+namespace SelveMex.Common.BLL.Accommodation
+{
+    [ClassDescription(TableName = "ACCOMMODATION_APP_VIEW", KeyField = "ACCOMMODATION_APPLICATION_ID", FriendlyName = "Accommodation App View", DataAudited = false)]
+    public class AccommodationAppView : EntityBase
+    {
+        [PropertyDescription(FieldName = "ACCOMMODATION_APPLICATION_ID", Label = "Accommodation App Id")] public int? AccommodationApplicationId { get; set; }
+        [PropertyDescription(FieldName = "PATIENT_ID", Label = "Patient Id")] public int? PatientId { get; set; }
+        [PropertyDescription(FieldName = "LAST_NAME", Label = "Last Name")] public string LastName { get; set; }
+        [PropertyDescription(FieldName = "FIRST_NAME", Label = "First Name")] public string FirstName { get; set; }
+        [PropertyDescription(FieldName = "DISPLAY_NAME", Label = "Name")] public string DisplayName { get; set; }
+        [PropertyDescription(FieldName = "PHONE_NUMBER", Label = "Phone #")] public string PhoneNumber { get; set; }
+        [PropertyDescription(FieldName = "EMAIL_ADDRESS", Label = "Email")] public string EmailAddress { get; set; }
+        [PropertyDescription(FieldName = "PREFERRED_PRONOUN", Label = "Pronoun")] public string PreferredPronoun { get; set; }
+        [PropertyDescription(FieldName = "TERM", Label = "Term")] public string Term { get; set; }
+        [PropertyDescription(FieldName = "YEAR", Label = "Year")] public string Year { get; set; }
+        [PropertyDescription(FieldName = "SITE", Label = "Site")] public string Site { get; set; }
+        [PropertyDescription(FieldName = "IMPACT1", Label = "Impact 1")] public string Impact1 { get; set; }
+        [PropertyDescription(FieldName = "IMPACT2", Label = "Impact 2")] public string Impact2 { get; set; }
+        [PropertyDescription(FieldName = "PREVIOUS_ACCOMMODATIONS", Label = "Prev Accomodations")] public string PreviousAccommodations { get; set; }
+        [PropertyDescription(FieldName = "STATUS", Label = "Status")] public string Status { get; set; }
+        [PropertyDescription(FieldName = "PATIENT_RESTRICTED", Label = "Patient Restricted")] public bool? PatientRestricted { get; set; }
+        [PropertyDescription(FieldName = "ASSIGNED_TO", Label = "Assigned To")] public string AssignedTo { get; set; }
+        [PropertyDescription(FieldName = "REVIEWERS_NOTE", Label = "Note")] public string ReviewersNote { get; set; }
+        [PropertyDescription(FieldName = "SUBMITTED_DATE", Label = "Submitted Date")] public DateTime? SubmittedDate { get; set; }
+        [PropertyDescription(FieldName = "OTHER_ACCOMMODATIONS_REQUESTED", Label = "Others Requested")] public string OtherAccommodationsRequested { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+// Stand-in for the framework's frm record (FRM).
+using SelveMex.Common.BLL.ORMapping;
+using SelveMex.Common.Shared;
+
+namespace SelveMex.Common.BLL.Forms
+{
+    [ClassDescription(TableName = "FRM", FriendlyName = "Frm")]
+    public class FrmBLL : EntityBase
+    {
+        [PropertyDescription(FieldName = "FRM_ID")] public int? FrmId { get; set; }
+        [PropertyDescription(FieldName = "FRM_GROUP_ID")] public int? FrmGroupId { get; set; }
+        [PropertyDescription(FieldName = "PARENT_FOLDER_ID")] public int? ParentFolderId { get; set; }
+        [PropertyDescription(FieldName = "NAME")] public string Name { get; set; }
+        [PropertyDescription(FieldName = "FORM_TYPE")] public FormType? FormType { get; set; }
+        [PropertyDescription(FieldName = "ACTIVE")] public bool? Active { get; set; }
+    }
+}
