@@ -1,5 +1,5 @@
--- The rows a new database starts with: the institution, the preference definitions, and a user who
--- can sign in (user name admin, password TorsaNia1). Each user is also a database account whose
+-- The rows a new database starts with: the institution with a site and a division, the preference
+-- definitions, the lookups the screens offer, and a user who can sign in (user name admin, password TorsaNia1). Each user is also a database account whose
 -- password is the user's password followed by _65AaC_ (the logon checks it by connecting).
 
 INSERT INTO inst (name, label_institution, create_user, create_date)
@@ -16,3 +16,99 @@ VALUES ('admin', 'Administrator', 'Clinic', 1, 1, 1, 1, 1, 'ProviderBLL', 'seed'
 
 CREATE USER 'admin'@'%' IDENTIFIED BY 'TorsaNia1_65AaC_';
 GRANT SELECT ON torsania.* TO 'admin'@'%';
+
+-- The institution's site and division; the admin user works in it.
+INSERT INTO site (inst_id, name, active, create_user, create_date)
+VALUES (1, 'Main Campus', 1, 'seed', sysdate);
+INSERT INTO chart_template (name, template, active, create_user, create_date)
+VALUES ('General Note', '<p></p>', 1, 'seed', sysdate);
+INSERT INTO division (site_id, name, active, counseling, chart_template_id, create_user, create_date)
+VALUES (1, 'Medical Clinic', 1, 0, 1, 'seed', sysdate);
+UPDATE dravivel_user SET division_id = 1 WHERE user_name = 'admin';
+INSERT INTO division_access (dravivel_user_id, division_id, schedulable, web_schedulable, active, create_user, create_date)
+VALUES (1, 1, 1, 0, 1, 'seed', sysdate);
+
+-- The lookups the screens offer.
+INSERT INTO state (name, abbreviation, active, create_user, create_date) VALUES
+    ('Alabama', 'AL', 1, 'seed', sysdate), ('Alaska', 'AK', 1, 'seed', sysdate), ('Arizona', 'AZ', 1, 'seed', sysdate),
+    ('Arkansas', 'AR', 1, 'seed', sysdate), ('California', 'CA', 1, 'seed', sysdate), ('Colorado', 'CO', 1, 'seed', sysdate),
+    ('Connecticut', 'CT', 1, 'seed', sysdate), ('Delaware', 'DE', 1, 'seed', sysdate), ('District of Columbia', 'DC', 1, 'seed', sysdate),
+    ('Florida', 'FL', 1, 'seed', sysdate), ('Georgia', 'GA', 1, 'seed', sysdate), ('Hawaii', 'HI', 1, 'seed', sysdate),
+    ('Idaho', 'ID', 1, 'seed', sysdate), ('Illinois', 'IL', 1, 'seed', sysdate), ('Indiana', 'IN', 1, 'seed', sysdate),
+    ('Iowa', 'IA', 1, 'seed', sysdate), ('Kansas', 'KS', 1, 'seed', sysdate), ('Kentucky', 'KY', 1, 'seed', sysdate),
+    ('Louisiana', 'LA', 1, 'seed', sysdate), ('Maine', 'ME', 1, 'seed', sysdate), ('Maryland', 'MD', 1, 'seed', sysdate),
+    ('Massachusetts', 'MA', 1, 'seed', sysdate), ('Michigan', 'MI', 1, 'seed', sysdate), ('Minnesota', 'MN', 1, 'seed', sysdate),
+    ('Mississippi', 'MS', 1, 'seed', sysdate), ('Missouri', 'MO', 1, 'seed', sysdate), ('Montana', 'MT', 1, 'seed', sysdate),
+    ('Nebraska', 'NE', 1, 'seed', sysdate), ('Nevada', 'NV', 1, 'seed', sysdate), ('New Hampshire', 'NH', 1, 'seed', sysdate),
+    ('New Jersey', 'NJ', 1, 'seed', sysdate), ('New Mexico', 'NM', 1, 'seed', sysdate), ('New York', 'NY', 1, 'seed', sysdate),
+    ('North Carolina', 'NC', 1, 'seed', sysdate), ('North Dakota', 'ND', 1, 'seed', sysdate), ('Ohio', 'OH', 1, 'seed', sysdate),
+    ('Oklahoma', 'OK', 1, 'seed', sysdate), ('Oregon', 'OR', 1, 'seed', sysdate), ('Pennsylvania', 'PA', 1, 'seed', sysdate),
+    ('Rhode Island', 'RI', 1, 'seed', sysdate), ('South Carolina', 'SC', 1, 'seed', sysdate), ('South Dakota', 'SD', 1, 'seed', sysdate),
+    ('Tennessee', 'TN', 1, 'seed', sysdate), ('Texas', 'TX', 1, 'seed', sysdate), ('Utah', 'UT', 1, 'seed', sysdate),
+    ('Vermont', 'VT', 1, 'seed', sysdate), ('Virginia', 'VA', 1, 'seed', sysdate), ('Washington', 'WA', 1, 'seed', sysdate),
+    ('West Virginia', 'WV', 1, 'seed', sysdate), ('Wisconsin', 'WI', 1, 'seed', sysdate), ('Wyoming', 'WY', 1, 'seed', sysdate);
+INSERT INTO country (country_name, short_name, active, create_user, create_date) VALUES
+    ('United States', 'USA', 1, 'seed', sysdate), ('Canada', 'CAN', 1, 'seed', sysdate), ('Mexico', 'MEX', 1, 'seed', sysdate),
+    ('Other', 'OTH', 1, 'seed', sysdate);
+INSERT INTO ethnicity (name, active, create_user, create_date) VALUES
+    ('Hispanic or Latino', 1, 'seed', sysdate), ('Not Hispanic or Latino', 1, 'seed', sysdate), ('Declined', 1, 'seed', sysdate);
+INSERT INTO preferred_language (name, code, active, create_user, create_date) VALUES
+    ('English', 'en', 1, 'seed', sysdate), ('Spanish', 'es', 1, 'seed', sysdate), ('Other', NULL, 1, 'seed', sysdate);
+INSERT INTO relation (description, active, create_user, create_date) VALUES
+    ('Parent', 1, 'seed', sysdate), ('Spouse', 1, 'seed', sysdate), ('Sibling', 1, 'seed', sysdate), ('Friend', 1, 'seed', sysdate),
+    ('Other', 1, 'seed', sysdate);
+INSERT INTO residence_status (name, active, create_user, create_date) VALUES
+    ('On Campus', 1, 'seed', sysdate), ('Off Campus', 1, 'seed', sysdate);
+INSERT INTO academic_division (name, active, create_user, create_date) VALUES
+    ('Undergraduate', 1, 'seed', sysdate), ('Graduate', 1, 'seed', sysdate);
+INSERT INTO academic_school (name, active, create_user, create_date) VALUES
+    ('Arts', 1, 'seed', sysdate), ('Sciences', 1, 'seed', sysdate);
+INSERT INTO patient_account_code (code, bursar_charges, print_statements, active, create_user, create_date) VALUES
+    ('STD', 1, 1, 1, 'seed', sysdate);
+INSERT INTO client_status (name, active, create_user, create_date) VALUES
+    ('Active', 1, 'seed', sysdate), ('Inactive', 1, 'seed', sysdate);
+INSERT INTO reaction_severity (name, active, create_user, create_date) VALUES
+    ('Mild', 1, 'seed', sysdate), ('Moderate', 1, 'seed', sysdate), ('Severe', 1, 'seed', sysdate);
+INSERT INTO allergic_reaction (name, active, create_user, create_date) VALUES
+    ('Rash', 1, 'seed', sysdate), ('Hives', 1, 'seed', sysdate), ('Anaphylaxis', 1, 'seed', sysdate), ('Nausea', 1, 'seed', sysdate);
+INSERT INTO problem_severity (description, active, create_user, create_date) VALUES
+    ('Mild', 1, 'seed', sysdate), ('Moderate', 1, 'seed', sysdate), ('Severe', 1, 'seed', sysdate);
+INSERT INTO problem_activity (description, active, create_user, create_date) VALUES
+    ('Active', 1, 'seed', sysdate), ('Inactive', 1, 'seed', sysdate), ('Resolved', 1, 'seed', sysdate);
+INSERT INTO pregnancy_status (description, pregnancy_status, active, create_user, create_date) VALUES
+    ('Unknown', 0, 1, 'seed', sysdate), ('Not Pregnant', 1, 1, 'seed', sysdate), ('Pregnant', 2, 1, 'seed', sysdate);
+INSERT INTO place_of_service (code, name, active, create_user, create_date) VALUES
+    ('11', 'Office', 1, 'seed', sysdate);
+INSERT INTO appointment_type (name, display_code, default_length, place_of_service_id, active, create_user, create_date) VALUES
+    ('New Visit', 'N', 30, 1, 1, 'seed', sysdate), ('Follow Up', 'F', 15, 1, 1, 'seed', sysdate);
+INSERT INTO cancellation_reason (name, active, create_user, create_date) VALUES
+    ('Cancelled by patient', 1, 'seed', sysdate), ('Cancelled by clinic', 1, 'seed', sysdate), ('No show', 1, 'seed', sysdate);
+INSERT INTO reason_for_appointment (description, active, create_user, create_date) VALUES
+    ('Illness', 1, 'seed', sysdate), ('Injury', 1, 'seed', sysdate), ('Follow up', 1, 'seed', sysdate);
+INSERT INTO appointment_tag (name, active, create_user, create_date) VALUES
+    ('Arrived', 1, 'seed', sysdate), ('Roomed', 1, 'seed', sysdate);
+INSERT INTO location (name, active, create_user, create_date) VALUES
+    ('Room 1', 1, 'seed', sysdate), ('Room 2', 1, 'seed', sysdate);
+INSERT INTO provider_specialty (name, active, create_user, create_date) VALUES
+    ('Family Medicine', 1, 'seed', sysdate), ('Internal Medicine', 1, 'seed', sysdate), ('Psychiatry', 1, 'seed', sysdate);
+INSERT INTO dravivel_role (name, active, create_user, create_date) VALUES
+    ('Administrator', 1, 'seed', sysdate), ('Provider', 1, 'seed', sysdate), ('Staff', 1, 'seed', sysdate);
+UPDATE dravivel_user SET dravivel_role_id = 1 WHERE user_name = 'admin';
+INSERT INTO private_note_type (name, active, create_user, create_date) VALUES
+    ('General', 1, 'seed', sysdate);
+INSERT INTO img_type (name, active, create_user, create_date) VALUES
+    ('Insurance Card', 1, 'seed', sysdate), ('Outside Record', 1, 'seed', sysdate), ('Other', 1, 'seed', sysdate);
+INSERT INTO encounter_tag (name, active, create_user, create_date) VALUES
+    ('Walk-in', 1, 'seed', sysdate);
+INSERT INTO referral_urgency (name, active, create_user, create_date) VALUES
+    ('Routine', 1, 'seed', sysdate), ('Urgent', 1, 'seed', sysdate);
+INSERT INTO referral_scope (name, active, create_user, create_date) VALUES
+    ('Evaluate', 1, 'seed', sysdate), ('Evaluate and Treat', 1, 'seed', sysdate);
+INSERT INTO referral_contact_type (name, active, create_user, create_date) VALUES
+    ('Phone', 1, 'seed', sysdate), ('Letter', 1, 'seed', sysdate);
+INSERT INTO task_tag (tag, task_type, requires_sign_off, active, default_criticality, create_user, create_date) VALUES
+    ('General', 2, 0, 1, 2, 'seed', sysdate), ('Review Lab Result', 4, 1, 1, 1, 'seed', sysdate);
+INSERT INTO patient_log_tag (tag, log_type, active, create_user, create_date) VALUES
+    ('Phone Call', 0, 1, 'seed', sysdate), ('Clinical Note', 1, 1, 'seed', sysdate);
+INSERT INTO patient_alert_tag (tag, alert_type, default_criticality, active, create_user, create_date) VALUES
+    ('General', 0, 0, 1, 'seed', sysdate), ('Clinical', 1, 1, 1, 'seed', sysdate);
