@@ -1,6 +1,7 @@
 -- The rows a new database starts with: the institution with a site and a division, the preference
--- definitions, the lookups the screens offer, and a user who can sign in (user name admin, password TorsaNia1). Each user is also a database account whose
--- password is the user's password followed by _65AaC_ (the logon checks it by connecting).
+-- definitions, the lookups the screens offer, and a user who can sign in (user name admin, password
+-- TorsaNia1). Each user is also a database account whose password is the user's password followed
+-- by _65AaC_ (the logon checks it by connecting).
 
 INSERT INTO inst (name, label_institution, create_user, create_date)
 VALUES ('TorsaNia Clinic', 'TorsaNia Clinic', 'seed', sysdate);
