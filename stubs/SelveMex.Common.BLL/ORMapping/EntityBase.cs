@@ -18,6 +18,9 @@
 //   save, from CommonFieldsSetter.UserName; an update or delete whose UPDATE_DATE changed since the
 //   load throws DBConcurrencyException (so UPDATE_DATE is a DATETIME(6): the times keep microseconds).
 // - Saves of a DataAudited entity write the changed columns to DATA_AUDIT (one change set a save).
+// - The classes of a hierarchy share one table with a TYPE_DISCRIM column: each subclass names its
+//   value (ClassDescription.TypeDiscrim, its class name); a search of a subclass gives its rows only,
+//   a search of the base class gives each row as the class its TYPE_DISCRIM names.
 // - Entities come from IEntityFactory.Create<T>() (new) or IEntityFinder (loaded), which give them
 //   their connection; Save(TransBLL)/Delete(TransBLL) run in the caller's transaction.
 using System;
