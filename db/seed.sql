@@ -9,7 +9,8 @@ VALUES ('TorsaNia Clinic', 'TorsaNia Clinic', 'seed', sysdate);
 INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
     ('PasswordLifetimeInDays', 1, 'Password Lifetime in Days', '90'),
     ('DravivelUserPINVerificationEnabled', 2, 'PIN Verification Enabled', 'false'),
-    ('MinPinLength', 1, 'Minimum PIN Length', '4');
+    ('MinPinLength', 1, 'Minimum PIN Length', '4'),
+    ('LABWP_VIEW', 2, 'Lab Workplace View', 'true');
 
 INSERT INTO dravivel_user (user_name, last_name, first_name, active, is_administrator, torsania,
                            global_restricted_access, is_provider, type_discrim, create_user, create_date)
