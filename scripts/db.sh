@@ -1,12 +1,12 @@
 #!/usr/bin/env bash
 # The program's MariaDB: `start` runs Debian's mariadbd in run/mariadb on 127.0.0.1:3306 with
 # sql_mode=ORACLE (the first start creates the data folder and loads db/schema.sql and db/seed.sql);
-# it does nothing when the server already runs. `stop` stops it.
+# it does nothing when the server already runs. `stop` stops it. DB_PORT sets another port.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dir=$PWD/run/mariadb
 sock=$dir/mariadb.sock
-port=3306
+port=${DB_PORT:-3306}
 opts=(--no-defaults --datadir="$dir/data" --socket="$sock" --pid-file="$dir/mariadb.pid"
       --port=$port --bind-address=127.0.0.1 --skip-name-resolve --sql-mode=ORACLE
       --lower-case-table-names=1 --character-set-server=utf8mb4 --log-error="$dir/error.log")
