@@ -1,0 +1,113 @@
+// Stand-in for the framework's search predicates: a column, an operator and a value, sent as a parameter.
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace SelveMex.Common.Shared
+{
+    public enum Operator
+    {
+        Equal,
+        NotEqual,
+        LessThan,
+        LessThanEqual,
+        GreaterThan,
+        GreaterThanEqual,
+        Like,
+        IsNull,
+        IsNotNull,
+        /// <summary>The column holds one of the values of a list.</summary>
+        In,
+        /// <summary>The column starts with the text.</summary>
+        BeginsWith,
+
+        // The other names the callers give the operators.
+        Equal_To = Equal,
+        EQ = Equal,
+        EQUAL = Equal,
+        EQUALS = Equal,
+        EqualTo = Equal,
+        Equals = Equal,
+        IsEqualTo = Equal,
+        isEqualTo = Equal,
+        OP_EQUALS = Equal,
+        Is = Equal,
+        NotEQ = NotEqual,
+        OP_NOT_EQUALS = NotEqual,
+        EqualOrGreater = GreaterThanEqual,
+        LessOrEqual = LessThanEqual,
+        LessThanOrEqual = LessThanEqual,
+        LIKE = Like,
+        ILike = Like,
+        IS_NULL = IsNull,
+        DoesNotExist = IsNull,
+        IN = In,
+        InList = In,
+        IsAnyOf = In,
+        BEGINS_WITH = BeginsWith,
+    }
+
+    public class Predicate
+    {
+        public Predicate(string fieldName, Operator op, object value = null)
+        {
+            FieldName = fieldName;
+            Operator = op;
+            Value = value;
+        }
+
+        public string FieldName { get; }
+
+        public Operator Operator { get; }
+
+        public object Value { get; }
+
+        /// <summary>False for the operators that compare with no value.</summary>
+        public bool HasValue => Operator != Operator.IsNull && Operator != Operator.IsNotNull;
+
+        /// <summary>The values the predicate sends: one, or for In each value of its list.</summary>
+        public IEnumerable<object> Values =>
+            !HasValue ? new object[0]
+            : Operator == Operator.In && Value is IEnumerable list && !(Value is string) ? list.Cast<object>()
+            : new[] { Value };
+    }
+}
+
+namespace SelveMex.Common.Shared.Util
+{
+    /// <summary>
+    /// Collects predicates; PredicateValues lists the values in the order BuildWhereClause numbers them.
+    /// </summary>
+    public class SearchHelper
+    {
+        public List<Predicate> Predicates { get; } = new List<Predicate>();
+
+        public List<object> PredicateValues
+        {
+            get
+            {
+                var values = new List<object>();
+                foreach (var p in Predicates)
+                    values.AddRange(p.Values);
+                return values;
+            }
+        }
+
+        public void AddPredicate(Predicate predicate)
+        {
+            Predicates.Add(predicate);
+        }
+
+        public void AddPredicate(string fieldName, object value, Operator op)
+        {
+            Predicates.Add(new Predicate(fieldName, op, value));
+        }
+
+        /// <summary>The column equals the value; a value left out (null) adds nothing.</summary>
+        public void AddPredicate(string fieldName, object value)
+        {
+            if (value != null)
+                AddPredicate(fieldName, value, Operator.Equal);
+        }
+    }
+}
