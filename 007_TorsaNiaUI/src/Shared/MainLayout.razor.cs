@@ -167,6 +167,9 @@ namespace TorsaNia.UI.Shared
             __builder.AddComponentReferenceCapture(37, __value => splitterStateHelper.Splitter = (Telerik.Blazor.Components.TelerikSplitter)__value);
             __builder.CloseComponent();
             __builder.CloseElement();
+            __builder.OpenComponent<Footer>(58);
+            __builder.AddComponentParameter(59, "Class", "border-top px-3 py-1 small");
+            __builder.CloseComponent();
             __builder.AddMarkupContent(38, "\r\n    ");
             // The three breakpoints below all write IsMediumDownScreen, so its value is whatever
             // the last one to raise IsActiveChanged reported.
