@@ -4230,3 +4230,24 @@ CREATE VIEW vaccine_quick_add_view AS
            m.delete_user,
            m.delete_date
     FROM custom_vaccine_type m;
+
+-- The tables and columns 006's services use.
+CREATE TABLE dravivel_user_proxy (
+    dravivel_user_proxy_id INT AUTO_INCREMENT PRIMARY KEY,
+    dravivel_user_id INT NOT NULL,
+    proxy_user_id INT NOT NULL,
+    task_type INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+-- The resources (division accesses) an appointment books.
+ALTER TABLE appointment ADD COLUMN division_access_ids VARCHAR(1000);
+
+CREATE VIEW app_audit_view AS
+    SELECT a.app_audit_id, a.app_audit_event, a.additional_info,
+           CASE WHEN p.patient_id IS NULL THEN NULL ELSE CONCAT(p.last_name, ', ', p.first_name) END AS patient_name,
+           a.patient_id, a.appointment_id, a.encounter_id, a.encounter_note_id, a.medication_id, a.diagnosis_id,
+           a.lab_id, a.radiology_id, a.immunization_id, a.procedure_id, a.encounter_patient_health_id, a.report_id,
+           a.create_user, a.create_date, a.update_user, a.update_date, a.delete_user, a.delete_date
+    FROM app_audit a LEFT JOIN patient p ON p.patient_id = a.patient_id;

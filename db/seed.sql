@@ -114,3 +114,19 @@ INSERT INTO patient_log_tag (tag, log_type, active, create_user, create_date) VA
     ('Phone Call', 0, 1, 'seed', sysdate), ('Clinical Note', 1, 1, 'seed', sysdate);
 INSERT INTO patient_alert_tag (tag, alert_type, default_criticality, active, create_user, create_date) VALUES
     ('General', 0, 0, 1, 'seed', sysdate), ('Clinical', 1, 1, 1, 'seed', sysdate);
+
+-- The settings 006's services read, at their defaults.
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('BarCodeCanContainRXNumber', 2, 'Barcode Can Contain Rx Number', 'false'),
+    ('RXNumberDelimiter', 0, 'Rx Number Delimiter', '^'),
+    ('DefaultRenewalChartTemplate', 1, 'Default Renewal Chart Template', NULL),
+    ('DefaultTelephoneChartTemplate', 1, 'Default Telephone Chart Template', NULL),
+    ('DoNotShowDSMIVDiagnosisEditorUponOrdering', 2, 'Do Not Show DSM Diagnosis Editor Upon Ordering', 'false'),
+    ('LotAllocationPopup', 2, 'Lot Allocation Popup', 'false'),
+    ('ProcLotAllocationPopup', 2, 'Procedure Lot Allocation Popup', 'false'),
+    ('NoPasswordOnNonControlledSubstances', 2, 'No Password On Non-Controlled Substances', 'true'),
+    ('AddAddendum', 2, 'Add Addendum', 'true'),
+    ('EnableChartNoteWebPortal', 2, 'Enable Chart Note Web Portal', 'false'),
+    ('EnableEncounterSummaryWebPortal', 2, 'Enable Encounter Summary Web Portal', 'false'),
+    ('EnableWebEncounterSummaryReport', 2, 'Enable Web Encounter Summary Report', 'false'),
+    ('OutboundReferralRequireDiagnosis', 2, 'Outbound Referral Requires Diagnosis', 'false');

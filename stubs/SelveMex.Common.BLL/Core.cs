@@ -37,6 +37,9 @@ namespace SelveMex.Common.BLL
 
         public TransDAL TransDAL { get; }
 
+        /// <summary>Entities whose logical locks the transaction holds: they are released when it ends.</summary>
+        public List<ORMapping.EntityBase> LockedObjects { get; } = new List<ORMapping.EntityBase>();
+
         public void Commit()
         {
             TransDAL.Commit();
@@ -49,7 +52,15 @@ namespace SelveMex.Common.BLL
 
         public void Dispose()
         {
-            TransDAL.Dispose();
+            try
+            {
+                TransDAL.Dispose();
+            }
+            finally
+            {
+                LockedObjects.ForEach(e => e.ReleaseLock());
+                LockedObjects.Clear();
+            }
         }
     }
 

@@ -56,6 +56,11 @@ namespace SelveMex.Common.Shared
             Value = value;
         }
 
+        /// <summary>The field holds one of the values.</summary>
+        public Predicate(string fieldName, object[] values) : this(fieldName, Operator.In, values)
+        {
+        }
+
         public string FieldName { get; }
 
         public Operator Operator { get; }

@@ -2,7 +2,6 @@ using TorsaNia.Common.BLL.Encounter;
 using SelveMex.Common.BLL.Patient;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Validation;
-using TorsaNia.Common.BLL.Utilities;
 
 namespace TorsaNia.Common.BLL.Allergy
 {

@@ -1,6 +1,5 @@
 using SelveMex.Common.BLL.Patient;
 using TorsaNia.Common.BLL.ResponseError;
-using TorsaNia.Common.BLL.Utilities;
 
 namespace TorsaNia.Common.BLL.Allergy
 {

@@ -9,9 +9,6 @@ using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Security;
 using SelveMex.Common.Shared.Validation;
 using TorsaNia.Common.BLL.Encounter.Charting;
-using TorsaNia.Common.BLL.Encounter.Media;
-using TorsaNia.Common.BLL.File.Image;
-using TorsaNia.Common.BLL.Portal.Messages;
 using TorsaNia.Common.BLL.ResponseError;
 
 namespace TorsaNia.Common.BLL.Encounter

@@ -5,7 +5,6 @@ using SelveMex.Common.BLL.Encounter;
 using SelveMex.Common.BLL.Medication;
 using SelveMex.Common.BLL.Patient;
 using SelveMex.Common.BLL.FDB;
-using TorsaNia.Common.BLL.DURAudits;
 
 namespace TorsaNia.Common.BLL.FDB
 {

@@ -1,11 +1,9 @@
-using SelveMex.Attributes;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Appointment;
 using SelveMex.Common.BLL.Scheduling;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Util;
 using TorsaNia.Common.BLL.ResponseError;
-using TorsaNia.Common.BLL.Setting;
 using TorsaNia.Common.BLL.Util.Locking;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Appointment
 {
     [ClassDescription(TableName = "APPOINTMENT", FriendlyName = "Admin Appt", TypeDiscrim = "AdminApptBLL")]
-    public class AdminApptBLL : AppointmentBLL
+    public partial class AdminApptBLL : AppointmentBLL
     {
         [PropertyDescription(FieldName = "ADMIN_APPT_TYPE_ID", Label = "Admininstrative Appointment Tyoe")] public int? AdminApptTypeId { get; set; }
     }

@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Appointment
 {
     [ClassDescription(TableName = "APPOINTMENT", FriendlyName = "Appointment")]
-    public class AppointmentBLL : EntityBase
+    public partial class AppointmentBLL : EntityBase
     {
         [PropertyDescription(FieldName = "APPOINTMENT_ID", Label = "Appointment Id")] public int? AppointmentId { get; set; }
         [PropertyDescription(FieldName = "START_DATE", Required = true, Label = "Start Date")] public DateTime? StartDate { get; set; }

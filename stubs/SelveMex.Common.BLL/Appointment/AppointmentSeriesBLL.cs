@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Appointment
 {
     [ClassDescription(TableName = "APPOINTMENT_SERIES", FriendlyName = "Appointment Series")]
-    public class AppointmentSeriesBLL : EntityBase
+    public partial class AppointmentSeriesBLL : EntityBase
     {
         [PropertyDescription(FieldName = "APPOINTMENT_SERIES_ID", Label = "Appointment Series Id")] public int? AppointmentSeriesId { get; set; }
         [PropertyDescription(FieldName = "NAME", Required = true, MaxLength = 40, Label = "Name")] public string Name { get; set; }

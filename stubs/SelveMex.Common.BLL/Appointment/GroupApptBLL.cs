@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Appointment
 {
     [ClassDescription(TableName = "APPOINTMENT", FriendlyName = "Group Appt", TypeDiscrim = "GroupApptBLL")]
-    public class GroupApptBLL : AppointmentBLL
+    public partial class GroupApptBLL : AppointmentBLL
     {
         [PropertyDescription(FieldName = "LENGTH", Label = "Length")] public int? Length { get; set; }
         [PropertyDescription(FieldName = "PRIMARY_PROVIDER_ID", Label = "Primary Provider")] public int? PrimaryProviderId { get; set; }

@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Appointment
 {
     [ClassDescription(TableName = "APPOINTMENT", FriendlyName = "Patient Appt", TypeDiscrim = "PatientApptBLL")]
-    public class PatientApptBLL : AppointmentBLL
+    public partial class PatientApptBLL : AppointmentBLL
     {
         [PropertyDescription(FieldName = "LENGTH", Label = "Length")] public int? Length { get; set; }
         [PropertyDescription(FieldName = "WALK_IN", Required = true, Label = "Walk In")] public bool? WalkIn { get; set; }

@@ -3932,7 +3932,10 @@ namespace SelveMex.Common.BLL
         [Description("Fill")]
         Fill,
         [Description("ReturnToStock")]
-        ReturnToStock
+        ReturnToStock,
+        // The other names callers give units going out.
+        Dispensed = Fill,
+        ChargeInUnits = Fill
     }
 
     public enum LabInterfaceStatus :int
@@ -5366,7 +5369,12 @@ namespace SelveMex.Common.BLL
         [Description("Patient Portal")]
         PatientPortal = 1,
         [Description("TorsaNia")]
-        TorsaNia = 2
+        TorsaNia = 2,
+        // The other names callers give the sources.
+        Standard = MainApplication,
+        Dravivel = MainApplication,
+        OnlineScheduler = PatientPortal,
+        Server = TorsaNia
     }
 
     public enum SignOffType
@@ -5622,6 +5630,11 @@ namespace SelveMex.Common.BLL.Appointment
         AllRemainingApptsOneProvider = 2,
         [Description("AllRemainingApptsAllProviders")]
         AllRemainingApptsAllProviders = 3,
+        // The other names callers give: one provider is taken off, all providers cancel.
+        RemoveFromAppointment = SelectedApptOneProvider,
+        CancelAppointment = SelectedApptAllProviders,
+        RemoveFromFutureAppointments = AllRemainingApptsOneProvider,
+        CancelFutureAppointments = AllRemainingApptsAllProviders,
     }
 
     public enum AllowableAppointmentChange
@@ -5632,6 +5645,8 @@ namespace SelveMex.Common.BLL.Appointment
         Series = 1,
         [Description("Recurrence")]
         Recurrence = 2,
+        // The other name callers give a change the rest of the series can take.
+        AppointmentChange = Series,
     }
 
     public enum AppointmentChangeSource
@@ -5917,6 +5932,8 @@ namespace SelveMex.Common.BLL.Scheduling
         [Description("Error")]
         Error = 0,
         [Description("Warning")]
-        Warning = 1
+        Warning = 1,
+        // The other name callers give an error.
+        SchedulingError = Error
     }
 }

@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Inventory
 {
     [ClassDescription(TableName = "KIT_ITEM", FriendlyName = "Kit Item")]
-    public class KitItemBLL : EntityBase
+    public partial class KitItemBLL : EntityBase
     {
         [PropertyDescription(FieldName = "KIT_ITEM_ID", Label = "Kit Item Id")] public int? KitItemId { get; set; }
         [PropertyDescription(FieldName = "KIT_ID", Required = true, Label = "Kit Id")] public int? KitId { get; set; }

@@ -24,7 +24,7 @@ namespace SelveMex.Common.BLL
 namespace SelveMex.Common.BLL.Inventory
 {
     [ClassDescription(TableName = "LI_TRANSACTION", FriendlyName = "LI Transaction")]
-    public class LITransactionBLL : LITransactionBLLBase
+    public partial class LITransactionBLL : LITransactionBLLBase
     {
     }
 }

@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Locking
 {
     [ClassDescription(TableName = "LOGICAL_LOCK", FriendlyName = "Logical Lock", DataAudited = false)]
-    public class LogicalLockBLL : EntityBase
+    public partial class LogicalLockBLL : EntityBase
     {
         [PropertyDescription(FieldName = "LOGICAL_LOCK_ID")] public int? LogicalLockId { get; set; }
         /// <summary>The locked record's table.</summary>

@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Lookup
 {
     [ClassDescription(TableName = "CLINICAL_CODE", FriendlyName = "Local Inventory Med Code", TypeDiscrim = "LocalInventoryMedCodeBLL")]
-    public class LocalInventoryMedCodeBLL : ClinicalCodeBLL
+    public partial class LocalInventoryMedCodeBLL : ClinicalCodeBLL
     {
         [PropertyDescription(FieldName = "PACKAGE_SIZE", Label = "Package Size")] public decimal? PackageSize { get; set; }
         [PropertyDescription(FieldName = "COST", Label = "Cost")] public decimal? Cost { get; set; }

@@ -65,7 +65,7 @@ namespace SelveMex.Common.BLL.ORMapping
 
     public delegate void SaveNotifyHandler(object sender, SaveNotifyInfo info, object data);
 
-    public abstract class EntityBase : BaseSimple, IEntityBase
+    public abstract partial class EntityBase : BaseSimple, IEntityBase
     {
         [ThreadStatic]
         private static bool creating;
@@ -138,7 +138,7 @@ namespace SelveMex.Common.BLL.ORMapping
 
         public bool IsNew => original == null;
 
-        public override bool Dirty => IsNew || Map.Fields.Any(f => IsModified(f));
+        public override bool Dirty => IsNew || IsMarkedModified || Map.Fields.Any(f => IsModified(f));
 
         /// <summary>The version of the record as loaded (its UPDATE_DATE); null for a new entity.</summary>
         public string RowVersion => original?["UPDATE_DATE"] is DateTime d ? d.Ticks.ToString() : null;
@@ -165,7 +165,7 @@ namespace SelveMex.Common.BLL.ORMapping
 
         public string GetEntityName() => ORHelper.GetEntityName(GetType());
 
-        public LogicalLockBLL CurrentLock { get; private set; }
+        public LogicalLockBLL CurrentLock { get; set; }
 
         public bool IsModified(string propertyName)
         {
@@ -185,6 +185,7 @@ namespace SelveMex.Common.BLL.ORMapping
         public void AcceptChanges()
         {
             original = Map.Fields.ToDictionary(f => f.FieldName, f => f.Get(this));
+            IsMarkedModified = false;
         }
 
         #region Load and search
@@ -405,6 +406,7 @@ namespace SelveMex.Common.BLL.ORMapping
                         child.Save(trans);
                 }
             }
+            OnSaved(trans);
         }
 
         public void Delete()

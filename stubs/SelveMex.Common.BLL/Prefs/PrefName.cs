@@ -743,6 +743,7 @@ namespace SelveMex.Common.BLL.Prefs
         MinPinLength,
         LABWP_VIEW,
         LABCREATEORDIN,
+        OutboundReferralRequireDiagnosis,
     }
 
     /// <summary>How a preference is shown; Label names it in messages.</summary>

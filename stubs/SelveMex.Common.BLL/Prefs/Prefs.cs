@@ -106,6 +106,10 @@ namespace SelveMex.Common.BLL.Prefs
         SecurityPrefs Security { get; }
 
         ClinicalPrefs Clinical { get; }
+
+        WebPortalPrefs WebPortal { get; }
+
+        ReferralsPrefs Referrals { get; }
     }
 
     public interface IPrefMgrFactory
@@ -127,7 +131,7 @@ namespace SelveMex.Common.BLL.Prefs
     }
 
     /// <summary>The clinical preferences, typed.</summary>
-    public class ClinicalPrefs
+    public partial class ClinicalPrefs
     {
         private readonly IPrefMgr prefMgr;
 
@@ -155,11 +159,17 @@ namespace SelveMex.Common.BLL.Prefs
             this.prefDefMgr = prefDefMgr;
             Security = new SecurityPrefs(this);
             Clinical = new ClinicalPrefs(this);
+            WebPortal = new WebPortalPrefs(this);
+            Referrals = new ReferralsPrefs(this);
         }
 
         public SecurityPrefs Security { get; }
 
         public ClinicalPrefs Clinical { get; }
+
+        public WebPortalPrefs WebPortal { get; }
+
+        public ReferralsPrefs Referrals { get; }
 
         public object FetchPrefValue(PrefName prefName)
         {

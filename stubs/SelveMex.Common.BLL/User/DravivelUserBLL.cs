@@ -9,7 +9,7 @@ using SelveMex.Common.Shared.Enums;
 namespace SelveMex.Common.BLL.User
 {
     [ClassDescription(TableName = "DRAVIVEL_USER", FriendlyName = "User")]
-    public class DravivelUserBLL : EntityBase
+    public partial class DravivelUserBLL : EntityBase
     {
         [PropertyDescription(FieldName = "DRAVIVEL_USER_ID")] public int? DravivelUserId { get; set; }
         [PropertyDescription(FieldName = "USER_NAME", Required = true, MaxLength = 60)] public string UserName { get; set; }

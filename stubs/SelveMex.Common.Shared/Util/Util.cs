@@ -67,7 +67,7 @@ namespace SelveMex.Common.Shared.Util
             return field?.GetCustomAttribute<DescriptionAttribute>()?.Description ?? memberName;
         }
 
-        public static string GetEnumDescription(Enum value) => GetEnumDescription(value.GetType(), value.ToString());
+        public static string GetEnumDescription(this Enum value) => GetEnumDescription(value.GetType(), value.ToString());
     }
 
     public static class EnumerableExtensions

@@ -9,7 +9,6 @@ using SelveMex.Common.BLL.Lookup.Interface;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Validation;
 using TorsaNia.Common.BLL.Encounter.Charting;
-using TorsaNia.Common.BLL.Logger;
 
 namespace TorsaNia.Common.BLL.Encounter.Lab
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using TorsaNia.Common.BLL.Encounter.Charting;
-using TorsaNia.Common.BLL.Encounter.MedicationSummary;
 using TorsaNia.Common.BLL.ResponseError;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Encounter;

@@ -1,7 +1,6 @@
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Encounter;
 using SelveMex.Common.BLL.User;
-using TorsaNia.Common.BLL.Diagnosis;
 
 namespace TorsaNia.Common.BLL.Encounter.Problem
 {

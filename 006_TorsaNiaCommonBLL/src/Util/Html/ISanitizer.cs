@@ -1,10 +1,10 @@
 namespace TorsaNia.Common.BLL.Util.Html
 {
+    /// <summary>
+    /// Cleans HTML from a client down to the markup that is safe to store and show.
+    /// </summary>
     public interface ISanitizer
     {
-        /// <summary>
-        /// Takes HTML and returns the sanitized string.
-        /// </summary>
         string Sanitize(string html);
     }
 }
