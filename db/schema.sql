@@ -4251,3 +4251,45 @@ CREATE VIEW app_audit_view AS
            a.lab_id, a.radiology_id, a.immunization_id, a.procedure_id, a.encounter_patient_health_id, a.report_id,
            a.create_user, a.create_date, a.update_user, a.update_date, a.delete_user, a.delete_date
     FROM app_audit a LEFT JOIN patient p ON p.patient_id = a.patient_id;
+
+-- A form's definition (its objects and their code actions, XML), and the filled-in forms.
+ALTER TABLE frm ADD COLUMN definition TEXT;
+ALTER TABLE encounter_form ADD COLUMN form_data MEDIUMTEXT;
+ALTER TABLE patient_form ADD COLUMN form_data MEDIUMTEXT;
+
+-- The diagnoses each code of an encounter is for.
+CREATE TABLE procedure_diagnosis (
+    procedure_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    procedure_id INT,
+    diagnosis_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+CREATE TABLE immunization_diagnosis (
+    immunization_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    immunization_id INT,
+    diagnosis_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+CREATE TABLE lab_diagnosis (
+    lab_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    lab_id INT,
+    diagnosis_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+CREATE TABLE radiology_diagnosis (
+    radiology_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    radiology_id INT,
+    diagnosis_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+CREATE TABLE medication_diagnosis (
+    medication_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    medication_id INT,
+    diagnosis_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);

@@ -130,3 +130,7 @@ INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
     ('EnableEncounterSummaryWebPortal', 2, 'Enable Encounter Summary Web Portal', 'false'),
     ('EnableWebEncounterSummaryReport', 2, 'Enable Web Encounter Summary Report', 'false'),
     ('OutboundReferralRequireDiagnosis', 2, 'Outbound Referral Requires Diagnosis', 'false');
+
+-- The general note's parts (the chart renderer's template XML).
+UPDATE chart_template SET template = '<ChartTemplate><Part id="Demographics" /><Part id="EncounterInfo" /><ChiefComplaintPart id="ChiefComplaint" /><Part id="Vitals" /><Part id="Allergies" /><Part id="Diagnosis" /><Part id="Procedures" /><Part id="Medications" /><Part id="Immunizations" /><Part id="Labs" /><Part id="Radiology" /><Part id="HealthResource" /></ChartTemplate>'
+WHERE chart_template_id = 1;

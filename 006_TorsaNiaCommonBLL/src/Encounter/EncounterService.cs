@@ -1,5 +1,4 @@
 using SelveMex.Common.BLL;
-using SelveMex.Common.BLL.Data.Criteria;
 using SelveMex.Common.BLL.Encounter;
 using SelveMex.Common.BLL.Encounter.Charting;
 using SelveMex.Common.BLL.Locking;
@@ -9,7 +8,6 @@ using SelveMex.Common.BLL.Prefs;
 using SelveMex.Common.BLL.Task;
 using SelveMex.Common.BLL.User;
 using SelveMex.Common.BLL.Util;
-using SelveMex.Common.Shared.String;
 using SelveMex.Common.Shared.Validation;
 using TorsaNia.Common.BLL.Encounter.Charting;
 using TorsaNia.Common.BLL.Medication.DradaRa;

@@ -1,12 +1,10 @@
 using SelveMex.Common.BLL;
-using SelveMex.Common.BLL.Charting;
 using SelveMex.Common.BLL.Encounter;
 using SelveMex.Common.BLL.Encounter.Charting;
 using SelveMex.Common.BLL.Locking;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.BLL.User;
 using SelveMex.Common.Shared;
-using SelveMex.Common.Shared.Security;
 using SelveMex.Common.Shared.Validation;
 using TorsaNia.Common.BLL.Encounter.Charting;
 using TorsaNia.Common.BLL.ResponseError;

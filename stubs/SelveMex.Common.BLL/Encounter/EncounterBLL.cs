@@ -10,7 +10,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Encounter
 {
     [ClassDescription(TableName = "ENCOUNTER", FriendlyName = "Encounter")]
-    public class EncounterBLL : EntityBase
+    public partial class EncounterBLL : EntityBase
     {
         [PropertyDescription(FieldName = "ENCOUNTER_ID", Label = "Encounter ID")] public int? EncounterId { get; set; }
         [PropertyDescription(FieldName = "LOCKED", Required = true, Label = "Locked")] public bool? Locked { get; set; }
@@ -36,17 +36,17 @@ namespace SelveMex.Common.BLL.Encounter
         [PropertyDescription(FieldName = "RESTRICTED", Required = true, Label = "Restricted")] public bool? Restricted { get; set; }
         [PropertyDescription(FieldName = "EXTERNAL_ID", MaxLength = 50, Label = "External ID")] public string ExternalId { get; set; }
         [PropertyDescription(FieldName = "DO_NOT_PUBLISH_REASON", MaxLength = 250, Label = "Do Not Publish Reason")] public string DoNotPublishReason { get; set; }
-        public List<EncounterFormBLL> AllEncounterForms => Children<EncounterFormBLL>("ENCOUNTER_ID");
-        public List<EncounterPatientHealthBLL> AllEncounterPatientHealthDocs => Children<EncounterPatientHealthBLL>("ENCOUNTER_ID");
-        public List<ProcedureBLL> AllProcedures => Children<ProcedureBLL>("ENCOUNTER_ID");
-        public List<DiagnosisBLL> AllDiagnoses => Children<DiagnosisBLL>("ENCOUNTER_ID");
-        public List<EncounterNoteBLL> AllNotes => Children<EncounterNoteBLL>("ENCOUNTER_ID");
-        public List<EncounterPpdInfoBLL> AllPPDInfos => Children<EncounterPpdInfoBLL>("ENCOUNTER_ID");
-        public List<MedicationBLL> AllMedications => Children<MedicationBLL>("ENCOUNTER_ID");
-        public List<ImmunizationBLL> AllImmunizations => Children<ImmunizationBLL>("ENCOUNTER_ID");
-        public List<ReferralOutboundBLL> AllOutboundReferrals => Children<ReferralOutboundBLL>("ENCOUNTER_ID");
-        public List<LabBLL> AllLabs => Children<LabBLL>("ENCOUNTER_ID");
-        public List<RadiologyBLL> AllRadiologyOrders => Children<RadiologyBLL>("ENCOUNTER_ID");
-        public List<EncounterInjuryBLL> AllEncounterInjuries => Children<EncounterInjuryBLL>("ENCOUNTER_ID");
+        public BindingListCachedDelete<EncounterFormBLL> AllEncounterForms => Children<EncounterFormBLL>("ENCOUNTER_ID");
+        public BindingListCachedDelete<EncounterPatientHealthBLL> AllEncounterPatientHealthDocs => Children<EncounterPatientHealthBLL>("ENCOUNTER_ID");
+        public BindingListCachedDelete<ProcedureBLL> AllProcedures => Children<ProcedureBLL>("ENCOUNTER_ID");
+        public BindingListCachedDelete<DiagnosisBLL> AllDiagnoses => Children<DiagnosisBLL>("ENCOUNTER_ID");
+        public BindingListCachedDelete<EncounterNoteBLL> AllNotes => Children<EncounterNoteBLL>("ENCOUNTER_ID");
+        public BindingListCachedDelete<EncounterPpdInfoBLL> AllPPDInfos => Children<EncounterPpdInfoBLL>("ENCOUNTER_ID");
+        public BindingListCachedDelete<MedicationBLL> AllMedications => Children<MedicationBLL>("ENCOUNTER_ID");
+        public BindingListCachedDelete<ImmunizationBLL> AllImmunizations => Children<ImmunizationBLL>("ENCOUNTER_ID");
+        public BindingListCachedDelete<ReferralOutboundBLL> AllOutboundReferrals => Children<ReferralOutboundBLL>("ENCOUNTER_ID");
+        public BindingListCachedDelete<LabBLL> AllLabs => Children<LabBLL>("ENCOUNTER_ID");
+        public BindingListCachedDelete<RadiologyBLL> AllRadiologyOrders => Children<RadiologyBLL>("ENCOUNTER_ID");
+        public BindingListCachedDelete<EncounterInjuryBLL> AllEncounterInjuries => Children<EncounterInjuryBLL>("ENCOUNTER_ID");
     }
 }

@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Encounter
 {
     [ClassDescription(TableName = "ENCOUNTER_FORM", FriendlyName = "Encounter Form")]
-    public class EncounterFormBLL : EntityBase
+    public partial class EncounterFormBLL : EntityBase
     {
         [PropertyDescription(FieldName = "ENCOUNTER_FORM_ID")] public int? EncounterFormId { get; set; }
         [PropertyDescription(FieldName = "ENCOUNTER_ID")] public int? EncounterId { get; set; }

@@ -7,7 +7,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Encounter
 {
     [ClassDescription(TableName = "IMMUNIZATION", FriendlyName = "Immunization")]
-    public class ImmunizationBLL : EntityBase
+    public partial class ImmunizationBLL : EntityBase
     {
         [PropertyDescription(FieldName = "IMMUNIZATION_ID", Label = "Immunization ID")] public int? ImmunizationId { get; set; }
         [PropertyDescription(FieldName = "ON_SITE", Label = "On-Site")] public bool? OnSite { get; set; }
@@ -48,6 +48,6 @@ namespace SelveMex.Common.BLL.Encounter
         [PropertyDescription(FieldName = "DOSE_NUMBER", Label = "Dose Number")] public int? DoseNumber { get; set; }
         [PropertyDescription(FieldName = "SERIES_COMPLETE", Label = "Series Complete")] public bool? SeriesComplete { get; set; }
         [PropertyDescription(FieldName = "WHITEBOARD_STATUS", Label = "Whiteboard Status")] public WhiteboardStatus? WhiteboardStatus { get; set; }
-        public List<ImmunizationModifierBLL> AllImmunizationModifiers => Children<ImmunizationModifierBLL>("IMMUNIZATION_ID");
+        public BindingListCachedDelete<ImmunizationModifierBLL> AllImmunizationModifiers => Children<ImmunizationModifierBLL>("IMMUNIZATION_ID");
     }
 }

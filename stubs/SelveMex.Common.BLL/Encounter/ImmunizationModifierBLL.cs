@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Encounter
 {
     [ClassDescription(TableName = "IMMUNIZATION_MODIFIER", FriendlyName = "Immunization Modifier")]
-    public class ImmunizationModifierBLL : EntityBase
+    public partial class ImmunizationModifierBLL : EntityBase
     {
         [PropertyDescription(FieldName = "IMMUNIZATION_MODIFIER_ID", Label = "Immunization Modifier ID")] public int? ImmunizationModifierId { get; set; }
         [PropertyDescription(FieldName = "IMMUNIZATION_ID", Required = true, Label = "Immunization ID")] public int? ImmunizationId { get; set; }

@@ -7,7 +7,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Encounter
 {
     [ClassDescription(TableName = "LAB", FriendlyName = "Lab")]
-    public class LabBLL : EntityBase
+    public partial class LabBLL : EntityBase
     {
         [PropertyDescription(FieldName = "LAB_ID", Label = "Lab ID")] public int? LabId { get; set; }
         [PropertyDescription(FieldName = "ROUTE", Label = "Route")] public bool? Route { get; set; }
@@ -56,6 +56,6 @@ namespace SelveMex.Common.BLL.Encounter
         [PropertyDescription(FieldName = "FRM_ID", Label = "Frm Id")] public int? FrmId { get; set; }
         [PropertyDescription(FieldName = "FORM_DATA")] public string FormData { get; set; }
         public List<LabResultBLL> AllLabResults => Children<LabResultBLL>("LAB_ID");
-        public List<LabModifierBLL> AllLabModifiers => Children<LabModifierBLL>("LAB_ID");
+        public BindingListCachedDelete<LabModifierBLL> AllLabModifiers => Children<LabModifierBLL>("LAB_ID");
     }
 }

@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Encounter
 {
     [ClassDescription(TableName = "LAB_MODIFIER", FriendlyName = "Lab Modifier")]
-    public class LabModifierBLL : EntityBase
+    public partial class LabModifierBLL : EntityBase
     {
         [PropertyDescription(FieldName = "LAB_MODIFIER_ID", Label = "Lab Modifier ID")] public int? LabModifierId { get; set; }
         [PropertyDescription(FieldName = "LAB_ID", Required = true, Label = "Lab ID")] public int? LabId { get; set; }

@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Encounter
 {
     [ClassDescription(TableName = "PROCEDURE", FriendlyName = "Procedure")]
-    public class ProcedureBLL : EntityBase
+    public partial class ProcedureBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PROCEDURE_ID", Label = "Procedure")] public int? ProcedureId { get; set; }
         [PropertyDescription(FieldName = "ENCOUNTER_ID", Required = true, Label = "Encounter ID")] public int? EncounterId { get; set; }
@@ -26,6 +26,6 @@ namespace SelveMex.Common.BLL.Encounter
         [PropertyDescription(FieldName = "INCLUDED_IN_LOCAL_INVENTORY", Label = "Included In Local Inventory")] public bool? IncludedInLocalInventory { get; set; }
         [PropertyDescription(FieldName = "NDC_CODE", MaxLength = 40, Label = "NDC Code")] public string NdcCode { get; set; }
         [PropertyDescription(FieldName = "WHITEBOARD_STATUS", Label = "Whiteboard Status")] public WhiteboardStatus? WhiteboardStatus { get; set; }
-        public List<ProcedureModifierBLL> AllProcedureModifiers => Children<ProcedureModifierBLL>("PROCEDURE_ID");
+        public BindingListCachedDelete<ProcedureModifierBLL> AllProcedureModifiers => Children<ProcedureModifierBLL>("PROCEDURE_ID");
     }
 }

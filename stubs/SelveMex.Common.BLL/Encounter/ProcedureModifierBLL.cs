@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Encounter
 {
     [ClassDescription(TableName = "PROCEDURE_MODIFIER", FriendlyName = "Procedure Modifier")]
-    public class ProcedureModifierBLL : EntityBase
+    public partial class ProcedureModifierBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PROCEDURE_MODIFIER_ID", Label = "Procedure Modifier ID")] public int? ProcedureModifierId { get; set; }
         [PropertyDescription(FieldName = "PROCEDURE_ID", Required = true, Label = "Procedure ID")] public int? ProcedureId { get; set; }

@@ -7,7 +7,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Encounter
 {
     [ClassDescription(TableName = "RADIOLOGY", FriendlyName = "Radiology")]
-    public class RadiologyBLL : EntityBase
+    public partial class RadiologyBLL : EntityBase
     {
         [PropertyDescription(FieldName = "RADIOLOGY_ID", Label = "Radiology ID")] public int? RadiologyId { get; set; }
         [PropertyDescription(FieldName = "COMPLETED_DATE", Label = "Date Completed")] public DateTime? CompletedDate { get; set; }

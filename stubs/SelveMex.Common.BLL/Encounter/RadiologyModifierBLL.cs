@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Encounter
 {
     [ClassDescription(TableName = "RADIOLOGY_MODIFIER", FriendlyName = "Radiology Modifier")]
-    public class RadiologyModifierBLL : EntityBase
+    public partial class RadiologyModifierBLL : EntityBase
     {
         [PropertyDescription(FieldName = "RADIOLOGY_MODIFIER_ID", Label = "Radiology Modifier ID")] public int? RadiologyModifierId { get; set; }
         [PropertyDescription(FieldName = "RADIOLOGY_ID", Required = true, Label = "Radiology ID")] public int? RadiologyId { get; set; }

@@ -197,6 +197,8 @@ namespace SelveMex.Common.BLL
         Radiology = 3,
         [Description("Medication")]
         Medication = 4,
+        // The other name callers give a laboratory code.
+        Lab = Laboratory,
     }
 
     public enum CodeFolderType
@@ -5468,7 +5470,11 @@ namespace SelveMex.Common.BLL
         [Description("In Progress")]
         InProgress = 2,
         [Description("Complete")]
-        Complete = 3
+        Complete = 3,
+        // The other names callers give the states.
+        Created = New,
+        Completed = Complete,
+        COMPLETED = Complete
     }
 
     public enum TaskType

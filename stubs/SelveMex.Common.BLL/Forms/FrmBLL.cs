@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Forms
 {
     [ClassDescription(TableName = "FRM", FriendlyName = "Frm")]
-    public class FrmBLL : EntityBase
+    public partial class FrmBLL : EntityBase
     {
         [PropertyDescription(FieldName = "FRM_ID")] public int? FrmId { get; set; }
         [PropertyDescription(FieldName = "FRM_GROUP_ID")] public int? FrmGroupId { get; set; }

@@ -7,7 +7,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Medication
 {
     [ClassDescription(TableName = "MEDICATION", FriendlyName = "Medication")]
-    public class MedicationBLL : EntityBase
+    public partial class MedicationBLL : EntityBase
     {
         [PropertyDescription(FieldName = "MEDICATION_ID", Label = "Medication ID")] public int? MedicationId { get; set; }
         [PropertyDescription(FieldName = "START_DATE", Label = "Start Date")] public DateTime? StartDate { get; set; }

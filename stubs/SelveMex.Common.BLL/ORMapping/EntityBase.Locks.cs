@@ -23,6 +23,29 @@ namespace SelveMex.Common.BLL.ORMapping
             markedModified = true;
         }
 
+        /// <summary>Reads the record again; with refreshIfHasChanges false, an entity with unsaved changes keeps them.</summary>
+        public void Refresh(bool refreshChildCollections = false, bool refreshIfHasChanges = true)
+        {
+            if (!refreshIfHasChanges && Dirty)
+                return;
+            Refresh(refreshChildCollections);
+        }
+
+        /// <summary>Drops the loaded child collection and loads it again, in trans when it is given.</summary>
+        protected void ReloadChildCollection(string collection, TransBLL trans)
+        {
+            children.Remove(collection);
+            loadingTrans = trans;
+            try
+            {
+                Map.ChildCollections.FirstOrDefault(p => p.Name == collection)?.GetValue(this);
+            }
+            finally
+            {
+                loadingTrans = null;
+            }
+        }
+
         /// <summary>Runs at the end of each save, in its transaction, after the child collections are saved.</summary>
         protected virtual void OnSaved(TransBLL trans)
         {

@@ -297,7 +297,7 @@ namespace SelveMex.Common.BLL.ORMapping
         /// The entities of T whose foreignKeyField holds this entity's key, loaded on first use; a save
         /// of this entity saves the new and changed ones.
         /// </summary>
-        protected List<T> Children<T>(string foreignKeyField, [CallerMemberName] string collection = null)
+        protected BindingListCachedDelete<T> Children<T>(string foreignKeyField, [CallerMemberName] string collection = null)
             where T : EntityBase, new()
         {
             if (!children.TryGetValue(collection, out ChildList list))
@@ -313,10 +313,10 @@ namespace SelveMex.Common.BLL.ORMapping
                         items = Search<T>(trans, "", new[] { new Predicate(foreignKeyField, Operator.Equal, UniqueNumber) });
                         trans.Commit();
                     }
-                list = new ChildList { ForeignKeyField = foreignKeyField, Items = items };
+                list = new ChildList { ForeignKeyField = foreignKeyField, Items = new BindingListCachedDelete<T>(items, this, foreignKeyField) };
                 children[collection] = list;
             }
-            return (List<T>)list.Items;
+            return (BindingListCachedDelete<T>)list.Items;
         }
 
         internal void LoadAllChildCollections(TransBLL trans)
@@ -397,15 +397,7 @@ namespace SelveMex.Common.BLL.ORMapping
             }
             AcceptChanges();
             foreach (ChildList list in children.Values)
-            {
-                foreach (EntityBase child in list.Items)
-                {
-                    child.Map.Field(list.ForeignKeyField).Property.SetValue(child, UniqueNumber);
-                    child.CommonFieldsSetter = CommonFieldsSetter;
-                    if (child.Dirty)
-                        child.Save(trans);
-                }
-            }
+                ((IChildCollection)list.Items).Save(trans);
             OnSaved(trans);
         }
 

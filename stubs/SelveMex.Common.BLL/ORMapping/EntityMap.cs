@@ -59,7 +59,8 @@ namespace SelveMex.Common.BLL.ORMapping
                 string field = PropertyDescriptionAttribute.GetPDA(pi)?.FieldName;
                 if (field != null)
                     Fields.Add(new EntityField(pi, field));
-                else if (pi.PropertyType.IsGenericType && pi.PropertyType.GetGenericTypeDefinition() == typeof(List<>)
+                else if (pi.PropertyType.IsGenericType && (pi.PropertyType.GetGenericTypeDefinition() == typeof(List<>)
+                                                           || pi.PropertyType.GetGenericTypeDefinition() == typeof(BindingListCachedDelete<>))
                          && typeof(EntityBase).IsAssignableFrom(pi.PropertyType.GetGenericArguments()[0]))
                     ChildCollections.Add(pi);
             }

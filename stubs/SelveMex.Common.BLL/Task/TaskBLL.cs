@@ -7,7 +7,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Task
 {
     [ClassDescription(TableName = "TASK", FriendlyName = "Task")]
-    public class TaskBLL : EntityBase
+    public partial class TaskBLL : EntityBase
     {
         [PropertyDescription(FieldName = "TASK_ID", Label = "Task ID")] public int? TaskId { get; set; }
         [PropertyDescription(FieldName = "TASK_TAG_ID", Label = "Tag")] public int? TaskTagId { get; set; }

@@ -138,6 +138,9 @@ namespace SelveMex.Common.BLL.User
                 ? PinHash.Matches(credential, user.Pin)
                 : passwordHelper.IsPasswordCorrect(user.UserName, credential);
         }
+
+        /// <summary>What ConfirmIdentity takes from this user: "PIN" or "Password".</summary>
+        public string GetCredentialLabel(bool passwordOnly = false) => UsesPin(passwordOnly) ? "PIN" : "Password";
     }
 
     public class UpdatePINArg

@@ -1,6 +1,7 @@
 // Stand-in for the framework's validation errors; an error is also an exception a save can throw.
 using System;
 using System.Collections.Generic;
+using SelveMex.Common.Shared;
 
 namespace SelveMex.Common.Shared.Validation
 {
@@ -39,5 +40,14 @@ namespace SelveMex.Common.Shared.Validation
         public string StartPropertyName { get; }
 
         public string StopPropertyName { get; }
+    }
+
+    /// <summary>A required property of the type has no value.</summary>
+    public class RequiredPropertyError : PropertyValidationError
+    {
+        public RequiredPropertyError(Type type, string propertyName)
+            : base((PropertyDescriptionAttribute.GetPDA(type.GetProperty(propertyName))?.Label ?? propertyName) + " is required.", propertyName)
+        {
+        }
     }
 }

@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Patient.Forms
 {
     [ClassDescription(TableName = "PATIENT_FORM", FriendlyName = "Patient Form")]
-    public class PatientFormBLL : EntityBase
+    public partial class PatientFormBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PATIENT_FORM_ID")] public int? PatientFormId { get; set; }
         [PropertyDescription(FieldName = "PATIENT_ID")] public int? PatientId { get; set; }
