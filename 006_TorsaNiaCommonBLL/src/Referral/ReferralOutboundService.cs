@@ -5,8 +5,6 @@ using SelveMex.Common.BLL.Encounter.Charting;
 using SelveMex.Common.BLL.Prefs;
 using SelveMex.Common.BLL.Referral;
 using SelveMex.Common.BLL.User;
-using SelveMex.Common.BLL.Utility;
-using SelveMex.Common.DAL.RowHelpers;
 using SelveMex.Common.Shared.Validation;
 using TorsaNia.Common.BLL.Encounter;
 using TorsaNia.Common.BLL.Encounter.Charting;

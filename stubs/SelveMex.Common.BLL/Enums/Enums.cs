@@ -410,7 +410,11 @@ namespace SelveMex.Common.BLL
         [Description ("Denied with new Rx To Follow")]
         DeniedNewRxtoFollow = 4,
         [Description ("Replaced")]
-        Replaced = 5
+        Replaced = 5,
+        // A replacement waiting for its new prescription, and the other name of NotProcessed.
+        [Description("Staged for Replace")]
+        StagedForReplace = 2,
+        NotStarted = NotProcessed,
     }
 
     public enum DradaraRenewalStep
@@ -418,7 +422,11 @@ namespace SelveMex.Common.BLL
         [Description ("Encounter Created")]
         EncounterCreated = 0,
         [Description ("Medication Created")]
-        MedCreated = 1
+        MedCreated = 1,
+        // No step done yet (a renewal just started), and the other name of MedCreated.
+        [Description("Not Started")]
+        NotStarted = -1,
+        RxMed = MedCreated,
     }
 
     public enum DradaraVersion
@@ -5524,7 +5532,9 @@ namespace SelveMex.Common.BLL
         [Description("Treatment Plan")]
         TreatmentPlan = 21,
         [Description("Private Note")]
-        PrivateNote = 22
+        PrivateNote = 22,
+        // The other name callers give a renewal task.
+        DradaRaRenewal = DradaraRenewal,
     }
 
     public enum TemperatureScale

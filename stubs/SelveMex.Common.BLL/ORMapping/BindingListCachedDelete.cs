@@ -50,9 +50,10 @@ namespace SelveMex.Common.BLL.ORMapping
             this.ToList().ForEach(i => Remove(i));
         }
 
-        /// <summary>Deletes the children taken out, then saves the new and changed ones under the owner.</summary>
+        /// <summary>Deletes the children taken out (or marked for deletion), then saves the new and changed ones under the owner.</summary>
         public void Save(TransBLL trans)
         {
+            this.Where(c => c.IsMarkedForDeletion).ToList().ForEach(c => Remove(c));
             deleted.ForEach(d =>
             {
                 d.CommonFieldsSetter = owner.CommonFieldsSetter;

@@ -7,7 +7,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Referral
 {
     [ClassDescription(TableName = "REFERRAL_OUTBOUND", FriendlyName = "Referral Outbound")]
-    public class ReferralOutboundBLL : EntityBase
+    public partial class ReferralOutboundBLL : EntityBase
     {
         [PropertyDescription(FieldName = "REFERRAL_OUTBOUND_ID", Label = "Outbound Referral ID")] public int? ReferralOutboundId { get; set; }
         [PropertyDescription(FieldName = "ENCOUNTER_ID", Required = true, Label = "Encounter ID")] public int? EncounterId { get; set; }
