@@ -4293,3 +4293,6 @@ CREATE TABLE medication_diagnosis (
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
+
+-- The transport an interface sends with (TransportDradaRaOutV2: the e-prescribing network).
+ALTER TABLE interface ADD COLUMN transport_type VARCHAR(100);

@@ -37,6 +37,9 @@ namespace SelveMex.Common.BLL
 
         public TransDAL TransDAL { get; }
 
+        /// <summary>Whether the transaction is still open (neither committed nor rolled back).</summary>
+        public bool InTransaction => TransDAL.IsOpen;
+
         /// <summary>Entities whose logical locks the transaction holds: they are released when it ends.</summary>
         public List<ORMapping.EntityBase> LockedObjects { get; } = new List<ORMapping.EntityBase>();
 

@@ -137,7 +137,7 @@ namespace TorsaNia.Common.BLL.FDB
 	    public DrugUtilizationReview GetReview(PatientBLL patient, IEnumerable<IDURScreenDrug> meds, ref DURRunnerResult result)
 	    {
 			var durScreenConditions = durHelper.GetDURScreenConditions(patient);
-		    List<Patient.PatientAllergyBLL> allergiesNotScreened;
+		    List<PatientAllergyBLL> allergiesNotScreened;
 		    List<IDURScreenDrug> medsNotSscreened;
 		    List<IDURScreenCondition> conditionsNotScreened;
 
@@ -166,7 +166,7 @@ namespace TorsaNia.Common.BLL.FDB
 		public DURRunnerResultType ResultType { get; set; }
 		public string ErrorMessage { get; set; }
 
-		public List<Patient.PatientAllergyBLL> AllergiesNotScreened { get; set; }
+		public List<PatientAllergyBLL> AllergiesNotScreened { get; set; }
 		public List<IDURScreenDrug> MedsNotScreened { get; set; }
 		public List<IDURScreenCondition> ProblemsNotScreened { get; set; }
 

@@ -366,5 +366,8 @@ namespace SelveMex.Common.BLL
         /// <summary>The server code's names for a sign-in and a refused one.</summary>
         Logon_Successful = LogIn,
         LogonFailed = InvalidLoginAttempt,
+        // The other names callers give the events.
+        RenewalCreate = MedicationRenewal,
+        DURConflict = DURAcknowledged,
     }
 }

@@ -30,6 +30,8 @@ namespace SelveMex.Common.BLL.AuditTrail
         void LogEvent(TransBLL trans, AppAuditEvent appAuditEvent, string additionalInfo);
 
         void LogPatientEvent(AppAuditEvent appAuditEvent, int patientId, string additionalInfo);
+
+        void LogMedicationEvent(TransBLL trans, AppAuditEvent appAuditEvent, int medicationId, string additionalInfo);
     }
 
     /// <summary>Writes APP_AUDIT rows for the current user.</summary>
@@ -54,6 +56,13 @@ namespace SelveMex.Common.BLL.AuditTrail
             AppAuditBLL audit = Create(appAuditEvent, additionalInfo);
             audit.PatientId = patientId;
             audit.Save();
+        }
+
+        public void LogMedicationEvent(TransBLL trans, AppAuditEvent appAuditEvent, int medicationId, string additionalInfo)
+        {
+            AppAuditBLL audit = Create(appAuditEvent, additionalInfo);
+            audit.MedicationId = medicationId;
+            audit.Save(trans);
         }
 
         private AppAuditBLL Create(AppAuditEvent appAuditEvent, string additionalInfo)

@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Encounter
 {
     [ClassDescription(TableName = "DIAGNOSIS", FriendlyName = "Diagnosis")]
-    public class DiagnosisBLL : EntityBase
+    public partial class DiagnosisBLL : EntityBase
     {
         [PropertyDescription(FieldName = "DIAGNOSIS_ID", Label = "Diagnosis ID")] public int? DiagnosisId { get; set; }
         [PropertyDescription(FieldName = "ENCOUNTER_ID", Required = true, Label = "Encounter ID")] public int? EncounterId { get; set; }

@@ -83,15 +83,17 @@ namespace SelveMex.Common.BLL.Encounter
             AllEncounterInjuries.AcceptChanges();
         }
 
-        /// <summary>Takes the units the procedures and immunizations were given from their lots.</summary>
+        /// <summary>Takes the units the procedures, immunizations and medication fills were given from their lots.</summary>
         public void SaveLocalInventory(TransBLL trans)
         {
-            var pending = AllProcedures.SelectMany(p => p.PendingTransactions).Concat(AllImmunizations.SelectMany(i => i.PendingTransactions)).ToList();
+            var pending = AllProcedures.SelectMany(p => p.PendingTransactions).Concat(AllImmunizations.SelectMany(i => i.PendingTransactions))
+                .Concat(AllMedications.SelectMany(m => m.AllMedicationFills).SelectMany(f => f.PendingTransactions)).ToList();
             foreach (LITransactionBLL t in pending)
                 t.CommonFieldsSetter = CommonFieldsSetter;
             InventoryTransactionHelper.Create().ProcessLocalInventoryTransactions(trans, pending);
             AllProcedures.ForEach(p => p.PendingTransactions.Clear());
             AllImmunizations.ForEach(i => i.PendingTransactions.Clear());
+            AllMedications.SelectMany(m => m.AllMedicationFills).ToList().ForEach(f => f.PendingTransactions.Clear());
         }
 
         /// <summary>Adds the diagnosis at the end of the list; false when the encounter has its code already.</summary>
@@ -423,5 +425,59 @@ namespace SelveMex.Common.BLL.Encounter
             h.Restricted = false;
             return h;
         }
+    }
+}
+
+namespace SelveMex.Common.BLL.Encounter
+{
+    using SelveMex.Common.BLL.Financial;
+    using SelveMex.Common.BLL.Lookup;
+
+    public partial class EncounterBLL
+    {
+        private PatientBLL patient;
+
+        /// <summary>The encounter's patient, loaded on first use (in LoadTrans when it is set).</summary>
+        public PatientBLL Patient => patient ?? (patient = PatientId.HasValue ? new EntityFinder(ConnectionString).SafeLoad<PatientBLL>(PatientId.Value) : null);
+
+        /// <summary>The diagnoses that go on claims.</summary>
+        public List<DiagnosisBLL> AllBillableDiagnoses => AllDiagnoses.Where(d => d.DoNotIncludeOnClaims != true).ToList();
+    }
+
+    public partial class DiagnosisBLL
+    {
+        /// <summary>A DSM diagnosis (it has an axis).</summary>
+        public bool IsDSM => Axis.HasValue;
+    }
+
+    public partial class EncounterPatientHealthBLL
+    {
+        /// <summary>The name of the health resource given.</summary>
+        public string Name => HealthResourceId.HasValue ? new EntityFinder(ConnectionString).SafeLoad<HealthResourceBLL>(HealthResourceId.Value)?.Name : null;
+    }
+
+    public partial class ProcedureBLL : IBillable
+    {
+    }
+
+    public partial class LabBLL : IBillable
+    {
+    }
+
+    public partial class RadiologyBLL : IBillable
+    {
+    }
+
+    public partial class ImmunizationBLL : IBillable
+    {
+    }
+}
+
+namespace SelveMex.Common.BLL.Financial
+{
+    /// <summary>A code that is billed (its charge must be reversed before it is deleted).</summary>
+    public interface IBillable
+    {
+        BillStatus? BillStatus { get; }
     }
 }

@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Encounter
 {
     [ClassDescription(TableName = "ENCOUNTER_PATIENT_HEALTH", FriendlyName = "Encounter Patient Health")]
-    public class EncounterPatientHealthBLL : EntityBase
+    public partial class EncounterPatientHealthBLL : EntityBase
     {
         [PropertyDescription(FieldName = "ENCOUNTER_PATIENT_HEALTH_ID", Label = "Encounter Patient Health ID")] public int? EncounterPatientHealthId { get; set; }
         [PropertyDescription(FieldName = "CREATE_DATE_WITH_TIME", Label = "Create Date")] public DateTime? CreateDateWithTime { get; set; }

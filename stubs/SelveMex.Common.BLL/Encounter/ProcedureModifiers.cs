@@ -24,3 +24,42 @@ namespace SelveMex.Common.BLL.Encounter
     {
     }
 }
+
+namespace SelveMex.Common.BLL.Encounter
+{
+    /// <summary>Why a code (procedure, lab, immunization, medication) is being saved.</summary>
+    public enum AppliedCodeSaveContext
+    {
+        None,
+        EditCode,
+        Review,
+        UpdateImmunizationOnly,
+        SaveMedication,
+        MedFill
+    }
+
+    public partial class ProcedureBLL
+    {
+        public AppliedCodeSaveContext SaveContext { get; set; }
+    }
+
+    public partial class LabBLL
+    {
+        public AppliedCodeSaveContext SaveContext { get; set; }
+    }
+
+    public partial class ImmunizationBLL
+    {
+        public AppliedCodeSaveContext SaveContext { get; set; }
+    }
+}
+
+namespace SelveMex.Common.BLL.Medication
+{
+    using SelveMex.Common.BLL.Encounter;
+
+    public partial class MedicationBLL
+    {
+        public AppliedCodeSaveContext SaveContext { get; set; }
+    }
+}

@@ -53,6 +53,9 @@ namespace SelveMex.Common.BLL
         Custom = 3,
         [Description("NKA")]
         NoKnownAllergies = 4,
+        // An allergy entered twice (screens skip it).
+        [Description("Duplicate")]
+        Duplicate = 5,
     }
 
     public enum AppointmentAction
@@ -121,6 +124,8 @@ namespace SelveMex.Common.BLL
         Reversed = 2,
         [Description("Not Billable")]
         NotBillable = 3,
+        // The other name callers give a billed code.
+        BilledCharge = Billed,
     }
 
     public enum CCMHAppointmentCategory
@@ -3520,7 +3525,9 @@ namespace SelveMex.Common.BLL
         [Description("Encounter Summary")]
         EncounterSummary,
         [Description("Sports Medicine")]
-        SportsMedicine
+        SportsMedicine,
+        // The other name callers give a renewal encounter.
+        Renewal = MedicationRenewal,
     }
 
     public enum EpcsDigest
@@ -5029,7 +5036,9 @@ namespace SelveMex.Common.BLL
         [Description("Dispensed")]
         Dispensed = 1,
         [Description("Returned To Stock")]
-        ReturnedToStock = 2
+        ReturnedToStock = 2,
+        // The other name callers give a fill put back.
+        Voided = ReturnedToStock,
     }
 
     public enum MedicationStatus
@@ -5038,6 +5047,8 @@ namespace SelveMex.Common.BLL
         Active = 0,
         [Description("Discontinued")]
         Discontinued = 1,
+        // The other name callers give an active medication.
+        Ordered = Active,
     }
 
     public enum MedicationType
@@ -5048,6 +5059,17 @@ namespace SelveMex.Common.BLL
         OutsidePharmacy = 1,
         [Description("Local Inventory")]
         LocalInventory = 2,
+        // The other names callers give the types.
+        InOffice = InHouse,
+        INHOUSE = InHouse,
+        Local = LocalInventory,
+        Inventory = LocalInventory,
+        Outside = OutsidePharmacy,
+        OUTSIDE = OutsidePharmacy,
+        Prescription = OutsidePharmacy,
+        Rx = OutsidePharmacy,
+        Primary = OutsidePharmacy,
+        Controlled = OutsidePharmacy,
     }
 
     public enum MsgConversationSearchStatus
@@ -5141,7 +5163,9 @@ namespace SelveMex.Common.BLL
         [Description("No Known Medications")]
         NoKnownMedications = 3,
         [Description("Custom")]
-        Custom = 4
+        Custom = 4,
+        // The other name callers give no known medications.
+        NoMed = NoKnownMedications,
     }
 
     public enum OutsidePharmacySource
@@ -5416,7 +5440,12 @@ namespace SelveMex.Common.BLL
         [Description("Pdf")]
         Pdf,
         [Description("Png")]
-        Png
+        Png,
+        // The other names callers give the formats.
+        ImageFormat_JPEG = Jpeg,
+        ImageFormat_PNG = Png,
+        ImageFormat_BMP = Bmp,
+        ImageFormat_GIF = Gif,
     }
 
     public enum TSpotResult
@@ -5903,7 +5932,11 @@ namespace SelveMex.Common.BLL.Problem
         [Description("Lab")]
         Lab,
         [Description("Radiology")]
-        Radiology
+        Radiology,
+        // The other names callers give the items.
+        Med = Medication,
+        OutsideMed = OutsideMedication,
+        RadReport = Radiology,
     }
 
     public enum ProblemListFolderType

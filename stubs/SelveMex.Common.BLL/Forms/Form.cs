@@ -33,7 +33,12 @@ namespace SelveMex.Common.BLL.Forms
     /// <summary>An action of a form object and what is to be done with it.</summary>
     public class ActionHolder
     {
-        public ActionHolder(FormAction action, MatchResult matchResult)
+        /// <summary>An action to add (as a scenario's codes are).</summary>
+        public ActionHolder(object action) : this(action, MatchResult.ToAdd)
+        {
+        }
+
+        public ActionHolder(object action, MatchResult matchResult)
         {
             Action = action;
             State = matchResult == MatchResult.ToAdd ? ActionState.ToAdd
@@ -41,7 +46,7 @@ namespace SelveMex.Common.BLL.Forms
                 : ActionState.None;
         }
 
-        public FormAction Action { get; }
+        public object Action { get; }
 
         public ActionState State { get; }
     }
@@ -154,6 +159,10 @@ namespace SelveMex.Common.BLL.Forms
             return Objects.FirstOrDefault(o => !o.Deleted && o.ContextString == contextString);
         }
 
+        /// <summary>The required objects that have no value yet (with lockedToo, read-only ones as well).</summary>
+        public IEnumerable<FormObject> GetRequiredFieldsRemaining(bool lockedToo) =>
+            Objects.Where(o => o.Required && !o.Deleted && string.IsNullOrEmpty(o.Value) && (lockedToo || !o.ReadOnly));
+
         internal void RaiseActionStateChanged(IList<ActionHolder> changed)
         {
             if (changed.Count > 0)
@@ -205,6 +214,13 @@ namespace SelveMex.Common.BLL.Forms.FormElements
 
         [XmlAttribute]
         public bool ReadOnly { get; set; }
+
+        [XmlAttribute]
+        public bool Required { get; set; }
+
+        /// <summary>How the object is named in the chart note ("{Chief Complaint}").</summary>
+        [XmlAttribute]
+        public string ChartNotePhrase { get; set; }
 
         [XmlAttribute]
         public bool Deleted { get; set; }

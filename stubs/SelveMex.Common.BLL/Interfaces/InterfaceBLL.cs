@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Interfaces
 {
     [ClassDescription(TableName = "INTERFACE", FriendlyName = "Interface")]
-    public class InterfaceBLL : EntityBase
+    public partial class InterfaceBLL : EntityBase
     {
         [PropertyDescription(FieldName = "INTERFACE_ID", Label = "Interface ID")] public int? InterfaceId { get; set; }
         [PropertyDescription(FieldName = "NAME", Required = true, MaxLength = 100, Label = "Name")] public string Name { get; set; }

@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Medication
 {
     [ClassDescription(TableName = "MEDICATION_FAVORITE", FriendlyName = "Medication Favorite")]
-    public class MedicationFavoriteBLL : EntityBase
+    public partial class MedicationFavoriteBLL : EntityBase
     {
         [PropertyDescription(FieldName = "MEDICATION_FAVORITE_ID", Label = "Medication Favorite ID")] public int? MedicationFavoriteId { get; set; }
         [PropertyDescription(FieldName = "IS_INSTITUTIONAL", Required = true, Label = "Is Institutional")] public bool? IsInstitutional { get; set; }

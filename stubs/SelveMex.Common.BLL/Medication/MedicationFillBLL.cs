@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Medication
 {
     [ClassDescription(TableName = "MEDICATION_FILL", FriendlyName = "Medication Fill")]
-    public class MedicationFillBLL : EntityBase
+    public partial class MedicationFillBLL : EntityBase
     {
         [PropertyDescription(FieldName = "MEDICATION_FILL_ID", Label = "Medication Fill ID")] public int? MedicationFillId { get; set; }
         [PropertyDescription(FieldName = "DESCRIPTION", Required = true, MaxLength = 200, Label = "Description")] public string Description { get; set; }

@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Medication
 {
     [ClassDescription(TableName = "MEDICATION_FINDER_VIEW", KeyField = "MEDID", FriendlyName = "Medication Finder View", DataAudited = false)]
-    public class MedicationFinderView : EntityBase
+    public partial class MedicationFinderView : EntityBase
     {
         [PropertyDescription(FieldName = "MEDID", Label = "MedId")] public int? Medid { get; set; }
         [PropertyDescription(FieldName = "DESCRIPTION", Label = "Name")] public string Description { get; set; }

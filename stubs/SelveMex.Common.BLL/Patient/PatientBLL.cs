@@ -10,7 +10,7 @@ using SelveMex.Common.Shared.Enums;
 namespace SelveMex.Common.BLL.Patient
 {
     [ClassDescription(TableName = "PATIENT", FriendlyName = "Patient")]
-    public class PatientBLL : EntityBase
+    public partial class PatientBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PATIENT_ID", Label = "Patient ID")] public int? PatientId { get; set; }
         [PropertyDescription(FieldName = "PATIENT_ACCOUNT_CODE_ID", Label = "Account Code")] public int? PatientAccountCodeId { get; set; }

@@ -1,4 +1,6 @@
 // Stand-in for the framework's preferences: the clinical, web portal and referral settings 006 reads.
+using SelveMex.Common.BLL.Prefs.Enums;
+
 namespace SelveMex.Common.BLL.Prefs
 {
     public partial class ClinicalPrefs
@@ -13,9 +15,10 @@ namespace SelveMex.Common.BLL.Prefs
 
         public bool DoNotShowDSMIVDiagnosisEditorUponOrdering => Bool(PrefName.DoNotShowDSMIVDiagnosisEditorUponOrdering);
 
-        public bool LotAllocationPopup => Bool(PrefName.LotAllocationPopup);
+        /// <summary>When lots are chosen for a medication (the UI's Prefs/Enums values).</summary>
+        public LotAllocationShowPreference LotAllocationPopup => (LotAllocationShowPreference)(prefMgr.FetchPrefValue(PrefName.LotAllocationPopup) as int? ?? 0);
 
-        public bool ProcLotAllocationPopup => Bool(PrefName.ProcLotAllocationPopup);
+        public LotAllocationShowPreference ProcLotAllocationPopup => (LotAllocationShowPreference)(prefMgr.FetchPrefValue(PrefName.ProcLotAllocationPopup) as int? ?? 0);
 
         public bool NoPasswordOnNonControlledSubstances => Bool(PrefName.NoPasswordOnNonControlledSubstances);
 
@@ -55,5 +58,18 @@ namespace SelveMex.Common.BLL.Prefs
         /// <summary>Whether an outbound referral of the division's encounters needs a diagnosis (the institution's setting).</summary>
         public bool GetOutboundReferralRequireDiagnosis(int divisionId) =>
             prefMgr.FetchPrefValue(PrefName.OutboundReferralRequireDiagnosis) as bool? == true;
+    }
+}
+
+namespace SelveMex.Common.BLL.Prefs.Enums
+{
+    /// <summary>When the lots a medication or procedure is filled from are chosen (as the UI's Prefs/Enums holds it).</summary>
+    public enum LotAllocationShowPreference
+    {
+        Always,
+        Optional,
+        Never,
+        // The other name callers give Never.
+        NoPopup = Never
     }
 }

@@ -29,7 +29,7 @@ namespace TorsaNia.Common.BLL.Encounter.Injury
         {
             // The note lock is required, and a finalized note passes only if it can be addended.
             // On failure the checker's error is returned unchanged and nothing is saved.
-            EncounterPreconditionsResult checkResult = preconditionChecker.Check(arg, currentUser.DravivelUserId.Value, requireLock: true, finalizeCheck: FinalizeCheck.IfFinalizedCanAddend);
+            EncounterPreconditionsResult checkResult = preconditionChecker.Check(arg, currentUser.DravivelUserId.Value, checkLocked: true, checkFinalized: FinalizeCheck.IfFinalizedCanAddend);
             if (!checkResult.Success)
             {
                 return new EncounterResponse()
@@ -60,8 +60,7 @@ namespace TorsaNia.Common.BLL.Encounter.Injury
 
                 // Only the injury chart element is refreshed, because that is the only element
                 // this change touches.
-                return Save(encounter, chartNote, backingUpdater: null, associateChartNote: false, onComplete: null,
-                    chartingElementIdsToRefresh: new List<string>() { ChartElementIds.InjuryPartID });
+                return Save(encounter, chartNote, chartNotePartsToUpdate: new List<string>() { ChartElementIds.InjuryPartID });
             }
             finally
             {
@@ -73,7 +72,7 @@ namespace TorsaNia.Common.BLL.Encounter.Injury
         {
             // This uses the same lock and finalize rule as Associate, so linking and unlinking are
             // allowed in the same cases.
-            EncounterPreconditionsResult checkResult = preconditionChecker.Check(arg, currentUser.DravivelUserId.Value, requireLock: true, finalizeCheck: FinalizeCheck.IfFinalizedCanAddend);
+            EncounterPreconditionsResult checkResult = preconditionChecker.Check(arg, currentUser.DravivelUserId.Value, checkLocked: true, checkFinalized: FinalizeCheck.IfFinalizedCanAddend);
             if (!checkResult.Success)
             {
                 return new EncounterResponse()
@@ -97,8 +96,7 @@ namespace TorsaNia.Common.BLL.Encounter.Injury
                 }
                 encounter.RemoveInjury(encounterInjury);
 
-                return Save(encounter, chartNote, backingUpdater: null, associateChartNote: false, onComplete: null, 
-                    chartingElementIdsToRefresh: new List<string>() { ChartElementIds.InjuryPartID });
+                return Save(encounter, chartNote, chartNotePartsToUpdate: new List<string>() { ChartElementIds.InjuryPartID });
             }
             finally
             {

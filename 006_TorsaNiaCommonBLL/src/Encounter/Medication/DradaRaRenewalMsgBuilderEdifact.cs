@@ -6,7 +6,6 @@ using SelveMex.Common.BLL.Encounter;
 using SelveMex.Common.BLL.Medication;
 using SelveMex.Common.BLL.Medication.Dradara;
 using SelveMex.Common.Shared.Interfaces.NCPDP2017071;
-using SelveMex.Common.Shared.Settings;
 
 namespace TorsaNia.Common.BLL.Encounter.Medication
 {

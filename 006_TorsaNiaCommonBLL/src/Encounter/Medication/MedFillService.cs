@@ -3,7 +3,6 @@ using System.Linq;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Access;
 using SelveMex.Common.BLL.Encounter;
-using SelveMex.Common.BLL.Encounter.EncounterNote;
 using SelveMex.Common.BLL.Inventory;
 using SelveMex.Common.BLL.Locking;
 using SelveMex.Common.BLL.Lookup;
@@ -95,7 +94,7 @@ namespace TorsaNia.Common.BLL.Encounter.Medication
                 trans.LockedObjects.Add(medication);
 
                 // Ensure latest state before editing.
-                medication.Refresh(loadUnsaved: true);
+                medication.Refresh(false);
 
                 // Returning here ends the transaction without committing it, so nothing has been
                 // saved yet.
@@ -174,7 +173,7 @@ namespace TorsaNia.Common.BLL.Encounter.Medication
                 trans.LockedObjects.Add(medFill);
 
                 // Ensure latest state before editing.
-                medFill.Refresh(loadUnsaved: true);
+                medFill.Refresh(false);
 
                 // Properties are applied after the refresh; the other order would let the reloaded
                 // state overwrite the caller's values.
@@ -340,7 +339,7 @@ namespace TorsaNia.Common.BLL.Encounter.Medication
         public bool DoAccessCheck(MedicationBLL med, out MedFillResponse returnToStockResponse)
         {
             returnToStockResponse = null;
-            if (!this.accessCheck.Encounter(med.EncounterId.Value, currentUser.DravivelUserId.Value, update: true, checkAssignment: true))
+            if (!this.accessCheck.Encounter(med.EncounterId.Value, currentUser.DravivelUserId.Value, true, true))
             {
                 returnToStockResponse = new MedFillResponse(new ForbiddenError(med, med.MedicationId.Value));
             }

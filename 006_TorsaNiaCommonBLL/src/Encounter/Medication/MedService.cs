@@ -7,7 +7,6 @@ using TorsaNia.Common.BLL.ResponseError;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Encounter;
 using SelveMex.Common.BLL.Encounter.Charting;
-using SelveMex.Common.BLL.Encounter.Charting.Data;
 using SelveMex.Common.BLL.Inventory;
 using SelveMex.Common.BLL.Locking;
 using SelveMex.Common.BLL.Medication;
@@ -242,9 +241,10 @@ namespace TorsaNia.Common.BLL.Encounter.Medication
                     return new EncounterResponse(new ValidationErrors(methodErrors));
                 }
 
-                // Lots are allocated immediately only for in-office medications when the user has
-                // not deferred allocation; prescriptions never allocate inventory here.
-                var allocateNow = arg.MedicationType == MedicationType.InOffice && !arg.AllocateLater;
+                // Lots are allocated immediately only for local inventory medications (the ones whose
+                // fill carries the lot transactions) when the user has not deferred allocation; other
+                // medications never allocate inventory here.
+                var allocateNow = arg.MedicationType == MedicationType.Local && !arg.AllocateLater;
 
                 // The callback runs inside Save only after the encounter, medication and any
                 // inventory allocation have been written, so the Dradara completion and the

@@ -99,7 +99,7 @@ namespace TorsaNia.Common.BLL.Encounter.Procedure
                 // not ask to allocate later.
                 bool addToLocalInventory = proc.IncludedInLocalInventory.GetValueOrDefault() && !arg.AllocateLater;
 
-                return Save(enc, encNote, addToLocalInventory: addToLocalInventory);
+                return Save(enc, encNote, saveLocalInventory: addToLocalInventory);
             }
             finally
             {
