@@ -4296,3 +4296,29 @@ CREATE TABLE medication_diagnosis (
 
 -- The transport an interface sends with (TransportDradaRaOutV2: the e-prescribing network).
 ALTER TABLE interface ADD COLUMN transport_type VARCHAR(100);
+
+-- A scenario's codes (by TYPE_DISCRIM: procedures, labs, radiology, immunizations, health resources), diagnoses and PPDs.
+CREATE TABLE scenario_code (
+    scenario_code_id INT AUTO_INCREMENT PRIMARY KEY,
+    scenario_id INT,
+    code_id INT NOT NULL,
+    units INT,
+    type_discrim VARCHAR(60),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+CREATE TABLE scenario_diagnosis (
+    scenario_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    scenario_id INT,
+    diagnostic_code_id INT NOT NULL,
+    scenario_seq INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+CREATE TABLE scenario_ppd (
+    scenario_ppd_id INT AUTO_INCREMENT PRIMARY KEY,
+    scenario_id INT,
+    step_number INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);

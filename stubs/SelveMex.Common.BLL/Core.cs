@@ -40,8 +40,8 @@ namespace SelveMex.Common.BLL
         /// <summary>Whether the transaction is still open (neither committed nor rolled back).</summary>
         public bool InTransaction => TransDAL.IsOpen;
 
-        /// <summary>Entities whose logical locks the transaction holds: they are released when it ends.</summary>
-        public List<ORMapping.EntityBase> LockedObjects { get; } = new List<ORMapping.EntityBase>();
+        /// <summary>Entities (and collections) whose logical locks the transaction holds: they are released when it ends.</summary>
+        public List<Locking.ILockable> LockedObjects { get; } = new List<Locking.ILockable>();
 
         public void Commit()
         {

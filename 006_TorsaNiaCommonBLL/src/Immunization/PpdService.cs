@@ -101,7 +101,7 @@ namespace TorsaNia.Common.BLL.Immunization
         /// </summary>
         public EncounterResponse SaveToEncounter(AddUpdatePpdArg arg, DravivelUserBLL currentUser, bool isNew, bool isResult)
         {
-            var checkResult = preconditionChecker.Check(arg, currentUser.DravivelUserId.Value, fromWeb: true, FinalizeCheck.IfFinalizedCanAddend);
+            var checkResult = preconditionChecker.Check(arg, currentUser.DravivelUserId.Value, checkLocked: true, FinalizeCheck.IfFinalizedCanAddend);
             if (!checkResult.Success)
             {
                 return new EncounterResponse { Error = checkResult.ResponseError };
@@ -238,7 +238,7 @@ namespace TorsaNia.Common.BLL.Immunization
 
         public EncounterResponse DeletePpdFromEncounter(DeletePpdArg arg, DravivelUserBLL currentUser)
         {
-            var checkResult = preconditionChecker.Check(arg, currentUser.DravivelUserId.Value, fromWeb: true, FinalizeCheck.IfFinalizedCanAddend);
+            var checkResult = preconditionChecker.Check(arg, currentUser.DravivelUserId.Value, checkLocked: true, FinalizeCheck.IfFinalizedCanAddend);
             if (!checkResult.Success)
             {
                 return new EncounterResponse { Error = checkResult.ResponseError };

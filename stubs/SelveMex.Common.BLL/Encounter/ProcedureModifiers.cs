@@ -63,3 +63,34 @@ namespace SelveMex.Common.BLL.Medication
         public AppliedCodeSaveContext SaveContext { get; set; }
     }
 }
+
+namespace SelveMex.Common.BLL.Encounter
+{
+    public partial class RadiologyBLL
+    {
+        public ORMapping.BindingListCachedDelete<RadiologyModifierBLL> AllRadiologyModifiers => Children<RadiologyModifierBLL>("RADIOLOGY_ID");
+    }
+}
+
+namespace SelveMex.Common.BLL.Patient
+{
+    /// <summary>New vitals of a patient.</summary>
+    public class VitalFactory
+    {
+        private readonly IEntityFactory entityFactory;
+
+        public VitalFactory(IEntityFactory entityFactory)
+        {
+            this.entityFactory = entityFactory;
+        }
+
+        /// <summary>Vitals of the patient taken now.</summary>
+        public VitalBLL Create(int patientId)
+        {
+            var vital = entityFactory.Create<VitalBLL>();
+            vital.PatientId = patientId;
+            vital.TimeVitalAcquired = System.DateTime.Now;
+            return vital;
+        }
+    }
+}

@@ -56,6 +56,8 @@ namespace SelveMex.Common.BLL
         // An allergy entered twice (screens skip it).
         [Description("Duplicate")]
         Duplicate = 5,
+        // The other name callers give no known allergies.
+        NoKnown = NoKnownAllergies,
     }
 
     public enum AppointmentAction

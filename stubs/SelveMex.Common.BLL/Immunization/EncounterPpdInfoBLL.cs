@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Immunization
 {
     [ClassDescription(TableName = "ENCOUNTER_PPD_INFO", FriendlyName = "Encounter Ppd Info")]
-    public class EncounterPpdInfoBLL : EntityBase
+    public partial class EncounterPpdInfoBLL : EntityBase
     {
         [PropertyDescription(FieldName = "ENCOUNTER_PPD_INFO_ID")] public int? EncounterPpdInfoId { get; set; }
         [PropertyDescription(FieldName = "ENCOUNTER_ID")] public int? EncounterId { get; set; }

@@ -7,7 +7,7 @@ using SelveMex.Common.Shared.Enums;
 
 namespace SelveMex.Common.BLL.ORMapping
 {
-    public abstract partial class EntityBase
+    public abstract partial class EntityBase : ILockable
     {
         /// <summary>The lock type that names this entity's records (LockTypes), the one ILogicalLockService locks.</summary>
         public LockType? DefaultLockType => LockTypes.Of(GetType());
@@ -44,6 +44,11 @@ namespace SelveMex.Common.BLL.ORMapping
             {
                 loadingTrans = null;
             }
+        }
+
+        /// <summary>Runs at the start of each save, in its transaction, before the entity is validated.</summary>
+        protected virtual void OnSaving(TransBLL trans)
+        {
         }
 
         /// <summary>Runs at the end of each save, in its transaction, after the child collections are saved.</summary>

@@ -28,6 +28,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using SelveMex.Common.BLL.AuditTrail;
 using SelveMex.Common.BLL.Locking;
@@ -300,6 +301,14 @@ namespace SelveMex.Common.BLL.ORMapping
         protected BindingListCachedDelete<T> Children<T>(string foreignKeyField, [CallerMemberName] string collection = null)
             where T : EntityBase, new()
         {
+            return Children<T, BindingListCachedDelete<T>>(foreignKeyField, collection);
+        }
+
+        /// <summary>As Children, in a collection class of its own (a BindingListCachedDelete).</summary>
+        protected TList Children<T, TList>(string foreignKeyField, [CallerMemberName] string collection = null)
+            where T : EntityBase, new()
+            where TList : BindingListCachedDelete<T>
+        {
             if (!children.TryGetValue(collection, out ChildList list))
             {
                 List<T> items;
@@ -313,10 +322,12 @@ namespace SelveMex.Common.BLL.ORMapping
                         items = Search<T>(trans, "", new[] { new Predicate(foreignKeyField, Operator.Equal, UniqueNumber) });
                         trans.Commit();
                     }
-                list = new ChildList { ForeignKeyField = foreignKeyField, Items = new BindingListCachedDelete<T>(items, this, foreignKeyField) };
+                var items2 = (TList)Activator.CreateInstance(typeof(TList), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
+                    new object[] { items, this, foreignKeyField }, null);
+                list = new ChildList { ForeignKeyField = foreignKeyField, Items = items2 };
                 children[collection] = list;
             }
-            return (BindingListCachedDelete<T>)list.Items;
+            return (TList)list.Items;
         }
 
         internal void LoadAllChildCollections(TransBLL trans)
@@ -353,6 +364,7 @@ namespace SelveMex.Common.BLL.ORMapping
 
         public void Save(TransBLL trans)
         {
+            OnSaving(trans);
             if (!Validate())
                 throw ValidationErrors[0];
             string user = CommonFieldsSetter?.UserName;
@@ -478,21 +490,30 @@ namespace SelveMex.Common.BLL.ORMapping
         /// </summary>
         public LockResult LockAndReport()
         {
-            string user = CommonFieldsSetter?.UserName;
             if (IsNew)
-                return new LockResult(true, user, null);
-            using (TransBLL trans = OwnTrans())
+                return new LockResult(true, CommonFieldsSetter?.UserName, null);
+            LockResult result = LockRow(ConnectionString, CommonFieldsSetter, TableName, UniqueNumber);
+            if (result.AcquiredLock)
+                CurrentLock = result.LogicalLock;
+            return result;
+        }
+
+        /// <summary>Takes the LOGICAL_LOCK row of (tableName, recordId) for the user of fieldsSetter, or reports who holds it.</summary>
+        internal static LockResult LockRow(string connectionString, CommonFieldsSetter fieldsSetter, string tableName, int? recordId)
+        {
+            string user = fieldsSetter?.UserName;
+            using (var trans = new TransBLL(connectionString))
             {
-                var preds = new[] { new Predicate("TABLE_NAME", Operator.Equal, TableName), new Predicate("RECORD_ID", Operator.Equal, UniqueNumber) };
+                var preds = new[] { new Predicate("TABLE_NAME", Operator.Equal, tableName), new Predicate("RECORD_ID", Operator.Equal, recordId) };
                 LogicalLockBLL held = Search<LogicalLockBLL>(trans, "", preds).FirstOrDefault();
                 if (held == null)
                 {
-                    held = New<LogicalLockBLL>(ConnectionString);
-                    held.TableName = TableName;
-                    held.RecordId = UniqueNumber;
+                    held = New<LogicalLockBLL>(connectionString);
+                    held.TableName = tableName;
+                    held.RecordId = recordId;
                     held.LockUser = user;
                     held.LockDate = DateTime.Now;
-                    held.CommonFieldsSetter = CommonFieldsSetter;
+                    held.CommonFieldsSetter = fieldsSetter;
                     try
                     {
                         held.Save(trans);
@@ -500,13 +521,11 @@ namespace SelveMex.Common.BLL.ORMapping
                     catch (UniqueConstraintException)
                     {
                         trans.Rollback();
-                        return LockAndReport();
+                        return LockRow(connectionString, fieldsSetter, tableName, recordId);
                     }
                 }
                 trans.Commit();
                 bool mine = string.Equals(held.LockUser, user, StringComparison.OrdinalIgnoreCase);
-                if (mine)
-                    CurrentLock = held;
                 return new LockResult(mine, held.LockUser, held);
             }
         }

@@ -59,13 +59,20 @@ namespace SelveMex.Common.BLL.ORMapping
                 string field = PropertyDescriptionAttribute.GetPDA(pi)?.FieldName;
                 if (field != null)
                     Fields.Add(new EntityField(pi, field));
-                else if (pi.PropertyType.IsGenericType && (pi.PropertyType.GetGenericTypeDefinition() == typeof(List<>)
-                                                           || pi.PropertyType.GetGenericTypeDefinition() == typeof(BindingListCachedDelete<>))
-                         && typeof(EntityBase).IsAssignableFrom(pi.PropertyType.GetGenericArguments()[0]))
+                else if (IsChildCollection(pi.PropertyType))
                     ChildCollections.Add(pi);
             }
             Key = Fields.FirstOrDefault(f => f.FieldName == KeyField)
                   ?? throw new InvalidOperationException(type.Name + " has no property for its key " + KeyField + ".");
+        }
+
+        /// <summary>A List of entities, or a BindingListCachedDelete of them (or a class of one).</summary>
+        private static bool IsChildCollection(Type type)
+        {
+            for (Type t = type; t != null && t != typeof(object); t = t.BaseType)
+                if (t.IsGenericType && (t.GetGenericTypeDefinition() == typeof(List<>) || t.GetGenericTypeDefinition() == typeof(BindingListCachedDelete<>)))
+                    return typeof(EntityBase).IsAssignableFrom(t.GetGenericArguments()[0]);
+            return false;
         }
 
         public static EntityMap For(Type type) => maps.GetOrAdd(type, t => new EntityMap(t));

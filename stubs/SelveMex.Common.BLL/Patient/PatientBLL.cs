@@ -78,8 +78,8 @@ namespace SelveMex.Common.BLL.Patient
         [PropertyDescription(FieldName = "CELL_PHONE", MaxLength = 20, Label = "Cell Phone")] public string CellPhone { get; set; }
         [PropertyDescription(FieldName = "CLASS_YEAR", Label = "CLASS_YEAR")] public DranelixClassYear? ClassYear { get; set; }
         [PropertyDescription(FieldName = "PICTURE")] public byte[] Picture { get; set; }
-        public List<PatientAllergyBLL> AllPatientAllergies => Children<PatientAllergyBLL>("PATIENT_ID");
-        public List<PatientOutsideMedicationBLL> AllPatientOutsideMedications => Children<PatientOutsideMedicationBLL>("PATIENT_ID");
+        public PatientAllergies AllPatientAllergies => Children<PatientAllergyBLL, PatientAllergies>("PATIENT_ID");
+        public PatientOutsideMedications AllPatientOutsideMedications => Children<PatientOutsideMedicationBLL, PatientOutsideMedications>("PATIENT_ID");
         public List<ImmTBInfoBLL> AllTBInfo => Children<ImmTBInfoBLL>("PATIENT_ID");
         public List<PatientSportBLL> AllPatientSports => Children<PatientSportBLL>("PATIENT_ID");
         public List<ImmTiterBLL> AllImmTiters => Children<ImmTiterBLL>("PATIENT_ID");

@@ -8,7 +8,6 @@ using SelveMex.Common.BLL.User;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SelveMex.Common.BLL.Allergy;
 using SelveMex.Common.BLL.Encounter;
 using SelveMex.Common.BLL.Patient;
 using SelveMex.Common.BLL.RestrictedAccess;

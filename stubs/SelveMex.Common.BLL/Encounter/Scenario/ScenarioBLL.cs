@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Encounter.Scenario
 {
     [ClassDescription(TableName = "SCENARIO", FriendlyName = "Scenario")]
-    public class ScenarioBLL : EntityBase
+    public partial class ScenarioBLL : EntityBase
     {
         [PropertyDescription(FieldName = "SCENARIO_ID")] public int? ScenarioId { get; set; }
         [PropertyDescription(FieldName = "NAME")] public string Name { get; set; }

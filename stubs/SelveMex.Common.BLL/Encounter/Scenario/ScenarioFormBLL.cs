@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Encounter.Scenario
 {
     [ClassDescription(TableName = "SCENARIO_FORM", FriendlyName = "Scenario Form")]
-    public class ScenarioFormBLL : EntityBase
+    public partial class ScenarioFormBLL : EntityBase
     {
         [PropertyDescription(FieldName = "SCENARIO_FORM_ID")] public int? ScenarioFormId { get; set; }
         [PropertyDescription(FieldName = "SCENARIO_ID")] public int? ScenarioId { get; set; }
