@@ -20,6 +20,7 @@ using TorsaNia.Common.BLL.OutsideMedication;
 using TorsaNia.Common.BLL.Problem;
 using TorsaNia.Common.BLL.Scheduling;
 using TorsaNia.Common.BLL.Util.Html;
+using TorsaNia.Common.BLL.Util.Locking;
 using Ninject.Modules;
 
 namespace TorsaNia.Web.Reg
@@ -56,6 +57,7 @@ namespace TorsaNia.Web.Reg
             // general one; the two bindings must stay on separate interfaces.
             Bind<IChartNoteSanitizer>().ToMethod(a => Sanitizer.InitForCharting()).InSingletonScope(); //Singleton scpe so that init call is only one time call and not per object creation
             Bind<IEncounterPreconditionChecker>().To<EncounterPreconditionChecker>();
+            Bind<ILockHelper>().To<LockHelper>();
             Bind<ISchedulingService>().To<SchedulingService>();
             Bind<IGroupApptSvc>().To<GroupApptSvc>();
             Bind<ILinkProblemService>().To<LinkProblemService>();

@@ -3,7 +3,10 @@ using Ninject.Extensions.Factory;
 using Ninject.Modules;
 using Ninject.Web.Common;
 using SelveMex.Common.BLL;
+using SelveMex.Common.BLL.Access;
 using SelveMex.Common.BLL.AuditTrail;
+using SelveMex.Common.BLL.Locking;
+using SelveMex.Common.BLL.Medication.Dradara;
 using SelveMex.Common.BLL.PAInterop;
 using SelveMex.Common.BLL.Prefs;
 using SelveMex.Common.BLL.RestrictedAccess;
@@ -28,6 +31,10 @@ namespace SelveMex.Common.Reg
             Bind<INonceHelper>().To<NonceHelper>();
             Bind<IAppAuditHelper>().To<AppAuditHelper>();
             Bind<IPrefMgrFactory>().ToFactory();
+            Bind<IAccessCheck>().To<AccessCheck>();
+            Bind<ILogicalLockService>().To<LogicalLockService>();
+            Bind<IDB>().To<DBSvc>();
+            Bind<IDradaraFollowUpProcessor>().To<DradaraFollowUpProcessorV2>();
             // Its answers hold for one user, so it lives for one request.
             Bind<IRestrictedAccessCache>().To<RestrictedAccessCache>().InRequestScope();
         }

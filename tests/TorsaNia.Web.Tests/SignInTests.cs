@@ -37,11 +37,8 @@ namespace TorsaNia.Web.Tests
         {
             // The kernel loads the modules of the ".Reg" assemblies already loaded, as bin/ has them loaded in the Web API.
             _ = new[] { typeof(SelveMex.Common.Reg.CommonReg), typeof(Reg.CommonSharedReg) };
-            var kernel = (IKernel)typeof(NinjectWebCommon).GetMethod("CreateKernel", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-            // 003's TorsaNiaBLLReg binds these; it is not in the build until all of 006 is.
-            kernel.Bind<ILogonHelper>().To<StandardLogonHelper>();
-            kernel.Bind<I2FA>().To<TwoFactorImpl>();
-            return kernel;
+            // 003's TorsaNiaBLLReg binds ILogonHelper and I2FA.
+            return (IKernel)typeof(NinjectWebCommon).GetMethod("CreateKernel", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
         }
 
         private HttpResponseMessage Login(string password)
