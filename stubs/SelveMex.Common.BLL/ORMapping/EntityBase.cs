@@ -526,7 +526,8 @@ namespace SelveMex.Common.BLL.ORMapping
                 }
                 trans.Commit();
                 bool mine = string.Equals(held.LockUser, user, StringComparison.OrdinalIgnoreCase);
-                return new LockResult(mine, held.LockUser, held);
+                // Another user's lock is theirs to release: the result carries a lock only when it is ours.
+                return new LockResult(mine, held.LockUser, mine ? held : null);
             }
         }
 
