@@ -53,6 +53,11 @@ namespace SelveMex.Common.BLL
         Custom = 3,
         [Description("NKA")]
         NoKnownAllergies = 4,
+        // An allergy entered twice (screens skip it).
+        [Description("Duplicate")]
+        Duplicate = 5,
+        // The other name callers give no known allergies.
+        NoKnown = NoKnownAllergies,
     }
 
     public enum AppointmentAction
@@ -121,6 +126,8 @@ namespace SelveMex.Common.BLL
         Reversed = 2,
         [Description("Not Billable")]
         NotBillable = 3,
+        // The other name callers give a billed code.
+        BilledCharge = Billed,
     }
 
     public enum CCMHAppointmentCategory
@@ -197,6 +204,8 @@ namespace SelveMex.Common.BLL
         Radiology = 3,
         [Description("Medication")]
         Medication = 4,
+        // The other name callers give a laboratory code.
+        Lab = Laboratory,
     }
 
     public enum CodeFolderType
@@ -408,7 +417,11 @@ namespace SelveMex.Common.BLL
         [Description ("Denied with new Rx To Follow")]
         DeniedNewRxtoFollow = 4,
         [Description ("Replaced")]
-        Replaced = 5
+        Replaced = 5,
+        // A replacement waiting for its new prescription, and the other name of NotProcessed.
+        [Description("Staged for Replace")]
+        StagedForReplace = 2,
+        NotStarted = NotProcessed,
     }
 
     public enum DradaraRenewalStep
@@ -416,7 +429,11 @@ namespace SelveMex.Common.BLL
         [Description ("Encounter Created")]
         EncounterCreated = 0,
         [Description ("Medication Created")]
-        MedCreated = 1
+        MedCreated = 1,
+        // No step done yet (a renewal just started), and the other name of MedCreated.
+        [Description("Not Started")]
+        NotStarted = -1,
+        RxMed = MedCreated,
     }
 
     public enum DradaraVersion
@@ -3510,7 +3527,9 @@ namespace SelveMex.Common.BLL
         [Description("Encounter Summary")]
         EncounterSummary,
         [Description("Sports Medicine")]
-        SportsMedicine
+        SportsMedicine,
+        // The other name callers give a renewal encounter.
+        Renewal = MedicationRenewal,
     }
 
     public enum EpcsDigest
@@ -3932,7 +3951,10 @@ namespace SelveMex.Common.BLL
         [Description("Fill")]
         Fill,
         [Description("ReturnToStock")]
-        ReturnToStock
+        ReturnToStock,
+        // The other names callers give units going out.
+        Dispensed = Fill,
+        ChargeInUnits = Fill
     }
 
     public enum LabInterfaceStatus :int
@@ -5016,7 +5038,9 @@ namespace SelveMex.Common.BLL
         [Description("Dispensed")]
         Dispensed = 1,
         [Description("Returned To Stock")]
-        ReturnedToStock = 2
+        ReturnedToStock = 2,
+        // The other name callers give a fill put back.
+        Voided = ReturnedToStock,
     }
 
     public enum MedicationStatus
@@ -5025,6 +5049,8 @@ namespace SelveMex.Common.BLL
         Active = 0,
         [Description("Discontinued")]
         Discontinued = 1,
+        // The other name callers give an active medication.
+        Ordered = Active,
     }
 
     public enum MedicationType
@@ -5035,6 +5061,17 @@ namespace SelveMex.Common.BLL
         OutsidePharmacy = 1,
         [Description("Local Inventory")]
         LocalInventory = 2,
+        // The other names callers give the types.
+        InOffice = InHouse,
+        INHOUSE = InHouse,
+        Local = LocalInventory,
+        Inventory = LocalInventory,
+        Outside = OutsidePharmacy,
+        OUTSIDE = OutsidePharmacy,
+        Prescription = OutsidePharmacy,
+        Rx = OutsidePharmacy,
+        Primary = OutsidePharmacy,
+        Controlled = OutsidePharmacy,
     }
 
     public enum MsgConversationSearchStatus
@@ -5128,7 +5165,9 @@ namespace SelveMex.Common.BLL
         [Description("No Known Medications")]
         NoKnownMedications = 3,
         [Description("Custom")]
-        Custom = 4
+        Custom = 4,
+        // The other name callers give no known medications.
+        NoMed = NoKnownMedications,
     }
 
     public enum OutsidePharmacySource
@@ -5366,7 +5405,12 @@ namespace SelveMex.Common.BLL
         [Description("Patient Portal")]
         PatientPortal = 1,
         [Description("TorsaNia")]
-        TorsaNia = 2
+        TorsaNia = 2,
+        // The other names callers give the sources.
+        Standard = MainApplication,
+        Dravivel = MainApplication,
+        OnlineScheduler = PatientPortal,
+        Server = TorsaNia
     }
 
     public enum SignOffType
@@ -5398,7 +5442,12 @@ namespace SelveMex.Common.BLL
         [Description("Pdf")]
         Pdf,
         [Description("Png")]
-        Png
+        Png,
+        // The other names callers give the formats.
+        ImageFormat_JPEG = Jpeg,
+        ImageFormat_PNG = Png,
+        ImageFormat_BMP = Bmp,
+        ImageFormat_GIF = Gif,
     }
 
     public enum TSpotResult
@@ -5460,7 +5509,11 @@ namespace SelveMex.Common.BLL
         [Description("In Progress")]
         InProgress = 2,
         [Description("Complete")]
-        Complete = 3
+        Complete = 3,
+        // The other names callers give the states.
+        Created = New,
+        Completed = Complete,
+        COMPLETED = Complete
     }
 
     public enum TaskType
@@ -5510,7 +5563,9 @@ namespace SelveMex.Common.BLL
         [Description("Treatment Plan")]
         TreatmentPlan = 21,
         [Description("Private Note")]
-        PrivateNote = 22
+        PrivateNote = 22,
+        // The other name callers give a renewal task.
+        DradaRaRenewal = DradaraRenewal,
     }
 
     public enum TemperatureScale
@@ -5622,6 +5677,11 @@ namespace SelveMex.Common.BLL.Appointment
         AllRemainingApptsOneProvider = 2,
         [Description("AllRemainingApptsAllProviders")]
         AllRemainingApptsAllProviders = 3,
+        // The other names callers give: one provider is taken off, all providers cancel.
+        RemoveFromAppointment = SelectedApptOneProvider,
+        CancelAppointment = SelectedApptAllProviders,
+        RemoveFromFutureAppointments = AllRemainingApptsOneProvider,
+        CancelFutureAppointments = AllRemainingApptsAllProviders,
     }
 
     public enum AllowableAppointmentChange
@@ -5632,6 +5692,8 @@ namespace SelveMex.Common.BLL.Appointment
         Series = 1,
         [Description("Recurrence")]
         Recurrence = 2,
+        // The other name callers give a change the rest of the series can take.
+        AppointmentChange = Series,
     }
 
     public enum AppointmentChangeSource
@@ -5872,7 +5934,11 @@ namespace SelveMex.Common.BLL.Problem
         [Description("Lab")]
         Lab,
         [Description("Radiology")]
-        Radiology
+        Radiology,
+        // The other names callers give the items.
+        Med = Medication,
+        OutsideMed = OutsideMedication,
+        RadReport = Radiology,
     }
 
     public enum ProblemListFolderType
@@ -5917,6 +5983,8 @@ namespace SelveMex.Common.BLL.Scheduling
         [Description("Error")]
         Error = 0,
         [Description("Warning")]
-        Warning = 1
+        Warning = 1,
+        // The other name callers give an error.
+        SchedulingError = Error
     }
 }

@@ -28,6 +28,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using SelveMex.Common.BLL.AuditTrail;
 using SelveMex.Common.BLL.Locking;
@@ -65,7 +66,7 @@ namespace SelveMex.Common.BLL.ORMapping
 
     public delegate void SaveNotifyHandler(object sender, SaveNotifyInfo info, object data);
 
-    public abstract class EntityBase : BaseSimple, IEntityBase
+    public abstract partial class EntityBase : BaseSimple, IEntityBase
     {
         [ThreadStatic]
         private static bool creating;
@@ -138,7 +139,7 @@ namespace SelveMex.Common.BLL.ORMapping
 
         public bool IsNew => original == null;
 
-        public override bool Dirty => IsNew || Map.Fields.Any(f => IsModified(f));
+        public override bool Dirty => IsNew || IsMarkedModified || Map.Fields.Any(f => IsModified(f));
 
         /// <summary>The version of the record as loaded (its UPDATE_DATE); null for a new entity.</summary>
         public string RowVersion => original?["UPDATE_DATE"] is DateTime d ? d.Ticks.ToString() : null;
@@ -165,7 +166,7 @@ namespace SelveMex.Common.BLL.ORMapping
 
         public string GetEntityName() => ORHelper.GetEntityName(GetType());
 
-        public LogicalLockBLL CurrentLock { get; private set; }
+        public LogicalLockBLL CurrentLock { get; set; }
 
         public bool IsModified(string propertyName)
         {
@@ -185,6 +186,7 @@ namespace SelveMex.Common.BLL.ORMapping
         public void AcceptChanges()
         {
             original = Map.Fields.ToDictionary(f => f.FieldName, f => f.Get(this));
+            IsMarkedModified = false;
         }
 
         #region Load and search
@@ -296,8 +298,16 @@ namespace SelveMex.Common.BLL.ORMapping
         /// The entities of T whose foreignKeyField holds this entity's key, loaded on first use; a save
         /// of this entity saves the new and changed ones.
         /// </summary>
-        protected List<T> Children<T>(string foreignKeyField, [CallerMemberName] string collection = null)
+        protected BindingListCachedDelete<T> Children<T>(string foreignKeyField, [CallerMemberName] string collection = null)
             where T : EntityBase, new()
+        {
+            return Children<T, BindingListCachedDelete<T>>(foreignKeyField, collection);
+        }
+
+        /// <summary>As Children, in a collection class of its own (a BindingListCachedDelete).</summary>
+        protected TList Children<T, TList>(string foreignKeyField, [CallerMemberName] string collection = null)
+            where T : EntityBase, new()
+            where TList : BindingListCachedDelete<T>
         {
             if (!children.TryGetValue(collection, out ChildList list))
             {
@@ -312,10 +322,12 @@ namespace SelveMex.Common.BLL.ORMapping
                         items = Search<T>(trans, "", new[] { new Predicate(foreignKeyField, Operator.Equal, UniqueNumber) });
                         trans.Commit();
                     }
-                list = new ChildList { ForeignKeyField = foreignKeyField, Items = items };
+                var items2 = (TList)Activator.CreateInstance(typeof(TList), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
+                    new object[] { items, this, foreignKeyField }, null);
+                list = new ChildList { ForeignKeyField = foreignKeyField, Items = items2 };
                 children[collection] = list;
             }
-            return (List<T>)list.Items;
+            return (TList)list.Items;
         }
 
         internal void LoadAllChildCollections(TransBLL trans)
@@ -352,6 +364,7 @@ namespace SelveMex.Common.BLL.ORMapping
 
         public void Save(TransBLL trans)
         {
+            OnSaving(trans);
             if (!Validate())
                 throw ValidationErrors[0];
             string user = CommonFieldsSetter?.UserName;
@@ -396,15 +409,8 @@ namespace SelveMex.Common.BLL.ORMapping
             }
             AcceptChanges();
             foreach (ChildList list in children.Values)
-            {
-                foreach (EntityBase child in list.Items)
-                {
-                    child.Map.Field(list.ForeignKeyField).Property.SetValue(child, UniqueNumber);
-                    child.CommonFieldsSetter = CommonFieldsSetter;
-                    if (child.Dirty)
-                        child.Save(trans);
-                }
-            }
+                ((IChildCollection)list.Items).Save(trans);
+            OnSaved(trans);
         }
 
         public void Delete()
@@ -484,21 +490,30 @@ namespace SelveMex.Common.BLL.ORMapping
         /// </summary>
         public LockResult LockAndReport()
         {
-            string user = CommonFieldsSetter?.UserName;
             if (IsNew)
-                return new LockResult(true, user, null);
-            using (TransBLL trans = OwnTrans())
+                return new LockResult(true, CommonFieldsSetter?.UserName, null);
+            LockResult result = LockRow(ConnectionString, CommonFieldsSetter, TableName, UniqueNumber);
+            if (result.AcquiredLock)
+                CurrentLock = result.LogicalLock;
+            return result;
+        }
+
+        /// <summary>Takes the LOGICAL_LOCK row of (tableName, recordId) for the user of fieldsSetter, or reports who holds it.</summary>
+        internal static LockResult LockRow(string connectionString, CommonFieldsSetter fieldsSetter, string tableName, int? recordId)
+        {
+            string user = fieldsSetter?.UserName;
+            using (var trans = new TransBLL(connectionString))
             {
-                var preds = new[] { new Predicate("TABLE_NAME", Operator.Equal, TableName), new Predicate("RECORD_ID", Operator.Equal, UniqueNumber) };
+                var preds = new[] { new Predicate("TABLE_NAME", Operator.Equal, tableName), new Predicate("RECORD_ID", Operator.Equal, recordId) };
                 LogicalLockBLL held = Search<LogicalLockBLL>(trans, "", preds).FirstOrDefault();
                 if (held == null)
                 {
-                    held = New<LogicalLockBLL>(ConnectionString);
-                    held.TableName = TableName;
-                    held.RecordId = UniqueNumber;
+                    held = New<LogicalLockBLL>(connectionString);
+                    held.TableName = tableName;
+                    held.RecordId = recordId;
                     held.LockUser = user;
                     held.LockDate = DateTime.Now;
-                    held.CommonFieldsSetter = CommonFieldsSetter;
+                    held.CommonFieldsSetter = fieldsSetter;
                     try
                     {
                         held.Save(trans);
@@ -506,14 +521,13 @@ namespace SelveMex.Common.BLL.ORMapping
                     catch (UniqueConstraintException)
                     {
                         trans.Rollback();
-                        return LockAndReport();
+                        return LockRow(connectionString, fieldsSetter, tableName, recordId);
                     }
                 }
                 trans.Commit();
                 bool mine = string.Equals(held.LockUser, user, StringComparison.OrdinalIgnoreCase);
-                if (mine)
-                    CurrentLock = held;
-                return new LockResult(mine, held.LockUser, held);
+                // Another user's lock is theirs to release: the result carries a lock only when it is ours.
+                return new LockResult(mine, held.LockUser, mine ? held : null);
             }
         }
 
