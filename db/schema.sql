@@ -4230,3 +4230,95 @@ CREATE VIEW vaccine_quick_add_view AS
            m.delete_user,
            m.delete_date
     FROM custom_vaccine_type m;
+
+-- The tables and columns 006's services use.
+CREATE TABLE dravivel_user_proxy (
+    dravivel_user_proxy_id INT AUTO_INCREMENT PRIMARY KEY,
+    dravivel_user_id INT NOT NULL,
+    proxy_user_id INT NOT NULL,
+    task_type INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+-- The resources (division accesses) an appointment books.
+ALTER TABLE appointment ADD COLUMN division_access_ids VARCHAR(1000);
+
+CREATE VIEW app_audit_view AS
+    SELECT a.app_audit_id, a.app_audit_event, a.additional_info,
+           CASE WHEN p.patient_id IS NULL THEN NULL ELSE CONCAT(p.last_name, ', ', p.first_name) END AS patient_name,
+           a.patient_id, a.appointment_id, a.encounter_id, a.encounter_note_id, a.medication_id, a.diagnosis_id,
+           a.lab_id, a.radiology_id, a.immunization_id, a.procedure_id, a.encounter_patient_health_id, a.report_id,
+           a.create_user, a.create_date, a.update_user, a.update_date, a.delete_user, a.delete_date
+    FROM app_audit a LEFT JOIN patient p ON p.patient_id = a.patient_id;
+
+-- A form's definition (its objects and their code actions, XML), and the filled-in forms.
+ALTER TABLE frm ADD COLUMN definition TEXT;
+ALTER TABLE encounter_form ADD COLUMN form_data MEDIUMTEXT;
+ALTER TABLE patient_form ADD COLUMN form_data MEDIUMTEXT;
+
+-- The diagnoses each code of an encounter is for.
+CREATE TABLE procedure_diagnosis (
+    procedure_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    procedure_id INT,
+    diagnosis_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+CREATE TABLE immunization_diagnosis (
+    immunization_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    immunization_id INT,
+    diagnosis_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+CREATE TABLE lab_diagnosis (
+    lab_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    lab_id INT,
+    diagnosis_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+CREATE TABLE radiology_diagnosis (
+    radiology_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    radiology_id INT,
+    diagnosis_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+CREATE TABLE medication_diagnosis (
+    medication_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    medication_id INT,
+    diagnosis_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+-- The transport an interface sends with (TransportDradaRaOutV2: the e-prescribing network).
+ALTER TABLE interface ADD COLUMN transport_type VARCHAR(100);
+
+-- A scenario's codes (by TYPE_DISCRIM: procedures, labs, radiology, immunizations, health resources), diagnoses and PPDs.
+CREATE TABLE scenario_code (
+    scenario_code_id INT AUTO_INCREMENT PRIMARY KEY,
+    scenario_id INT,
+    code_id INT NOT NULL,
+    units INT,
+    type_discrim VARCHAR(60),
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+CREATE TABLE scenario_diagnosis (
+    scenario_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    scenario_id INT,
+    diagnostic_code_id INT NOT NULL,
+    scenario_seq INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+CREATE TABLE scenario_ppd (
+    scenario_ppd_id INT AUTO_INCREMENT PRIMARY KEY,
+    scenario_id INT,
+    step_number INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);

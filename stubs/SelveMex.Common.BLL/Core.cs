@@ -37,6 +37,12 @@ namespace SelveMex.Common.BLL
 
         public TransDAL TransDAL { get; }
 
+        /// <summary>Whether the transaction is still open (neither committed nor rolled back).</summary>
+        public bool InTransaction => TransDAL.IsOpen;
+
+        /// <summary>Entities (and collections) whose logical locks the transaction holds: they are released when it ends.</summary>
+        public List<Locking.ILockable> LockedObjects { get; } = new List<Locking.ILockable>();
+
         public void Commit()
         {
             TransDAL.Commit();
@@ -49,7 +55,15 @@ namespace SelveMex.Common.BLL
 
         public void Dispose()
         {
-            TransDAL.Dispose();
+            try
+            {
+                TransDAL.Dispose();
+            }
+            finally
+            {
+                LockedObjects.ForEach(e => e.ReleaseLock());
+                LockedObjects.Clear();
+            }
         }
     }
 
@@ -202,12 +216,6 @@ namespace SelveMex.Common.BLL
             get => userName ?? (principal ?? Thread.CurrentPrincipal)?.Identity?.Name;
             set => userName = value;
         }
-    }
-
-    /// <summary>Marks code that tests need not cover.</summary>
-    [AttributeUsage(AttributeTargets.All)]
-    public class CoverageExcludeAttribute : Attribute
-    {
     }
 
     /// <summary>The factory of services that 008 binds with ToFactory.</summary>

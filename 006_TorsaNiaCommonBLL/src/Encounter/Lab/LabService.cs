@@ -3,13 +3,10 @@ using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Encounter;
 using SelveMex.Common.Shared.DI;
 using TorsaNia.Common.BLL.ResponseError;
-using SelveMex.Common.BLL.Encounter.Interfaces;
 using SelveMex.Common.BLL.Lookup;
-using SelveMex.Common.BLL.Lookup.Interface;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Validation;
 using TorsaNia.Common.BLL.Encounter.Charting;
-using TorsaNia.Common.BLL.Logger;
 
 namespace TorsaNia.Common.BLL.Encounter.Lab
 {
