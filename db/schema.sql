@@ -3244,16 +3244,22 @@ CREATE VIEW accommodation_app_view AS
            m.preferred_pronoun,
            NULL AS term,
            NULL AS year,
-           NULL AS site,
+           (SELECT x.name FROM site x WHERE x.site_id = m.site_id) AS site,
            m.impact1,
            m.impact2,
            m.previous_accommodations,
-           NULL AS status,
+           CASE m.application_status WHEN 0 THEN 'Pending Submission' WHEN 1 THEN 'Pending Review'
+                WHEN 2 THEN 'Meeting Requested' WHEN 3 THEN 'Meeting Scheduled' WHEN 4 THEN 'Pending Notification'
+                WHEN 5 THEN 'Completed' WHEN 6 THEN 'Incomplete' WHEN 7 THEN 'Additional Information Requested'
+                WHEN 8 THEN 'Inactive' END AS status,
            p.restrict_access AS patient_restricted,
-           NULL AS assigned_to,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.assigned_to_id) AS assigned_to,
            m.reviewers_note,
            m.submitted_date,
            m.other_accommodations_requested,
+           m.application_status,
+           m.assigned_to_id,
+           m.site_id,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -3352,6 +3358,7 @@ CREATE VIEW client_list_view AS
            NULL AS diags,
            p.restrict_access AS patient_restricted,
            NULL AS can_access,
+           m.client_status_id,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -3898,11 +3905,12 @@ CREATE VIEW plan_finder_view AS
            m.inst_group,
            m.interface_id,
            m.note,
-           NULL AS state,
+           (SELECT x.abbreviation FROM state x WHERE x.state_id = m.state_id) AS state,
            m.auto_bursar,
            (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.contact_user_id) AS contact_display_name,
            (SELECT x.name FROM fee_schedule x WHERE x.fee_schedule_id = m.fee_schedule_id) AS fee_schedule_name,
            m.secondary,
+           m.state_id,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -4230,3 +4238,12 @@ CREATE VIEW vaccine_quick_add_view AS
            m.delete_user,
            m.delete_date
     FROM custom_vaccine_type m;
+
+-- The providers and resources (DIVISION_ACCESS rows) each appointment books.
+CREATE TABLE appointment_division_access (
+    appointment_division_access_id INT AUTO_INCREMENT PRIMARY KEY,
+    appointment_id INT,
+    division_access_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);

@@ -114,3 +114,63 @@ INSERT INTO patient_log_tag (tag, log_type, active, create_user, create_date) VA
     ('Phone Call', 0, 1, 'seed', sysdate), ('Clinical Note', 1, 1, 'seed', sysdate);
 INSERT INTO patient_alert_tag (tag, alert_type, default_criticality, active, create_user, create_date) VALUES
     ('General', 0, 0, 1, 'seed', sysdate), ('Clinical', 1, 1, 1, 'seed', sysdate);
+
+-- The privileges the Web API's screens check (PrefAccess), granted by default.
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('ACCESS_OTHER_PROVIDER_APPTS', 2, 'ACCESS_OTHER_PROVIDER_APPTS', 'true'),
+    ('APPOINTMENT_CAN_ADD_APPT', 2, 'APPOINTMENT_CAN_ADD_APPT', 'true'),
+    ('APPOINTMENT_CAN_EDIT_APPT', 2, 'APPOINTMENT_CAN_EDIT_APPT', 'true'),
+    ('APPT_CalendarEnableUse', 2, 'APPT_CalendarEnableUse', 'true'),
+    ('APPT_SCHEDULE_MAINT_ACCESS_ID', 2, 'APPT_SCHEDULE_MAINT_ACCESS_ID', 'true'),
+    ('APPT_SCHEDULE_MAINT_DELETE_ID', 2, 'APPT_SCHEDULE_MAINT_DELETE_ID', 'true'),
+    ('APPT_SCHEDULE_MAINT_SAVE_ID', 2, 'APPT_SCHEDULE_MAINT_SAVE_ID', 'true'),
+    ('AllowPrinting_Lab', 2, 'AllowPrinting_Lab', 'true'),
+    ('AllowPrinting_PatForms', 2, 'AllowPrinting_PatForms', 'true'),
+    ('Appointment_WebForms_Manage', 2, 'Appointment_WebForms_Manage', 'true'),
+    ('BLL_GUARANTOR_MODIFY', 2, 'BLL_GUARANTOR_MODIFY', 'true'),
+    ('BLL_IMG_ROLE_USER', 2, 'BLL_IMG_ROLE_USER', 'true'),
+    ('BLL_IMG_ROLE_USER_SAVE', 2, 'BLL_IMG_ROLE_USER_SAVE', 'true'),
+    ('COUNSELING_Access', 2, 'COUNSELING_Access', 'true'),
+    ('DRAVIVELVIEWREFERRALS', 2, 'DRAVIVELVIEWREFERRALS', 'true'),
+    ('DisplayPatientAllergies', 2, 'DisplayPatientAllergies', 'true'),
+    ('EDIT_GROUP_APPT_SERIES_MED_RECORD_NUM', 2, 'EDIT_GROUP_APPT_SERIES_MED_RECORD_NUM', 'true'),
+    ('EditPatientAllergies', 2, 'EditPatientAllergies', 'true'),
+    ('GRP_APPT_ADD_PREF_ID', 2, 'GRP_APPT_ADD_PREF_ID', 'true'),
+    ('GRP_APPT_EDIT_PREF_ID', 2, 'GRP_APPT_EDIT_PREF_ID', 'true'),
+    ('GRP_APPT_VIEW_PREF_ID', 2, 'GRP_APPT_VIEW_PREF_ID', 'true'),
+    ('IMM_ImmunizationsVaccines', 2, 'IMM_ImmunizationsVaccines', 'true'),
+    ('IMM_ImmunizationsVaccines_Add_Allow', 2, 'IMM_ImmunizationsVaccines_Add_Allow', 'true'),
+    ('IMM_ImmunizationsVaccines_Delete', 2, 'IMM_ImmunizationsVaccines_Delete', 'true'),
+    ('IMM_ImmunizationsVaccines_Edit_Allow', 2, 'IMM_ImmunizationsVaccines_Edit_Allow', 'true'),
+    ('ImageAccessSave', 2, 'ImageAccessSave', 'true'),
+    ('ImageAccessShowView', 2, 'ImageAccessShowView', 'true'),
+    ('InventoryMedication', 2, 'InventoryMedication', 'true'),
+    ('KioskAdminAppointmentDelete', 2, 'KioskAdminAppointmentDelete', 'true'),
+    ('KioskAdminAppointmentOps', 2, 'KioskAdminAppointmentOps', 'true'),
+    ('MenuAppointmentsDashboard', 2, 'MenuAppointmentsDashboard', 'true'),
+    ('OfficeAutoHttpRequestsAllowed', 2, 'OfficeAutoHttpRequestsAllowed', 'true'),
+    ('PMUS_Allergy_Menu', 2, 'PMUS_Allergy_Menu', 'true'),
+    ('PREFERENCE_VIEW_LOCKING', 2, 'PREFERENCE_VIEW_LOCKING', 'true'),
+    ('PmaSharedObjects_VWFrame_Snippets_Selector', 2, 'PmaSharedObjects_VWFrame_Snippets_Selector', 'true'),
+    ('PmaSharedObjects_VWFrame_Snippets_Snippet_Button_Add', 2, 'PmaSharedObjects_VWFrame_Snippets_Snippet_Button_Add', 'true'),
+    ('PmaSharedObjects_VWFrame_Snippets_Snippet_Button_Delete', 2, 'PmaSharedObjects_VWFrame_Snippets_Snippet_Button_Delete', 'true'),
+    ('PmaSharedObjects_VWFrame_Snippets_Snippet_Button_Edit', 2, 'PmaSharedObjects_VWFrame_Snippets_Snippet_Button_Edit', 'true'),
+    ('PrivateNote', 2, 'PrivateNote', 'true'),
+    ('RA_ALLOW_CHECKIN', 2, 'RA_ALLOW_CHECKIN', 'true'),
+    ('RA_SETUP_ALLOW_CHANGES', 2, 'RA_SETUP_ALLOW_CHANGES', 'true'),
+    ('RorApptRecurring_Delete', 2, 'RorApptRecurring_Delete', 'true'),
+    ('RorApptRecurring_Enabled', 2, 'RorApptRecurring_Enabled', 'true'),
+    ('SCHEDULE_APPTS_CAN_EDIT_OTHER_PROVIDER_APPTS', 2, 'SCHEDULE_APPTS_CAN_EDIT_OTHER_PROVIDER_APPTS', 'true'),
+    ('SCH_AccommodationPanel', 2, 'SCH_AccommodationPanel', 'true'),
+    ('SchedulingAccess', 2, 'SchedulingAccess', 'true'),
+    ('SchedulingCreate', 2, 'SchedulingCreate', 'true'),
+    ('SchedulingUpdate', 2, 'SchedulingUpdate', 'true'),
+    ('TransformViewsEdit', 2, 'TransformViewsEdit', 'true'),
+    ('URI_Import', 2, 'URI_Import', 'true'),
+    ('VIEW_GROUP_APPT_SERIES', 2, 'VIEW_GROUP_APPT_SERIES', 'true');
+
+-- The allergens the allergy finder offers.
+INSERT INTO allergy_finder_view (id, description, allergy_type, create_user, create_date) VALUES
+    (1, 'Penicillins', 0, 'seed', sysdate), (2, 'Sulfonamides', 0, 'seed', sysdate), (3, 'Amoxicillin', 1, 'seed', sysdate),
+    (4, 'Penicillin V Potassium', 1, 'seed', sysdate), (5, 'Ibuprofen', 1, 'seed', sysdate), (6, 'Latex', 2, 'seed', sysdate),
+    (7, 'Peanut', 2, 'seed', sysdate), (8, 'Egg Protein', 2, 'seed', sysdate);

@@ -7,7 +7,6 @@ using SelveMex.Common.Shared.DI;
 using SelveMex.Common.UI.Report.Referrals;
 using SelveMex.Common.UI.Report;
 using EvmeTra.WebAPI.Common.Util.Http;
-using EvmeTra.WebAPI.Common.Util.Text;
 using System.Net.Http;
 
 namespace TorsaNia.Web.Report

@@ -30,3 +30,24 @@ namespace SelveMex.Common.BLL.Accommodation
         [PropertyDescription(FieldName = "OTHER_ACCOMMODATIONS_REQUESTED", Label = "Others Requested")] public string OtherAccommodationsRequested { get; set; }
     }
 }
+
+namespace SelveMex.Common.BLL.Accommodation
+{
+    using System.Collections.Generic;
+
+    /// <summary>Finds accommodation applications by the criteria of AccommodationAppViewArgs, oldest submission first.</summary>
+    public class AccommodationAppViewSvc
+    {
+        public List<AccommodationAppView> Search(TransBLL trans, AccommodationAppViewArgs args)
+        {
+            var preds = new List<Predicate>();
+            if (args.PatientId.HasValue) preds.Add(new Predicate("PATIENT_ID", Operator.Equal, args.PatientId));
+            if (args.Status.HasValue) preds.Add(new Predicate("APPLICATION_STATUS", Operator.Equal, (int)args.Status));
+            if (args.AssignedToId.HasValue) preds.Add(new Predicate("ASSIGNED_TO_ID", Operator.Equal, args.AssignedToId));
+            if (args.SiteId.HasValue) preds.Add(new Predicate("SITE_ID", Operator.Equal, args.SiteId));
+            if (args.SubmittedFrom.HasValue) preds.Add(new Predicate("SUBMITTED_DATE", Operator.GreaterThanEqual, args.SubmittedFrom.Value.Date));
+            if (args.SubmittedTo.HasValue) preds.Add(new Predicate("SUBMITTED_DATE", Operator.LessThan, args.SubmittedTo.Value.Date.AddDays(1)));
+            return EntityBase.Search<AccommodationAppView>(trans, "SUBMITTED_DATE", preds.ToArray());
+        }
+    }
+}

@@ -10,5 +10,37 @@ namespace SelveMex.Common.BLL.FinderSearch
         [PropertyDescription(FieldName = "ID", Label = "Id")] public int? Id { get; set; }
         [PropertyDescription(FieldName = "DESCRIPTION", Label = "Description")] public string Description { get; set; }
         [PropertyDescription(FieldName = "ALLERGY_TYPE", Label = "Allergy Type")] public AllergyType? AllergyType { get; set; }
+
+        /// <summary>The names of the view's properties.</summary>
+        public static class OtherPropertyNames
+        {
+            public const string Id = "Id";
+            public const string Description = "Description";
+            public const string AllergyType = "AllergyType";
+        }
+    }
+}
+
+namespace SelveMex.Common.BLL.FinderSearch
+{
+    using System.Collections.Generic;
+
+    /// <summary>Finds the allergens whose description holds the text, of one type or any.</summary>
+    public class AllergyFinderViewSvc
+    {
+        private readonly IEntityFinder finder;
+
+        public AllergyFinderViewSvc(IEntityFinder finder)
+        {
+            this.finder = finder;
+        }
+
+        public List<AllergyFinderView> Search(string description, AllergyType? type)
+        {
+            var preds = new List<Predicate> { new Predicate("DESCRIPTION", Operator.Like, "%" + description + "%") };
+            if (type.HasValue)
+                preds.Add(new Predicate("ALLERGY_TYPE", Operator.Equal, (int)type));
+            return finder.Search<AllergyFinderView>("", preds.ToArray());
+        }
     }
 }

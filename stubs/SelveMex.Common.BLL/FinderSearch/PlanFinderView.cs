@@ -35,3 +35,56 @@ namespace SelveMex.Common.BLL.FinderSearch
         [PropertyDescription(FieldName = "SECONDARY", Label = "Secondary")] public bool? Secondary { get; set; }
     }
 }
+
+namespace SelveMex.Common.BLL.FinderSearch
+{
+    using System.Collections.Generic;
+
+    /// <summary>Finds plans by PlanFinderSearchArgs: texts match their beginning, lists any of their values; by name.</summary>
+    public class PlanFinderViewSvc
+    {
+        private readonly IEntityFinder finder;
+
+        public PlanFinderViewSvc(IEntityFinder finder)
+        {
+            this.finder = finder;
+        }
+
+        public List<PlanFinderView> Search(PlanFinderSearchArgs args)
+        {
+            var preds = new List<Predicate>();
+            void Text(string field, string value)
+            {
+                if (!string.IsNullOrEmpty(value)) preds.Add(new Predicate(field, Operator.BeginsWith, value));
+            }
+            void Value(string field, object value)
+            {
+                if (value != null) preds.Add(new Predicate(field, Operator.Equal, value));
+            }
+            void AnyOf(string field, List<int> values)
+            {
+                if (values != null && values.Count > 0) preds.Add(new Predicate(field, Operator.In, values));
+            }
+            Value("PLAN_ID", args.PlanId);
+            Text("NAME", args.Name);
+            Text("ADDRESS1", args.Address1);
+            Text("ADDRESS2", args.Address2);
+            Text("CITY", args.City);
+            Text("ZIP_CODE", args.ZipCode);
+            Text("PHONE", args.Phone);
+            Text("FAX", args.Fax);
+            Value("EFFECTIVE_DATE", args.EffectiveDate);
+            Value("EXPIRATION_DATE", args.ExpirationDate);
+            Text("PLAN_ID_NUMBER", args.PlanIdNumber);
+            Value("PREMIUM", args.Premium);
+            Text("SUBCODE", args.SubCode);
+            Text("INTERFACE_ID", args.InterfaceId);
+            Text("INST_PIN", args.InstitutionPIN);
+            if (args.ActiveOnly) preds.Add(new Predicate("ACTIVE", Operator.Equal, true));
+            AnyOf("STATE_ID", args.StateIds);
+            AnyOf("COVERAGE_TYPE", args.CoverageTypes);
+            AnyOf("PLAN_TYPE", args.PlanTypes);
+            return finder.Search<PlanFinderView>("NAME", preds.ToArray());
+        }
+    }
+}

@@ -58,6 +58,8 @@ namespace SelveMex.Common.BLL.FinderSearch
         public string InstitutionPIN { get; set; }
         public bool ActiveOnly { get; set; }
         public List<int> StateIds { get; set; } = new List<int>();
+        public List<int> CoverageTypes { get; set; } = new List<int>();
+        public List<int> PlanTypes { get; set; } = new List<int>();
     }
 
     /// <summary>The search of the patient plan finder; a criterion left null is not applied.</summary>

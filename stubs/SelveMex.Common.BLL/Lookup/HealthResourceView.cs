@@ -14,3 +14,30 @@ namespace SelveMex.Common.BLL.Lookup
         [PropertyDescription(FieldName = "ACTIVE", Label = "Active")] public bool? Active { get; set; }
     }
 }
+
+namespace SelveMex.Common.BLL.Lookup
+{
+    using System.Collections.Generic;
+
+    /// <summary>Finds health resources; each criterion left null is not applied, name and description match within the text.</summary>
+    public class HealthResourceViewSvc
+    {
+        private readonly IEntityFinder finder;
+
+        public HealthResourceViewSvc(IEntityFinder finder)
+        {
+            this.finder = finder;
+        }
+
+        public List<HealthResourceView> Search(bool? active, string name = null, string description = null, int? id = null, List<int> ids = null)
+        {
+            var preds = new List<Predicate>();
+            if (active.HasValue) preds.Add(new Predicate("ACTIVE", Operator.Equal, active.Value));
+            if (name != null) preds.Add(new Predicate("NAME", Operator.Like, "%" + name + "%"));
+            if (description != null) preds.Add(new Predicate("DESCRIPTION", Operator.Like, "%" + description + "%"));
+            if (id.HasValue) preds.Add(new Predicate("HEALTH_RESOURCE_ID", Operator.Equal, id.Value));
+            if (ids != null) preds.Add(new Predicate("HEALTH_RESOURCE_ID", Operator.In, ids));
+            return finder.Search<HealthResourceView>("NAME", preds.ToArray());
+        }
+    }
+}

@@ -48,6 +48,14 @@ namespace SelveMex.Common.BLL.Prefs
 
         /// <summary>The default in the storage type's form (int, bool, DateTime or string).</summary>
         public object DefaultValue { get; set; }
+
+        /// <summary>The levels a value may be set at: a user's own, else the institution's.</summary>
+        public PrefLevel MinLevel { get; set; } = PrefLevel.User;
+
+        public PrefLevel MaxLevel { get; set; } = PrefLevel.Institution;
+
+        /// <summary>Whether the value is read at the division of the record asked about (none is).</summary>
+        public bool UsesDivisionOfSourceObject { get; set; }
     }
 
     /// <summary>The preference definitions, read once from PREF_DEF.</summary>
@@ -103,9 +111,34 @@ namespace SelveMex.Common.BLL.Prefs
         /// <summary>The value for the current user: the user's own, else the institution's, else the default.</summary>
         object FetchPrefValue(PrefName prefName);
 
+        /// <summary>As FetchPrefValue, by the preference's name; sourceObjectId names the record asked about.</summary>
+        object FetchPrefValue(string prefName, int? sourceObjectId = null);
+
+        /// <summary>The value set at the level for the record (recordId1: the user or institution), or null.</summary>
+        object FetchPrefAtLevel(PrefName prefName, PrefLevel level, int recordId1, int? recordId2);
+
+        /// <summary>Sets (or with null clears) the value at the level for the record.</summary>
+        void UpdatePref(PrefName prefName, PrefLevel level, object value, int recordId1, int? recordId2);
+
+        /// <summary>Null when the preference may be set at the level, else why not.</summary>
+        string CheckLevel(PrefName prefName, PrefLevel level);
+
+        /// <summary>The object privileges: the preferences named for the entity and the action ("PatientAllergyEdit").</summary>
+        bool CanViewObject(Type entityType);
+
+        bool CanAdd(Type entityType);
+
+        bool CanEdit(Type entityType);
+
+        bool CanDelete(Type entityType);
+
+        bool CanAudit(Type entityType);
+
         SecurityPrefs Security { get; }
 
         ClinicalPrefs Clinical { get; }
+
+        CounselingPrefs Counseling { get; }
     }
 
     public interface IPrefMgrFactory
@@ -139,6 +172,20 @@ namespace SelveMex.Common.BLL.Prefs
         public bool LabWPView => (bool)prefMgr.FetchPrefValue(PrefName.LABWP_VIEW);
     }
 
+    /// <summary>The counseling preferences, typed.</summary>
+    public class CounselingPrefs
+    {
+        private readonly IPrefMgr prefMgr;
+
+        public CounselingPrefs(IPrefMgr prefMgr)
+        {
+            this.prefMgr = prefMgr;
+        }
+
+        /// <summary>Whether the client list offers every counselor of the user's divisions, not the user alone.</summary>
+        public bool ClientListAccess => prefMgr.FetchPrefValue(PrefName.ClientListAccess) as bool? == true;
+    }
+
     /// <summary>The preferences of the signed-in user in the institution.</summary>
     public class PrefMgrInj : IPrefMgr
     {
@@ -155,15 +202,22 @@ namespace SelveMex.Common.BLL.Prefs
             this.prefDefMgr = prefDefMgr;
             Security = new SecurityPrefs(this);
             Clinical = new ClinicalPrefs(this);
+            Counseling = new CounselingPrefs(this);
         }
 
         public SecurityPrefs Security { get; }
 
         public ClinicalPrefs Clinical { get; }
 
+        public CounselingPrefs Counseling { get; }
+
         public object FetchPrefValue(PrefName prefName)
         {
-            string name = prefName.ToString();
+            return FetchPrefValue(prefName.ToString());
+        }
+
+        public object FetchPrefValue(string name, int? sourceObjectId = null)
+        {
             PrefDef def = prefDefMgr.GetPrefDef(name);
             List<PreferenceBLL> prefs = finder.Search<PreferenceBLL>("", new Predicate("NAME", Operator.Equal, name));
             PreferenceBLL pref = prefs.FirstOrDefault(p => p.PrefLevel == PrefLevel.User && p.LevelId == user.UniqueNumber)
@@ -172,5 +226,64 @@ namespace SelveMex.Common.BLL.Prefs
                 return def?.DefaultValue;
             return pref.GetValue(def?.PrefStorageType ?? PrefStorageType.String);
         }
+
+        public object FetchPrefAtLevel(PrefName prefName, PrefLevel level, int recordId1, int? recordId2)
+        {
+            PreferenceBLL pref = AtLevel(prefName.ToString(), level, recordId1);
+            return pref?.GetValue(prefDefMgr.GetPrefDef(prefName.ToString())?.PrefStorageType ?? PrefStorageType.String);
+        }
+
+        public void UpdatePref(PrefName prefName, PrefLevel level, object value, int recordId1, int? recordId2)
+        {
+            string name = prefName.ToString();
+            PreferenceBLL pref = AtLevel(name, level, recordId1);
+            if (value == null)
+            {
+                pref?.Delete();
+                return;
+            }
+            if (pref == null)
+            {
+                pref = new EntityFactory(user.ConnectionString).Create<PreferenceBLL>();
+                pref.Name = name;
+                pref.PrefLevel = level;
+                pref.LevelId = recordId1;
+            }
+            switch (prefDefMgr.GetPrefDef(name)?.PrefStorageType ?? PrefStorageType.String)
+            {
+                case PrefStorageType.Int: pref.IntValue = Convert.ToInt32(value, CultureInfo.InvariantCulture); break;
+                case PrefStorageType.Bool: pref.IntValue = Convert.ToBoolean(value, CultureInfo.InvariantCulture) ? 1 : 0; break;
+                case PrefStorageType.Date: pref.DateValue = Convert.ToDateTime(value, CultureInfo.InvariantCulture); break;
+                default: pref.StringValue = Convert.ToString(value, CultureInfo.InvariantCulture); break;
+            }
+            pref.Save();
+        }
+
+        public string CheckLevel(PrefName prefName, PrefLevel level)
+        {
+            PrefDef def = prefDefMgr.GetPrefDef(prefName.ToString());
+            if (def == null)
+                return prefName + " is not a defined preference.";
+            return level >= def.MinLevel && level <= def.MaxLevel && (level == PrefLevel.User || level == PrefLevel.Institution)
+                ? null
+                : prefName + " cannot be set at the " + level + " level.";
+        }
+
+        public bool CanViewObject(Type entityType) => Can(entityType, "View");
+
+        public bool CanAdd(Type entityType) => Can(entityType, "Add");
+
+        public bool CanEdit(Type entityType) => Can(entityType, "Edit");
+
+        public bool CanDelete(Type entityType) => Can(entityType, "Delete");
+
+        public bool CanAudit(Type entityType) => Can(entityType, "Audit");
+
+        private bool Can(Type entityType, string action) =>
+            FetchPrefValue(ORMapping.ORHelper.GetEntityName(entityType) + action) as bool? == true;
+
+        private PreferenceBLL AtLevel(string name, PrefLevel level, int levelId) =>
+            finder.Search<PreferenceBLL>("", new Predicate("NAME", Operator.Equal, name),
+                new Predicate("PREF_LEVEL", Operator.Equal, (int)level), new Predicate("LEVEL_ID", Operator.Equal, levelId)).FirstOrDefault();
     }
 }

@@ -57,6 +57,11 @@ namespace SelveMex.Common.BLL.User
 
         public List<DivisionAccessBLL> UserAccessDivisions => Children<DivisionAccessBLL>("DRAVIVEL_USER_ID");
 
+        /// <summary>The user's role (DravivelRoleId), read when asked for; null for none.</summary>
+        public SelveMex.Common.BLL.Role.DravivelRoleBLL Role => DravivelRoleId.HasValue
+            ? new EntityFinder(ConnectionString).SafeLoad<SelveMex.Common.BLL.Role.DravivelRoleBLL>(DravivelRoleId.Value)
+            : null;
+
         /// <summary>
         /// Whether a password set at PasswordDate has outlived lifetimeDays (0 or less: never); a user
         /// with no PasswordDate has not been given one to expire.

@@ -24,7 +24,7 @@ namespace TorsaNia.Web.Models.Appointment
 
         [PropertyDescription(Label = "Scheduling Result")]
         public SchedulingResult? SchedulingResult { get; set; }
-        [TypeScriptCodeGenReference("SchedulingException")]
+        [TypeScriptCodeGenReference("SchedulingException", "")]
         [PropertyDescription(Label = "Scheduling Exceptions")]
         public List<SchedulingExceptionModel> SchedulingExceptions { get; set; }
         [PropertyDescription(Label = "Schedule Exceptions Hash")]

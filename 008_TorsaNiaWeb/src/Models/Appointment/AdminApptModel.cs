@@ -24,7 +24,7 @@ namespace TorsaNia.Web.Models.Appointment
         /// Additional remarks that were encountered during scheduling of this appointment.
         /// Also known as 'scheduling exceptions'.
         /// </summary>
-        [PropertyDescription(Label = "Scheduling Exceptions"), TypeScriptCodeGenReference("SchedulingException")]
+        [PropertyDescription(Label = "Scheduling Exceptions"), TypeScriptCodeGenReference("SchedulingException", "")]
         public List<SchedulingExceptionModel> SchedulingExceptions { get; set; } = new List<SchedulingExceptionModel>();
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace TorsaNia.Web.Models.Appointment
         /// If RecurrencePattern.HasRecurrencePattern is false, then the child appointments are also deleted, 
         /// leaving a standalone entity.
         /// </summary>
-        [PropertyDescription(Label = "Recurrence Pattern"), TypeScriptCodeGenReference("RecurrencePatternModel")]
+        [PropertyDescription(Label = "Recurrence Pattern"), TypeScriptCodeGenReference("RecurrencePatternModel", "")]
         public RecurrencePattern RecurrencePattern { get; set; }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace TorsaNia.Web.Models.Appointment
         /// Adds time-step, subject and participant rules to the base checks; every failure is
         /// collected rather than stopping at the first.
         /// </summary>
-        protected override void InternalValidate()
+        protected override bool InternalValidate()
         {
             base.InternalValidate();
 
@@ -165,6 +165,7 @@ namespace TorsaNia.Web.Models.Appointment
             {
                 ValidationErrors.Add(new BaseValidationError("At least one user or resource is required."));
             }
+            return ValidationErrors.Count == 0;
         }
 
         /// <summary>

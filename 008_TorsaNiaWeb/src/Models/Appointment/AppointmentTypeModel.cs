@@ -35,7 +35,7 @@ namespace TorsaNia.Web.Models.Appointment
         /// The 5-minute rule applies to DefaultLength: 30 passes and 32 fails. A null length is
         /// allowed.
         /// </summary>
-        protected override void InternalValidate()
+        protected override bool InternalValidate()
         {
             base.InternalValidate();
 
@@ -46,6 +46,7 @@ namespace TorsaNia.Web.Models.Appointment
                     ValidationErrors.Add(new PropertyValidationError("Can only schedule in 5 minute increments.", nameof(DefaultLength)));
                 }
             }
+            return ValidationErrors.Count == 0;
         }
     }
 }

@@ -37,7 +37,7 @@ namespace TorsaNia.Web.Models.Appointment
         /// Additional remarks that were encountered during scheduling of this appointment.
         /// Also known as 'scheduling exceptions'.
         /// </summary>
-        [PropertyDescription(Label = "Scheduling Exceptions"), TypeScriptCodeGenReference("SchedulingException")]
+        [PropertyDescription(Label = "Scheduling Exceptions"), TypeScriptCodeGenReference("SchedulingException", "")]
         public List<SchedulingExceptionModel> SchedulingExceptions { get; set; }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace TorsaNia.Web.Models.Appointment
         ///set the HasRecurrencePattern to false to 'unschedule' this entire series with a single call
         ///(i.e. 'This Appointment Only' and 'This Entire Series' will be identical HasRecurrencePattern=false).
         /// </summary>
-        [PropertyDescription(Label = "Recurrence Pattern"), TypeScriptCodeGenReference("RecurrencePatternModel")]
+        [PropertyDescription(Label = "Recurrence Pattern"), TypeScriptCodeGenReference("RecurrencePatternModel", "")]
         public RecurrencePattern RecurrencePattern { get; set; }
         /// <summary>
         /// RowVersion base64 string for checking concurrency. 

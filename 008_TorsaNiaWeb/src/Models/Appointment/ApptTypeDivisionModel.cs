@@ -35,7 +35,7 @@ namespace TorsaNia.Web.Models.Appointment
         /// Does not call the base check. Hide From Portal may be set, even to false, only when a
         /// chart template is given.
         /// </summary>
-        protected override void InternalValidate()
+        protected override bool InternalValidate()
         {
             if (!this.ChartTemplateId.HasValue)
             {
@@ -44,6 +44,7 @@ namespace TorsaNia.Web.Models.Appointment
                     this.ValidationErrors.Add(new BaseValidationError($"If Hide From Portal is specified (either checked or un-checked), you must specify a Chart Template."));
                 }
             }
+            return ValidationErrors.Count == 0;
         }
 
         /// <summary>

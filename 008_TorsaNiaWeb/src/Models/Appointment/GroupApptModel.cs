@@ -8,8 +8,6 @@ using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Util;
 using SelveMex.Common.Shared.Validation;
 using TorsaNia.Common.BLL.Scheduling;
-using TorsaNia.Common.Shared.WebApi.Data;
-using TorsaNia.Shared.MasterLists;
 using EvmeTra.WebAPI.Common.Data;
 using EvmeTra.WebAPI.Common.Models;
 
@@ -60,18 +58,18 @@ namespace TorsaNia.Web.Models.Appointment
         [PropertyDescription(Label = "Division Access Ids")]
         public List<int> DivisionAccessIds { get; } = new List<int>();
 
-        [TypeScriptCodeGenReference("PatientAppt")]
+        [TypeScriptCodeGenReference("PatientAppt", "")]
         [PropertyDescription(Label = "Patient Appointments")]
         public List<PatientApptModel> PatientAppts { get; set; } = new List<PatientApptModel>();
 
-        [TypeScriptCodeGenReference("SchedulingException")]
+        [TypeScriptCodeGenReference("SchedulingException", "")]
         [PropertyDescription(Label = "Scheduling Exceptions")]
         public List<SchedulingExceptionModel> SchedulingExceptions { get; set; } = new List<SchedulingExceptionModel>();
 
         [PropertyDescription(Label = "Reason For Appointment Ids")]
         public List<int> ReasonForAppointmentIds { get; } = new List<int>();
 
-        [TypeScriptCodeGenReference("RecurrencePatternModel")]
+        [TypeScriptCodeGenReference("RecurrencePatternModel", "")]
         [PropertyDescription(Label = "Recurrence Pattern")]
         public RecurrencePattern RecurrencePattern { get; set; }
 
@@ -81,7 +79,7 @@ namespace TorsaNia.Web.Models.Appointment
         [PropertyDescription(Label = "Change Source", Required = true)]
         public AppointmentChangeSource? ChangeSource { get; set; }
 
-        protected override void InternalValidate()
+        protected override bool InternalValidate()
         {
             base.InternalValidate();
 
@@ -121,6 +119,7 @@ namespace TorsaNia.Web.Models.Appointment
             {
                 ValidationErrors.Add(new BaseValidationError("You must select at least one Provider or Other Resource."));
             }
+            return ValidationErrors.Count == 0;
         }
     }
 

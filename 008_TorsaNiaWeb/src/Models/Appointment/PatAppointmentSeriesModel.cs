@@ -19,7 +19,7 @@ namespace TorsaNia.Web.Models.Appointment
             RecurrencePattern = bll.RecurrencePattern;
         }
 
-        [TypeScriptCodeGenReference("RecurrencePatternModel")]
+        [TypeScriptCodeGenReference("RecurrencePatternModel", "")]
         [PropertyDescription(Label = "Recurrence Pattern")]
         public RecurrencePattern RecurrencePattern { get; set; }
     }

@@ -36,7 +36,7 @@ namespace TorsaNia.Web.Models.Appointment
         private readonly string primaryPhoneNumber;
 
         [PropertyDescription(Label = "Scheduling Exceptions")]
-        [TypeScriptCodeGenReference("SchedulingException")]
+        [TypeScriptCodeGenReference("SchedulingException", "")]
         public List<SchedulingExceptionModel> SchedulingExceptions { get; set; } = new List<SchedulingExceptionModel>();
 
         [PropertyDescription(Label = "Division Access Ids")]
@@ -81,7 +81,7 @@ namespace TorsaNia.Web.Models.Appointment
             SchedulingResult = schedulingResult;
         }
 
-        protected override void InternalValidate()
+        protected override bool InternalValidate()
         {
             base.InternalValidate();
 
@@ -120,6 +120,7 @@ namespace TorsaNia.Web.Models.Appointment
             {
                 ValidationErrors.Add(new BaseValidationError("You must select at least one Provider or Other Resource."));
             }
+            return ValidationErrors.Count == 0;
         }
 
         protected override void InternalMapToEntity(PatientApptBLL entity)
@@ -144,7 +145,7 @@ namespace TorsaNia.Web.Models.Appointment
         public int ScheduleExceptionsHash { get; set; }
 
         [PropertyDescription(Label = "Recurrence Pattern")]
-        [TypeScriptCodeGenReference("RecurrencePatternModel")]
+        [TypeScriptCodeGenReference("RecurrencePatternModel", "")]
         public RecurrencePattern RecurrencePattern { get; set; }
         
         [PropertyDescription(Label = "Modify Rest of Series")]

@@ -2,76 +2,17 @@ using System.Collections.Generic;
 using System.Linq;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Appointment;
-using SelveMex.Common.BLL.MasterLists;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.BLL.Scheduling;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Util;
 using SelveMex.Common.Shared.Validation;
 using TorsaNia.Common.BLL.Scheduling;
-using TorsaNia.Common.Shared.WebApi.Data;
-using TorsaNia.Shared.MasterLists;
 using EvmeTra.WebAPI.Common.Data;
 using EvmeTra.WebAPI.Common.Models;
-using EvmeTra.WebAPI.Common.Models.Validation;
-using EvmeTra.WebAPI.Common.Reflection;
-using EvmeTra.WebAPI.Common.Services;
 
 namespace TorsaNia.Web.Models.Appointment
 {
-    [TypeScriptCodeGen]
-    public class PatientApptModel : PatientApptModelBase
-    {
-        public PatientApptModel()
-        {
-        }
-
-        /// <summary>
-        /// canAccess is worked out by the caller; the entity itself is never asked.
-        /// </summary>
-        public PatientApptModel(PatientApptBLL entity, bool canAccess)
-            : base(entity)
-        {
-            this.DivisionAccessIds = entity.DivisionAccessIDs.ToList();
-            // A reason with no id comes out as -1, keeping one entry per reason.
-            entity.Reasons.ForEach(r => this.ReasonForAppointmentIds.Add(r.ReasonForAppointmentId ?? -1));
-            this.AccessByCurrentUser = canAccess;
-        }
-
-        /// <summary>
-        /// With null exceptions the list stays empty, and the hash is still computed from null.
-        /// </summary>
-        public PatientApptModel(PatientApptBLL entity, List<SchedulingException> schedulingExceptions, SchedulingResult schedulingResult, bool canAccess)
-            : this(entity, canAccess)
-        {
-            if (schedulingExceptions != null)
-            {
-                schedulingExceptions.ForEach(s => this.SchedulingExceptions.Add(new SchedulingExceptionModel(s.Message, s.Level)));
-            }
-
-            ScheduleExceptionsHash = SchedulingExceptionHasher.Hash(schedulingExceptions);
-            SchedulingResult = schedulingResult;
-        }
-
-        [PropertyDescription(Label = "Scheduling Result")]
-        public SchedulingResult? SchedulingResult { get; set; }
-
-        [PropertyDescription(Label = "Schedule Exceptions Hash")]
-        public int ScheduleExceptionsHash { get; set; }
-
-        [PropertyDescription(Label = "Division Access Ids")]
-        public List<int> DivisionAccessIds { get; } = new List<int>();
-
-        [TypeScriptCodeGenReference("SchedulingException")]
-        [PropertyDescription(Label = "Scheduling Exceptions")]
-        public List<SchedulingExceptionModel> SchedulingExceptions { get; set; } = new List<SchedulingExceptionModel>();
-
-        // This should not be map to/from or compared.. we'll manually do this...
-
-        [PropertyDescription(Label = "Reason For Appointment Ids")]
-        public List<int> ReasonForAppointmentIds { get; } = new List<int>();
-    }
-
     public class PatientApptModelMapper
     {
         private readonly IEntityFactory entityFactory;

@@ -4,7 +4,6 @@ using SelveMex.Common.Shared;
 using TorsaNia.Common.BLL.Appointment;
 using EvmeTra.WebAPI.Common.Data;
 using EvmeTra.WebAPI.Common.Models;
-using EvmeTra.WebAPI.Common.Services;
 
 namespace TorsaNia.Web.Models.Appointment
 {

@@ -2,7 +2,6 @@ using SelveMex.Common.BLL.Appointment;
 using SelveMex.Common.BLL.Scheduling;
 using SelveMex.Common.Shared;
 using TorsaNia.Common.BLL.Scheduling;
-using TorsaNia.Common.Shared.WebApi.Data;
 using EvmeTra.WebAPI.Common.Models;
 using System.Collections.Generic;
 
@@ -29,7 +28,7 @@ namespace TorsaNia.Web.Models.Appointment
         [PropertyDescription(Label = "Scheduling Result")]
         public SchedulingResult? SchedulingResult { get; set; }
 
-        [TypeScriptCodeGenReference("SchedulingException")]
+        [TypeScriptCodeGenReference("SchedulingException", "")]
         [PropertyDescription(Label = "Scheduling Exceptions")]
         public List<SchedulingExceptionModel> SchedulingExceptions { get; set; }
 

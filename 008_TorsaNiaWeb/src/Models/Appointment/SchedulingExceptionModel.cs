@@ -1,6 +1,5 @@
 using SelveMex.Common.BLL.Scheduling;
 using SelveMex.Common.Shared;
-using TorsaNia.Common.Shared.WebApi.Data;
 using EvmeTra.WebAPI.Common.Models;
 
 namespace TorsaNia.Web.Models.Appointment

@@ -5,6 +5,7 @@ using SelveMex.Common.Shared.Exceptions;
 using TorsaNia.Common.BLL;
 using EvmeTra.WebAPI.Common.Data;
 using EvmeTra.WebAPI.Common.Models;
+using SelveMex.Common.BLL;
 
 namespace TorsaNia.Web.Models.ImageIndexing
 {

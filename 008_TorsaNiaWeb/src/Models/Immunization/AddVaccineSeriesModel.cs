@@ -17,7 +17,7 @@ namespace TorsaNia.Web.Models.Immunization
         [PropertyDescription(Label = "Patient Id", Required = true)]
         public int? PatientId { get; set; }
         [PropertyDescription(Label = "Vaccines")]
-        [TypeScriptCodeGenReference("VaccineQuickAdd")]
+        [TypeScriptCodeGenReference("VaccineQuickAdd", "")]
         public List<VaccineQuickAddModel> Vaccines { get; set; } = new List<VaccineQuickAddModel>();
 
         /// <summary>

@@ -4,7 +4,6 @@ namespace TorsaNia.Web.Models.Immunization
     using System.Collections.Generic;
     using SelveMex.Common.BLL;
     using SelveMex.Common.BLL.Immunization;
-    using SelveMex.Common.Exceptions;
     using SelveMex.Common.Shared;
     using EvmeTra.WebAPI.Common;
     using EvmeTra.WebAPI.Common.Data;

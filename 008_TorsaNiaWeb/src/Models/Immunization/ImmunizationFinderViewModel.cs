@@ -3,7 +3,6 @@ namespace TorsaNia.Web.Models.Immunization
     using System;
     using SelveMex.Common.BLL.Encounter;
     using SelveMex.Common.BLL.Immunization;
-    using SelveMex.Common.Exceptions;
     using SelveMex.Common.Shared;
     using EvmeTra.WebAPI.Common.Models;
 

@@ -3,7 +3,6 @@ namespace TorsaNia.Web.Models.Immunization
     using System.Collections.Generic;
     using System.Linq;
     using SelveMex.Common.BLL.Patient;
-    using SelveMex.Common.Data;
     using SelveMex.Common.Shared;
     using TorsaNia.Web.Models.Encounter.Immunization;
 
@@ -47,42 +46,42 @@ namespace TorsaNia.Web.Models.Immunization
         /// Gets or sets the Immunization Records.
         /// </summary>
         [PropertyDescription(Label = "Immunizations")]
-        [TypeScriptCodeGenReference("Immunization")]
+        [TypeScriptCodeGenReference("Immunization", "")]
         public List<ImmunizationModel> Immunizations { get; set; }
 
         /// <summary>
         /// Gets or sets the Disease Incidence Records.
         /// </summary>
         [PropertyDescription(Label = "Disease Incidences")]
-        [TypeScriptCodeGenReference("ImmDiseaseIncidence")]
+        [TypeScriptCodeGenReference("ImmDiseaseIncidence", "")]
         public List<ImmDiseaseIncidenceModel> DiseaseIncidences { get; set; }
 
         /// <summary>
         /// Gets or sets the Immunization Exemption Records.
         /// </summary>
         [PropertyDescription(Label = "Exemptions")]
-        [TypeScriptCodeGenReference("ImmExemption")]
+        [TypeScriptCodeGenReference("ImmExemption", "")]
         public List<ImmExemptionModel> Exemptions { get; set; }
 
         /// <summary>
         /// Gets or sets the Immunization Exposure Records.
         /// </summary>
         [PropertyDescription(Label = "Exposures")]
-        [TypeScriptCodeGenReference("ImmExposure")]
+        [TypeScriptCodeGenReference("ImmExposure", "")]
         public List<ImmExposureModel> Exposures { get; set; }
 
         /// <summary>
         /// Gets or sets the Immunization Tuberculosis Info Records.
         /// </summary>
         [PropertyDescription(Label = "Tuberculosis Infos")]
-        [TypeScriptCodeGenReference("ImmTBInfo")]
+        [TypeScriptCodeGenReference("ImmTBInfo", "")]
         public List<ImmTBInfoModel> TBInfos { get; set; }
 
         /// <summary>
         /// Gets or sets the Immunization Titer Records.
         /// </summary>
         [PropertyDescription(Label = "Titers")]
-        [TypeScriptCodeGenReference("ImmTiter")]
+        [TypeScriptCodeGenReference("ImmTiter", "")]
         public List<ImmTiterModel> Titers { get; set; }
 
         /// <summary>

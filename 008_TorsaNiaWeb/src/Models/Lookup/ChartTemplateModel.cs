@@ -1,6 +1,5 @@
 using SelveMex.Common.BLL.Encounter.Charting;
 using SelveMex.Common.Shared;
-using SelveMex.Common.Shared.Database;
 using SelveMex.Common.Shared.Util;
 using Newtonsoft.Json;
 using EvmeTra.WebAPI.Common.Data;

@@ -3,6 +3,7 @@ using System.Linq;
 using TorsaNia.Web.Models.HealthResource;
 using SelveMex.Common.BLL.Lookup;
 using EvmeTra.WebAPI.Common.Models;
+using SelveMex.Common.Shared;
 
 namespace TorsaNia.Web.Models.Lookup
 {
@@ -13,10 +14,10 @@ namespace TorsaNia.Web.Models.Lookup
     [TypeScriptCodeGen]
     public class ClinicalCodeFolderModel : CodeFolderModel
     {
-        [TypeScriptCodeGenReference("ClinicalCodeModel")]
+        [TypeScriptCodeGenReference("ClinicalCodeModel", "")]
         [PropertyDescription(Label = "Clinical Codes")]
         public List<ClinicalCodeModel> Codes { get; set; } = new List<ClinicalCodeModel>();
-        [TypeScriptCodeGenReference("HealthResourceModel")]
+        [TypeScriptCodeGenReference("HealthResourceModel", "")]
         [PropertyDescription(Label = "Health Resources")]
         public List<HealthResourceViewModel> HealthResources { get; set; } = new List<HealthResourceViewModel>();
 

@@ -1,10 +1,8 @@
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Lookup;
-using SelveMex.Common.BLL.System;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Exceptions;
 using TorsaNia.Common.BLL;
-using TorsaNia.Common.BLL.Lookup;
 using EvmeTra.WebAPI.Common.Data;
 using EvmeTra.WebAPI.Common.Models;
 using System;

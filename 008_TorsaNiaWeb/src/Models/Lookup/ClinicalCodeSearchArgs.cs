@@ -5,7 +5,6 @@ using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Exceptions;
 using SelveMex.Common.Shared.Validation;
 using EvmeTra.WebAPI.Common.Models;
-using TorsaNia.Common.BLL.Lookup;
 
 namespace TorsaNia.Web.Models.Lookup
 {

@@ -1,6 +1,5 @@
 #region Using Directives
 
-using SelveMex.Common.UI.Reports;
 using System.ComponentModel;
 
 #endregion

@@ -3,6 +3,7 @@ using System.Linq;
 using SelveMex.Common.BLL.Lookup;
 using SelveMex.Common.Shared.Exceptions;
 using EvmeTra.WebAPI.Common.Models;
+using SelveMex.Common.Shared;
 
 namespace TorsaNia.Web.Models.Lookup
 {
@@ -12,7 +13,7 @@ namespace TorsaNia.Web.Models.Lookup
     [TypeScriptCodeGen]
     public class DiagCodeFolderModel : CodeFolderModel
     {
-        [TypeScriptCodeGenReference("DiagnosticCodeModel")]
+        [TypeScriptCodeGenReference("DiagnosticCodeModel", "")]
         [PropertyDescription(Label = "Diagnostic Codes")]
         public List<DiagnosticCodeModel> DiagnosticCodes { get; set; } = new List<DiagnosticCodeModel>();
 

@@ -1,9 +1,7 @@
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Inventory;
 using SelveMex.Common.Shared;
-using SelveMex.Common.Shared.Database;
 using EvmeTra.WebAPI.Common.Data;
-using EvmeTra.WebAPI.Common.Data.Filters;
 using EvmeTra.WebAPI.Common.Models;
 using System.Linq;
 using System.Web;

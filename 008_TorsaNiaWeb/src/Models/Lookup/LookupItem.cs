@@ -1,8 +1,8 @@
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using TorsaNia.Common.BLL.Lookup;
 using EvmeTra.WebAPI.Common.Data;
 using EvmeTra.WebAPI.Common.Models;
+using SelveMex.Common.Shared;
 
 namespace TorsaNia.Web.Models.Lookup
 {

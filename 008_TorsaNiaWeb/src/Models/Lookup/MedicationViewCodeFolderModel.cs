@@ -24,7 +24,7 @@ namespace TorsaNia.Web.Models.Lookup
             : base(bllObj)
         { }
 
-        [TypeScriptCodeGenReference("MedicationFinderViewModel")]
+        [TypeScriptCodeGenReference("MedicationFinderViewModel", "")]
         [PropertyDescription(Label = "Medications")]
         public List<MedicationFinderViewModel> Medications { get; set; }
             = new List<MedicationFinderViewModel>();

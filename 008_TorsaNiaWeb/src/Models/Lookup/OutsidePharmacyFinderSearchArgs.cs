@@ -5,7 +5,6 @@ using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;
 using SelveMex.Common.Shared.Exceptions;
 using SelveMex.Common.Shared.Validation;
-using TorsaNia.Common.BLL.Lookup;
 using EvmeTra.WebAPI.Common.Models;
 
 namespace TorsaNia.Web.Models.Lookup

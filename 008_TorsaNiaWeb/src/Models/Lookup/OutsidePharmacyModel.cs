@@ -3,9 +3,7 @@ using System.Web;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Lookup;
 using SelveMex.Common.Shared;
-using SelveMex.Common.Shared.Database;
 using EvmeTra.WebAPI.Common.Data;
-using EvmeTra.WebAPI.Common.Data.Filters;
 using EvmeTra.WebAPI.Common.Models;
 
 namespace TorsaNia.Web.Models.Lookup

@@ -3,7 +3,6 @@ using SelveMex.Common.BLL.Lookup;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Exceptions;
 using TorsaNia.Common.BLL;
-using TorsaNia.Common.BLL.Lookup;
 using EvmeTra.WebAPI.Common.Data;
 using EvmeTra.WebAPI.Common.Models;
 using System;

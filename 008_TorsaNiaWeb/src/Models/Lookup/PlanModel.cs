@@ -1,6 +1,5 @@
 using SelveMex.Common.BLL.Financial;
 using SelveMex.Common.Shared;
-using SelveMex.Common.Shared.Database;
 using EvmeTra.WebAPI.Common.Data;
 using EvmeTra.WebAPI.Common.Models;
 using System.Linq;

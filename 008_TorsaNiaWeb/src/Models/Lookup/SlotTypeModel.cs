@@ -1,10 +1,8 @@
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Scheduling;
 using SelveMex.Common.Shared;
-using SelveMex.Common.Shared.Database;
 using Newtonsoft.Json;
 using EvmeTra.WebAPI.Common.Data;
-using EvmeTra.WebAPI.Common.Data.Filters;
 using EvmeTra.WebAPI.Common.Models;
 using System.Collections.Generic;
 using System.Linq;
@@ -42,7 +40,7 @@ namespace TorsaNia.Web.Models.Lookup
             // an empty list replaces the allowed lengths with an empty set.
             entity.ReplaceAllowableWebApptLength(WebSchedulingApptLengthsList);
         }
-        protected override void InternalValidate()
+        protected override bool InternalValidate()
         {
             // A null flag counts as false. For example, IncludeInWebScheduling true with
             // Schedulable null adds the error.
@@ -56,6 +54,7 @@ namespace TorsaNia.Web.Models.Lookup
             // The custom rule is recorded first, so its error comes before any errors the base
             // validation adds.
             base.InternalValidate();
+            return ValidationErrors.Count == 0;
         }
 
         /// <summary>

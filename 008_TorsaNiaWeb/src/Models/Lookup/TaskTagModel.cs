@@ -4,10 +4,8 @@ using System.Web;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Task;
 using SelveMex.Common.Shared;
-using SelveMex.Common.Shared.Database;
 using SelveMex.Common.Shared.Util;
 using EvmeTra.WebAPI.Common.Data;
-using EvmeTra.WebAPI.Common.Data.Filters;
 using EvmeTra.WebAPI.Common.Models;
 
 namespace TorsaNia.Web.Models.Lookup

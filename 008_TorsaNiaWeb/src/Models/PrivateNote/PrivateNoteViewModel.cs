@@ -1,6 +1,7 @@
 using System;
 using SelveMex.Common.BLL.Patient.PrivateNote;
 using SelveMex.Common.Shared;
+using EvmeTra.WebAPI.Common.Models;
 
 namespace TorsaNia.Web.Models.PrivateNote
 {

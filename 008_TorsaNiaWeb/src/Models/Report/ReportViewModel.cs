@@ -67,7 +67,7 @@ namespace TorsaNia.Web.Models.Report
         public object InitialEditorValue { get; set; }
 
         [PropertyDescription(Label = "Lookup Items", Hint = "The list of items to display in a lookup.")]
-        [TypeScriptCodeGenReference("LookupItem")]
+        [TypeScriptCodeGenReference("LookupItem", "")]
         public List<LookupItem> LookupItems { get; set; }
     }
 
@@ -77,7 +77,7 @@ namespace TorsaNia.Web.Models.Report
     [TypeScriptCodeGen]
     public class ReportViewModel : ModelBase
     {
-        [TypeScriptCodeGenReference("ReportViewModel")]
+        [TypeScriptCodeGenReference("ReportViewModel", "")]
         [PropertyDescription(Label = "Items")]
         public List<ReportViewModel> Items { get; set; } = new List<ReportViewModel>();
 

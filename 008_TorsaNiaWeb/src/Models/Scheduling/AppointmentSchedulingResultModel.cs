@@ -10,7 +10,7 @@ namespace TorsaNia.Web.Models.Scheduling
 	[TypeScriptCodeGen]
 	public class AppointmentSchedulingResultModel
 	{
-		[TypeScriptCodeGenReference("AppointmentSchedulingModel")]
+		[TypeScriptCodeGenReference("AppointmentSchedulingModel", "")]
 		[PropertyDescription(Label = "Appointments")]
 		public List<AppointmentSchedulingModel> Appointments { get; set; } = new List<AppointmentSchedulingModel>();
 		

@@ -14,7 +14,7 @@ namespace TorsaNia.Web.Models.Scheduling
 	public class ScheduleModel : ScheduleModelBase
 	{
 		[PropertyDescription(Label = "Slots")]
-		[TypeScriptCodeGenReference("SlotModel")]
+		[TypeScriptCodeGenReference("SlotModel", "")]
 		public List<SlotModel> Slots { get; set; } = new List<SlotModel>();
 
 		public ScheduleModel()

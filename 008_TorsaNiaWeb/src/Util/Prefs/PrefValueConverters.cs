@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using SelveMex.Common.BLL.Patient.Workplace;
 using SelveMex.Common.BLL.Prefs;
-using SelveMex.Common.Shared.Constants;
 using SelveMex.Common.Shared.Exceptions;
 using SelveMex.Common.Shared.Util;
 using Newtonsoft.Json.Linq;

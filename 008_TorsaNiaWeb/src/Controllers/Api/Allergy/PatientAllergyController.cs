@@ -17,7 +17,6 @@ using TorsaNia.Web.Util.ResponseError;
 using EvmeTra.WebAPI.Common.Controllers;
 using EvmeTra.WebAPI.Common.Data;
 using EvmeTra.WebAPI.Common.Util.Http;
-using EvmeTra.WebAPI.Common.Util.Http.Filters;
 
 namespace TorsaNia.Web.Controllers.Api.Allergy
 {

@@ -3,7 +3,6 @@ using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Prefs;
 using SelveMex.Common.BLL.SelfCheckIn;
 using SelveMex.Common.Shared;
-using SelveMex.Common.UI.Views;
 using System.Linq;
 using System.Net.Http;
 using System.Web.Http;
@@ -13,8 +12,6 @@ using SelveMex.Common.BLL.Organization;
 using DivisionReasonForApptBLL = SelveMex.Common.BLL.SelfCheckIn.DivisionReasonForApptBLL;
 using EvmeTra.WebAPI.Common.Util.Http;
 using EvmeTra.WebAPI.Common.Data;
-using EvmeTra.WebAPI.Common.BLL.Appointment;
-using TorsaNia.Web.Controllers.Appointment;
 
 namespace TorsaNia.Web.Controllers.Api.Appointment
 {

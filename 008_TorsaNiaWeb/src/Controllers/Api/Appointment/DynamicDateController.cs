@@ -5,8 +5,8 @@ using System.Web.Http.Description;
 using SelveMex.Common.Shared.Util;
 using SelveMex.Common.Shared.Enums;
 using System;
-using SelveMex.Common.BLL.FilesAndConfig.Config;
 using System.ComponentModel.Design;
+using SelveMex.Common.BLL;
 
 namespace TorsaNia.Web.Controllers.Api.Appointment
 {

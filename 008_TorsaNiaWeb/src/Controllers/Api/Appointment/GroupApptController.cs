@@ -15,6 +15,7 @@ using TorsaNia.Web.Util.ResponseError;
 using EvmeTra.WebAPI.Common.Controllers;
 using EvmeTra.WebAPI.Common.Data;
 using EvmeTra.WebAPI.Common.Util.Http;
+using Pref = SelveMex.Common.BLL.Prefs.PrefName;
 
 namespace TorsaNia.Web.Controllers.Api.Appointment
 {

@@ -1,4 +1,3 @@
-using EvmeTra.WebAPI.Common.BLL.Appointment;
 using EvmeTra.WebAPI.Common.Data;
 using EvmeTra.WebAPI.Common.Util.Http;
 using TorsaNia.Web.Models.Appointment;

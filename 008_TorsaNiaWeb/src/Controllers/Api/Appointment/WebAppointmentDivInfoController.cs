@@ -1,4 +1,5 @@
 using SelveMex.Common.BLL;
+using SelveMex.Common.BLL.Prefs;
 using SelveMex.Common.BLL.Appointment;
 using SelveMex.Common.BLL.Lookup;
 using SelveMex.Common.BLL.Organization;
@@ -37,7 +38,7 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
         }
 
         [HttpGet]
-        [PrefAccess(Prefs.PrefName.Appointment_WebForms_Manage)]
+        [PrefAccess(PrefName.Appointment_WebForms_Manage)]
         [Route("api/WebAppointmentDivInfo/list/{reasonForApptId:int?}")]
         public HttpResponseMessage GetForReasonForAppt([FromUri]int? reasonForApptId = null)
         {
@@ -68,7 +69,7 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
         }
 
         [HttpPost]
-        [PrefAccess(Prefs.PrefName.Appointment_WebForms_Manage)]
+        [PrefAccess(PrefName.Appointment_WebForms_Manage)]
         [Route("api/WebAppointmentDivInfo")]
         public HttpResponseMessage Save(WebAppointmentDivInfoModel model)
         {
@@ -83,7 +84,7 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
         }
 
         [HttpPut]
-        [PrefAccess(Prefs.PrefName.Appointment_WebForms_Manage)]
+        [PrefAccess(PrefName.Appointment_WebForms_Manage)]
         [Route("api/WebAppointmentDivInfo")]
         public HttpResponseMessage Update(WebAppointmentDivInfoModel model)
         {
@@ -100,7 +101,7 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
         }
 
         [HttpDelete]
-        [PrefAccess(Prefs.PrefName.Appointment_WebForms_Manage)]
+        [PrefAccess(PrefName.Appointment_WebForms_Manage)]
         [Route("api/WebAppointmentDivInfo/{divInfoId:int}")]
         public HttpResponseMessage Delete(int divInfoId)
         {

@@ -1,4 +1,5 @@
 using SelveMex.Common.BLL;
+using SelveMex.Common.BLL.Prefs;
 using SelveMex.Common.BLL.Appointment;
 using SelveMex.Common.BLL.Lookup;
 using TorsaNia.Web.Models.Appointment;
@@ -35,7 +36,7 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
         }
 
         [HttpGet]
-        [PrefAccess(Prefs.PrefName.Appointment_WebForms_Manage)]
+        [PrefAccess(PrefName.Appointment_WebForms_Manage)]
         [Route("api/WebAppointmentForm/list/{reasonForApptId:int}")]
         public HttpResponseMessage GetForReasonForAppt(int reasonForApptId)
         {
@@ -47,7 +48,7 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
         }
 
         [HttpPost]
-        [PrefAccess(Prefs.PrefName.Appointment_WebForms_Manage)]
+        [PrefAccess(PrefName.Appointment_WebForms_Manage)]
         [Route("api/WebAppointmentForm")]
         public HttpResponseMessage Save(WebAppointmentFormModel model)
         {
@@ -66,7 +67,7 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
         }
 
         [HttpPut]
-        [PrefAccess(Prefs.PrefName.Appointment_WebForms_Manage)]
+        [PrefAccess(PrefName.Appointment_WebForms_Manage)]
         [Route("api/WebAppointmentForm")]
         public HttpResponseMessage Update(WebAppointmentFormModel model)
         {
@@ -83,7 +84,7 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
         }
 
         [HttpDelete]
-        [PrefAccess(Prefs.PrefName.Appointment_WebForms_Manage)]
+        [PrefAccess(PrefName.Appointment_WebForms_Manage)]
         [Route("api/WebAppointmentForm/{formId:int}")]
         public HttpResponseMessage Delete(int formId)
         {

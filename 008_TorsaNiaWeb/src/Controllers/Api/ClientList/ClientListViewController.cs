@@ -12,7 +12,6 @@ using TorsaNia.Web.Util;
 using TorsaNia.Web.Models.ClientList;
 using TorsaNia.Web.Models.Lookup;
 using EvmeTra.WebAPI.Common.Util.Http;
-using TorsaNia.Web.Models.Caseload;
 using SelveMex.Common.BLL.Caseload;
 using SelveMex.Common.BLL.User;
 

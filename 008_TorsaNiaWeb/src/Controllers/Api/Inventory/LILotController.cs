@@ -17,6 +17,7 @@ using System;
 using SelveMex.Common.BLL.Inventory.Medications;
 using SelveMex.Common.BLL.ClientSideContracts.Inventory;
 using SelveMex.Common.BLL.Util;
+using PN = SelveMex.Common.BLL.Prefs.PrefName;
 
 namespace TorsaNia.Web.Controllers.Api.Inventory {
     /// <summary>

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using SelveMex.Common.BLL;
+using SelveMex.Common.BLL.Prefs;
 using SelveMex.Common.BLL.Access;
 using SelveMex.Common.BLL.Encounter;
 using SelveMex.Common.BLL.Patient.PrivateNote;
@@ -42,25 +43,25 @@ namespace TorsaNia.Web.Controllers.Api.PrivateNote
 			this.userFinderSvc = userFinderSvc;
 		}
 		
-		[PrefAccess(Prefs.PrefName.PrivateNote)]
+		[PrefAccess(PrefName.PrivateNote)]
 		public override HttpResponseMessage Get(int id)
 		{
 			return base.Get(id);
 		}
 
-		[PrefAccess(Prefs.PrefName.PrivateNote)]
+		[PrefAccess(PrefName.PrivateNote)]
 		public override HttpResponseMessage Post(PrivateNoteModel model)
 		{
 			return base.Post(model);
 		}
 
-		[PrefAccess(Prefs.PrefName.PrivateNote)]
+		[PrefAccess(PrefName.PrivateNote)]
 		public override HttpResponseMessage Put(PrivateNoteModel model)
 		{
 			return base.Put(model);
 		}
 
-		[PrefAccess(Prefs.PrefName.PrivateNote)]
+		[PrefAccess(PrefName.PrivateNote)]
 		public override HttpResponseMessage Delete(int id)
 		{
 			return base.Delete(id);

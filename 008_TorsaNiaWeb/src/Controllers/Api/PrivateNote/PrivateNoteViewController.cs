@@ -3,6 +3,7 @@ using System.Linq;
 using System.Net.Http;
 using System.Web.Http;
 using SelveMex.Common.BLL;
+using SelveMex.Common.BLL.Prefs;
 using SelveMex.Common.BLL.Patient.PrivateNote;
 using SelveMex.Common.BLL.RestrictedAccess;
 using SelveMex.Common.BLL.User;
@@ -37,7 +38,7 @@ namespace TorsaNia.Web.Controllers.Api.PrivateNote
 			this.userFinderSvc = userFinderSvc;
 		}
 		
-		[HttpGet, Route("api/PrivateNoteView/patient/{patientId:int?}"), PrefAccess(Prefs.PrefName.PrivateNote)]
+		[HttpGet, Route("api/PrivateNoteView/patient/{patientId:int?}"), PrefAccess(PrefName.PrivateNote)]
 		public HttpResponseMessage GetNotesForPatient(int patientId)
 		{
 			// Restricted-patient check comes first, so no note query runs for a patient the user

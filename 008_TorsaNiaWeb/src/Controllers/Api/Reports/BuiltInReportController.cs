@@ -1,8 +1,6 @@
 using SelveMex.Common.BLL.Prefs;
-using EvmeTra.WebAPI.Common.Util.Exceptions;
 using EvmeTra.WebAPI.Common.Util.Http;
 using TorsaNia.Web.Report;
-using TorsaNia.Web.Security.Filters.GlobalErrorHandling;
 using System;
 using System.Net.Http;
 using System.Web.Http;

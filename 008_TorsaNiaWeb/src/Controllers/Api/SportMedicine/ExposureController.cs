@@ -8,7 +8,6 @@ using TorsaNia.Web.Models.SportMedicine;
 using TorsaNia.Web.Util;
 using EvmeTra.WebAPI.Common.Controllers;
 using EvmeTra.WebAPI.Common.Data;
-using EvmeTra.WebAPI.Common.Data.Fluent;
 using EvmeTra.WebAPI.Common.Util.Http;
 using System.Net.Http;
 using System.Web.Http;

@@ -12,6 +12,9 @@ namespace EvmeTra.WebAPI.Common.Util.Http
         // The names the Web API gives the same conflicts; the UI knows the codes above.
         Locked = InUse,
         Deleted = Concurrency,
-        RowVersion = Concurrency
+        RowVersion = Concurrency,
+        EditConflictLocking = InUse,
+        OutOfDate = Concurrency,
+        LocalCode = Concurrency
     }
 }
