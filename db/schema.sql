@@ -3408,7 +3408,7 @@ CREATE VIEW encounter_patient_health_view AS
 CREATE VIEW exposure_finder_view AS
     SELECT m.exposure_id AS expr_exposure_id,
            m.sport_id AS expr_sport_id,
-           NULL AS expr_sport_id_text,
+           (SELECT x.name FROM sport x WHERE x.sport_id = m.sport_id) AS expr_sport_id_text,
            m.event_date AS expr_event_date,
            m.event_time AS expr_event_time,
            m.event_order AS expr_event_order,
@@ -3416,9 +3416,9 @@ CREATE VIEW exposure_finder_view AS
            m.event_type AS expr_event_type,
            NULL AS expr_event_type_text,
            m.sport_season_id AS expr_sport_season_id,
-           NULL AS expr_sport_season_id_text,
+           (SELECT x.name FROM sport_season x WHERE x.sport_season_id = m.sport_season_id) AS expr_sport_season_id_text,
            m.sport_surface_id AS expr_sport_surface_id,
-           NULL AS expr_sport_surface_id_text,
+           (SELECT x.name FROM sport_surface x WHERE x.sport_surface_id = m.sport_surface_id) AS expr_sport_surface_id_text,
            m.total_athletes AS expr_total_athletes,
            m.number_athletes AS expr_number_athletes,
            m.active AS expr_active,
@@ -4247,3 +4247,19 @@ CREATE TABLE appointment_division_access (
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
+
+-- The logical locks held, for the lock manager.
+CREATE VIEW lock_view AS
+    SELECT m.logical_lock_id,
+           m.table_name AS lock_name,
+           m.record_id AS identifying_key,
+           TIMESTAMPDIFF(MINUTE, m.create_date, SYSDATE()) AS elapsed_minutes,
+           m.create_user AS lock_owner,
+           m.create_date AS date_acquired,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM logical_lock m;

@@ -366,5 +366,6 @@ namespace SelveMex.Common.BLL
         /// <summary>The server code's names for a sign-in and a refused one.</summary>
         Logon_Successful = LogIn,
         LogonFailed = InvalidLoginAttempt,
+        UNLOCK_RECORD = LogicalLockDeleted,
     }
 }

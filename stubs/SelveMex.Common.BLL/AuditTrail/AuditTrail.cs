@@ -56,6 +56,12 @@ namespace SelveMex.Common.BLL.AuditTrail
             audit.Save();
         }
 
+        /// <summary>An event on a logical lock (one taken away), in the transaction.</summary>
+        public void LogLogicalLockEvent(TransBLL trans, AppAuditEvent appAuditEvent, string additionalInfo)
+        {
+            LogEvent(trans, appAuditEvent, additionalInfo);
+        }
+
         private AppAuditBLL Create(AppAuditEvent appAuditEvent, string additionalInfo)
         {
             AppAuditBLL audit = entityFactory.Create<AppAuditBLL>();

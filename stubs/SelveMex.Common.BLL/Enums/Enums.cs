@@ -5204,7 +5204,10 @@ namespace SelveMex.Common.BLL
         [Description("Student Health Plan")]
         StudentHealthPlan = 1,
         [Description("Commercial")]
-        Commercial = 2
+        Commercial = 2,
+
+        // The server's name for a patient's own coverage.
+        PatientMedicalCoverage = Commercial
     }
 
     public enum PregnancyStatus
@@ -5510,7 +5513,14 @@ namespace SelveMex.Common.BLL
         [Description("Treatment Plan")]
         TreatmentPlan = 21,
         [Description("Private Note")]
-        PrivateNote = 22
+        PrivateNote = 22,
+
+        // The server's names of the updates sports medicine follows.
+        PATIENT_UPDATE = 23,
+        ENCOUNTER_UPDATE = 24,
+        SM_UPDATE_PROCEDURE = 25,
+        SM_UPDATE_EXPOSURE = 26,
+        SM_UPDATE_INJURY = 27,
     }
 
     public enum TemperatureScale
@@ -5918,5 +5928,26 @@ namespace SelveMex.Common.BLL.Scheduling
         Error = 0,
         [Description("Warning")]
         Warning = 1
+    }
+}
+
+namespace SelveMex.Common.BLL.Patient.Workplace
+{
+    using System;
+    using System.Collections.Generic;
+
+    /// <summary>The order of the items of the patient workplace's navigation, as a preference keeps it.</summary>
+    [Serializable]
+    public class PatientWPNavigationLayout
+    {
+        public List<PatientWPItem> PatientWPItems { get; set; } = new List<PatientWPItem>();
+    }
+
+    [Serializable]
+    public class PatientWPItem
+    {
+        public PatientWPNavItemId WPNavItemId { get; set; }
+
+        public int Order { get; set; }
     }
 }

@@ -35,5 +35,10 @@ namespace SelveMex.Common.BLL.Guarantor
         [PropertyDescription(FieldName = "EMPLOYER_STATE", MaxLength = 20, Label = "State")] public string EmployerState { get; set; }
         [PropertyDescription(FieldName = "EMPLOYER_ZIP_CODE", MaxLength = 9, Label = "Zip Code")] public string EmployerZipCode { get; set; }
         [PropertyDescription(FieldName = "NOTE", Label = "Note")] public string Note { get; set; }
+
+        public void SetRelationship(Relationship? relationship)
+        {
+            Relationship = relationship;
+        }
     }
 }

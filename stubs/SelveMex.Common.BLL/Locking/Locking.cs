@@ -14,6 +14,12 @@ namespace SelveMex.Common.BLL.Locking
         [PropertyDescription(FieldName = "RECORD_ID")] public int? RecordId { get; set; }
         [PropertyDescription(FieldName = "LOCK_USER")] public string LockUser { get; set; }
         [PropertyDescription(FieldName = "LOCK_DATE")] public DateTime? LockDate { get; set; }
+
+        /// <summary>The kind of record locked, named by its table (PATIENT_ADDRESS is PatientAddress); null for another.</summary>
+        public LockType? LockType => LockView.TypeOfTable(TableName);
+
+        /// <summary>The key of the locked record.</summary>
+        public int? IdentifyingKey => RecordId;
     }
 
     public class LockResult

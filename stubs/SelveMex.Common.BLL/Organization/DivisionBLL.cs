@@ -23,3 +23,11 @@ namespace SelveMex.Common.BLL.Organization
         public List<WebAppointmentDivInfoBLL> AllWebAppointmentDivisionInformation => Children<WebAppointmentDivInfoBLL>("DIVISION_ID");
     }
 }
+
+namespace SelveMex.Common.BLL.Organization
+{
+    /// <summary>The finder of divisions that the division controller takes; it searches through the entity finder itself.</summary>
+    public class DivisionBLLFinder
+    {
+    }
+}

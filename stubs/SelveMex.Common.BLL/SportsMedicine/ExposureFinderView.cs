@@ -26,3 +26,37 @@ namespace SelveMex.Common.BLL.SportsMedicine
         [PropertyDescription(FieldName = "EXPR_ACTIVE", Label = "Active")] public bool? Active { get; set; }
     }
 }
+
+namespace SelveMex.Common.BLL.SportsMedicine
+{
+    using System.Collections.Generic;
+    using SelveMex.Common.BLL.FinderSearch;
+    using SelveMex.Common.Shared.Util;
+
+    /// <summary>Finds exposures by ExposureSearchArgs (dates inclusive), by event date, with the texts of their codes.</summary>
+    public class ExposureFinderViewSvc
+    {
+        private readonly IEntityFinder finder;
+
+        public ExposureFinderViewSvc(IEntityFinder finder)
+        {
+            this.finder = finder;
+        }
+
+        public List<ExposureFinderView> Search(ExposureSearchArgs args)
+        {
+            var preds = new List<Predicate>();
+            if (args.SportId.HasValue) preds.Add(new Predicate("EXPR_SPORT_ID", Operator.Equal, args.SportId));
+            if (args.From.HasValue) preds.Add(new Predicate("EXPR_EVENT_DATE", Operator.GreaterThanEqual, args.From.Value.Date));
+            if (args.To.HasValue) preds.Add(new Predicate("EXPR_EVENT_DATE", Operator.LessThan, args.To.Value.Date.AddDays(1)));
+            if (args.Active.HasValue) preds.Add(new Predicate("EXPR_ACTIVE", Operator.Equal, args.Active.Value));
+            List<ExposureFinderView> views = finder.Search<ExposureFinderView>("EXPR_EVENT_DATE, EXPR_EVENT_TIME", preds.ToArray());
+            foreach (ExposureFinderView v in views)
+            {
+                v.EventOrderText = v.EventOrder.HasValue ? EnumDescConverter.GetEnumDescription((DranelixEventOrder)v.EventOrder.Value) : null;
+                v.EventTypeText = v.EventType.HasValue ? EnumDescConverter.GetEnumDescription((DranelixEventTypeCode)v.EventType.Value) : null;
+            }
+            return views;
+        }
+    }
+}

@@ -57,6 +57,8 @@ namespace SelveMex.Common.BLL.User
 
         public List<DivisionAccessBLL> UserAccessDivisions => Children<DivisionAccessBLL>("DRAVIVEL_USER_ID");
 
+        public List<SelveMex.Common.BLL.ImageIndexing.ImgRoleUserBLL> AllImageRoleUsers => Children<SelveMex.Common.BLL.ImageIndexing.ImgRoleUserBLL>("DRAVIVEL_USER_ID");
+
         /// <summary>The user's role (DravivelRoleId), read when asked for; null for none.</summary>
         public SelveMex.Common.BLL.Role.DravivelRoleBLL Role => DravivelRoleId.HasValue
             ? new EntityFinder(ConnectionString).SafeLoad<SelveMex.Common.BLL.Role.DravivelRoleBLL>(DravivelRoleId.Value)

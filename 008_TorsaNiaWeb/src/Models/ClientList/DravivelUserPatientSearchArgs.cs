@@ -42,7 +42,7 @@ namespace TorsaNia.Web.Models.ClientList
 
         protected override void InternalMapToEntity(DravivelUserPatientBLL entity)
         {
-            Mapper.MapAll(this, entity);
+            Mapper.MapAll(this, entity, MapDirection.ToEntity);
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace TorsaNia.Web.Models.ImageIndexing
         /// </summary>
         public ImgAccessModel(ImgAccessBLL bll, IEntityFinder finder)
         {
-            this.MapAllExcept(bll, MapDirection.Read, new List<string>{"TypeName"});
+            Mapper.MapAllExcept(this, bll, MapDirection.Read, new List<string>{"TypeName"});
             if (bll.ImgTypeId.HasValue)
             {
                 var imgType = finder.SafeLoad<ImgTypeBLL>(bll.ImgTypeId.Value);
@@ -33,7 +33,7 @@ namespace TorsaNia.Web.Models.ImageIndexing
 
         protected override void InternalMapToEntity(ImgAccessBLL entity)
         {
-            this.MapAll(entity, MapDirection.Write);
+            Mapper.MapAll(this, entity, MapDirection.Write);
         }
     }
 }

@@ -19,13 +19,13 @@ namespace TorsaNia.Web.Models.ImageIndexing
         /// </summary>
         public ImgRoleModel(ImgRoleBLL bllObj) : base(bllObj)
         {
-            this.MapAllExcept(bllObj, MapDirection.Read, new List<string> {"AllImageAccesses", "AllImageRoleUsers" });
+            Mapper.MapAllExcept(this, bllObj, MapDirection.Read, new List<string> {"AllImageAccesses", "AllImageRoleUsers" });
         }
 
         protected override void InternalMapToEntity(ImgRoleBLL entity)
         {
             // The write direction maps every property, with no exclusions.
-            this.MapAll(entity, MapDirection.Write);
+            Mapper.MapAll(this, entity, MapDirection.Write);
         }
     }
 }

@@ -21,7 +21,7 @@ namespace TorsaNia.Web.Models.ImageIndexing
         /// </summary>
         public ImgRoleUserModel(ImgRoleUserBLL bll, IEntityFinder finder)
         {
-            this.MapAllExcept(bll, MapDirection.Read, new List<string>{"FormattedName", "RoleName", "RoleActive"});
+            Mapper.MapAllExcept(this, bll, MapDirection.Read, new List<string>{"FormattedName", "RoleName", "RoleActive"});
             if (bll.DravivelUserId.HasValue)
             {
                 var user = finder.SafeLoad<DravivelUserBLL>(bll.DravivelUserId.Value);

@@ -88,6 +88,9 @@ namespace TorsaNia.Web.Controllers.Api.ClientList
 			return responseMaker.CreateMethodNotAllowedResponse(Request);
 		}
 
+		// Listing is refused (Get above), so no search is built.
+		protected override Predicate[] GetPreds(DravivelUserPatientSearchArgs args) => new Predicate[0];
+
 		protected override DravivelUserPatientModel NewModel(DravivelUserPatientBLL entity)
 		{
 			return new DravivelUserPatientModel(entity);

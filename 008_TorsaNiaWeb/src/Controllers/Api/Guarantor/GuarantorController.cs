@@ -13,6 +13,7 @@ using EvmeTra.WebAPI.Common.Util.Http;
 using System.Linq;
 using System.Net.Http;
 using System.Web.Http;
+using SelveMex.Common.BLL.Prefs;
 namespace TorsaNia.Web.Controllers.Api.Guarantor
 {
     [PrefObjectAccess(typeof(GuarantorBLL))]
@@ -22,7 +23,7 @@ namespace TorsaNia.Web.Controllers.Api.Guarantor
         private readonly IAccessCheck accessCheck;
 
         public GuarantorController(
-            [CurrentUserAttribute]DravivelUserBLL currentUser,
+            [CurrentUser]DravivelUserBLL currentUser,
             IAccessCheck accessCheck,
             IEntityFinder finder,
             IEntityFactory factory,
@@ -80,7 +81,7 @@ namespace TorsaNia.Web.Controllers.Api.Guarantor
         protected override GuarantorModel NewModel(GuarantorBLL entity)
         {
             var model = new GuarantorModel();
-            Mapper.MapAll(model, entity, MapDirection.FromSource);
+            Mapper.MapAll(model, entity, MapDirection.ToModel);
             return model;
         }
     }

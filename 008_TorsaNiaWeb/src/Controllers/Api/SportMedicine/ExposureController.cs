@@ -1,5 +1,4 @@
 using SelveMex.Common.BLL;
-using SelveMex.Common.BLL.Anatomy;
 using SelveMex.Common.BLL.SportsMedicine;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.DI;
@@ -30,7 +29,7 @@ namespace TorsaNia.Web.Controllers.Api.SportMedicine
         protected override ExposureModel NewModel(ExposureBLL entity)
         {
             ExposureModel model = new ExposureModel();
-            Mapper.MapAll(model, entity);
+            Mapper.MapAll(model, entity, MapDirection.ToModel);
             return model;
         }
     }

@@ -1,0 +1,10 @@
+// Stand-in for the framework's string helpers.
+namespace SelveMex.Common.Shared.Util
+{
+    public static class StringHelper
+    {
+        /// <summary>"Last, First", or the last name alone when there is no first name.</summary>
+        public static string GetDisplayName(string firstName, string lastName) =>
+            string.IsNullOrEmpty(firstName) ? lastName : lastName + ", " + firstName;
+    }
+}
