@@ -1,0 +1,46 @@
+using System;
+using SelveMex.Common.BLL;
+using SelveMex.Common.BLL.Patient;
+using SelveMex.Common.BLL.User;
+
+namespace TorsaNia.Web.Tests
+{
+    /// <summary>Records the Web API tests work on, each named with a tag of its own.</summary>
+    internal static class TestData
+    {
+        public static readonly IEntityFactory Factory = new EntityFactory(TestDb.ConnectionString);
+        public static readonly IEntityFinder Finder = new EntityFinder(TestDb.ConnectionString);
+
+        public static string Tag() => "t" + Guid.NewGuid().ToString("N").Substring(0, 12);
+
+        public static PatientBLL Patient(string lastName, bool restricted = false)
+        {
+            PatientBLL p = Factory.Create<PatientBLL>();
+            p.LastName = lastName;
+            p.FirstName = "Pat";
+            p.RestrictAccess = restricted;
+            p.Save();
+            return p;
+        }
+
+        /// <summary>A user of the seeded division without global restricted access.</summary>
+        public static DravivelUserBLL User(string userName)
+        {
+            DravivelUserBLL u = Factory.Create<DravivelUserBLL>();
+            u.UserName = userName;
+            u.LastName = userName;
+            u.FirstName = "Staff";
+            u.Active = true;
+            u.IsAdministrator = false;
+            u.GlobalRestrictedAccess = false;
+            u.DivisionId = 1;
+            u.Save();
+            DivisionAccessBLL access = Factory.Create<DivisionAccessBLL>();
+            access.DravivelUserId = u.DravivelUserId;
+            access.DivisionId = 1;
+            access.Active = true;
+            access.Save();
+            return u;
+        }
+    }
+}
