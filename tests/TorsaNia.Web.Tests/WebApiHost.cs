@@ -47,6 +47,8 @@ namespace TorsaNia.Web.Tests
             Kernel.Bind<IDB>().To<DBInj>();
             Kernel.Bind<ICurrentUserWrapperFactory>().ToFactory();
 
+            // As Startup.Configuration does: StdPaResponse names an entity type by making one.
+            SelveMex.Common.BLL.DB.ToggleThrowExceptionOnLegacyCtor(false);
             var config = new HttpConfiguration();
             WebApiConfig.Configure(config);
             // ApiControllerPreconditionHandler reads the ASP.NET session, which a host in memory has not.
@@ -77,7 +79,7 @@ namespace TorsaNia.Web.Tests
                 request.Content = new StringContent(JsonConvert.SerializeObject(body), System.Text.Encoding.UTF8, "application/json");
             HttpResponseMessage response = client.SendAsync(request).Result;
             string text = response.Content?.ReadAsStringAsync().Result;
-            if (response.StatusCode == HttpStatusCode.InternalServerError) /*DEBUG-API1*/ System.IO.File.AppendAllText("/tmp/api1_500.txt", uri + "\n" + text + "\n");
+            if (response.StatusCode == HttpStatusCode.InternalServerError) /*DEBUG-API1*/ lock (typeof(WebApiHost)) System.IO.File.AppendAllText("/tmp/api1_500.txt", uri + "\n" + text + "\n");
             return (response.StatusCode, string.IsNullOrEmpty(text) ? null : JToken.Parse(text));
         }
 
@@ -88,7 +90,7 @@ namespace TorsaNia.Web.Tests
             Kernel.Dispose();
         }
 
-        /*DEBUG-API1*/ private class DebugLog : System.Web.Http.ExceptionHandling.ExceptionLogger { public override void Log(System.Web.Http.ExceptionHandling.ExceptionLoggerContext c) => System.IO.File.AppendAllText("/tmp/api1_500.txt", c.Exception + "\n"); }
+        /*DEBUG-API1*/ private class DebugLog : System.Web.Http.ExceptionHandling.ExceptionLogger { public override void Log(System.Web.Http.ExceptionHandling.ExceptionLoggerContext c) { lock (typeof(WebApiHost)) System.IO.File.AppendAllText("/tmp/api1_500.txt", c.Exception + "\n"); } }
 
         /// <summary>Signs the request in, as the JWT bearer middleware does before Web API sees it.</summary>
         private class SignedIn : DelegatingHandler

@@ -10,9 +10,9 @@ namespace SelveMex.Common.BLL.ImageIndexing
         [PropertyDescription(FieldName = "IMG_ACCESS_ID", Label = "Image Access ID")] public int? ImgAccessId { get; set; }
         [PropertyDescription(FieldName = "IMG_ROLE_ID", Required = true, Label = "Image Role")] public int? ImgRoleId { get; set; }
         [PropertyDescription(FieldName = "IMG_TYPE_ID", Required = true, Label = "Image Type")] public int? ImgTypeId { get; set; }
-        [PropertyDescription(FieldName = "ADD_IMAGE", Required = true, Label = "Add")] public bool? AddImage { get; set; }
-        [PropertyDescription(FieldName = "EDIT_IMAGE", Required = true, Label = "Edit")] public bool? EditImage { get; set; }
-        [PropertyDescription(FieldName = "DELETE_IMAGE", Required = true, Label = "Delete")] public bool? DeleteImage { get; set; }
-        [PropertyDescription(FieldName = "PRINT_IMAGE", Required = true, Label = "Print")] public bool? PrintImage { get; set; }
+        [PropertyDescription(FieldName = "ADD_IMAGE", Required = true, Label = "Add")] public bool? AddImage { get; set; } = false;
+        [PropertyDescription(FieldName = "EDIT_IMAGE", Required = true, Label = "Edit")] public bool? EditImage { get; set; } = false;
+        [PropertyDescription(FieldName = "DELETE_IMAGE", Required = true, Label = "Delete")] public bool? DeleteImage { get; set; } = false;
+        [PropertyDescription(FieldName = "PRINT_IMAGE", Required = true, Label = "Print")] public bool? PrintImage { get; set; } = false;
     }
 }
