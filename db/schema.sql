@@ -428,6 +428,8 @@ CREATE TABLE code_folder_item (
     code_folder_id INT,
     health_resource_id INT,
     medid INT,
+    clinical_code_id INT,
+    diagnostic_code_id INT,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -3526,7 +3528,7 @@ CREATE VIEW kit_template_item_finder_view AS
 
 CREATE VIEW lab_finder_view AS
     SELECT m.lab_id,
-           NULL AS order_date,
+           m.test_date AS order_date,
            m.description,
            m.code,
            (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.ordering_provider_id) AS ordering_provider_display_name,
@@ -3539,7 +3541,19 @@ CREATE VIEW lab_finder_view AS
            NULL AS has_images,
            e.encounter_date AS encounter_date,
            NULL AS sign_off_status,
-           NULL AS should_use_alt_text_color,
+           0 AS should_use_alt_text_color,
+           m.encounter_id,
+           e.patient_id,
+           e.division_id,
+           m.outside_provider_id,
+           m.ordering_user_id,
+           m.ordering_provider_id,
+           m.clinical_code_id,
+           m.active,
+           m.certified_date,
+           m.request_status,
+           m.test_date,
+           m.restricted,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -3552,9 +3566,9 @@ CREATE VIEW lab_finder_view AS
 CREATE VIEW lab_result_detail_view AS
     SELECT m.lab_result_detail_id,
            m.lab_result_id,
-           NULL AS lab_id,
-           NULL AS result_date,
-           NULL AS lab_result_status,
+           r.lab_id,
+           r.result_date,
+           r.lab_result_status,
            m.value_type,
            m.name,
            m.observation_value,
@@ -3565,13 +3579,17 @@ CREATE VIEW lab_result_detail_view AS
            m.observation_date,
            NULL AS value_as_double,
            NULL AS abnormal_color,
+           e.patient_id,
            m.create_user,
            m.create_date,
            m.update_user,
            m.update_date,
            m.delete_user,
            m.delete_date
-    FROM lab_result_detail m;
+    FROM lab_result_detail m
+    LEFT JOIN lab_result r ON r.lab_result_id = m.lab_result_id
+    LEFT JOIN lab l ON l.lab_id = r.lab_id
+    LEFT JOIN encounter e ON e.encounter_id = l.encounter_id;
 
 CREATE VIEW label_finder_view AS
     SELECT m.label_id,
@@ -3923,14 +3941,14 @@ CREATE VIEW private_note_view AS
     SELECT m.private_note_id,
            m.patient_id,
            m.encounter_id,
-           NULL AS encounter_date,
+           (SELECT e.encounter_date FROM encounter e WHERE e.encounter_id = m.encounter_id) AS encounter_date,
            m.division_id,
-           NULL AS division,
-           NULL AS note_type_id,
-           NULL AS note_type,
+           (SELECT x.name FROM division x WHERE x.division_id = m.division_id) AS division,
+           m.private_note_type_id AS note_type_id,
+           (SELECT x.name FROM private_note_type x WHERE x.private_note_type_id = m.private_note_type_id) AS note_type,
            m.note,
            m.dravivel_user_id,
-           NULL AS dravivel_user,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.dravivel_user_id) AS dravivel_user,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -4192,6 +4210,7 @@ CREATE VIEW transform_lab_view AS
            NULL AS prov_of_record_display_name,
            NULL AS requisition_type,
            NULL AS auto_print_label,
+           m.interface_id,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -4263,3 +4282,30 @@ CREATE VIEW lock_view AS
            m.delete_user,
            m.delete_date
     FROM logical_lock m;
+
+-- The lab interfaces whose requisitions are transformed before they are sent.
+CREATE TABLE transform_lab (
+    transform_lab_id INT AUTO_INCREMENT PRIMARY KEY,
+    interface_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+-- Who may do another user's work of a kind (a task type).
+CREATE TABLE dravivel_user_proxy (
+    dravivel_user_proxy_id INT AUTO_INCREMENT PRIMARY KEY,
+    dravivel_user_id INT NOT NULL,
+    proxy_user_id INT NOT NULL,
+    task_type INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+-- The divisions a code folder is kept for (none: every division).
+CREATE TABLE code_folder_division (
+    code_folder_division_id INT AUTO_INCREMENT PRIMARY KEY,
+    code_folder_id INT,
+    division_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);

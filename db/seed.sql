@@ -217,3 +217,11 @@ INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
     ('OutsideProviderEdit', 2, 'OutsideProvider Edit', 'true'),
     ('OutsideProviderDelete', 2, 'OutsideProvider Delete', 'true'),
     ('OutsideProviderAudit', 2, 'OutsideProvider Audit', 'true');
+
+-- The lab finder keeps to the user's divisions unless this is set.
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('AllowCrossDivisionAccessOnLabs', 2, 'Allow Cross Division Access on Labs', 'false');
+
+-- Who may keep the institution's snippets (none by default).
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('SnippetInstitutionalAdmin', 2, 'Snippet Institutional Admin', 'false');

@@ -1,6 +1,7 @@
 // Stand-in for the framework's BLL core: transactions, the entity factory and finder, common fields.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Security.Principal;
 using System.Threading;
 using SelveMex.Common.BLL.ORMapping;
@@ -114,6 +115,10 @@ namespace SelveMex.Common.BLL
         /// <summary>One page of the entities matching every predicate, ordered by sortExpression.</summary>
         List<T> PagedSearch<T>(string sortExpression, PagingArg pagingArg, params Predicate[] predicates)
             where T : EntityBase;
+
+        /// <summary>As Search, leaving out the rows marked deleted (DELETE_DATE set) unless includeDeleted.</summary>
+        List<T> SoftDeleteSearch<T>(string sortExpression, bool includeDeleted, params Predicate[] predicates)
+            where T : EntityBase;
     }
 
     public class EntityFinder : IEntityFinder
@@ -167,6 +172,14 @@ namespace SelveMex.Common.BLL
                 trans.Commit();
                 return list;
             }
+        }
+
+        public List<T> SoftDeleteSearch<T>(string sortExpression, bool includeDeleted, params Predicate[] predicates)
+            where T : EntityBase
+        {
+            return includeDeleted
+                ? Search<T>(sortExpression, predicates)
+                : Search<T>(sortExpression, predicates.Concat(new[] { new Predicate("DELETE_DATE", Operator.IsNull) }).ToArray());
         }
 
         public List<T> PagedSearch<T>(string sortExpression, PagingArg pagingArg, params Predicate[] predicates)

@@ -11,6 +11,12 @@ namespace SelveMex.Common.Shared
 
         public IList<BaseValidationError> ValidationErrors { get; } = new List<BaseValidationError>();
 
+        /// <summary>Takes the values as they are now as unchanged.</summary>
+        public virtual void AcceptChanges()
+        {
+            Dirty = false;
+        }
+
         public bool Validate()
         {
             ValidationErrors.Clear();

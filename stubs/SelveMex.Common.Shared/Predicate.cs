@@ -47,6 +47,16 @@ namespace SelveMex.Common.Shared
         BEGINS_WITH = BeginsWith,
     }
 
+    /// <summary>How a predicate joins the one before it.</summary>
+    public enum Connector
+    {
+        And,
+        Or,
+
+        AND = And,
+        OR = Or,
+    }
+
     public class Predicate
     {
         public Predicate(string fieldName, Operator op, object value = null)
@@ -55,6 +65,23 @@ namespace SelveMex.Common.Shared
             Operator = op;
             Value = value;
         }
+
+        public Predicate(string fieldName, Operator op, object value, Connector connector)
+            : this(fieldName, op, value)
+        {
+            Connector = connector;
+        }
+
+        /// <summary>A group: the predicates of Predicates, each joined by its Connector, in brackets.</summary>
+        public Predicate(bool enclosed)
+        {
+            Predicates = new List<Predicate>();
+        }
+
+        public Connector Connector { get; set; }
+
+        /// <summary>The predicates of a group; null for one that compares a column.</summary>
+        public List<Predicate> Predicates { get; }
 
         public string FieldName { get; }
 
@@ -67,7 +94,8 @@ namespace SelveMex.Common.Shared
 
         /// <summary>The values the predicate sends: one, or for In each value of its list.</summary>
         public IEnumerable<object> Values =>
-            !HasValue ? new object[0]
+            Predicates != null ? Predicates.SelectMany(p => p.Values)
+            : !HasValue ? new object[0]
             : Operator == Operator.In && Value is IEnumerable list && !(Value is string) ? list.Cast<object>()
             : new[] { Value };
     }
@@ -109,5 +137,16 @@ namespace SelveMex.Common.Shared.Util
             if (value != null)
                 AddPredicate(fieldName, value, Operator.Equal);
         }
+    }
+}
+
+namespace SelveMex.Common.Shared
+{
+    public static class PredicateHelper
+    {
+        /// <summary>One LIKE predicate a word of the text: the column holds every word, anywhere.</summary>
+        public static Predicate[] GetLikePredicates(string text, string fieldName) =>
+            (text ?? "").Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries)
+                .Select(word => new Predicate(fieldName, Operator.Like, "%" + word + "%")).ToArray();
     }
 }

@@ -21,7 +21,26 @@ namespace SelveMex.Common.BLL.Encounter
         [PropertyDescription(FieldName = "ABNORMAL_FLAG", Label = "Abnormal")] public string AbnormalFlag { get; set; }
         [PropertyDescription(FieldName = "OBSERVATION_RESULT_STATUS", Label = "Observation Status")] public string ObservationResultStatus { get; set; }
         [PropertyDescription(FieldName = "OBSERVATION_DATE", Label = "Observation Date")] public DateTime? ObservationDate { get; set; }
-        [PropertyDescription(FieldName = "VALUE_AS_DOUBLE", Label = "Value As Double")] public decimal? ValueAsDouble { get; set; }
+        [PropertyDescription(FieldName = "VALUE_AS_DOUBLE", Label = "Value As Double")] public double? ValueAsDouble { get; set; }
         [PropertyDescription(FieldName = "ABNORMAL_COLOR", Label = "Abnormal Color")] public string AbnormalColor { get; set; }
+    }
+}
+
+namespace SelveMex.Common.BLL.Encounter
+{
+    using System.Collections.Generic;
+
+    public class LabResultDetailViewSvc
+    {
+        private readonly IEntityFinder finder;
+
+        public LabResultDetailViewSvc(IEntityFinder finder)
+        {
+            this.finder = finder;
+        }
+
+        /// <summary>Every result value of the patient's labs, newest result first.</summary>
+        public List<LabResultDetailView> GetForPatient(int patientId) =>
+            finder.Search<LabResultDetailView>("RESULT_DATE DESC", new Predicate("PATIENT_ID", Operator.Equal, patientId));
     }
 }

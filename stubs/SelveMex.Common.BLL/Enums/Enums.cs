@@ -323,6 +323,12 @@ namespace SelveMex.Common.BLL
         DSMFiveNine,
         [Description("DSM-5 (ICD-10)")]
         DSMFiveTen,
+
+        // The server's names of the code sets.
+        ICD9 = ICDNine,
+        ICD10 = ICDTen,
+        DSMI59 = DSMFiveNine,
+        DSMI510 = DSMFiveTen,
     }
 
     public enum DistanceUOM
@@ -5035,6 +5041,10 @@ namespace SelveMex.Common.BLL
         OutsidePharmacy = 1,
         [Description("Local Inventory")]
         LocalInventory = 2,
+
+        // The server's names of the kinds.
+        INHOUSE = InHouse,
+        OUTSIDE = OutsidePharmacy,
     }
 
     public enum MsgConversationSearchStatus
@@ -5136,7 +5146,11 @@ namespace SelveMex.Common.BLL
         [Description("Manual Entry")]
         ManualEntry = 0,
         [Description("Dradara")]
-        Dradara = 1
+        Dradara = 1,
+
+        // The server's names of the two sources.
+        MANUAL = ManualEntry,
+        SYSTEM = Dradara
     }
 
     public enum PPDResult

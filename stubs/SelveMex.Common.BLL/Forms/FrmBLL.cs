@@ -15,3 +15,23 @@ namespace SelveMex.Common.BLL.Forms
         [PropertyDescription(FieldName = "ACTIVE")] public bool? Active { get; set; }
     }
 }
+
+namespace SelveMex.Common.BLL.Forms
+{
+    using System.Collections.Generic;
+    using SelveMex.Common.Shared;
+
+    public class FrmBLLFinder
+    {
+        private readonly IEntityFinder finder;
+
+        public FrmBLLFinder(IEntityFinder finder)
+        {
+            this.finder = finder;
+        }
+
+        /// <summary>The forms the user may fill in (no form is kept from any user), the active ones or all, by name.</summary>
+        public List<FrmBLL> GetFormsByUser(bool activeOnly, int userId) =>
+            finder.Search<FrmBLL>("NAME", activeOnly ? new[] { new Predicate("ACTIVE", Operator.Equal, true) } : new Predicate[0]);
+    }
+}

@@ -22,3 +22,22 @@ namespace SelveMex.Common.BLL.Interfaces
         [PropertyDescription(FieldName = "MED_PAYLOAD_TYPE", Label = "Med Payload Type")] public MedPayloadType? MedPayloadType { get; set; }
     }
 }
+
+namespace SelveMex.Common.BLL.Interfaces
+{
+    using System.Collections.Generic;
+    using SelveMex.Common.Shared;
+
+    /// <summary>Finds the interfaces medications are sent to (those with a medication type).</summary>
+    public class MedicationInterfaceFinder
+    {
+        private readonly IEntityFinder finder;
+
+        public MedicationInterfaceFinder(IEntityFinder finder)
+        {
+            this.finder = finder;
+        }
+
+        public List<InterfaceBLL> GetMedInterfaces() => finder.Search<InterfaceBLL>("NAME", new Predicate("MEDICATION_TYPE", Operator.IsNotNull));
+    }
+}

@@ -9,6 +9,9 @@ namespace SelveMex.Common.BLL.Lookup
     {
         [PropertyDescription(FieldName = "CODE_FOLDER_ITEM_ID")] public int? CodeFolderItemId { get; set; }
         [PropertyDescription(FieldName = "CODE_FOLDER_ID")] public int? CodeFolderId { get; set; }
+        /// <summary>The clinical code (procedure, lab, immunization, radiology) or diagnosis a code folder holds.</summary>
+        [PropertyDescription(FieldName = "CLINICAL_CODE_ID")] public int? ClinicalCodeId { get; set; }
+        [PropertyDescription(FieldName = "DIAGNOSTIC_CODE_ID")] public int? DiagnosticCodeId { get; set; }
         /// <summary>The class of the row (its name), for the classes that share CODE_FOLDER_ITEM.</summary>
         [PropertyDescription(FieldName = "TYPE_DISCRIM", MaxLength = 60)] public string TypeDiscrim { get; set; }
     }

@@ -12,6 +12,8 @@ namespace SelveMex.Common.BLL.Lookup
         [PropertyDescription(FieldName = "DESCRIPTION", Label = "Description")] public string Description { get; set; }
         [PropertyDescription(FieldName = "FILE_NAME", Label = "FileName")] public string FileName { get; set; }
         [PropertyDescription(FieldName = "ACTIVE", Label = "Active")] public bool? Active { get; set; }
+        /// <summary>The code folder the resource was found in, when a folder search found it.</summary>
+        public string CodeFolderName { get; set; }
     }
 }
 

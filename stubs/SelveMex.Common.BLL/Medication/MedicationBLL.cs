@@ -69,3 +69,18 @@ namespace SelveMex.Common.BLL.Medication
         public List<MedicationFillBLL> AllMedicationFills => Children<MedicationFillBLL>("MEDICATION_ID");
     }
 }
+
+namespace SelveMex.Common.BLL.Medication
+{
+    using System.Collections.Generic;
+
+    /// <summary>The units a medication quantity is given in (NCPDP's potency units, by name).</summary>
+    public static class QuantityUnitCrossReference
+    {
+        public static IReadOnlyList<string> Names { get; } = new[]
+        {
+            "Ampule", "Applicator", "Bag", "Bottle", "Box", "Capsule", "Cartridge", "Each", "Gram", "Inhaler", "Kit",
+            "Lozenge", "Milliliter", "Packet", "Patch", "Pen Needle", "Suppository", "Syringe", "Tablet", "Tube", "Unit", "Vial",
+        };
+    }
+}

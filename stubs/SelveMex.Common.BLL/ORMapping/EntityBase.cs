@@ -65,7 +65,7 @@ namespace SelveMex.Common.BLL.ORMapping
 
     public delegate void SaveNotifyHandler(object sender, SaveNotifyInfo info, object data);
 
-    public abstract class EntityBase : BaseSimple, IEntityBase
+    public abstract class EntityBase : BaseSimple, IEntityBase, Lookup.ILookup, Active.IActive
     {
         [ThreadStatic]
         private static bool creating;
@@ -182,7 +182,7 @@ namespace SelveMex.Common.BLL.ORMapping
         }
 
         /// <summary>Takes the current values as the loaded ones: the entity is no longer dirty.</summary>
-        public void AcceptChanges()
+        public override void AcceptChanges()
         {
             original = Map.Fields.ToDictionary(f => f.FieldName, f => f.Get(this));
         }
@@ -401,9 +401,14 @@ namespace SelveMex.Common.BLL.ORMapping
                 {
                     child.Map.Field(list.ForeignKeyField).Property.SetValue(child, UniqueNumber);
                     child.CommonFieldsSetter = CommonFieldsSetter;
-                    if (child.Dirty)
+                    if (child.IsMarkedForDeletion)
+                        child.Delete(trans);
+                    else if (child.Dirty)
                         child.Save(trans);
                 }
+                // The children marked for deletion are gone from the collection once saved.
+                foreach (EntityBase child in list.Items.Cast<EntityBase>().Where(c => c.IsMarkedForDeletion).ToList())
+                    list.Items.Remove(child);
             }
         }
 
@@ -535,5 +540,34 @@ namespace SelveMex.Common.BLL.ORMapping
         }
 
         #endregion
+
+        #region Lookups
+
+        /// <summary>The value of the entity's property of that name.</summary>
+        object Lookup.ILookup.this[string propertyName] => GetType().GetProperty(propertyName)?.GetValue(this);
+
+        /// <summary>The property a lookup list shows: the first of Name, Description, CountryName, Tag, Code, DisplayName the entity has.</summary>
+        string Lookup.ILookup.DisplayProperty =>
+            new[] { "Name", "Description", "CountryName", "Tag", "Code", "DisplayName" }.FirstOrDefault(n => GetType().GetProperty(n) != null);
+
+        /// <summary>The entity's ACTIVE column; null for an entity without one.</summary>
+        bool? Active.IActive.Active => Map.Field("ACTIVE")?.Get(this) as bool?;
+
+        #endregion
+    }
+}
+
+namespace SelveMex.Common.BLL
+{
+    using System.Collections.Generic;
+    using SelveMex.Common.BLL.ORMapping;
+
+    public static class ChildCollectionExtensions
+    {
+        /// <summary>Marks every entity of a child collection for deletion; the parent's save deletes them.</summary>
+        public static void RemoveAll<T>(this List<T> children) where T : EntityBase
+        {
+            children.ForEach(c => c.MarkForDeletion());
+        }
     }
 }

@@ -794,6 +794,7 @@ namespace SelveMex.Common.BLL.Prefs
         TransformViewsEdit,
         URI_Import,
         VIEW_GROUP_APPT_SERIES,
+        AllowCrossDivisionAccessOnLabs,
     }
 
     /// <summary>How a preference is shown; Label names it in messages.</summary>

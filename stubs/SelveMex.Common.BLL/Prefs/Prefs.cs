@@ -170,6 +170,23 @@ namespace SelveMex.Common.BLL.Prefs
         }
 
         public bool LabWPView => (bool)prefMgr.FetchPrefValue(PrefName.LABWP_VIEW);
+
+        /// <summary>The code sets the diagnosis finder searches when none is named.</summary>
+        public bool IncludeICD9DiagnosticCodes => prefMgr.FetchPrefValue(PrefName.IncludeICD9DiagnosticCodes) as bool? == true;
+
+        public bool IncludeICD10DiagnosticCodes => prefMgr.FetchPrefValue(PrefName.IncludeICD10DiagnosticCodes) as bool? == true;
+
+        public bool IncludeDSMIVDiagnosticCodes => prefMgr.FetchPrefValue(PrefName.IncludeDSMIVDiagnosticCodes) as bool? == true;
+
+        public bool IncludeDSMI59DiagnosticCodes => prefMgr.FetchPrefValue(PrefName.IncludeDSMI59DiagnosticCodes) as bool? == true;
+
+        public bool IncludeDSMI510DiagnosticCodes => prefMgr.FetchPrefValue(PrefName.IncludeDSMI510DiagnosticCodes) as bool? == true;
+
+        /// <summary>Whether the user may add, change and delete the institution's snippets.</summary>
+        public bool SnippetInstitutionalAdmin => prefMgr.FetchPrefValue(PrefName.SnippetInstitutionalAdmin) as bool? == true;
+
+        /// <summary>Whether the lab finder shows the labs of divisions the user does not work in.</summary>
+        public bool AllowCrossDivisionAccessOnLabs => prefMgr.FetchPrefValue(PrefName.AllowCrossDivisionAccessOnLabs) as bool? == true;
     }
 
     /// <summary>The counseling preferences, typed.</summary>

@@ -1,4 +1,6 @@
 // Stand-in for the framework's slot type record (SLOT_TYPE).
+using System.Collections.Generic;
+using System.Linq;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
 
@@ -17,5 +19,16 @@ namespace SelveMex.Common.BLL.Scheduling
         [PropertyDescription(FieldName = "INCLUDE_IN_FREE_TIME_CALC", Required = true, Label = "Include in Free Time Calculation")] public bool? IncludeInFreeTimeCalc { get; set; }
         [PropertyDescription(FieldName = "INCLUDE_IN_WEB_SCHEDULING", Required = true, Label = "Include In Web Scheduling")] public bool? IncludeInWebScheduling { get; set; }
         [PropertyDescription(FieldName = "WEB_SCHEDULING_APPT_LENGTHS", Label = "Web Scheduling Appointment Lengths")] public byte[] WebSchedulingApptLengths { get; set; }
+
+        /// <summary>The appointment lengths (minutes) web scheduling offers in the slot, kept as "15,30" text.</summary>
+        public IEnumerable<int> AllowableWebSchedulingApptLengths =>
+            WebSchedulingApptLengths == null || WebSchedulingApptLengths.Length == 0
+                ? new int[0]
+                : System.Text.Encoding.UTF8.GetString(WebSchedulingApptLengths).Split(',').Select(int.Parse);
+
+        public void ReplaceAllowableWebApptLength(IEnumerable<int> lengths)
+        {
+            WebSchedulingApptLengths = System.Text.Encoding.UTF8.GetBytes(string.Join(",", lengths.Distinct().OrderBy(l => l)));
+        }
     }
 }

@@ -72,6 +72,23 @@ namespace SelveMex.Common.BLL.User
             lifetimeDays > 0 && PasswordDate.HasValue && PasswordDate.Value.AddDays(lifetimeDays) < now;
 
         public bool IsPinRegistered() => !string.IsNullOrEmpty(Pin);
+
+        /// <summary>The divisions the user has active access to.</summary>
+        public IEnumerable<int> GetUserDivisionIds() =>
+            UserAccessDivisions.Where(a => a.Active == true && a.DivisionId.HasValue).Select(a => a.DivisionId.Value).Distinct();
+
+        public bool CanAccessDivision(int divisionId) => GetUserDivisionIds().Contains(divisionId);
+
+        /// <summary>The providers who work in a division the user works in.</summary>
+        public List<ProviderBLL> GetAllAccessibleProviders()
+        {
+            var finder = new EntityFinder(ConnectionString);
+            List<int> divisions = GetUserDivisionIds().ToList();
+            List<int?> ids = finder.Search<DivisionAccessBLL>("", new Predicate("DIVISION_ID", Operator.In, divisions), new Predicate("ACTIVE", Operator.Equal, true))
+                .Select(a => a.DravivelUserId).Where(id => id.HasValue).Distinct().ToList();
+            return ids.Count == 0 ? new List<ProviderBLL>() : finder.Search<ProviderBLL>("", new Predicate("DRAVIVEL_USER_ID", Operator.In, ids))
+                .OrderBy(p => p.DisplayName).ToList();
+        }
     }
 
     [ClassDescription(TableName = "DIVISION_ACCESS", FriendlyName = "Division Access")]

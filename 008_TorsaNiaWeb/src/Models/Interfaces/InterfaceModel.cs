@@ -21,7 +21,7 @@ namespace TorsaNia.Web.Models.Interfaces
 
         protected override void InternalMapToEntity(InterfaceBLL entity)
         {
-            Mapper.MapAll(this, entity);
+            Mapper.MapAll(this, entity, MapDirection.ToEntity);
         }
 
         /// <summary>

@@ -20,6 +20,12 @@ namespace TorsaNia.Web.Models.Lookup
 		[PropertyDescription(Label = "Applicable Division")]
 		public List<int> DivisionIds { get; set; } = new List<int>();
 
+		/// <summary>
+		/// The row version is carried as text so it can be sent back unchanged with an update.
+		/// </summary>
+		[PropertyDescription(Label = "RowVersion")]
+		public string RowVersion { get; set; }
+
 		public TaskTagModel()
 			: base()
 		{ }

@@ -20,3 +20,19 @@ namespace SelveMex.Common.BLL.Encounter.Charting
         public List<SnippetDivisionBLL> AllSnippetDivisions => Children<SnippetDivisionBLL>("SNIPPET_ID");
     }
 }
+
+namespace SelveMex.Common.BLL.Encounter.Charting
+{
+    public class SnippetFinder
+    {
+        private readonly IEntityFinder finder;
+
+        public SnippetFinder(IEntityFinder finder)
+        {
+            this.finder = finder;
+        }
+
+        /// <summary>Null when there is no snippet with the id.</summary>
+        public SnippetBLL GetSnippetById(int id) => finder.SafeLoad<SnippetBLL>(id);
+    }
+}

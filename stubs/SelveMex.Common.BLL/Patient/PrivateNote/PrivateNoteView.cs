@@ -21,3 +21,38 @@ namespace SelveMex.Common.BLL.Patient.PrivateNote
         [PropertyDescription(FieldName = "DRAVIVEL_USER", Label = "Create User")] public string DravivelUser { get; set; }
     }
 }
+
+namespace SelveMex.Common.BLL.Patient.PrivateNote
+{
+    using System.Collections.Generic;
+    using System.Linq;
+
+    /// <summary>
+    /// Finds a patient's private notes that the searching user may read: written by the user or a user in
+    /// DravivelUserIdList (those the user is a proxy for), in no division or one of DivisionIdList.
+    /// </summary>
+    public class PrivateNoteViewSvc
+    {
+        private readonly IEntityFinder finder;
+
+        public PrivateNoteViewSvc(IEntityFinder finder)
+        {
+            this.finder = finder;
+        }
+
+        public List<PrivateNoteView> Search(PrivateNoteViewSearchArgs args)
+        {
+            var preds = new List<Predicate>();
+            if (args.PatientId.HasValue) preds.Add(new Predicate("PATIENT_ID", Operator.Equal, args.PatientId));
+            var writers = new List<int>(args.DravivelUserIdList ?? new List<int>());
+            if (args.UserId.HasValue) writers.Add(args.UserId.Value);
+            preds.Add(new Predicate("DRAVIVEL_USER_ID", Operator.In, writers));
+            return finder.Search<PrivateNoteView>("PRIVATE_NOTE_ID DESC", preds.ToArray())
+                .Where(n => n.DivisionId == null || args.DivisionIdList == null || args.DivisionIdList.Contains(n.DivisionId.Value))
+                .ToList();
+        }
+
+        /// <summary>Whether the note is one the search finds.</summary>
+        public bool AccessCheck(PrivateNoteViewSearchArgs args, int privateNoteId) => Search(args).Any(n => n.PrivateNoteId == privateNoteId);
+    }
+}

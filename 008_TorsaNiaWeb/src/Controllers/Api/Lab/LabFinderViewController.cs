@@ -5,7 +5,6 @@ using System.Web.Http;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Access;
 using SelveMex.Common.BLL.Encounter;
-using SelveMex.Common.BLL.PatientDemographics;
 using SelveMex.Common.BLL.Prefs;
 using SelveMex.Common.BLL.User;
 using SelveMex.Common.Shared.DI;

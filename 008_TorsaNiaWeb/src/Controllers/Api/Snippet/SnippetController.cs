@@ -109,6 +109,13 @@ namespace TorsaNia.Web.Controllers.Api.Snippet {
             return base.Delete(id);
         }
 
+        // The user's own snippets and the institution's, of the type asked for.
+        protected override Predicate[] GetPreds(SnippetSearchArgs args) => new[]
+        {
+            new Predicate("SNIPPET_TYPE", Operator.Equal, (int)args.SnippetType),
+            new Predicate("CASE WHEN INSTITUTIONAL = 1 THEN 0 ELSE DRAVIVEL_USER_ID END", Operator.In, new[] { 0, currentUser.DravivelUserId.Value })
+        };
+
         protected override SnippetModel NewModel(SnippetBLL entity)
         {
             return new SnippetModel(entity);

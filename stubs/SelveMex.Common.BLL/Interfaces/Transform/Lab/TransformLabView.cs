@@ -24,3 +24,29 @@ namespace SelveMex.Common.BLL.Interfaces.Transform.Lab
         [PropertyDescription(FieldName = "AUTO_PRINT_LABEL", Label = "Auto Print Label")] public bool? AutoPrintLabel { get; set; }
     }
 }
+
+namespace SelveMex.Common.BLL.Interfaces.Transform.Lab
+{
+    using System.Linq;
+    using SelveMex.Common.BLL.Encounter;
+
+    public class TransformLabViewSvc
+    {
+        private readonly IEntityFinder finder;
+
+        public TransformLabViewSvc(IEntityFinder finder)
+        {
+            this.finder = finder;
+        }
+
+        /// <summary>The latest task that sent the lab's encounter to the lab's interface; null for none (or no lab).</summary>
+        public TransformLabView GetTransformLabView(int labId)
+        {
+            LabBLL lab = finder.SafeLoad<LabBLL>(labId);
+            if (lab?.InterfaceId == null)
+                return null;
+            return finder.Search<TransformLabView>("INTERFACE_TASK_ID DESC", new Predicate("ENCOUNTER_ID", Operator.Equal, lab.EncounterId),
+                new Predicate("INTERFACE_ID", Operator.Equal, lab.InterfaceId)).FirstOrDefault();
+        }
+    }
+}
