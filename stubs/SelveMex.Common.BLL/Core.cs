@@ -204,12 +204,6 @@ namespace SelveMex.Common.BLL
         }
     }
 
-    /// <summary>Marks code that tests need not cover.</summary>
-    [AttributeUsage(AttributeTargets.All)]
-    public class CoverageExcludeAttribute : Attribute
-    {
-    }
-
     /// <summary>The factory of services that 008 binds with ToFactory.</summary>
     public interface IServiceFactory
     {
