@@ -91,4 +91,19 @@ namespace SelveMex.Common.Shared.Util
         /// <summary>The property's attribute of type T (inherited ones too), or null.</summary>
         public static T GetAttribute<T>(PropertyInfo pi) where T : Attribute => (T)Attribute.GetCustomAttribute(pi, typeof(T), true);
     }
+
+    public static class DateTimeHelper
+    {
+        public static DateTime Now => DateTime.Now;
+
+        /// <summary>The same clock time with no kind: serialized without an offset.</summary>
+        public static DateTime ToUnspecifiedDateTime(DateTime value) => DateTime.SpecifyKind(value, DateTimeKind.Unspecified);
+
+        /// <summary>The date without its time of day.</summary>
+        public static DateTime? JustDate(DateTime? value) => value?.Date;
+
+        /// <summary>The time with its seconds and fractions dropped.</summary>
+        public static DateTime? TrimBeyondMinutes(DateTime? value) =>
+            value == null ? (DateTime?)null : new DateTime(value.Value.Year, value.Value.Month, value.Value.Day, value.Value.Hour, value.Value.Minute, 0, value.Value.Kind);
+    }
 }
