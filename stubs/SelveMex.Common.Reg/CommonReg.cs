@@ -3,6 +3,7 @@ using Ninject.Extensions.Factory;
 using Ninject.Modules;
 using Ninject.Web.Common;
 using SelveMex.Common.BLL;
+using SelveMex.Common.BLL.Access;
 using SelveMex.Common.BLL.AuditTrail;
 using SelveMex.Common.BLL.PAInterop;
 using SelveMex.Common.BLL.Prefs;
@@ -30,6 +31,7 @@ namespace SelveMex.Common.Reg
             Bind<IPrefMgrFactory>().ToFactory();
             // Its answers hold for one user, so it lives for one request.
             Bind<IRestrictedAccessCache>().To<RestrictedAccessCache>().InRequestScope();
+            Bind<IAccessCheck>().To<AccessCheck>();
         }
     }
 }
