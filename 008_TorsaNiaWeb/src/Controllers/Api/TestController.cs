@@ -2,6 +2,7 @@ using SelveMex.Common.BLL.Util;
 using SelveMex.Common.Shared.Util;
 using EvmeTra.WebAPI.Common.Util.Http;
 using Serilog;
+using ILogger = Serilog.ILogger;
 using System;
 using System.Net.Http;
 using System.Web.Http;

@@ -1,6 +1,5 @@
 #region Using Directives
 
-using SelveMex.Common.BLL.DUR;
 using EvmeTra.WebAPI.Common.Models;
 
 #endregion

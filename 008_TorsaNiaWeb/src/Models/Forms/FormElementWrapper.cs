@@ -1,7 +1,6 @@
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Forms.FormElements;
 using SelveMex.Common.Shared;
-using SelveMex.Common.Shared.Html;
 using System.Diagnostics.CodeAnalysis;
 
 namespace TorsaNia.Web.Models.Forms

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using SelveMex.Common.BLL.FDB.Services;
 using SelveMex.Common.Shared;
 using EvmeTra.WebAPI.Common.Models;
 

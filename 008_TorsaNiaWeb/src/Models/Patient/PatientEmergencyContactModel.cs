@@ -2,7 +2,6 @@ using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Patient;
 using EvmeTra.WebAPI.Common.Data;
 using EvmeTra.WebAPI.Common.Models;
-using EvmeTra.WebAPI.Common.Security;
 using System;
 
 namespace TorsaNia.Web.Models.Patient

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using SelveMex.Common.BLL;
-using SelveMex.Common.BLL.Diagnosis;
-using SelveMex.Common.BLL.Encounter.Diagnosis;
 using SelveMex.Common.BLL.Problem;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;

@@ -1,7 +1,6 @@
 using System;
 using SelveMex.Common.Shared;
 using SelveMex.Common.BLL;
-using SelveMex.Common.BLL.Encounter.EncounterTypes;
 using SelveMex.Common.BLL.Medication;
 using SelveMex.Common.BLL.Problem;
 using EvmeTra.WebAPI.Common.Models;

@@ -15,7 +15,6 @@ using TorsaNia.Common.BLL;
 using TorsaNia.Web.Controllers;
 using TorsaNia.Web.Models;
 using SelveMex.Common.Shared.Validation;
-using EvmeTra.WebAPI.Common.Filters;
 
 namespace TorsaNia.Web.Models.Referral
 {

@@ -1,7 +1,6 @@
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;
 using TorsaNia.Common.BLL.Referral;
-using TorsaNia.Web.Attributes;
 using TorsaNia.Web.Models.Encounter;
 using EvmeTra.WebAPI.Common.Models;
 using System.Data.SqlClient;
@@ -12,10 +11,6 @@ using TorsaNia.Web.Controllers;
 using System.Net;
 using SelveMex.Common.BLL;
 using TorsaNia.Common.BLL;
-using TorsaNia.Common.BLL.ModuleAuthorizations;
-using TorsaNia.Common.BLL.Patient;
-using TorsaNia.Common.BLL.Referral.ReferralOrder;
-using TorsaNia.Common.Shared;
 using SelveMex.Common.Shared.Exceptions;
 using static EvmeTra.WebAPI.Common.Controller.ControllerBase;
 

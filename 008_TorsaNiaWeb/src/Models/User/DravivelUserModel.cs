@@ -2,7 +2,6 @@ using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.User;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Enums;
-using SelveMex.Common.Shared.Interfaces;
 using SelveMex.Common.Shared.Util;
 using EvmeTra.WebAPI.Common.Data;
 using EvmeTra.WebAPI.Common.Models;

@@ -1,5 +1,4 @@
 using SelveMex.Common.BLL;
-using SelveMex.Common.BLL.Whiteboard;
 using SelveMex.Common.Shared;
 using EvmeTra.WebAPI.Common.Models;
 using System;

@@ -14,7 +14,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Web.Http;
 using SelveMex.Common.BLL;
-using SelveMex.Common.BLL.Encounter.Charting.HTMLRenderer;
 using SelveMex.Common.BLL.RestrictedAccess;
 using TorsaNia.Web.Util.ResponseError;
 

@@ -3,9 +3,7 @@ using SelveMex.Common.BLL.Lookup;
 using SelveMex.Common.BLL.Medication;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Exceptions;
-using SelveMex.Common.UI.Reports;
 using Newtonsoft.Json;
-using TorsaNia.Web.Controllers.Api.File;
 using TorsaNia.Web.Models.Encounter.Medication;
 using TorsaNia.Web.Models.Lookup;
 using TorsaNia.Web.Models.Medication;
@@ -18,7 +16,6 @@ using System.Net.Http.Headers;
 using System.Web;
 using System.Web.Http;
 using SelveMex.Common.BLL.Util;
-using TorsaNia.Web.Models.Medication.MedicationAdministration;
 using Serilog;
 using Serilog.Events;
 

@@ -1,6 +1,4 @@
 using SelveMex.Common.BLL.Medication;
-using TorsaNia.Web.Models.Clients;
-using TorsaNia.Web.Models.Filters;
 using EvmeTra.WebAPI.Common.Util.Http;
 using System.Data;
 using System.Linq;

@@ -1,6 +1,5 @@
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.FDB;
-using SelveMex.Common.BLL.FDB.Services;
 using SelveMex.Common.BLL.Medication;
 using TorsaNia.Web.Models.Medication;
 using TorsaNia.Web.Util;

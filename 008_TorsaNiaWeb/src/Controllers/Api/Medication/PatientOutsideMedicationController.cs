@@ -7,7 +7,6 @@ using SelveMex.Common.Shared.DI;
 using SelveMex.Common.Shared.Validation;
 using TorsaNia.Common.BLL.OutsideMedication;
 using TorsaNia.Common.BLL.ResponseError;
-using TorsaNia.Shared.Data;
 using TorsaNia.Web.Models.Medication;
 using TorsaNia.Web.Util;
 using TorsaNia.Web.Util.ResponseError;

@@ -3,7 +3,6 @@ using System.Web.Http;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Patient;
 using SelveMex.Common.BLL.RestrictedAccess;
-using SelveMex.Common.BLL.Utils;
 using SelveMex.Common.Shared;
 using TorsaNia.Web.Models.Patient;
 using TorsaNia.Web.Util;

@@ -6,7 +6,6 @@ using System.Web.Http;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Patient;
 using SelveMex.Common.BLL.RestrictedAccess;
-using SelveMex.Common.BLL.Sec;
 using TorsaNia.Web.Models.Patient;
 using TorsaNia.Web.Util;
 using EvmeTra.WebAPI.Common.Util.Http;

@@ -8,7 +8,6 @@ using System.Linq;
 using SelveMex.Common.BLL.RestrictedAccess;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.DI;
-using SelveMex.Common.Shared.FinderSearch;
 using SelveMex.Common.BLL.User;
 using TorsaNia.Web.Models.Patient;
 using TorsaNia.Web.Util;

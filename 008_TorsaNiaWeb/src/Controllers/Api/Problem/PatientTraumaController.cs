@@ -5,7 +5,6 @@ using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Lookup;
 using SelveMex.Common.BLL.Problem;
 using SelveMex.Common.BLL.RestrictedAccess;
-using SelveMex.Common.BLL.SignalR;
 using SelveMex.Common.Shared;
 using TorsaNia.Shared;
 using TorsaNia.Web.Models.Problem;

@@ -1,5 +1,4 @@
 using SelveMex.Common.BLL;
-using SelveMex.Common.BLL.SelveMexExceptions;
 using SelveMex.Common.BLL.Patient;
 using SelveMex.Common.BLL.RestrictedAccess;
 using SelveMex.Common.BLL.SecureMessaging;

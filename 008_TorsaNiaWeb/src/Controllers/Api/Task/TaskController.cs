@@ -14,17 +14,13 @@ using Models;
 using TorsaNia.Common.BLL.Encounter;
 using TorsaNia.Web.Models.Task;
     using TorsaNia.Web.Util;
-    using TorsaNia.Web.Util.Patient;
 using TorsaNia.Web.Util.Task;
-using EvmeTra.Model.Core;
-using EvmeTra.Util.Diagnostics.CodeCoverage;
 using EvmeTra.WebAPI.Common.Data;
 using EvmeTra.WebAPI.Common.Util.Http;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Web.Http;
-    using TorsaNia.Web.Util.DI;
     using TorsaNia.Web.Util.ResponseError;
 
     [PrefAccess(PrefName.Network_TaskPage)]

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Web.Http.ModelBinding;
 using SelveMex.Common.BLL;
 using System.Net.Http;
-using SelveMex.Common.BLL.Paging;
 using SelveMex.Common.BLL.Prefs;
 using SelveMex.Common.BLL.RestrictedAccess;
 using SelveMex.Common.BLL.User;

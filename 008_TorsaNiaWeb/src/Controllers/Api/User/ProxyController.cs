@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Net.Http;
 using System.Web.Http;
 using SelveMex.Common.BLL;
-using SelveMex.Common.BLL.Backup;
 using SelveMex.Common.BLL.User;
 using SelveMex.Common.Shared.DI;
 using TorsaNia.Web.Models.Lookup;

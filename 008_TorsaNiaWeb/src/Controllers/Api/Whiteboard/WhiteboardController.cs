@@ -6,7 +6,6 @@ using SelveMex.Common.BLL.FinderSearch;
 using SelveMex.Common.BLL.Prefs;
 using SelveMex.Common.BLL.RestrictedAccess;
 using SelveMex.Common.BLL.User;
-using SelveMex.Common.BLL.Whiteboard;
 using SelveMex.Common.Shared.DI;
 using TorsaNia.Common.BLL.Util.Html;
 using TorsaNia.Web.Models.Appointment;

@@ -1,5 +1,4 @@
 using SelveMex.Common.BLL.Encounter;
-using SelveMex.Common.BLL.Encounter.CodeAction;
 using SelveMex.Common.Shared;
 using EvmeTra.WebAPI.Common.Models;
 using System;

@@ -7,15 +7,10 @@ using TorsaNia.Common.BLL.Inventory;
 using TorsaNia.Web.Models.Inventory;
 using EvmeTra.WebAPI.Common.Models;
 using System.Runtime.Remoting.Lifetime;
-using TorsaNia.Common.BLL.Modules;
 using SelveMex.Common.BLL.Lookup;
-using TorsaNia.Common.BLL.Modules.Tables;
 using SelveMex.Common.BLL;
 using TorsaNia.Common.BLL;
-using TorsaNia.Common.BLL.Modules.Others;
 using SelveMex.Common.BLL.Encounter;
-using TorsaNia.Common.BLL.Documents;
-using SelveMex.Common.BLL.Logging;
 
 namespace TorsaNia.Web.Models.Encounter.Immunization
 {

@@ -1,7 +1,6 @@
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Encounter;
 using TorsaNia.Common.BLL.Encounter.Lab;
-using TorsaNia.Web.Models.Base;
 using SelveMex.Common.Shared;
 using EvmeTra.WebAPI.Common.Models;
 using System;

@@ -9,14 +9,9 @@ using EvmeTra.WebAPI.Common.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TorsaNia.Common.BLL.Modules;
-using TorsaNia.Common.BLL.Modules.Tables;
 using TorsaNia.Common.BLL;
-using TorsaNia.Common.BLL.Modules.Others;
 using SelveMex.Common.BLL.Encounter;
-using TorsaNia.Common.BLL.Documents;
 using TorsaNia.Common.BLL.Inventory;
-using SelveMex.Common.BLL.Logging;
 
 namespace TorsaNia.Web.Models.Encounter.Procedure
 {

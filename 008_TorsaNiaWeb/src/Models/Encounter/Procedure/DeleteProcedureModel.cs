@@ -2,16 +2,11 @@ using SelveMex.Common.Shared;
 using TorsaNia.Common.BLL.Encounter.Procedure;
 using EvmeTra.WebAPI.Common.Models;
 using System;
-using TorsaNia.Common.BLL.Modules;
 using SelveMex.Common.BLL.Lookup;
-using TorsaNia.Common.BLL.Modules.Tables;
 using SelveMex.Common.BLL;
 using TorsaNia.Common.BLL;
-using TorsaNia.Common.BLL.Modules.Others;
 using SelveMex.Common.BLL.Encounter;
-using TorsaNia.Common.BLL.Documents;
 using TorsaNia.Common.BLL.Inventory;
-using SelveMex.Common.BLL.Logging;
 
 namespace TorsaNia.Web.Models.Encounter.Procedure
 {

@@ -9,15 +9,10 @@ using EvmeTra.WebAPI.Common.Models;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Remoting.Lifetime;
-using TorsaNia.Common.BLL.Modules;
 using SelveMex.Common.BLL.Lookup;
-using TorsaNia.Common.BLL.Modules.Tables;
 using SelveMex.Common.BLL;
 using TorsaNia.Common.BLL;
-using TorsaNia.Common.BLL.Modules.Others;
 using SelveMex.Common.BLL.Encounter;
-using TorsaNia.Common.BLL.Documents;
-using SelveMex.Common.BLL.Logging;
 
 namespace TorsaNia.Web.Models.Encounter.Procedure
 {

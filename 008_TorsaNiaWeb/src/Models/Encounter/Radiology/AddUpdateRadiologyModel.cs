@@ -3,19 +3,11 @@ using TorsaNia.Common.BLL.Encounter.Radiology;
 using EvmeTra.WebAPI.Common.Models;
 using System;
 using System.Collections.Generic;
-using TorsaNia.Common.BLL.Modules;
 using SelveMex.Common.BLL.Lookup;
-using TorsaNia.Common.BLL.Modules.Tables;
 using SelveMex.Common.BLL;
 using TorsaNia.Common.BLL;
-using TorsaNia.Common.BLL.Modules.Others;
 using SelveMex.Common.BLL.Encounter;
-using TorsaNia.Common.BLL.Documents;
 using TorsaNia.Common.BLL.Inventory;
-using SelveMex.Common.BLL.Logging;
-using SelveMex.Common.BLL.Clinical;
-using SelveMex.Common.BLL.UploadData;
-using TorsaNia.Common.BLL.Imaging;
 
 namespace TorsaNia.Web.Models.Encounter.Radiology
 {

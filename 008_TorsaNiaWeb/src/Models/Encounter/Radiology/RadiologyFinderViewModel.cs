@@ -6,7 +6,6 @@ using EvmeTra.WebAPI.Common.Data;
 using System;
 using System.Collections.Generic;
 using TorsaNia.Common.BLL.Util.Html;
-using TorsaNia.Shared.Util.Extensions;
 using EvmeTra.WebAPI.Common.Models;
 
 namespace TorsaNia.Web.Models.Encounter.Radiology

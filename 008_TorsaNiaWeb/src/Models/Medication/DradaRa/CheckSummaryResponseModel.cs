@@ -1,5 +1,4 @@
 using SelveMex.Common.Shared;
-using SelveMex.Common.Shared.BLL.Interface;
 using TorsaNia.Common.BLL.Encounter.Charting;
 using TorsaNia.Common.BLL.Encounter.Medication;
 using EvmeTra.WebAPI.Common.Models;

@@ -1,6 +1,5 @@
 using SelveMex.Common.BLL.Medication.Dradara;
 using SelveMex.Common.Shared;
-using SelveMex.Common.Shared.Interfaces.NCPDP2017071;
 using EvmeTra.WebAPI.Common.Models;
 
 namespace TorsaNia.Web.Models.Medication.DradaRa

@@ -14,7 +14,6 @@ using SelveMex.Common.BLL.Access;
 using SelveMex.Common.BLL.User;
 using SelveMex.Common.Shared.DI;
 using SelveMex.Common.BLL.Encounter;
-using SelveMex.Common.BLL.Encounter.LabResultCharting;
 using SelveMex.Common.Shared.Util;
 using TorsaNia.Common.BLL.Util.Html;
 using TorsaNia.Web.Models.Lab;

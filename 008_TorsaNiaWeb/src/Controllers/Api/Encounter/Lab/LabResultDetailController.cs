@@ -11,7 +11,6 @@ using TorsaNia.Web.Models.Encounter.Lab;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.DI;
 using SelveMex.Common.Shared.Util;
-using SelveMex.Common.UI.Reports;
 using TorsaNia.Common.BLL.Encounter.Lab;
 using TorsaNia.Web.Util;
 using EvmeTra.WebAPI.Common.Controllers;
