@@ -827,6 +827,23 @@ namespace SelveMex.Common.BLL.Prefs
         patAction_ReferralOutCreate,
         patAction_ReferralOutDel,
         patAction_ReferralOutEdit,
+        PatientInfoTitlePA,
+        CreateTaskForAnyUser,
+        ProblemListLayout,
+        PatientAddressLabel1,
+        PatientAddressLabel2,
+        VisibleAddlDemoFields,
+        DefaultReferredByProviderToCurrentUser,
+        OutOfOfficeStartDate,
+        OutOfOfficeReplyMessage,
+        OutOfOfficeEndDate,
+        EnableOutOfOfficeReply,
+        IdenTrustAccountInfo,
+        ScenarioAdmin,
+        LabResultsTemplate,
+        DisplayPatientFormsInEncounter,
+        DURFoodAck,
+        DURDuplicateTherapyAck,
     }
 
     /// <summary>How a preference is shown; Label names it in messages.</summary>

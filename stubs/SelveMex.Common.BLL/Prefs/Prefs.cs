@@ -98,7 +98,7 @@ namespace SelveMex.Common.BLL.Prefs
         }
     }
 
-    public interface IPrefMgr
+    public partial interface IPrefMgr
     {
         /// <summary>The value for the current user: the user's own, else the institution's, else the default.</summary>
         object FetchPrefValue(PrefName prefName);
@@ -114,7 +114,7 @@ namespace SelveMex.Common.BLL.Prefs
     }
 
     /// <summary>The security preferences, typed.</summary>
-    public class SecurityPrefs
+    public partial class SecurityPrefs
     {
         private readonly IPrefMgr prefMgr;
 
@@ -127,7 +127,7 @@ namespace SelveMex.Common.BLL.Prefs
     }
 
     /// <summary>The clinical preferences, typed.</summary>
-    public class ClinicalPrefs
+    public partial class ClinicalPrefs
     {
         private readonly IPrefMgr prefMgr;
 
@@ -140,19 +140,21 @@ namespace SelveMex.Common.BLL.Prefs
     }
 
     /// <summary>The preferences of the signed-in user in the institution.</summary>
-    public class PrefMgrInj : IPrefMgr
+    public partial class PrefMgrInj : IPrefMgr
     {
         private readonly int institutionId;
         private readonly DravivelUserBLL user;
         private readonly IEntityFinder finder;
         private readonly PrefDefMgr prefDefMgr;
+        private readonly IEntityFactory entityFactory;
 
-        public PrefMgrInj(int institutionId, [CurrentUser] DravivelUserBLL user, IEntityFinder finder, PrefDefMgr prefDefMgr)
+        public PrefMgrInj(int institutionId, [CurrentUser] DravivelUserBLL user, IEntityFinder finder, PrefDefMgr prefDefMgr, IEntityFactory entityFactory)
         {
             this.institutionId = institutionId;
             this.user = user;
             this.finder = finder;
             this.prefDefMgr = prefDefMgr;
+            this.entityFactory = entityFactory;
             Security = new SecurityPrefs(this);
             Clinical = new ClinicalPrefs(this);
         }
