@@ -3384,19 +3384,22 @@ CREATE VIEW dravivel_user_view AS
 CREATE VIEW encounter_patient_health_view AS
     SELECT m.encounter_patient_health_id,
            m.health_resource_id,
-           NULL AS division_id,
+           e.division_id,
            m.encounter_id,
-           NULL AS name,
-           NULL AS description,
-           NULL AS encounter_date,
-           NULL AS who_provided_display_name,
+           h.name,
+           h.description,
+           e.encounter_date,
+           (SELECT x.last_name || ', ' || x.first_name FROM dravivel_user x WHERE x.dravivel_user_id = m.who_provided) AS who_provided_display_name,
+           m.patient_id,
            m.create_user,
            m.create_date,
            m.update_user,
            m.update_date,
            m.delete_user,
            m.delete_date
-    FROM encounter_patient_health m;
+    FROM encounter_patient_health m
+    LEFT JOIN encounter e ON e.encounter_id = m.encounter_id
+    LEFT JOIN health_resource h ON h.health_resource_id = m.health_resource_id;
 
 CREATE VIEW exposure_finder_view AS
     SELECT m.exposure_id AS expr_exposure_id,
@@ -3793,9 +3796,18 @@ CREATE VIEW patient_image_view AS
            m.patient_id,
            NULL AS assigned,
            NULL AS assignment_details,
-           NULL AS image_type_name,
+           (SELECT x.name FROM img_type x WHERE x.img_type_id = m.img_type_id) AS image_type_name,
            m.img_type_id,
-           NULL AS tag_name,
+           (SELECT x.name FROM img_tag x WHERE x.img_tag_id = m.img_tag_id) AS tag_name,
+           m.encounter_id,
+           m.encounter_note_id,
+           m.referral_inbound_id,
+           m.lab_id,
+           m.radiology_id,
+           m.appointment_id,
+           m.accommodation_application_id,
+           m.patient_injury_id,
+           m.published_to_portal,
            NULL AS sign_off_status,
            m.review_note,
            m.indexing_note,
@@ -4230,3 +4242,24 @@ CREATE VIEW vaccine_quick_add_view AS
            m.delete_user,
            m.delete_date
     FROM custom_vaccine_type m;
+
+-- The patients each user opened last (the patient finder's most recent list).
+CREATE TABLE patient_finder_history (
+    patient_finder_history_id INT AUTO_INCREMENT PRIMARY KEY,
+    dravivel_user_id INT NOT NULL,
+    patient_id INT NOT NULL,
+    access_date DATETIME(6) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME,
+    CONSTRAINT uk_patient_finder_history UNIQUE (dravivel_user_id, patient_id)
+);
+
+-- The users each user is a proxy for (works their tasks), for one task type or (no type) all.
+CREATE TABLE dravivel_user_proxy (
+    dravivel_user_proxy_id INT AUTO_INCREMENT PRIMARY KEY,
+    dravivel_user_id INT NOT NULL,
+    proxy_for_user_id INT NOT NULL,
+    task_type INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);

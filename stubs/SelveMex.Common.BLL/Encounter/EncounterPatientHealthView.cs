@@ -16,5 +16,6 @@ namespace SelveMex.Common.BLL.Encounter
         [PropertyDescription(FieldName = "DESCRIPTION", Label = "Description")] public string Description { get; set; }
         [PropertyDescription(FieldName = "ENCOUNTER_DATE", Label = "EncounterDate")] public DateTime? EncounterDate { get; set; }
         [PropertyDescription(FieldName = "WHO_PROVIDED_DISPLAY_NAME", Label = "WhoProvidedDisplayName")] public string WhoProvidedDisplayName { get; set; }
+        [PropertyDescription(FieldName = "PATIENT_ID", Label = "PatientId")] public int? PatientId { get; set; }
     }
 }

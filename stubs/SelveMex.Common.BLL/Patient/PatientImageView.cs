@@ -21,5 +21,14 @@ namespace SelveMex.Common.BLL.Patient
         [PropertyDescription(FieldName = "CAN_EDIT", Label = "Can Edit")] public bool? CanEdit { get; set; }
         [PropertyDescription(FieldName = "CAN_PRINT", Label = "Can Print")] public bool? CanPrint { get; set; }
         [PropertyDescription(FieldName = "CAN_DELETE", Label = "Can Delete")] public bool? CanDelete { get; set; }
+        [PropertyDescription(FieldName = "ENCOUNTER_ID", Label = "Encounter Id")] public int? EncounterId { get; set; }
+        [PropertyDescription(FieldName = "ENCOUNTER_NOTE_ID", Label = "Encounter Note Id")] public int? EncounterNoteId { get; set; }
+        [PropertyDescription(FieldName = "REFERRAL_INBOUND_ID", Label = "Inbound Referral Id")] public int? ReferralInboundId { get; set; }
+        [PropertyDescription(FieldName = "LAB_ID", Label = "Lab Id")] public int? LabId { get; set; }
+        [PropertyDescription(FieldName = "RADIOLOGY_ID", Label = "Radiology Id")] public int? RadiologyId { get; set; }
+        [PropertyDescription(FieldName = "APPOINTMENT_ID", Label = "Appointment Id")] public int? AppointmentId { get; set; }
+        [PropertyDescription(FieldName = "ACCOMMODATION_APPLICATION_ID", Label = "Accommodation Application Id")] public int? AccommodationApplicationId { get; set; }
+        [PropertyDescription(FieldName = "PATIENT_INJURY_ID", Label = "Patient Injury Id")] public int? PatientInjuryId { get; set; }
+        [PropertyDescription(FieldName = "PUBLISHED_TO_PORTAL", Label = "Published to Portal")] public bool? PublishedToPortal { get; set; }
     }
 }
