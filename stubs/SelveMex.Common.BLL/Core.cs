@@ -1,6 +1,7 @@
 // Stand-in for the framework's BLL core: transactions, the entity factory and finder, common fields.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Security.Principal;
 using System.Threading;
 using SelveMex.Common.BLL.ORMapping;
@@ -50,6 +51,38 @@ namespace SelveMex.Common.BLL
         public void Dispose()
         {
             TransDAL.Dispose();
+            LockedObjects.ReleaseAll();
+        }
+
+        /// <summary>The records locked for the work of this transaction; their locks go when it ends.</summary>
+        public LockedObjectList LockedObjects { get; } = new LockedObjectList();
+    }
+
+    /// <summary>
+    /// Entities (or lists of them) added are locked for the current user (LockAndThrow: a record
+    /// another user holds throws LockException); ReleaseAll gives back the locks taken.
+    /// </summary>
+    public class LockedObjectList : System.Collections.ObjectModel.Collection<object>
+    {
+        private readonly List<EntityBase> locked = new List<EntityBase>();
+
+        protected override void InsertItem(int index, object item)
+        {
+            IEnumerable<EntityBase> entities = item is EntityBase e ? new[] { e } : ((System.Collections.IEnumerable)item).OfType<EntityBase>();
+            foreach (EntityBase entity in entities)
+            {
+                if (entity.IsNew || entity.CurrentLock != null)
+                    continue;
+                entity.LockAndThrow(entity.ObjectTypeFriendlyName + " " + entity.UniqueNumber + " is locked by another user.");
+                locked.Add(entity);
+            }
+            base.InsertItem(index, item);
+        }
+
+        public void ReleaseAll()
+        {
+            locked.ForEach(e => e.ReleaseLock());
+            locked.Clear();
         }
     }
 

@@ -5435,6 +5435,10 @@ namespace SelveMex.Common.BLL
         AssignedByMe  = 1,
         [Description("All Tasks")]
         AllTasks  = 2,
+
+        // The other names its callers give the values.
+        AssignedTo = AssignedToMe,
+        AssignedBy = AssignedByMe,
     }
 
     public enum TaskSearchStatus
@@ -5460,7 +5464,12 @@ namespace SelveMex.Common.BLL
         [Description("In Progress")]
         InProgress = 2,
         [Description("Complete")]
-        Complete = 3
+        Complete = 3,
+
+        // The other names its callers give the values.
+        Created = New,
+        Completed = Complete,
+        COMPLETED = Complete,
     }
 
     public enum TaskType
@@ -5510,7 +5519,101 @@ namespace SelveMex.Common.BLL
         [Description("Treatment Plan")]
         TreatmentPlan = 21,
         [Description("Private Note")]
-        PrivateNote = 22
+        PrivateNote = 22,
+
+        // The types only the server names.
+        [Description("Acknowledge Message")]
+        AcknowledgeMessage = 23,
+        [Description("Address Demographic Updates")]
+        AddressDemographicUpdates = 24,
+        [Description("Document Created Encounter")]
+        DocumentCreatedEncounter = 25,
+        [Description("Enc Immunization")]
+        EncImmunization = 26,
+        [Description("Enc Lab")]
+        EncLab = 27,
+        [Description("Enc Lab Result")]
+        EncLabResult = 28,
+        [Description("Enc Medication")]
+        EncMedication = 29,
+        [Description("Enc Medication Order")]
+        EncMedicationOrder = 30,
+        [Description("Enc Medication Prescription")]
+        EncMedicationPrescription = 31,
+        [Description("Enc Procedure")]
+        EncProcedure = 32,
+        [Description("Enc Radiology")]
+        EncRadiology = 33,
+        [Description("Encounter Note Processing")]
+        EncounterNoteProcessing = 34,
+        [Description("Form Individual Completion")]
+        FormIndividualCompletion = 35,
+        [Description("Group Task")]
+        GroupTask = 36,
+        [Description("Inbound Referral")]
+        InboundReferral = 37,
+        [Description("Maintain Payer Information")]
+        MaintainPayerInformation = 38,
+        [Description("Notifications")]
+        Notifications = 39,
+        [Description("Outbound Referral")]
+        OutboundReferral = 40,
+        [Description("Patient Add New Lab Form")]
+        PatientAddNewLabForm = 41,
+        [Description("Patient Alerts")]
+        PatientAlerts = 42,
+        [Description("Patient Assessment")]
+        PatientAssessment = 43,
+        [Description("Patient Case")]
+        PatientCase = 44,
+        [Description("Patient Demographics")]
+        PatientDemographics = 45,
+        [Description("Patient Encounter")]
+        PatientEncounter = 46,
+        [Description("Patient Forms")]
+        PatientForms = 47,
+        [Description("Patient Image")]
+        PatientImage = 48,
+        [Description("Patient Imaging Result")]
+        PatientImagingResult = 49,
+        [Description("Patient Immunizations")]
+        PatientImmunizations = 50,
+        [Description("Patient Instruction")]
+        PatientInstruction = 51,
+        [Description("Patient Labs")]
+        PatientLabs = 52,
+        [Description("Patient Medications Inpatient")]
+        PatientMedicationsInpatient = 53,
+        [Description("Patient Medications Outpatient")]
+        PatientMedicationsOutpatient = 54,
+        [Description("Patient Medications Outpatient Fill")]
+        PatientMedicationsOutpatientFill = 55,
+        [Description("Patient Procedures")]
+        PatientProcedures = 56,
+        [Description("Patient Radiology")]
+        PatientRadiology = 57,
+        [Description("Patient Referrals Incoming")]
+        PatientReferralsIncoming = 58,
+        [Description("Patient Referrals Outgoing")]
+        PatientReferralsOutgoing = 59,
+        [Description("Prescribe Medication")]
+        PrescribeMedication = 60,
+        [Description("Review Allergy List")]
+        ReviewAllergyList = 61,
+        [Description("Review Education")]
+        ReviewEducation = 62,
+        [Description("Review Lab Result")]
+        ReviewLabResult = 63,
+        [Description("Review Medication History")]
+        ReviewMedicationHistory = 64,
+        [Description("Review Patient Summary")]
+        ReviewPatientSummary = 65,
+        [Description("Review Problems List")]
+        ReviewProblemsList = 66,
+        [Description("Review Test Result")]
+        ReviewTestResult = 67,
+        [Description("Review Vitals Record")]
+        ReviewVitalsRecord = 68,
     }
 
     public enum TemperatureScale

@@ -167,6 +167,9 @@ namespace SelveMex.Common.BLL.ORMapping
 
         public LogicalLockBLL CurrentLock { get; private set; }
 
+        /// <summary>The names of the properties changed since the load.</summary>
+        public List<string> ModifiedProperties => Map.Fields.Where(IsModified).Select(f => f.Property.Name).ToList();
+
         public bool IsModified(string propertyName)
         {
             EntityField f = Map.FieldOfProperty(propertyName);

@@ -1,6 +1,8 @@
 // Stand-in for the framework's task record (TASK).
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using SelveMex.Common.BLL.User;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
 
@@ -46,5 +48,163 @@ namespace SelveMex.Common.BLL.Task
         [PropertyDescription(FieldName = "DRADARA_RENEWAL_ID", Label = "Dradara Renewal Id")] public int? DradaraRenewalId { get; set; }
         [PropertyDescription(FieldName = "TREATMENT_PLAN_ID", Label = "Treatment Plan Id")] public int? TreatmentPlanId { get; set; }
         public List<TaskDravivelUserBLL> AllTaskAssignees => Children<TaskDravivelUserBLL>("TASK_ID");
+
+        /// <summary>The column of the record a task of the type is about (null: the type is about none).</summary>
+        public static string LinkedObjectField(SelveMex.Common.BLL.TaskType taskType)
+        {
+            switch (taskType)
+            {
+                case SelveMex.Common.BLL.TaskType.Encounter: case SelveMex.Common.BLL.TaskType.DocumentCreatedEncounter: case SelveMex.Common.BLL.TaskType.EncounterNoteProcessing: case SelveMex.Common.BLL.TaskType.PatientEncounter:
+                    return "ENCOUNTER_ID";
+                case SelveMex.Common.BLL.TaskType.ImageIndexing: case SelveMex.Common.BLL.TaskType.PatientImagingResult: case SelveMex.Common.BLL.TaskType.PatientImage:
+                    return "PATIENT_IMAGE_ID";
+                case SelveMex.Common.BLL.TaskType.Procedure: case SelveMex.Common.BLL.TaskType.EncProcedure: case SelveMex.Common.BLL.TaskType.PatientProcedures:
+                    return "PROCEDURE_ID";
+                case SelveMex.Common.BLL.TaskType.Lab: case SelveMex.Common.BLL.TaskType.EncLab: case SelveMex.Common.BLL.TaskType.PatientLabs:
+                    return "LAB_ID";
+                case SelveMex.Common.BLL.TaskType.LabResult: case SelveMex.Common.BLL.TaskType.EncLabResult:
+                    return "LAB_RESULT_ID";
+                case SelveMex.Common.BLL.TaskType.Immunization: case SelveMex.Common.BLL.TaskType.EncImmunization: case SelveMex.Common.BLL.TaskType.PatientImmunizations:
+                    return "IMMUNIZATION_ID";
+                case SelveMex.Common.BLL.TaskType.ReferralInbound: case SelveMex.Common.BLL.TaskType.InboundReferral: case SelveMex.Common.BLL.TaskType.PatientReferralsIncoming:
+                    return "REFERRAL_INBOUND_ID";
+                case SelveMex.Common.BLL.TaskType.ReferralOutbound: case SelveMex.Common.BLL.TaskType.OutboundReferral: case SelveMex.Common.BLL.TaskType.PatientReferralsOutgoing:
+                    return "REFERRAL_OUTBOUND_ID";
+                case SelveMex.Common.BLL.TaskType.Medication: case SelveMex.Common.BLL.TaskType.MedicationRenewal: case SelveMex.Common.BLL.TaskType.EncMedication: case SelveMex.Common.BLL.TaskType.EncMedicationOrder:
+                case SelveMex.Common.BLL.TaskType.EncMedicationPrescription: case SelveMex.Common.BLL.TaskType.PatientMedicationsInpatient: case SelveMex.Common.BLL.TaskType.PatientMedicationsOutpatient:
+                case SelveMex.Common.BLL.TaskType.PrescribeMedication:
+                    return "MEDICATION_ID";
+                case SelveMex.Common.BLL.TaskType.MedicationRefill: case SelveMex.Common.BLL.TaskType.PatientMedicationsOutpatientFill:
+                    return "MEDICATION_FILL_ID";
+                case SelveMex.Common.BLL.TaskType.PatientForm: case SelveMex.Common.BLL.TaskType.FormIndividualCompletion: case SelveMex.Common.BLL.TaskType.PatientForms:
+                    return "PATIENT_FORM_ID";
+                case SelveMex.Common.BLL.TaskType.Radiology: case SelveMex.Common.BLL.TaskType.EncRadiology: case SelveMex.Common.BLL.TaskType.PatientRadiology:
+                    return "RADIOLOGY_ID";
+                case SelveMex.Common.BLL.TaskType.DradaraRenewal:
+                    return "DRADARA_RENEWAL_ID";
+                case SelveMex.Common.BLL.TaskType.TreatmentPlan:
+                    return "TREATMENT_PLAN_ID";
+                case SelveMex.Common.BLL.TaskType.GroupTask:
+                    return "PARENT_TASK_ID";
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>The id of the record the task is about, kept in the column its type names.</summary>
+        public int? LinkedObjectId
+        {
+            get
+            {
+                string column = TaskType == null ? null : LinkedObjectField(TaskType.Value);
+                return column == null ? null : (int?)Map.Field(column).Get(this);
+            }
+            set
+            {
+                string column = TaskType == null ? null : LinkedObjectField(TaskType.Value);
+                if (column != null)
+                    Map.Field(column).Property.SetValue(this, value);
+            }
+        }
+
+        public bool IsSignOffTask => RequiresSignOff == true;
+
+        /// <summary>A follow-up is required when its parent's tag lists its tag as a required completion tag.</summary>
+        public bool Required
+        {
+            get
+            {
+                if (ParentTaskId == null || TaskTagId == null)
+                    return false;
+                using (var trans = new TransBLL(ConnectionString))
+                {
+                    TaskBLL parent = Search<TaskBLL>(trans, "", new[] { new Predicate("TASK_ID", Operator.Equal, ParentTaskId) }).FirstOrDefault();
+                    return parent?.TaskTagId != null && Search<TaskTagCompletionTagBLL>(trans, "", new[]
+                    {
+                        new Predicate("TASK_TAG_ID", Operator.Equal, parent.TaskTagId),
+                        new Predicate("SPAWNED_TASK_TAG_ID", Operator.Equal, TaskTagId),
+                    }).Any(c => c.Required == true);
+                }
+            }
+        }
+
+        /// <summary>Whether sign-off may still be asked for or dropped: until the task is completed, and when its tag does not decide it.</summary>
+        public bool CanChangeRequiresSignOff => Status != TaskStatus.Complete && SignOffDate == null && TagSignOffType() == null;
+
+        public bool CanChangeSignOffType => CanChangeRequiresSignOff;
+
+        private SignOffType? TagSignOffType()
+        {
+            if (TaskTagId == null)
+                return null;
+            using (var trans = new TransBLL(ConnectionString))
+                return Search<TaskTagBLL>(trans, "", new[] { new Predicate("TASK_TAG_ID", Operator.Equal, TaskTagId) }).FirstOrDefault()?.SignOffType;
+        }
+
+        /// <summary>The task is assigned to the user, or to a user he is a proxy for.</summary>
+        public bool UserCanProcess(DravivelUserBLL user)
+        {
+            List<int> ids = user.GetMeAndMyProxyFors(null, TaskType).Select(u => u.DravivelUserId.Value).ToList();
+            return AllTaskAssignees.Any(a => ids.Contains(a.DravivelUserId.GetValueOrDefault()));
+        }
+
+        /// <summary>Signs the task off as the current user, adding the comment to its log.</summary>
+        public void SignOff(string comment)
+        {
+            DravivelUserBLL user = CurrentUser();
+            SignOffUserId = user?.DravivelUserId;
+            SignOffDate = DateTime.Now;
+            if (!string.IsNullOrEmpty(comment))
+                Log = (string.IsNullOrEmpty(Log) ? "" : Log + Environment.NewLine) + (user?.DisplayName ?? CommonFieldsSetter?.UserName) + ": " + comment;
+        }
+
+        private DravivelUserBLL CurrentUser()
+        {
+            using (var trans = new TransBLL(ConnectionString))
+                return Search<DravivelUserBLL>(trans, "", new[] { new Predicate("USER_NAME", Operator.Equal, CommonFieldsSetter?.UserName) }).FirstOrDefault();
+        }
+
+        /// <summary>The follow-up tasks made when this one was completed.</summary>
+        public List<TaskBLL> GetSpawnedTasks()
+        {
+            if (IsNew)
+                return new List<TaskBLL>();
+            using (var trans = new TransBLL(ConnectionString))
+                return Search<TaskBLL>(trans, "TASK_ID", new[] { new Predicate("PARENT_TASK_ID", Operator.Equal, TaskId) });
+        }
+
+        /// <summary>A task whose tag is kept to divisions is open to the users who may work in one of them.</summary>
+        public bool HasDivisionalAccess
+        {
+            get
+            {
+                if (TaskTagId == null)
+                    return true;
+                using (var trans = new TransBLL(ConnectionString))
+                {
+                    List<TaskTagDivisionBLL> divisions = Search<TaskTagDivisionBLL>(trans, "", new[] { new Predicate("TASK_TAG_ID", Operator.Equal, TaskTagId) });
+                    if (divisions.Count == 0)
+                        return true;
+                    DravivelUserBLL user = Search<DravivelUserBLL>(trans, "", new[] { new Predicate("USER_NAME", Operator.Equal, CommonFieldsSetter?.UserName) }).FirstOrDefault();
+                    List<int> mine = user?.AccessibleDivisionIds(trans) ?? new List<int>();
+                    return divisions.Any(d => mine.Contains(d.DivisionId.GetValueOrDefault()));
+                }
+            }
+        }
+
+        /// <summary>A new task with the values of the task given (its assignees too), not yet saved.</summary>
+        public static TaskBLL Copy(TaskBLL task, IEntityFactory factory)
+        {
+            TaskBLL copy = factory.Create<TaskBLL>();
+            foreach (EntityField f in task.Map.Fields.Where(f => f != task.Map.Key && f.Property.DeclaringType != typeof(EntityBase)))
+                f.Property.SetValue(copy, f.Get(task));
+            foreach (TaskDravivelUserBLL assignee in task.AllTaskAssignees)
+            {
+                TaskDravivelUserBLL a = factory.Create<TaskDravivelUserBLL>();
+                a.DravivelUserId = assignee.DravivelUserId;
+                copy.AllTaskAssignees.Add(a);
+            }
+            return copy;
+        }
     }
 }

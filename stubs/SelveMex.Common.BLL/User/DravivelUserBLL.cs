@@ -65,6 +65,80 @@ namespace SelveMex.Common.BLL.User
             lifetimeDays > 0 && PasswordDate.HasValue && PasswordDate.Value.AddDays(lifetimeDays) < now;
 
         public bool IsPinRegistered() => !string.IsNullOrEmpty(Pin);
+
+        public Role.DravivelRoleBLL Role
+        {
+            get
+            {
+                if (DravivelRoleId == null)
+                    return null;
+                using (var trans = new TransBLL(ConnectionString))
+                    return Search<Role.DravivelRoleBLL>(trans, "", new[] { new Predicate("DRAVIVEL_ROLE_ID", Operator.Equal, DravivelRoleId) }).FirstOrDefault();
+            }
+        }
+
+        /// <summary>Whether the user may open the patient: one not restricted, or any with global restricted access.</summary>
+        public bool CanAccessRestrictedPatient(int patientId)
+        {
+            if (GlobalRestrictedAccess == true)
+                return true;
+            using (var trans = new TransBLL(ConnectionString))
+                return Search<Patient.PatientBLL>(trans, "", new[] { new Predicate("PATIENT_ID", Operator.Equal, patientId) })
+                    .FirstOrDefault()?.RestrictAccess != true;
+        }
+
+        /// <summary>The divisions the user may work in: his own and those of his active division accesses.</summary>
+        public List<int> AccessibleDivisionIds(TransBLL trans)
+        {
+            var ids = Search<DivisionAccessBLL>(trans, "", new[] { new Predicate("DRAVIVEL_USER_ID", Operator.Equal, DravivelUserId) })
+                .Where(a => a.Active != false).Select(a => a.DivisionId.Value).ToList();
+            if (DivisionId != null)
+                ids.Add(DivisionId.Value);
+            return ids.Distinct().ToList();
+        }
+
+        /// <summary>The active users who work in a division this user works in.</summary>
+        public List<DravivelUserBLL> GetAllAccessibleUsers()
+        {
+            using (var trans = new TransBLL(ConnectionString))
+            {
+                List<int> divisions = AccessibleDivisionIds(trans);
+                if (divisions.Count == 0)
+                    return new List<DravivelUserBLL> { this };
+                var ids = Search<DivisionAccessBLL>(trans, "", new[] { new Predicate("DIVISION_ID", Operator.In, divisions) })
+                    .Where(a => a.Active != false).Select(a => a.DravivelUserId.Value).ToList();
+                var users = Search<DravivelUserBLL>(trans, "", new[] { new Predicate("ACTIVE", Operator.Equal, true) });
+                return users.Where(u => ids.Contains(u.DravivelUserId.Value) || (u.DivisionId != null && divisions.Contains(u.DivisionId.Value))).ToList();
+            }
+        }
+
+        /// <summary>
+        /// The user and the users he is a proxy for (DRAVIVEL_USER_PROXY) for tasks of the type (a proxy
+        /// row with no type covers every type).
+        /// </summary>
+        public List<DravivelUserBLL> GetMeAndMyProxyFors(TransBLL trans, TaskType? taskType)
+        {
+            if (trans == null)
+                using (trans = new TransBLL(ConnectionString))
+                    return GetMeAndMyProxyFors(trans, taskType);
+            List<int> forIds = Search<DravivelUserProxyBLL>(trans, "", new[] { new Predicate("DRAVIVEL_USER_ID", Operator.Equal, DravivelUserId) })
+                .Where(p => p.TaskType == null || p.TaskType == taskType).Select(p => p.ProxyForUserId.Value).Distinct().ToList();
+            var result = new List<DravivelUserBLL> { this };
+            if (forIds.Count > 0)
+                result.AddRange(Search<DravivelUserBLL>(trans, "LAST_NAME, FIRST_NAME", new[] { new Predicate("DRAVIVEL_USER_ID", Operator.In, forIds) })
+                    .Where(u => u.DravivelUserId != DravivelUserId));
+            return result;
+        }
+    }
+
+    /// <summary>A user (DRAVIVEL_USER_ID) who may work the tasks of another (PROXY_FOR_USER_ID).</summary>
+    [ClassDescription(TableName = "DRAVIVEL_USER_PROXY", FriendlyName = "Proxy")]
+    public class DravivelUserProxyBLL : EntityBase
+    {
+        [PropertyDescription(FieldName = "DRAVIVEL_USER_PROXY_ID")] public int? DravivelUserProxyId { get; set; }
+        [PropertyDescription(FieldName = "DRAVIVEL_USER_ID", Required = true)] public int? DravivelUserId { get; set; }
+        [PropertyDescription(FieldName = "PROXY_FOR_USER_ID", Required = true)] public int? ProxyForUserId { get; set; }
+        [PropertyDescription(FieldName = "TASK_TYPE")] public TaskType? TaskType { get; set; }
     }
 
     [ClassDescription(TableName = "DIVISION_ACCESS", FriendlyName = "Division Access")]

@@ -138,6 +138,9 @@ namespace SelveMex.Common.BLL.User
                 ? PinHash.Matches(credential, user.Pin)
                 : passwordHelper.IsPasswordCorrect(user.UserName, credential);
         }
+
+        /// <summary>What ConfirmIdentity asks the user for: "PIN" or "Password".</summary>
+        public string GetCredentialLabel() => UsesPin(false) ? "PIN" : "Password";
     }
 
     public class UpdatePINArg
