@@ -30,7 +30,7 @@ namespace TorsaNia.Web.Models.SecureMessage
             Mapper.MapAll(this, entity, MapDirection.ToEntity);
         }
 
-        protected override void InternalValidate()
+        protected override bool InternalValidate()
         {
             // The base rules run first, so their errors are listed before the length error.
             base.InternalValidate();
@@ -41,6 +41,8 @@ namespace TorsaNia.Web.Models.SecureMessage
                 // The error is tied to CommentText so the client can show it next to that field.
                 ValidationErrors.Add(new PropertyValidationError("Comments can't be longer than 2000 characters.", "CommentText"));
             }
+
+            return ValidationErrors.Count == 0;
         }
 
         [PropertyDescription(Label = "Commenter", Description = "User name of commenter")] 

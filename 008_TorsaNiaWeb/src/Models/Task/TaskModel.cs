@@ -40,13 +40,16 @@ namespace TorsaNia.Web.Models.Task
             LinkedObjectDetails = descriptionHelper.GetDescription(bllObj);
         }
 
-        protected override void InternalValidate()
+        protected override bool InternalValidate()
         {
+            base.InternalValidate();
             // An empty assignee list is a validation error and never a silent pass.
             if (TaskAssignees.Count == 0)
             {
                 ValidationErrors.Add(new BaseValidationError("A task must be assigned to at least one user."));
             }
+
+            return ValidationErrors.Count == 0;
         }
 
         /// <summary>

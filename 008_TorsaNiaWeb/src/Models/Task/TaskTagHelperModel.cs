@@ -1,3 +1,4 @@
+using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Task;
 using SelveMex.Common.Shared;
 using EvmeTra.WebAPI.Common.Models;

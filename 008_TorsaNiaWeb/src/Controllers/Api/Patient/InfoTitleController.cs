@@ -42,7 +42,7 @@ namespace TorsaNia.Web.Controllers.Api.Patient
 			this.prefMgr = prefMgr;
 		}
 		
-		[Route("api/InfoTitle/{patientId:int?}"), PrefAccess(Prefs.PrefName.InformationTitle)]
+		[Route("api/InfoTitle/{patientId:int?}"), PrefAccess(PrefName.InformationTitle)]
 		[HttpGet]
 		public HttpResponseMessage InfoTitle(int patientId)
 		{

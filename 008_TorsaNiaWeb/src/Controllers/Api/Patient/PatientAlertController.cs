@@ -4,7 +4,6 @@ using SelveMex.Common.BLL.RestrictedAccess;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Util;
 using TorsaNia.Web.Models.Patient;
-using TorsaNia.Web.Models.Prefs;
 using EvmeTra.WebAPI.Common.Controllers;
 using EvmeTra.WebAPI.Common.Data;
 using EvmeTra.WebAPI.Common.Util.Http;

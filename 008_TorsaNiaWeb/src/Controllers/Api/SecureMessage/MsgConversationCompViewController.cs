@@ -1,5 +1,6 @@
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Patient;
+using SelveMex.Common.BLL.Prefs;
 using SelveMex.Common.BLL.RestrictedAccess;
 using SelveMex.Common.BLL.SecureMessaging;
 using SelveMex.Common.BLL.User;
@@ -15,7 +16,7 @@ using System.Web.Http;
 
 namespace TorsaNia.Web.Controllers.Api.SecureMessage
 {
-    [PrefAccess(Prefs.PrefName.DISABLE_SECURE_MESSAGE)]
+    [PrefAccess(PrefName.DISABLE_SECURE_MESSAGE)]
     public class MsgConversationCompViewController : ApiController
     {
         private readonly MsgConverstationViewSvc msgSvc;

@@ -15,7 +15,7 @@ using SelveMex.Common.BLL.Prefs;
 
 namespace TorsaNia.Web.Controllers.Api.SecureMessage
 {
-    [PrefAccess(Prefs.PrefName.DISABLE_SECURE_MESSAGE)]
+    [PrefAccess(PrefName.DISABLE_SECURE_MESSAGE)]
     public class MsgConversationViewController : ApiController
     {
         private readonly MsgConverstationViewSvc msgConversationViewSvc;

@@ -9,7 +9,7 @@ using System.Web.Http;
 
 namespace TorsaNia.Web.Controllers.Api.SecureMessage
 {
-    [PrefAccess(Prefs.PrefName.DISABLE_SECURE_MESSAGE)]
+    [PrefAccess(PrefName.DISABLE_SECURE_MESSAGE)]
     public class SecureMessageUtilController : ApiController
     {
         private readonly IPrefMgr prefMgr;

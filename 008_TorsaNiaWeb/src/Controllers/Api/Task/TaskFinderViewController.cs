@@ -51,7 +51,7 @@ namespace TorsaNia.Web.Controllers.Api.Task
 
         [HttpGet]
         [Route("api/TaskFinderView/Search")]
-        public HttpResponseMessage Search([FromUri] TaskFinderSearchArgs searchArgs)
+        public HttpResponseMessage Search([FromUri] TorsaNia.Web.Models.Task.TaskFinderSearchArgs searchArgs)
         {
             if (!searchArgs.Validate())
                 return responseMaker.CreateBadRequestResponse(Request, searchArgs);
