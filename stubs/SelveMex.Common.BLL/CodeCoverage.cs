@@ -1,13 +1,7 @@
-// Stand-in for the coverage markers the callers name without importing a namespace for them (some
-// import neither SelveMex namespace), so they stand in the global namespace; ExcludeFromCodeCoverage
-// takes the Justification that net48's System.Diagnostics.CodeAnalysis one lacks.
+// Stand-in for the coverage marker that takes the Justification net48's
+// System.Diagnostics.CodeAnalysis one lacks, and the reasons given; in the global namespace, as
+// CoverageExcludeAttribute stands, so that its callers find it before System's.
 using System;
-
-/// <summary>Marks code that tests need not cover.</summary>
-[AttributeUsage(AttributeTargets.All)]
-public class CoverageExcludeAttribute : Attribute
-{
-}
 
 /// <summary>Marks code that tests need not cover, saying why.</summary>
 [AttributeUsage(AttributeTargets.All, Inherited = false)]

@@ -1,7 +1,6 @@
 // Stand-in for the framework's BLL core: transactions, the entity factory and finder, common fields.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Security.Principal;
 using System.Threading;
 using SelveMex.Common.BLL.ORMapping;
@@ -38,6 +37,9 @@ namespace SelveMex.Common.BLL
 
         public TransDAL TransDAL { get; }
 
+        /// <summary>Entities whose logical locks the transaction holds: they are released when it ends.</summary>
+        public List<ORMapping.EntityBase> LockedObjects { get; } = new List<ORMapping.EntityBase>();
+
         public void Commit()
         {
             TransDAL.Commit();
@@ -50,39 +52,15 @@ namespace SelveMex.Common.BLL
 
         public void Dispose()
         {
-            TransDAL.Dispose();
-            LockedObjects.ReleaseAll();
-        }
-
-        /// <summary>The records locked for the work of this transaction; their locks go when it ends.</summary>
-        public LockedObjectList LockedObjects { get; } = new LockedObjectList();
-    }
-
-    /// <summary>
-    /// Entities (or lists of them) added are locked for the current user (LockAndThrow: a record
-    /// another user holds throws LockException); ReleaseAll gives back the locks taken.
-    /// </summary>
-    public class LockedObjectList : System.Collections.ObjectModel.Collection<object>
-    {
-        private readonly List<EntityBase> locked = new List<EntityBase>();
-
-        protected override void InsertItem(int index, object item)
-        {
-            IEnumerable<EntityBase> entities = item is EntityBase e ? new[] { e } : ((System.Collections.IEnumerable)item).OfType<EntityBase>();
-            foreach (EntityBase entity in entities)
+            try
             {
-                if (entity.IsNew || entity.CurrentLock != null)
-                    continue;
-                entity.LockAndThrow(entity.ObjectTypeFriendlyName + " " + entity.UniqueNumber + " is locked by another user.");
-                locked.Add(entity);
+                TransDAL.Dispose();
             }
-            base.InsertItem(index, item);
-        }
-
-        public void ReleaseAll()
-        {
-            locked.ForEach(e => e.ReleaseLock());
-            locked.Clear();
+            finally
+            {
+                LockedObjects.ForEach(e => e.ReleaseLock());
+                LockedObjects.Clear();
+            }
         }
     }
 

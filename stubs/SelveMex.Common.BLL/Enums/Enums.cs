@@ -197,6 +197,8 @@ namespace SelveMex.Common.BLL
         Radiology = 3,
         [Description("Medication")]
         Medication = 4,
+        // The other name callers give a laboratory code.
+        Lab = Laboratory,
     }
 
     public enum CodeFolderType
@@ -408,7 +410,11 @@ namespace SelveMex.Common.BLL
         [Description ("Denied with new Rx To Follow")]
         DeniedNewRxtoFollow = 4,
         [Description ("Replaced")]
-        Replaced = 5
+        Replaced = 5,
+        // A replacement waiting for its new prescription, and the other name of NotProcessed.
+        [Description("Staged for Replace")]
+        StagedForReplace = 2,
+        NotStarted = NotProcessed,
     }
 
     public enum DradaraRenewalStep
@@ -416,7 +422,11 @@ namespace SelveMex.Common.BLL
         [Description ("Encounter Created")]
         EncounterCreated = 0,
         [Description ("Medication Created")]
-        MedCreated = 1
+        MedCreated = 1,
+        // No step done yet (a renewal just started), and the other name of MedCreated.
+        [Description("Not Started")]
+        NotStarted = -1,
+        RxMed = MedCreated,
     }
 
     public enum DradaraVersion
@@ -3932,7 +3942,10 @@ namespace SelveMex.Common.BLL
         [Description("Fill")]
         Fill,
         [Description("ReturnToStock")]
-        ReturnToStock
+        ReturnToStock,
+        // The other names callers give units going out.
+        Dispensed = Fill,
+        ChargeInUnits = Fill
     }
 
     public enum LabInterfaceStatus :int
@@ -5366,7 +5379,12 @@ namespace SelveMex.Common.BLL
         [Description("Patient Portal")]
         PatientPortal = 1,
         [Description("TorsaNia")]
-        TorsaNia = 2
+        TorsaNia = 2,
+        // The other names callers give the sources.
+        Standard = MainApplication,
+        Dravivel = MainApplication,
+        OnlineScheduler = PatientPortal,
+        Server = TorsaNia
     }
 
     public enum SignOffType
@@ -5465,11 +5483,10 @@ namespace SelveMex.Common.BLL
         InProgress = 2,
         [Description("Complete")]
         Complete = 3,
-
-        // The other names its callers give the values.
+        // The other names callers give the states.
         Created = New,
         Completed = Complete,
-        COMPLETED = Complete,
+        COMPLETED = Complete
     }
 
     public enum TaskType
@@ -5614,6 +5631,9 @@ namespace SelveMex.Common.BLL
         ReviewTestResult = 67,
         [Description("Review Vitals Record")]
         ReviewVitalsRecord = 68,
+
+        // The other name callers give a renewal task.
+        DradaRaRenewal = DradaraRenewal,
     }
 
     public enum TemperatureScale
@@ -5725,6 +5745,11 @@ namespace SelveMex.Common.BLL.Appointment
         AllRemainingApptsOneProvider = 2,
         [Description("AllRemainingApptsAllProviders")]
         AllRemainingApptsAllProviders = 3,
+        // The other names callers give: one provider is taken off, all providers cancel.
+        RemoveFromAppointment = SelectedApptOneProvider,
+        CancelAppointment = SelectedApptAllProviders,
+        RemoveFromFutureAppointments = AllRemainingApptsOneProvider,
+        CancelFutureAppointments = AllRemainingApptsAllProviders,
     }
 
     public enum AllowableAppointmentChange
@@ -5735,6 +5760,8 @@ namespace SelveMex.Common.BLL.Appointment
         Series = 1,
         [Description("Recurrence")]
         Recurrence = 2,
+        // The other name callers give a change the rest of the series can take.
+        AppointmentChange = Series,
     }
 
     public enum AppointmentChangeSource
@@ -6020,6 +6047,8 @@ namespace SelveMex.Common.BLL.Scheduling
         [Description("Error")]
         Error = 0,
         [Description("Warning")]
-        Warning = 1
+        Warning = 1,
+        // The other name callers give an error.
+        SchedulingError = Error
     }
 }

@@ -844,6 +844,7 @@ namespace SelveMex.Common.BLL.Prefs
         DisplayPatientFormsInEncounter,
         DURFoodAck,
         DURDuplicateTherapyAck,
+        OutboundReferralRequireDiagnosis,
     }
 
     /// <summary>How a preference is shown; Label names it in messages.</summary>

@@ -77,7 +77,7 @@ namespace SelveMex.Common.BLL.SecureMessaging
         public List<MsgConversationView> GetMyConversations(MsgFinderSearchArgs args)
         {
             if (args.OwnerDravivelUserIds == null || args.OwnerDravivelUserIds.Count == 0)
-                args.OwnerDravivelUserIds = currentUser.GetMeAndMyProxyFors(null, TaskType.SecureMessage).Select(u => u.DravivelUserId.Value).ToList();
+                args.OwnerDravivelUserIds = MeAndMyProxyFors().Select(u => u.DravivelUserId.Value).ToList();
             return Search(args);
         }
 
@@ -107,11 +107,17 @@ namespace SelveMex.Common.BLL.SecureMessaging
         /// Whether the current user may do what the restrict preference keeps to a conversation's
         /// owner: with the preference off anyone may, else the owner and his proxies.
         /// </summary>
+        private List<DravivelUserBLL> MeAndMyProxyFors()
+        {
+            using (var trans = new TransBLL(ConnectionString))
+                return currentUser.GetMeAndMyProxyFors(trans, TaskType.SecureMessage);
+        }
+
         public bool CanDoRestrictedToOwner(int? ownerDravivelUserId)
         {
             if (!prefMgr.PatientWorkPlace.PatientSecureMessageRestrict)
                 return true;
-            return currentUser.GetMeAndMyProxyFors(null, TaskType.SecureMessage).Any(u => u.DravivelUserId == ownerDravivelUserId);
+            return MeAndMyProxyFors().Any(u => u.DravivelUserId == ownerDravivelUserId);
         }
     }
 

@@ -9,7 +9,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Task
 {
     [ClassDescription(TableName = "TASK", FriendlyName = "Task")]
-    public class TaskBLL : EntityBase
+    public partial class TaskBLL : EntityBase
     {
         [PropertyDescription(FieldName = "TASK_ID", Label = "Task ID")] public int? TaskId { get; set; }
         [PropertyDescription(FieldName = "TASK_TAG_ID", Label = "Tag")] public int? TaskTagId { get; set; }
@@ -107,8 +107,6 @@ namespace SelveMex.Common.BLL.Task
             }
         }
 
-        public bool IsSignOffTask => RequiresSignOff == true;
-
         /// <summary>A follow-up is required when its parent's tag lists its tag as a required completion tag.</summary>
         public bool Required
         {
@@ -139,13 +137,6 @@ namespace SelveMex.Common.BLL.Task
                 return null;
             using (var trans = new TransBLL(ConnectionString))
                 return Search<TaskTagBLL>(trans, "", new[] { new Predicate("TASK_TAG_ID", Operator.Equal, TaskTagId) }).FirstOrDefault()?.SignOffType;
-        }
-
-        /// <summary>The task is assigned to the user, or to a user he is a proxy for.</summary>
-        public bool UserCanProcess(DravivelUserBLL user)
-        {
-            List<int> ids = user.GetMeAndMyProxyFors(null, TaskType).Select(u => u.DravivelUserId.Value).ToList();
-            return AllTaskAssignees.Any(a => ids.Contains(a.DravivelUserId.GetValueOrDefault()));
         }
 
         /// <summary>Signs the task off as the current user, adding the comment to its log.</summary>

@@ -69,9 +69,10 @@ namespace SelveMex.Common.BLL.Task
             }
             else if (args.SearchType == TaskFinderSearchType.AssignedToMe)
             {
-                List<int> assignees = args.ExcludeProxyTasks
-                    ? new List<int> { me }
-                    : currentUser.GetMeAndMyProxyFors(null, args.Type).Select(u => u.DravivelUserId.Value).ToList();
+                var assignees = new List<int> { me };
+                if (!args.ExcludeProxyTasks && args.Type != null)
+                    using (var trans = new TransBLL(ConnectionString))
+                        assignees = currentUser.GetMeAndMyProxyFors(trans, args.Type.Value).Select(u => u.DravivelUserId.Value).ToList();
                 var assigned = new SearchHelper();
                 assigned.AddPredicate("DRAVIVEL_USER_ID", assignees, Operator.In);
                 List<int> taskIds = Search<TaskDravivelUserBLL>("", assigned).Select(a => a.TaskId.Value).Distinct().ToList();

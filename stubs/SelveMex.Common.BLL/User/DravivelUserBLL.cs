@@ -9,7 +9,7 @@ using SelveMex.Common.Shared.Enums;
 namespace SelveMex.Common.BLL.User
 {
     [ClassDescription(TableName = "DRAVIVEL_USER", FriendlyName = "User")]
-    public class DravivelUserBLL : EntityBase
+    public partial class DravivelUserBLL : EntityBase
     {
         [PropertyDescription(FieldName = "DRAVIVEL_USER_ID")] public int? DravivelUserId { get; set; }
         [PropertyDescription(FieldName = "USER_NAME", Required = true, MaxLength = 60)] public string UserName { get; set; }
@@ -111,34 +111,6 @@ namespace SelveMex.Common.BLL.User
                 return users.Where(u => ids.Contains(u.DravivelUserId.Value) || (u.DivisionId != null && divisions.Contains(u.DivisionId.Value))).ToList();
             }
         }
-
-        /// <summary>
-        /// The user and the users he is a proxy for (DRAVIVEL_USER_PROXY) for tasks of the type (a proxy
-        /// row with no type covers every type).
-        /// </summary>
-        public List<DravivelUserBLL> GetMeAndMyProxyFors(TransBLL trans, TaskType? taskType)
-        {
-            if (trans == null)
-                using (trans = new TransBLL(ConnectionString))
-                    return GetMeAndMyProxyFors(trans, taskType);
-            List<int> forIds = Search<DravivelUserProxyBLL>(trans, "", new[] { new Predicate("DRAVIVEL_USER_ID", Operator.Equal, DravivelUserId) })
-                .Where(p => p.TaskType == null || p.TaskType == taskType).Select(p => p.ProxyForUserId.Value).Distinct().ToList();
-            var result = new List<DravivelUserBLL> { this };
-            if (forIds.Count > 0)
-                result.AddRange(Search<DravivelUserBLL>(trans, "LAST_NAME, FIRST_NAME", new[] { new Predicate("DRAVIVEL_USER_ID", Operator.In, forIds) })
-                    .Where(u => u.DravivelUserId != DravivelUserId));
-            return result;
-        }
-    }
-
-    /// <summary>A user (DRAVIVEL_USER_ID) who may work the tasks of another (PROXY_FOR_USER_ID).</summary>
-    [ClassDescription(TableName = "DRAVIVEL_USER_PROXY", FriendlyName = "Proxy")]
-    public class DravivelUserProxyBLL : EntityBase
-    {
-        [PropertyDescription(FieldName = "DRAVIVEL_USER_PROXY_ID")] public int? DravivelUserProxyId { get; set; }
-        [PropertyDescription(FieldName = "DRAVIVEL_USER_ID", Required = true)] public int? DravivelUserId { get; set; }
-        [PropertyDescription(FieldName = "PROXY_FOR_USER_ID", Required = true)] public int? ProxyForUserId { get; set; }
-        [PropertyDescription(FieldName = "TASK_TYPE")] public TaskType? TaskType { get; set; }
     }
 
     [ClassDescription(TableName = "DIVISION_ACCESS", FriendlyName = "Division Access")]

@@ -139,8 +139,8 @@ namespace SelveMex.Common.BLL.User
                 : passwordHelper.IsPasswordCorrect(user.UserName, credential);
         }
 
-        /// <summary>What ConfirmIdentity asks the user for: "PIN" or "Password".</summary>
-        public string GetCredentialLabel() => UsesPin(false) ? "PIN" : "Password";
+        /// <summary>What ConfirmIdentity takes from this user: "PIN" or "Password".</summary>
+        public string GetCredentialLabel(bool passwordOnly = false) => UsesPin(passwordOnly) ? "PIN" : "Password";
     }
 
     public class UpdatePINArg

@@ -28,35 +28,35 @@ namespace TorsaNia.Web.Models.Encounter
 		private readonly string urlRoot;
 
 		[PropertyDescription(Label = "Diagnoses")]
-		[TypeScriptCodeGenReference("Diagnosis")]
+		[TypeScriptCodeGenReference("Diagnosis", "")]
 		public List<DiagnosisModel> Diagnoses { get; set; } = new List<DiagnosisModel>();
 
 		[PropertyDescription(Label = "Procedures")]
-		[TypeScriptCodeGenReference("Procedure")]
+		[TypeScriptCodeGenReference("Procedure", "")]
 		public List<ProcedureModel> Procedures { get; set; } = new List<ProcedureModel>();
 
 		[PropertyDescription(Label = "Immunizations")]
-		[TypeScriptCodeGenReference("Immunization")]
+		[TypeScriptCodeGenReference("Immunization", "")]
 		public List<ImmunizationModel> Immunizations { get; set; } = new List<ImmunizationModel>();
 
 		[PropertyDescription(Label = "Labs")]
-		[TypeScriptCodeGenReference("Lab")]
+		[TypeScriptCodeGenReference("Lab", "")]
 		public List<LabModel> Labs { get; set; } = new List<LabModel>();
 
 		[PropertyDescription(Label = "Radiology Orders")]
-		[TypeScriptCodeGenReference("Radiology")]
+		[TypeScriptCodeGenReference("Radiology", "")]
 		public List<RadiologyModel> RadiologyOrders { get; set; } = new List<RadiologyModel>();
 
 		[PropertyDescription(Label = "Medications")]
-		[TypeScriptCodeGenReference("MedicationModel")]
+		[TypeScriptCodeGenReference("MedicationModel", "")]
 		public List<MedicationModel> Medications { get; set; } = new List<MedicationModel>();
 
 		[PropertyDescription(Label = "Patient Health")]
-		[TypeScriptCodeGenReference("EncounterPatientHealth")]
+		[TypeScriptCodeGenReference("EncounterPatientHealth", "")]
 		public List<EncounterPatientHealthModel> PatientHealth { get; set; } = new List<EncounterPatientHealthModel>();
 
 		[PropertyDescription(Label = "PPDs")]
-		[TypeScriptCodeGenReference("PpdModel")]
+		[TypeScriptCodeGenReference("PpdModel", "")]
 		public List<PpdModel> PPDs { get; set; } = new List<PpdModel>();
 
 		public List<FormWrapper> Forms { get; set; } = new List<FormWrapper>();

@@ -18,7 +18,7 @@ namespace TorsaNia.Web.Models.Medication
 		public bool UserHasBeenVerified { get; internal set; }
 
 		[PropertyDescription(Label = "Devices")]
-		[TypeScriptCodeGenReference("MobileAuthDevice")]
+		[TypeScriptCodeGenReference("MobileAuthDevice", "")]
 		public List<MobileAuthDevice> Devices { get; set; } = new List<MobileAuthDevice>();
 	}
 }

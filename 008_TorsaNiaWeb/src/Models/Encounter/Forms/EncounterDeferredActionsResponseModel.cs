@@ -13,12 +13,12 @@ namespace TorsaNia.Web.Models.Encounter.Forms
     public class EncounterDeferredActionsResponseModel
     {
         [PropertyDescription(Label = "Encounter")]
-        [TypeScriptCodeGenReference("Encounter")]
+        [TypeScriptCodeGenReference("Encounter", "")]
         public EncounterModel Encounter { get; set; }
 
 
         [PropertyDescription(Label = "Deferred Actions")]
-        [TypeScriptCodeGenReference("DeferredAction")]
+        [TypeScriptCodeGenReference("DeferredAction", "")]
         public List<DeferredActionModel> DeferredCodeActions { get; set; } = new List<DeferredActionModel>();
     }
 }
