@@ -3244,16 +3244,22 @@ CREATE VIEW accommodation_app_view AS
            m.preferred_pronoun,
            NULL AS term,
            NULL AS year,
-           NULL AS site,
+           (SELECT x.name FROM site x WHERE x.site_id = m.site_id) AS site,
            m.impact1,
            m.impact2,
            m.previous_accommodations,
-           NULL AS status,
+           CASE m.application_status WHEN 0 THEN 'Pending Submission' WHEN 1 THEN 'Pending Review'
+                WHEN 2 THEN 'Meeting Requested' WHEN 3 THEN 'Meeting Scheduled' WHEN 4 THEN 'Pending Notification'
+                WHEN 5 THEN 'Completed' WHEN 6 THEN 'Incomplete' WHEN 7 THEN 'Additional Information Requested'
+                WHEN 8 THEN 'Inactive' END AS status,
            p.restrict_access AS patient_restricted,
-           NULL AS assigned_to,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.assigned_to_id) AS assigned_to,
            m.reviewers_note,
            m.submitted_date,
            m.other_accommodations_requested,
+           m.application_status,
+           m.assigned_to_id,
+           m.site_id,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -3352,6 +3358,7 @@ CREATE VIEW client_list_view AS
            NULL AS diags,
            p.restrict_access AS patient_restricted,
            NULL AS can_access,
+           m.client_status_id,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -3404,7 +3411,7 @@ CREATE VIEW encounter_patient_health_view AS
 CREATE VIEW exposure_finder_view AS
     SELECT m.exposure_id AS expr_exposure_id,
            m.sport_id AS expr_sport_id,
-           NULL AS expr_sport_id_text,
+           (SELECT x.name FROM sport x WHERE x.sport_id = m.sport_id) AS expr_sport_id_text,
            m.event_date AS expr_event_date,
            m.event_time AS expr_event_time,
            m.event_order AS expr_event_order,
@@ -3412,9 +3419,9 @@ CREATE VIEW exposure_finder_view AS
            m.event_type AS expr_event_type,
            NULL AS expr_event_type_text,
            m.sport_season_id AS expr_sport_season_id,
-           NULL AS expr_sport_season_id_text,
+           (SELECT x.name FROM sport_season x WHERE x.sport_season_id = m.sport_season_id) AS expr_sport_season_id_text,
            m.sport_surface_id AS expr_sport_surface_id,
-           NULL AS expr_sport_surface_id_text,
+           (SELECT x.name FROM sport_surface x WHERE x.sport_surface_id = m.sport_surface_id) AS expr_sport_surface_id_text,
            m.total_athletes AS expr_total_athletes,
            m.number_athletes AS expr_number_athletes,
            m.active AS expr_active,
@@ -3910,11 +3917,12 @@ CREATE VIEW plan_finder_view AS
            m.inst_group,
            m.interface_id,
            m.note,
-           NULL AS state,
+           (SELECT x.abbreviation FROM state x WHERE x.state_id = m.state_id) AS state,
            m.auto_bursar,
            (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.contact_user_id) AS contact_display_name,
            (SELECT x.name FROM fee_schedule x WHERE x.fee_schedule_id = m.fee_schedule_id) AS fee_schedule_name,
            m.secondary,
+           m.state_id,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -4264,6 +4272,15 @@ CREATE TABLE dravivel_user_proxy (
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
+-- The providers and resources (DIVISION_ACCESS rows) each appointment books.
+CREATE TABLE appointment_division_access (
+    appointment_division_access_id INT AUTO_INCREMENT PRIMARY KEY,
+    appointment_id INT,
+    division_access_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
 -- The resources (division accesses) an appointment books.
 ALTER TABLE appointment ADD COLUMN division_access_ids VARCHAR(1000);
 
@@ -4316,3 +4333,19 @@ CREATE TABLE medication_diagnosis (
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
+
+-- The logical locks held, for the lock manager.
+CREATE VIEW lock_view AS
+    SELECT m.logical_lock_id,
+           m.table_name AS lock_name,
+           m.record_id AS identifying_key,
+           TIMESTAMPDIFF(MINUTE, m.create_date, SYSDATE()) AS elapsed_minutes,
+           m.create_user AS lock_owner,
+           m.create_date AS date_acquired,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM logical_lock m;

@@ -23,6 +23,9 @@ namespace SelveMex.Common.BLL.Access
 
         bool Lab(int labId, int userId, bool allowSelf = false, bool allowProvider = false);
 
+        /// <summary>As Lab; the preference group of the lab is not kept to users.</summary>
+        bool Lab(int labId, int userId, bool checkPrefGroup);
+
         bool LabResult(int labResultId, int userId, bool allowSelf = false, bool allowProvider = false);
 
         bool Appointment(int patientId, int appointmentId, int userId, bool read = false, bool needModifyAccess = false);
@@ -65,6 +68,11 @@ namespace SelveMex.Common.BLL.Access
         {
             LabBLL lab = finder.SafeLoad<LabBLL>(labId);
             return lab?.EncounterId != null && Encounter(lab.EncounterId.Value, userId);
+        }
+
+        public bool Lab(int labId, int userId, bool checkPrefGroup)
+        {
+            return Lab(labId, userId, false, false);
         }
 
         public bool LabResult(int labResultId, int userId, bool allowSelf = false, bool allowProvider = false)

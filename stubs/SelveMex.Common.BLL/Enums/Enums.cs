@@ -5217,7 +5217,10 @@ namespace SelveMex.Common.BLL
         [Description("Student Health Plan")]
         StudentHealthPlan = 1,
         [Description("Commercial")]
-        Commercial = 2
+        Commercial = 2,
+
+        // The server's name for a patient's own coverage.
+        PatientMedicalCoverage = Commercial
     }
 
     public enum PregnancyStatus
@@ -5634,6 +5637,12 @@ namespace SelveMex.Common.BLL
 
         // The other name callers give a renewal task.
         DradaRaRenewal = DradaraRenewal,
+        // The server's names of the updates sports medicine follows.
+        PATIENT_UPDATE = 23,
+        ENCOUNTER_UPDATE = 24,
+        SM_UPDATE_PROCEDURE = 25,
+        SM_UPDATE_EXPOSURE = 26,
+        SM_UPDATE_INJURY = 27,
     }
 
     public enum TemperatureScale
@@ -6050,5 +6059,26 @@ namespace SelveMex.Common.BLL.Scheduling
         Warning = 1,
         // The other name callers give an error.
         SchedulingError = Error
+    }
+}
+
+namespace SelveMex.Common.BLL.Patient.Workplace
+{
+    using System;
+    using System.Collections.Generic;
+
+    /// <summary>The order of the items of the patient workplace's navigation, as a preference keeps it.</summary>
+    [Serializable]
+    public class PatientWPNavigationLayout
+    {
+        public List<PatientWPItem> PatientWPItems { get; set; } = new List<PatientWPItem>();
+    }
+
+    [Serializable]
+    public class PatientWPItem
+    {
+        public PatientWPNavItemId WPNavItemId { get; set; }
+
+        public int Order { get; set; }
     }
 }

@@ -27,22 +27,6 @@ namespace SelveMex.Common.BLL.Prefs
 
         SecureMessagingPrefs SecureMessaging { get; }
 
-        /// <summary>Sets the user's own value of the preference (a null value removes it).</summary>
-        void SetUserPrefValue(PrefName prefName, object value, int dravivelUserId);
-
-        /// <summary>
-        /// Whether the user may view records of the type: its [type name]View preference (the type's
-        /// name without "BLL"); a type with no such preference is open to all.
-        /// </summary>
-        bool CanViewObject(Type objectType);
-
-        bool CanAdd(Type objectType);
-
-        bool CanEdit(Type objectType);
-
-        bool CanDelete(Type objectType);
-
-        bool CanAudit(Type objectType);
     }
 
     public partial class PrefMgrInj
@@ -62,48 +46,6 @@ namespace SelveMex.Common.BLL.Prefs
         public PatientWorkPlacePrefs PatientWorkPlace => patientWorkPlace ?? (patientWorkPlace = new PatientWorkPlacePrefs(this));
 
         public SecureMessagingPrefs SecureMessaging => secureMessaging ?? (secureMessaging = new SecureMessagingPrefs(this));
-
-        public void SetUserPrefValue(PrefName prefName, object value, int dravivelUserId)
-        {
-            string name = prefName.ToString();
-            PreferenceBLL pref = finder.Search<PreferenceBLL>("",
-                    new Predicate("NAME", Operator.Equal, name),
-                    new Predicate("PREF_LEVEL", Operator.Equal, (int)PrefLevel.User),
-                    new Predicate("LEVEL_ID", Operator.Equal, dravivelUserId))
-                .FirstOrDefault();
-            if (value == null)
-            {
-                pref?.Delete();
-                return;
-            }
-            if (pref == null)
-            {
-                pref = entityFactory.Create<PreferenceBLL>();
-                pref.Name = name;
-                pref.PrefLevel = PrefLevel.User;
-                pref.LevelId = dravivelUserId;
-            }
-            pref.IntValue = value is bool b ? (b ? 1 : 0) : value is int i ? i : (int?)null;
-            pref.DateValue = value as DateTime?;
-            pref.StringValue = value is string s ? s : value is byte[] bytes ? Convert.ToBase64String(bytes) : null;
-            pref.Save();
-        }
-
-        public bool CanViewObject(Type objectType) => HasRight(objectType, "View");
-
-        public bool CanAdd(Type objectType) => HasRight(objectType, "Add");
-
-        public bool CanEdit(Type objectType) => HasRight(objectType, "Edit");
-
-        public bool CanDelete(Type objectType) => HasRight(objectType, "Delete");
-
-        public bool CanAudit(Type objectType) => HasRight(objectType, "Audit");
-
-        private bool HasRight(Type objectType, string right)
-        {
-            string name = objectType.Name.EndsWith("BLL") ? objectType.Name.Substring(0, objectType.Name.Length - 3) : objectType.Name;
-            return !Enum.TryParse(name + right, out PrefName prefName) || FetchPrefValue(prefName) as bool? == true;
-        }
 
         /// <summary>A bool preference; one with no value and no default is off.</summary>
         internal bool Bool(PrefName prefName) => FetchPrefValue(prefName) as bool? == true;
@@ -192,16 +134,16 @@ namespace SelveMex.Common.BLL.Prefs
         public DateTime? OutOfOfficeEndDate => PrefMgr.Date(PrefName.OutOfOfficeEndDate);
 
         public void SetEnableOutOfOfficeReplyForUser(bool enabled, int dravivelUserId) =>
-            PrefMgr.SetUserPrefValue(PrefName.EnableOutOfOfficeReply, enabled, dravivelUserId);
+            PrefMgr.UpdatePref(PrefName.EnableOutOfOfficeReply, PrefLevel.User, enabled, dravivelUserId, null);
 
         public void SetOutOfOfficeReplyMessageForUser(string message, int dravivelUserId) =>
-            PrefMgr.SetUserPrefValue(PrefName.OutOfOfficeReplyMessage, message, dravivelUserId);
+            PrefMgr.UpdatePref(PrefName.OutOfOfficeReplyMessage, PrefLevel.User, message, dravivelUserId, null);
 
         public void SetOutOfOfficeStartDateForUser(DateTime? date, int dravivelUserId) =>
-            PrefMgr.SetUserPrefValue(PrefName.OutOfOfficeStartDate, date, dravivelUserId);
+            PrefMgr.UpdatePref(PrefName.OutOfOfficeStartDate, PrefLevel.User, date, dravivelUserId, null);
 
         public void SetOutOfOfficeEndDateForUser(DateTime? date, int dravivelUserId) =>
-            PrefMgr.SetUserPrefValue(PrefName.OutOfOfficeEndDate, date, dravivelUserId);
+            PrefMgr.UpdatePref(PrefName.OutOfOfficeEndDate, PrefLevel.User, date, dravivelUserId, null);
     }
 
     public partial class ClinicalPrefs
@@ -233,7 +175,7 @@ namespace SelveMex.Common.BLL.Prefs
         public string IdenTrustAccountInfo => Mgr.Text(PrefName.IdenTrustAccountInfo);
 
         public void SetIdenTrustAccountInfoForUser(string accountInfo, int dravivelUserId) =>
-            Mgr.SetUserPrefValue(PrefName.IdenTrustAccountInfo, accountInfo, dravivelUserId);
+            Mgr.UpdatePref(PrefName.IdenTrustAccountInfo, PrefLevel.User, accountInfo, dravivelUserId, null);
 
         /// <summary>Whether the given user (not the current one) is authorized to prescribe controlled substances.</summary>
         public bool GetAuthorizeEPCSForUser(int dravivelUserId) => Mgr.UserBool(PrefName.AuthorizeEPCS, dravivelUserId);

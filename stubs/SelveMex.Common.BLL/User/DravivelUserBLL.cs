@@ -57,6 +57,13 @@ namespace SelveMex.Common.BLL.User
 
         public List<DivisionAccessBLL> UserAccessDivisions => Children<DivisionAccessBLL>("DRAVIVEL_USER_ID");
 
+        public List<SelveMex.Common.BLL.ImageIndexing.ImgRoleUserBLL> AllImageRoleUsers => Children<SelveMex.Common.BLL.ImageIndexing.ImgRoleUserBLL>("DRAVIVEL_USER_ID");
+
+        /// <summary>The user's role (DravivelRoleId), read when asked for; null for none.</summary>
+        public SelveMex.Common.BLL.Role.DravivelRoleBLL Role => DravivelRoleId.HasValue
+            ? new EntityFinder(ConnectionString).SafeLoad<SelveMex.Common.BLL.Role.DravivelRoleBLL>(DravivelRoleId.Value)
+            : null;
+
         /// <summary>
         /// Whether a password set at PasswordDate has outlived lifetimeDays (0 or less: never); a user
         /// with no PasswordDate has not been given one to expire.
@@ -65,17 +72,6 @@ namespace SelveMex.Common.BLL.User
             lifetimeDays > 0 && PasswordDate.HasValue && PasswordDate.Value.AddDays(lifetimeDays) < now;
 
         public bool IsPinRegistered() => !string.IsNullOrEmpty(Pin);
-
-        public Role.DravivelRoleBLL Role
-        {
-            get
-            {
-                if (DravivelRoleId == null)
-                    return null;
-                using (var trans = new TransBLL(ConnectionString))
-                    return Search<Role.DravivelRoleBLL>(trans, "", new[] { new Predicate("DRAVIVEL_ROLE_ID", Operator.Equal, DravivelRoleId) }).FirstOrDefault();
-            }
-        }
 
         /// <summary>Whether the user may open the patient: one not restricted, or any with global restricted access.</summary>
         public bool CanAccessRestrictedPatient(int patientId)
