@@ -3393,19 +3393,22 @@ CREATE VIEW dravivel_user_view AS
 CREATE VIEW encounter_patient_health_view AS
     SELECT m.encounter_patient_health_id,
            m.health_resource_id,
-           NULL AS division_id,
+           e.division_id,
            m.encounter_id,
-           NULL AS name,
-           NULL AS description,
-           NULL AS encounter_date,
-           NULL AS who_provided_display_name,
+           h.name,
+           h.description,
+           e.encounter_date,
+           (SELECT x.last_name || ', ' || x.first_name FROM dravivel_user x WHERE x.dravivel_user_id = m.who_provided) AS who_provided_display_name,
+           m.patient_id,
            m.create_user,
            m.create_date,
            m.update_user,
            m.update_date,
            m.delete_user,
            m.delete_date
-    FROM encounter_patient_health m;
+    FROM encounter_patient_health m
+    LEFT JOIN encounter e ON e.encounter_id = m.encounter_id
+    LEFT JOIN health_resource h ON h.health_resource_id = m.health_resource_id;
 
 CREATE VIEW exposure_finder_view AS
     SELECT m.exposure_id AS expr_exposure_id,
@@ -3818,9 +3821,18 @@ CREATE VIEW patient_image_view AS
            m.patient_id,
            NULL AS assigned,
            NULL AS assignment_details,
-           NULL AS image_type_name,
+           (SELECT x.name FROM img_type x WHERE x.img_type_id = m.img_type_id) AS image_type_name,
            m.img_type_id,
-           NULL AS tag_name,
+           (SELECT x.name FROM img_tag x WHERE x.img_tag_id = m.img_tag_id) AS tag_name,
+           m.encounter_id,
+           m.encounter_note_id,
+           m.referral_inbound_id,
+           m.lab_id,
+           m.radiology_id,
+           m.appointment_id,
+           m.accommodation_application_id,
+           m.patient_injury_id,
+           m.published_to_portal,
            NULL AS sign_off_status,
            m.review_note,
            m.indexing_note,
@@ -4258,11 +4270,85 @@ CREATE VIEW vaccine_quick_add_view AS
            m.delete_date
     FROM custom_vaccine_type m;
 
+-- The patients each user opened last (the patient finder's most recent list).
+CREATE TABLE patient_finder_history (
+    patient_finder_history_id INT AUTO_INCREMENT PRIMARY KEY,
+    dravivel_user_id INT NOT NULL,
+    patient_id INT NOT NULL,
+    access_date DATETIME(6) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME,
+    CONSTRAINT uk_patient_finder_history UNIQUE (dravivel_user_id, patient_id)
+);
+
+-- The tables and columns 006's services use.
+CREATE TABLE dravivel_user_proxy (
+    dravivel_user_proxy_id INT AUTO_INCREMENT PRIMARY KEY,
+    dravivel_user_id INT NOT NULL,
+    proxy_user_id INT NOT NULL,
+    task_type INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
 -- The providers and resources (DIVISION_ACCESS rows) each appointment books.
 CREATE TABLE appointment_division_access (
     appointment_division_access_id INT AUTO_INCREMENT PRIMARY KEY,
     appointment_id INT,
     division_access_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+-- The resources (division accesses) an appointment books.
+ALTER TABLE appointment ADD COLUMN division_access_ids VARCHAR(1000);
+
+CREATE VIEW app_audit_view AS
+    SELECT a.app_audit_id, a.app_audit_event, a.additional_info,
+           CASE WHEN p.patient_id IS NULL THEN NULL ELSE CONCAT(p.last_name, ', ', p.first_name) END AS patient_name,
+           a.patient_id, a.appointment_id, a.encounter_id, a.encounter_note_id, a.medication_id, a.diagnosis_id,
+           a.lab_id, a.radiology_id, a.immunization_id, a.procedure_id, a.encounter_patient_health_id, a.report_id,
+           a.create_user, a.create_date, a.update_user, a.update_date, a.delete_user, a.delete_date
+    FROM app_audit a LEFT JOIN patient p ON p.patient_id = a.patient_id;
+
+-- A form's definition (its objects and their code actions, XML), and the filled-in forms.
+ALTER TABLE frm ADD COLUMN definition TEXT;
+ALTER TABLE encounter_form ADD COLUMN form_data MEDIUMTEXT;
+ALTER TABLE patient_form ADD COLUMN form_data MEDIUMTEXT;
+
+-- The diagnoses each code of an encounter is for.
+CREATE TABLE procedure_diagnosis (
+    procedure_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    procedure_id INT,
+    diagnosis_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+CREATE TABLE immunization_diagnosis (
+    immunization_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    immunization_id INT,
+    diagnosis_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+CREATE TABLE lab_diagnosis (
+    lab_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    lab_id INT,
+    diagnosis_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+CREATE TABLE radiology_diagnosis (
+    radiology_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    radiology_id INT,
+    diagnosis_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+CREATE TABLE medication_diagnosis (
+    medication_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    medication_id INT,
+    diagnosis_id INT NOT NULL,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );

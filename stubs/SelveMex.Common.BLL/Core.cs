@@ -38,6 +38,9 @@ namespace SelveMex.Common.BLL
 
         public TransDAL TransDAL { get; }
 
+        /// <summary>Entities whose logical locks the transaction holds: they are released when it ends.</summary>
+        public List<ORMapping.EntityBase> LockedObjects { get; } = new List<ORMapping.EntityBase>();
+
         public void Commit()
         {
             TransDAL.Commit();
@@ -50,7 +53,15 @@ namespace SelveMex.Common.BLL
 
         public void Dispose()
         {
-            TransDAL.Dispose();
+            try
+            {
+                TransDAL.Dispose();
+            }
+            finally
+            {
+                LockedObjects.ForEach(e => e.ReleaseLock());
+                LockedObjects.Clear();
+            }
         }
     }
 
@@ -215,12 +226,6 @@ namespace SelveMex.Common.BLL
             get => userName ?? (principal ?? Thread.CurrentPrincipal)?.Identity?.Name;
             set => userName = value;
         }
-    }
-
-    /// <summary>Marks code that tests need not cover.</summary>
-    [AttributeUsage(AttributeTargets.All)]
-    public class CoverageExcludeAttribute : Attribute
-    {
     }
 
     /// <summary>The factory of services that 008 binds with ToFactory.</summary>

@@ -83,6 +83,11 @@ namespace SelveMex.Common.Shared
         /// <summary>The predicates of a group; null for one that compares a column.</summary>
         public List<Predicate> Predicates { get; }
 
+        /// <summary>The field holds one of the values.</summary>
+        public Predicate(string fieldName, object[] values) : this(fieldName, Operator.In, values)
+        {
+        }
+
         public string FieldName { get; }
 
         public Operator Operator { get; }

@@ -1,78 +1,67 @@
-// Stand-in for the framework's record access checks: a user reaches a patient's records when the patient
-// is not restricted (or the user has global restricted access), and a record of a division when the user
-// also has active access to that division.
-using System.Linq;
+// Stand-in for the framework's access check: may a user reach a patient's record in a division.
 using SelveMex.Common.BLL.Appointment;
 using SelveMex.Common.BLL.Encounter;
-using SelveMex.Common.BLL.Patient;
 using SelveMex.Common.BLL.User;
-using SelveMex.Common.Shared;
+using SelveMex.Common.DAL;
+using SelveMex.Common.Shared.DI;
+using System;
+using System.Data;
+using System.Linq;
 
 namespace SelveMex.Common.BLL.Access
 {
     public interface IAccessCheck
     {
-        /// <summary>False when the patient is restricted and the user has no global restricted access.</summary>
+        /// <summary>The patient is not restricted, or the user may see restricted patients.</summary>
         bool RestrictedCheck(int patientId, int userId);
 
-        /// <summary>RestrictedCheck, and the user has active access to the division.</summary>
+        /// <summary>RestrictedCheck, and the user works in the division.</summary>
         bool RestrictedAndDivCheck(int patientId, int userId, int divisionId);
 
-        /// <summary>The encounter's patient and division, as RestrictedAndDivCheck; false for no encounter.</summary>
+        /// <summary>The encounter's patient and division are open to the user.</summary>
         bool Encounter(int encounterId, int userId, bool needModifyAccess = false, bool overrideIfRestricted = false);
 
-        /// <summary>The appointment's patient, as RestrictedCheck; false for no appointment.</summary>
-        bool Appointment(int patientId, int appointmentId, int userId, bool needModifyAccess = false, bool read = false);
-
-        /// <summary>The user has active access to a division of the appointment's resources.</summary>
-        bool AdminApptDivAccess(int appointmentId, int userId);
-
-        /// <summary>The encounter of the lab, as Encounter.</summary>
         bool Lab(int labId, int userId, bool allowSelf = false, bool allowProvider = false);
 
+        /// <summary>As Lab; the preference group of the lab is not kept to users.</summary>
         bool Lab(int labId, int userId, bool checkPrefGroup);
 
-        /// <summary>The lab of the result, as Lab.</summary>
         bool LabResult(int labResultId, int userId, bool allowSelf = false, bool allowProvider = false);
+
+        bool Appointment(int patientId, int appointmentId, int userId, bool read = false, bool needModifyAccess = false);
+
+        /// <summary>The user works in the division of the admin appointment.</summary>
+        bool AdminApptDivAccess(int appointmentId, int userId);
     }
 
     public class AccessCheck : IAccessCheck
     {
         private readonly IEntityFinder finder;
+        private readonly BaseDAL dal;
 
-        public AccessCheck(IEntityFinder finder)
+        public AccessCheck(IEntityFinder finder, [ConnectionString] string connectionString)
         {
             this.finder = finder;
+            dal = new BaseDAL(new DALConfig(connectionString));
         }
 
         public bool RestrictedCheck(int patientId, int userId)
         {
-            PatientBLL patient = finder.SafeLoad<PatientBLL>(patientId);
-            return patient?.RestrictAccess != true || finder.SafeLoad<DravivelUserBLL>(userId)?.GlobalRestrictedAccess == true;
+            DataTable t = dal.AdHocSelect("SELECT RESTRICT_ACCESS FROM PATIENT WHERE PATIENT_ID = @p0", "PATIENT", new object[] { patientId }).Tables[0];
+            bool restricted = t.Rows.Count > 0 && !(t.Rows[0][0] is DBNull) && Convert.ToBoolean(t.Rows[0][0]);
+            return !restricted || finder.SafeLoad<DravivelUserBLL>(userId)?.GlobalRestrictedAccess == true;
         }
 
         public bool RestrictedAndDivCheck(int patientId, int userId, int divisionId)
         {
-            return RestrictedCheck(patientId, userId) && HasDivisionAccess(userId, divisionId);
+            DravivelUserBLL user = finder.SafeLoad<DravivelUserBLL>(userId);
+            return user != null && user.CanAccessDivision(divisionId) && RestrictedCheck(patientId, userId);
         }
 
         public bool Encounter(int encounterId, int userId, bool needModifyAccess = false, bool overrideIfRestricted = false)
         {
-            EncounterBLL encounter = finder.SafeLoad<EncounterBLL>(encounterId);
-            return encounter?.PatientId != null && encounter.DivisionId.HasValue
-                   && RestrictedAndDivCheck(encounter.PatientId.Value, userId, encounter.DivisionId.Value);
-        }
-
-        public bool Appointment(int patientId, int appointmentId, int userId, bool needModifyAccess = false, bool read = false)
-        {
-            return finder.SafeLoad<AppointmentBLL>(appointmentId) != null && RestrictedCheck(patientId, userId);
-        }
-
-        public bool AdminApptDivAccess(int appointmentId, int userId)
-        {
-            return finder.Search<AppointmentDivisionAccessBLL>("", new Predicate("APPOINTMENT_ID", Operator.Equal, appointmentId))
-                .Select(a => finder.SafeLoad<DivisionAccessBLL>(a.DivisionAccessId.Value)?.DivisionId)
-                .Any(divisionId => divisionId.HasValue && HasDivisionAccess(userId, divisionId.Value));
+            EncounterBLL enc = finder.SafeLoad<EncounterBLL>(encounterId);
+            return enc != null && RestrictedAndDivCheck(enc.PatientId.Value, userId, enc.DivisionId.Value);
         }
 
         public bool Lab(int labId, int userId, bool allowSelf = false, bool allowProvider = false)
@@ -89,15 +78,23 @@ namespace SelveMex.Common.BLL.Access
         public bool LabResult(int labResultId, int userId, bool allowSelf = false, bool allowProvider = false)
         {
             LabResultBLL result = finder.SafeLoad<LabResultBLL>(labResultId);
-            return result?.LabId != null && Lab(result.LabId.Value, userId, allowSelf, allowProvider);
+            return result?.LabId != null && Lab(result.LabId.Value, userId);
         }
 
-        private bool HasDivisionAccess(int userId, int divisionId)
+        public bool Appointment(int patientId, int appointmentId, int userId, bool read = false, bool needModifyAccess = false)
         {
-            return finder.Search<DivisionAccessBLL>("",
-                new Predicate("DRAVIVEL_USER_ID", Operator.Equal, userId),
-                new Predicate("DIVISION_ID", Operator.Equal, divisionId),
-                new Predicate("ACTIVE", Operator.Equal, 1)).Any();
+            PatientApptBLL appt = finder.SafeLoad<PatientApptBLL>(appointmentId);
+            return appt != null && appt.PatientId == patientId && RestrictedAndDivCheck(patientId, userId, appt.DivisionId.Value);
+        }
+
+        public bool AdminApptDivAccess(int appointmentId, int userId)
+        {
+            AppointmentBLL appt = finder.SafeLoad<AppointmentBLL>(appointmentId);
+            DravivelUserBLL user = finder.SafeLoad<DravivelUserBLL>(userId);
+            if (appt == null || user == null)
+                return false;
+            // An admin appointment books resources; the user must work in each one's division.
+            return appt.ResourcesInUsersDivisions(user.UserAccessDivisions.Where(d => d.Active != false).Select(d => d.DivisionId.Value).ToList());
         }
     }
 }

@@ -197,6 +197,8 @@ namespace SelveMex.Common.BLL
         Radiology = 3,
         [Description("Medication")]
         Medication = 4,
+        // The other name callers give a laboratory code.
+        Lab = Laboratory,
     }
 
     public enum CodeFolderType
@@ -414,7 +416,11 @@ namespace SelveMex.Common.BLL
         [Description ("Denied with new Rx To Follow")]
         DeniedNewRxtoFollow = 4,
         [Description ("Replaced")]
-        Replaced = 5
+        Replaced = 5,
+        // A replacement waiting for its new prescription, and the other name of NotProcessed.
+        [Description("Staged for Replace")]
+        StagedForReplace = 2,
+        NotStarted = NotProcessed,
     }
 
     public enum DradaraRenewalStep
@@ -422,7 +428,11 @@ namespace SelveMex.Common.BLL
         [Description ("Encounter Created")]
         EncounterCreated = 0,
         [Description ("Medication Created")]
-        MedCreated = 1
+        MedCreated = 1,
+        // No step done yet (a renewal just started), and the other name of MedCreated.
+        [Description("Not Started")]
+        NotStarted = -1,
+        RxMed = MedCreated,
     }
 
     public enum DradaraVersion
@@ -3938,7 +3948,10 @@ namespace SelveMex.Common.BLL
         [Description("Fill")]
         Fill,
         [Description("ReturnToStock")]
-        ReturnToStock
+        ReturnToStock,
+        // The other names callers give units going out.
+        Dispensed = Fill,
+        ChargeInUnits = Fill
     }
 
     public enum LabInterfaceStatus :int
@@ -5383,7 +5396,12 @@ namespace SelveMex.Common.BLL
         [Description("Patient Portal")]
         PatientPortal = 1,
         [Description("TorsaNia")]
-        TorsaNia = 2
+        TorsaNia = 2,
+        // The other names callers give the sources.
+        Standard = MainApplication,
+        Dravivel = MainApplication,
+        OnlineScheduler = PatientPortal,
+        Server = TorsaNia
     }
 
     public enum SignOffType
@@ -5452,6 +5470,10 @@ namespace SelveMex.Common.BLL
         AssignedByMe  = 1,
         [Description("All Tasks")]
         AllTasks  = 2,
+
+        // The other names its callers give the values.
+        AssignedTo = AssignedToMe,
+        AssignedBy = AssignedByMe,
     }
 
     public enum TaskSearchStatus
@@ -5477,7 +5499,11 @@ namespace SelveMex.Common.BLL
         [Description("In Progress")]
         InProgress = 2,
         [Description("Complete")]
-        Complete = 3
+        Complete = 3,
+        // The other names callers give the states.
+        Created = New,
+        Completed = Complete,
+        COMPLETED = Complete
     }
 
     public enum TaskType
@@ -5529,6 +5555,102 @@ namespace SelveMex.Common.BLL
         [Description("Private Note")]
         PrivateNote = 22,
 
+        // The types only the server names.
+        [Description("Acknowledge Message")]
+        AcknowledgeMessage = 23,
+        [Description("Address Demographic Updates")]
+        AddressDemographicUpdates = 24,
+        [Description("Document Created Encounter")]
+        DocumentCreatedEncounter = 25,
+        [Description("Enc Immunization")]
+        EncImmunization = 26,
+        [Description("Enc Lab")]
+        EncLab = 27,
+        [Description("Enc Lab Result")]
+        EncLabResult = 28,
+        [Description("Enc Medication")]
+        EncMedication = 29,
+        [Description("Enc Medication Order")]
+        EncMedicationOrder = 30,
+        [Description("Enc Medication Prescription")]
+        EncMedicationPrescription = 31,
+        [Description("Enc Procedure")]
+        EncProcedure = 32,
+        [Description("Enc Radiology")]
+        EncRadiology = 33,
+        [Description("Encounter Note Processing")]
+        EncounterNoteProcessing = 34,
+        [Description("Form Individual Completion")]
+        FormIndividualCompletion = 35,
+        [Description("Group Task")]
+        GroupTask = 36,
+        [Description("Inbound Referral")]
+        InboundReferral = 37,
+        [Description("Maintain Payer Information")]
+        MaintainPayerInformation = 38,
+        [Description("Notifications")]
+        Notifications = 39,
+        [Description("Outbound Referral")]
+        OutboundReferral = 40,
+        [Description("Patient Add New Lab Form")]
+        PatientAddNewLabForm = 41,
+        [Description("Patient Alerts")]
+        PatientAlerts = 42,
+        [Description("Patient Assessment")]
+        PatientAssessment = 43,
+        [Description("Patient Case")]
+        PatientCase = 44,
+        [Description("Patient Demographics")]
+        PatientDemographics = 45,
+        [Description("Patient Encounter")]
+        PatientEncounter = 46,
+        [Description("Patient Forms")]
+        PatientForms = 47,
+        [Description("Patient Image")]
+        PatientImage = 48,
+        [Description("Patient Imaging Result")]
+        PatientImagingResult = 49,
+        [Description("Patient Immunizations")]
+        PatientImmunizations = 50,
+        [Description("Patient Instruction")]
+        PatientInstruction = 51,
+        [Description("Patient Labs")]
+        PatientLabs = 52,
+        [Description("Patient Medications Inpatient")]
+        PatientMedicationsInpatient = 53,
+        [Description("Patient Medications Outpatient")]
+        PatientMedicationsOutpatient = 54,
+        [Description("Patient Medications Outpatient Fill")]
+        PatientMedicationsOutpatientFill = 55,
+        [Description("Patient Procedures")]
+        PatientProcedures = 56,
+        [Description("Patient Radiology")]
+        PatientRadiology = 57,
+        [Description("Patient Referrals Incoming")]
+        PatientReferralsIncoming = 58,
+        [Description("Patient Referrals Outgoing")]
+        PatientReferralsOutgoing = 59,
+        [Description("Prescribe Medication")]
+        PrescribeMedication = 60,
+        [Description("Review Allergy List")]
+        ReviewAllergyList = 61,
+        [Description("Review Education")]
+        ReviewEducation = 62,
+        [Description("Review Lab Result")]
+        ReviewLabResult = 63,
+        [Description("Review Medication History")]
+        ReviewMedicationHistory = 64,
+        [Description("Review Patient Summary")]
+        ReviewPatientSummary = 65,
+        [Description("Review Problems List")]
+        ReviewProblemsList = 66,
+        [Description("Review Test Result")]
+        ReviewTestResult = 67,
+        [Description("Review Vitals Record")]
+        ReviewVitalsRecord = 68,
+
+        // The other name callers give a renewal task.
+        DradaRaRenewal = DradaraRenewal,
         // The server's names of the updates sports medicine follows.
         PATIENT_UPDATE = 23,
         ENCOUNTER_UPDATE = 24,
@@ -5646,6 +5768,11 @@ namespace SelveMex.Common.BLL.Appointment
         AllRemainingApptsOneProvider = 2,
         [Description("AllRemainingApptsAllProviders")]
         AllRemainingApptsAllProviders = 3,
+        // The other names callers give: one provider is taken off, all providers cancel.
+        RemoveFromAppointment = SelectedApptOneProvider,
+        CancelAppointment = SelectedApptAllProviders,
+        RemoveFromFutureAppointments = AllRemainingApptsOneProvider,
+        CancelFutureAppointments = AllRemainingApptsAllProviders,
     }
 
     public enum AllowableAppointmentChange
@@ -5656,6 +5783,8 @@ namespace SelveMex.Common.BLL.Appointment
         Series = 1,
         [Description("Recurrence")]
         Recurrence = 2,
+        // The other name callers give a change the rest of the series can take.
+        AppointmentChange = Series,
     }
 
     public enum AppointmentChangeSource
@@ -5941,7 +6070,9 @@ namespace SelveMex.Common.BLL.Scheduling
         [Description("Error")]
         Error = 0,
         [Description("Warning")]
-        Warning = 1
+        Warning = 1,
+        // The other name callers give an error.
+        SchedulingError = Error
     }
 }
 

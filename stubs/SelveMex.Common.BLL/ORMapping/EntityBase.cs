@@ -65,7 +65,7 @@ namespace SelveMex.Common.BLL.ORMapping
 
     public delegate void SaveNotifyHandler(object sender, SaveNotifyInfo info, object data);
 
-    public abstract class EntityBase : BaseSimple, IEntityBase, Lookup.ILookup, Active.IActive
+    public abstract partial class EntityBase : BaseSimple, IEntityBase, Lookup.ILookup, Active.IActive
     {
         [ThreadStatic]
         private static bool creating;
@@ -138,7 +138,7 @@ namespace SelveMex.Common.BLL.ORMapping
 
         public bool IsNew => original == null;
 
-        public override bool Dirty => IsNew || Map.Fields.Any(f => IsModified(f));
+        public override bool Dirty => IsNew || IsMarkedModified || Map.Fields.Any(f => IsModified(f));
 
         /// <summary>The version of the record as loaded (its UPDATE_DATE); null for a new entity.</summary>
         public string RowVersion => original?["UPDATE_DATE"] is DateTime d ? d.Ticks.ToString() : null;
@@ -165,7 +165,10 @@ namespace SelveMex.Common.BLL.ORMapping
 
         public string GetEntityName() => ORHelper.GetEntityName(GetType());
 
-        public LogicalLockBLL CurrentLock { get; private set; }
+        public LogicalLockBLL CurrentLock { get; set; }
+
+        /// <summary>The names of the properties changed since the load.</summary>
+        public List<string> ModifiedProperties => Map.Fields.Where(IsModified).Select(f => f.Property.Name).ToList();
 
         public bool IsModified(string propertyName)
         {
@@ -185,6 +188,7 @@ namespace SelveMex.Common.BLL.ORMapping
         public override void AcceptChanges()
         {
             original = Map.Fields.ToDictionary(f => f.FieldName, f => f.Get(this));
+            IsMarkedModified = false;
         }
 
         #region Load and search
@@ -296,7 +300,7 @@ namespace SelveMex.Common.BLL.ORMapping
         /// The entities of T whose foreignKeyField holds this entity's key, loaded on first use; a save
         /// of this entity saves the new and changed ones.
         /// </summary>
-        protected List<T> Children<T>(string foreignKeyField, [CallerMemberName] string collection = null)
+        protected BindingListCachedDelete<T> Children<T>(string foreignKeyField, [CallerMemberName] string collection = null)
             where T : EntityBase, new()
         {
             if (!children.TryGetValue(collection, out ChildList list))
@@ -312,10 +316,10 @@ namespace SelveMex.Common.BLL.ORMapping
                         items = Search<T>(trans, "", new[] { new Predicate(foreignKeyField, Operator.Equal, UniqueNumber) });
                         trans.Commit();
                     }
-                list = new ChildList { ForeignKeyField = foreignKeyField, Items = items };
+                list = new ChildList { ForeignKeyField = foreignKeyField, Items = new BindingListCachedDelete<T>(items, this, foreignKeyField) };
                 children[collection] = list;
             }
-            return (List<T>)list.Items;
+            return (BindingListCachedDelete<T>)list.Items;
         }
 
         internal void LoadAllChildCollections(TransBLL trans)
@@ -396,20 +400,8 @@ namespace SelveMex.Common.BLL.ORMapping
             }
             AcceptChanges();
             foreach (ChildList list in children.Values)
-            {
-                foreach (EntityBase child in list.Items)
-                {
-                    child.Map.Field(list.ForeignKeyField).Property.SetValue(child, UniqueNumber);
-                    child.CommonFieldsSetter = CommonFieldsSetter;
-                    if (child.IsMarkedForDeletion)
-                        child.Delete(trans);
-                    else if (child.Dirty)
-                        child.Save(trans);
-                }
-                // The children marked for deletion are gone from the collection once saved.
-                foreach (EntityBase child in list.Items.Cast<EntityBase>().Where(c => c.IsMarkedForDeletion).ToList())
-                    list.Items.Remove(child);
-            }
+                ((IChildCollection)list.Items).Save(trans);
+            OnSaved(trans);
         }
 
         public void Delete()

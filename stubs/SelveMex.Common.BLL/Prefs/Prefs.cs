@@ -106,7 +106,7 @@ namespace SelveMex.Common.BLL.Prefs
         }
     }
 
-    public interface IPrefMgr
+    public partial interface IPrefMgr
     {
         /// <summary>The value for the current user: the user's own, else the institution's, else the default.</summary>
         object FetchPrefValue(PrefName prefName);
@@ -138,6 +138,10 @@ namespace SelveMex.Common.BLL.Prefs
 
         ClinicalPrefs Clinical { get; }
 
+        WebPortalPrefs WebPortal { get; }
+
+        ReferralsPrefs Referrals { get; }
+
         CounselingPrefs Counseling { get; }
     }
 
@@ -147,7 +151,7 @@ namespace SelveMex.Common.BLL.Prefs
     }
 
     /// <summary>The security preferences, typed.</summary>
-    public class SecurityPrefs
+    public partial class SecurityPrefs
     {
         private readonly IPrefMgr prefMgr;
 
@@ -160,7 +164,7 @@ namespace SelveMex.Common.BLL.Prefs
     }
 
     /// <summary>The clinical preferences, typed.</summary>
-    public class ClinicalPrefs
+    public partial class ClinicalPrefs
     {
         private readonly IPrefMgr prefMgr;
 
@@ -204,7 +208,7 @@ namespace SelveMex.Common.BLL.Prefs
     }
 
     /// <summary>The preferences of the signed-in user in the institution.</summary>
-    public class PrefMgrInj : IPrefMgr
+    public partial class PrefMgrInj : IPrefMgr
     {
         private readonly int institutionId;
         private readonly DravivelUserBLL user;
@@ -219,12 +223,19 @@ namespace SelveMex.Common.BLL.Prefs
             this.prefDefMgr = prefDefMgr;
             Security = new SecurityPrefs(this);
             Clinical = new ClinicalPrefs(this);
+            WebPortal = new WebPortalPrefs(this);
+            Referrals = new ReferralsPrefs(this);
+
             Counseling = new CounselingPrefs(this);
         }
 
         public SecurityPrefs Security { get; }
 
         public ClinicalPrefs Clinical { get; }
+
+        public WebPortalPrefs WebPortal { get; }
+
+        public ReferralsPrefs Referrals { get; }
 
         public CounselingPrefs Counseling { get; }
 

@@ -9,7 +9,7 @@ using SelveMex.Common.Shared.Enums;
 namespace SelveMex.Common.BLL.User
 {
     [ClassDescription(TableName = "DRAVIVEL_USER", FriendlyName = "User")]
-    public class DravivelUserBLL : EntityBase
+    public partial class DravivelUserBLL : EntityBase
     {
         [PropertyDescription(FieldName = "DRAVIVEL_USER_ID")] public int? DravivelUserId { get; set; }
         [PropertyDescription(FieldName = "USER_NAME", Required = true, MaxLength = 60)] public string UserName { get; set; }
@@ -77,17 +77,39 @@ namespace SelveMex.Common.BLL.User
         public IEnumerable<int> GetUserDivisionIds() =>
             UserAccessDivisions.Where(a => a.Active == true && a.DivisionId.HasValue).Select(a => a.DivisionId.Value).Distinct();
 
-        public bool CanAccessDivision(int divisionId) => GetUserDivisionIds().Contains(divisionId);
-
-        /// <summary>The providers who work in a division the user works in.</summary>
-        public List<ProviderBLL> GetAllAccessibleProviders()
+        /// <summary>Whether the user may open the patient: one not restricted, or any with global restricted access.</summary>
+        public bool CanAccessRestrictedPatient(int patientId)
         {
-            var finder = new EntityFinder(ConnectionString);
-            List<int> divisions = GetUserDivisionIds().ToList();
-            List<int?> ids = finder.Search<DivisionAccessBLL>("", new Predicate("DIVISION_ID", Operator.In, divisions), new Predicate("ACTIVE", Operator.Equal, true))
-                .Select(a => a.DravivelUserId).Where(id => id.HasValue).Distinct().ToList();
-            return ids.Count == 0 ? new List<ProviderBLL>() : finder.Search<ProviderBLL>("", new Predicate("DRAVIVEL_USER_ID", Operator.In, ids))
-                .OrderBy(p => p.DisplayName).ToList();
+            if (GlobalRestrictedAccess == true)
+                return true;
+            using (var trans = new TransBLL(ConnectionString))
+                return Search<Patient.PatientBLL>(trans, "", new[] { new Predicate("PATIENT_ID", Operator.Equal, patientId) })
+                    .FirstOrDefault()?.RestrictAccess != true;
+        }
+
+        /// <summary>The divisions the user may work in: his own and those of his active division accesses.</summary>
+        public List<int> AccessibleDivisionIds(TransBLL trans)
+        {
+            var ids = Search<DivisionAccessBLL>(trans, "", new[] { new Predicate("DRAVIVEL_USER_ID", Operator.Equal, DravivelUserId) })
+                .Where(a => a.Active != false).Select(a => a.DivisionId.Value).ToList();
+            if (DivisionId != null)
+                ids.Add(DivisionId.Value);
+            return ids.Distinct().ToList();
+        }
+
+        /// <summary>The active users who work in a division this user works in.</summary>
+        public List<DravivelUserBLL> GetAllAccessibleUsers()
+        {
+            using (var trans = new TransBLL(ConnectionString))
+            {
+                List<int> divisions = AccessibleDivisionIds(trans);
+                if (divisions.Count == 0)
+                    return new List<DravivelUserBLL> { this };
+                var ids = Search<DivisionAccessBLL>(trans, "", new[] { new Predicate("DIVISION_ID", Operator.In, divisions) })
+                    .Where(a => a.Active != false).Select(a => a.DravivelUserId.Value).ToList();
+                var users = Search<DravivelUserBLL>(trans, "", new[] { new Predicate("ACTIVE", Operator.Equal, true) });
+                return users.Where(u => ids.Contains(u.DravivelUserId.Value) || (u.DivisionId != null && divisions.Contains(u.DivisionId.Value))).ToList();
+            }
         }
     }
 

@@ -1,5 +1,4 @@
-// Stand-in for the framework's user proxies (DRAVIVEL_USER_PROXY): a user (the proxy) who may do another
-// user's work of one kind (a task type), and the finder of the users someone is a proxy for.
+// Stand-in for the framework's user finder: the users someone is a proxy for (DRAVIVEL_USER_PROXY) in work of a kind.
 using System.Collections.Generic;
 using System.Linq;
 using SelveMex.Common.BLL.ORMapping;
@@ -7,16 +6,6 @@ using SelveMex.Common.Shared;
 
 namespace SelveMex.Common.BLL.User
 {
-    [ClassDescription(TableName = "DRAVIVEL_USER_PROXY", FriendlyName = "Proxy")]
-    public class DravivelUserProxyBLL : EntityBase
-    {
-        [PropertyDescription(FieldName = "DRAVIVEL_USER_PROXY_ID")] public int? DravivelUserProxyId { get; set; }
-        /// <summary>The user whose work the proxy does.</summary>
-        [PropertyDescription(FieldName = "DRAVIVEL_USER_ID", Required = true)] public int? DravivelUserId { get; set; }
-        [PropertyDescription(FieldName = "PROXY_USER_ID", Required = true)] public int? ProxyUserId { get; set; }
-        [PropertyDescription(FieldName = "TASK_TYPE", Required = true)] public TaskType? TaskType { get; set; }
-    }
-
     public class DravivelUserFinderSvc
     {
         private readonly IEntityFinder finder;
