@@ -4377,16 +4377,6 @@ CREATE TABLE transform_lab (
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
--- Who may do another user's work of a kind (a task type).
-CREATE TABLE dravivel_user_proxy (
-    dravivel_user_proxy_id INT AUTO_INCREMENT PRIMARY KEY,
-    dravivel_user_id INT NOT NULL,
-    proxy_user_id INT NOT NULL,
-    task_type INT NOT NULL,
-    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
-    delete_user VARCHAR(60), delete_date DATETIME
-);
-
 -- The divisions a code folder is kept for (none: every division).
 CREATE TABLE code_folder_division (
     code_folder_division_id INT AUTO_INCREMENT PRIMARY KEY,

@@ -33,11 +33,10 @@ namespace SelveMex.Common.Reg
             Bind<IPrefMgrFactory>().ToFactory();
             Bind<IAccessCheck>().To<AccessCheck>();
             Bind<ILogicalLockService>().To<LogicalLockService>();
-            Bind<IDB>().To<DBSvc>();
+            Bind<IDB>().To<DBInj>();
             Bind<IDradaraFollowUpProcessor>().To<DradaraFollowUpProcessorV2>();
             // Its answers hold for one user, so it lives for one request.
             Bind<IRestrictedAccessCache>().To<RestrictedAccessCache>().InRequestScope();
-            Bind<IAccessCheck>().To<AccessCheck>();
         }
     }
 }

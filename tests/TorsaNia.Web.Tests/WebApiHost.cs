@@ -13,7 +13,6 @@ using Newtonsoft.Json.Linq;
 using Ninject;
 using Ninject.Extensions.Factory;
 using SelveMex.Common.BLL;
-using SelveMex.Common.BLL.Access;
 using SelveMex.Common.BLL.User;
 using SelveMex.Common.Shared;
 using TorsaNia.Web.Util.Jwt;
@@ -42,9 +41,7 @@ namespace TorsaNia.Web.Tests
             Kernel = (IKernel)typeof(NinjectWebCommon).GetMethod("CreateKernel", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             // The Web API reads the user from HttpContext.Current.User, which the JWT middleware sets.
             Kernel.Bind<IPrincipal>().ToMethod(ctx => principal).WhenInjectedInto<DravivelUserBLLProvider>();
-            // No ".Reg" module of the build binds these yet (the report names them).
-            Kernel.Bind<IAccessCheck>().To<AccessCheck>();
-            Kernel.Bind<IDB>().To<DBInj>();
+            // No ".Reg" module of the build binds it yet (the report names it).
             Kernel.Bind<ICurrentUserWrapperFactory>().ToFactory();
 
             // As Startup.Configuration does: StdPaResponse names an entity type by making one.

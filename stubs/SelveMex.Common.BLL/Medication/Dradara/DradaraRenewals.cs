@@ -229,22 +229,3 @@ namespace SelveMex.Common.BLL.Interfaces
         public TransportBase Transporter => TransportType == nameof(TransportDradaRaOutV2) ? new TransportDradaRaOutV2() : null;
     }
 }
-
-namespace SelveMex.Common.BLL.Medication
-{
-    using SelveMex.Common.BLL.Interfaces;
-
-    /// <summary>The interfaces that medications are sent through.</summary>
-    public class MedicationInterfaceFinder
-    {
-        private readonly IEntityFinder finder;
-
-        public MedicationInterfaceFinder(IEntityFinder finder)
-        {
-            this.finder = finder;
-        }
-
-        public List<InterfaceBLL> GetMedInterfaces() =>
-            finder.Search<InterfaceBLL>("NAME", new Predicate("MEDICATION_TYPE", Operator.IsNotNull));
-    }
-}

@@ -1,6 +1,6 @@
 // Stand-in for the framework's pharmacy finder of e-prescribing: pharmacies by name and place, the
 // institution's favorites, a patient's (the pharmacies of the patient's medications), and which
-// interfaces reach the e-prescribing network (those that send an NCPDP payload).
+// interfaces reach the e-prescribing network (those that send with its transport).
 using System.Collections.Generic;
 using System.Linq;
 using SelveMex.Common.BLL.Interfaces;
@@ -12,7 +12,7 @@ namespace SelveMex.Common.BLL.Medication.Signing
 {
     public static class InterfaceSigningExtensions
     {
-        public static bool IsDradaRa(this InterfaceBLL medInterface) => medInterface.MedPayloadType.HasValue;
+        public static bool IsDradaRa(this InterfaceBLL medInterface) => medInterface.Transporter is Interfaces.Transport.TransportDradaRaOutV2;
     }
 
     public class OutsidePharmacyFinderSvcV2Svc
