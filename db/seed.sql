@@ -245,3 +245,8 @@ INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
 -- Who may keep the institution's snippets (none by default).
 INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
     ('SnippetInstitutionalAdmin', 2, 'Snippet Institutional Admin', 'false');
+
+-- The privileges the immunization records (TB tests, titers, exemptions, exposures, ...) check, by the
+-- numbers the code names them by, granted by default.
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('740', 2, NULL, 'true'), ('741', 2, NULL, 'true'), ('742', 2, NULL, 'true'), ('743', 2, NULL, 'true');

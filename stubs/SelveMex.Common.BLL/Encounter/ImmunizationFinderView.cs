@@ -21,3 +21,22 @@ namespace SelveMex.Common.BLL.Encounter
         [PropertyDescription(FieldName = "SIGN_OFF_STATUS", Label = "Signoff Status")] public string SignOffStatus { get; set; }
     }
 }
+
+namespace SelveMex.Common.BLL.Encounter
+{
+    using System.Collections.Generic;
+
+    public class ImmunizationFinderViewSvc
+    {
+        private readonly IEntityFinder finder;
+
+        public ImmunizationFinderViewSvc(IEntityFinder finder)
+        {
+            this.finder = finder;
+        }
+
+        /// <summary>The patient's immunizations, the latest first.</summary>
+        public List<ImmunizationFinderView> GetByPatientId(int patientId) =>
+            finder.Search<ImmunizationFinderView>("IMMUNIZATION_DATE DESC", new Predicate("PATIENT_ID", Operator.Equal, patientId));
+    }
+}

@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Immunization
 {
     [ClassDescription(TableName = "IMM_DISEASE_INCIDENCE", FriendlyName = "Imm Disease Incidence")]
-    public class ImmDiseaseIncidenceBLL : EntityBase
+    public class ImmDiseaseIncidenceBLL : EntityBase, Patient.IPatientEntity
     {
         [PropertyDescription(FieldName = "IMM_DISEASE_INCIDENCE_ID", Label = "Imm Disease Incidence ID")] public int? ImmDiseaseIncidenceId { get; set; }
         [PropertyDescription(FieldName = "PATIENT_ID", Required = true, Label = "Patient ID")] public int? PatientId { get; set; }

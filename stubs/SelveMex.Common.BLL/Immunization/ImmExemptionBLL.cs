@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Immunization
 {
     [ClassDescription(TableName = "IMM_EXEMPTION", FriendlyName = "Imm Exemption")]
-    public class ImmExemptionBLL : EntityBase
+    public class ImmExemptionBLL : EntityBase, Patient.IPatientEntity
     {
         [PropertyDescription(FieldName = "IMM_EXEMPTION_ID", Label = "Imm Exemption ID")] public int? ImmExemptionId { get; set; }
         [PropertyDescription(FieldName = "GLOBAL", Required = true, Label = "Global")] public bool? Global { get; set; }

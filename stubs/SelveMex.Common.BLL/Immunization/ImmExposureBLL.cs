@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Immunization
 {
     [ClassDescription(TableName = "IMM_EXPOSURE", FriendlyName = "Imm Exposure")]
-    public class ImmExposureBLL : EntityBase
+    public class ImmExposureBLL : EntityBase, Patient.IPatientEntity
     {
         [PropertyDescription(FieldName = "IMM_EXPOSURE_ID", Label = "Imm Exposure ID")] public int? ImmExposureId { get; set; }
         [PropertyDescription(FieldName = "PATIENT_ID", Required = true, Label = "Patient")] public int? PatientId { get; set; }

@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Immunization
 {
     [ClassDescription(TableName = "IMM_TB_INFO", FriendlyName = "Imm TB Info")]
-    public class ImmTBInfoBLL : EntityBase
+    public class ImmTBInfoBLL : EntityBase, Patient.IPatientEntity
     {
         [PropertyDescription(FieldName = "IMM_TB_INFO_ID", Label = "Imm TB Info ID")] public int? ImmTbInfoId { get; set; }
         [PropertyDescription(FieldName = "PATIENT_ID", Required = true, Label = "Patient")] public int? PatientId { get; set; }

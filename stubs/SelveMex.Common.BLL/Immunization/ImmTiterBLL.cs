@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Immunization
 {
     [ClassDescription(TableName = "IMM_TITER", FriendlyName = "Imm Titer")]
-    public class ImmTiterBLL : EntityBase
+    public class ImmTiterBLL : EntityBase, Patient.IPatientEntity
     {
         [PropertyDescription(FieldName = "IMM_TITER_ID", Label = "Imm Titer ID")] public int? ImmTiterId { get; set; }
         [PropertyDescription(FieldName = "DESCRIPTION", Label = "Description")] public string Description { get; set; }

@@ -18,3 +18,39 @@ namespace SelveMex.Common.BLL.Immunization
         [PropertyDescription(FieldName = "VACCINE_DATE5", Label = "Date 5")] public DateTime? VaccineDate5 { get; set; }
     }
 }
+
+namespace SelveMex.Common.BLL.Immunization
+{
+    using System.Collections.Generic;
+    using System.Linq;
+    using SelveMex.Common.BLL.Encounter;
+    using SelveMex.Common.BLL.Patient;
+
+    public class VaccineQuickAddViewSvc
+    {
+        private readonly IEntityFinder finder;
+
+        public VaccineQuickAddViewSvc(IEntityFinder finder)
+        {
+            this.finder = finder;
+        }
+
+        /// <summary>The active vaccine types (by name), each with the dates the patient had it, the first five in order.</summary>
+        public List<VaccineQuickAddView> GetList(PatientBLL patient)
+        {
+            List<ImmunizationBLL> given = finder.Search<ImmunizationBLL>("IMMUNIZATION_DATE",
+                new Predicate("PATIENT_ID", Operator.Equal, patient.PatientId), new Predicate("CUSTOM_VACCINE_TYPE_ID", Operator.IsNotNull));
+            List<VaccineQuickAddView> rows = finder.Search<VaccineQuickAddView>("IMM_VACCINE_TYPE_TEXT", new Predicate("ACTIVE", Operator.Equal, true));
+            foreach (VaccineQuickAddView row in rows)
+            {
+                var dates = given.Where(i => i.CustomVaccineTypeId == row.CustomVaccineTypeId).Select(i => i.ImmunizationDate).ToList();
+                row.VaccineDate1 = dates.ElementAtOrDefault(0);
+                row.VaccineDate2 = dates.ElementAtOrDefault(1);
+                row.VaccineDate3 = dates.ElementAtOrDefault(2);
+                row.VaccineDate4 = dates.ElementAtOrDefault(3);
+                row.VaccineDate5 = dates.ElementAtOrDefault(4);
+            }
+            return rows;
+        }
+    }
+}

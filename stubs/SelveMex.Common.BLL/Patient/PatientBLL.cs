@@ -96,3 +96,12 @@ namespace SelveMex.Common.BLL.Patient
         }
     }
 }
+
+namespace SelveMex.Common.BLL.Patient
+{
+    /// <summary>A record of one patient.</summary>
+    public interface IPatientEntity
+    {
+        int? PatientId { get; }
+    }
+}

@@ -738,7 +738,9 @@ namespace SelveMex.Common.BLL.Prefs
         ReactionSeverityDelete,
         ReactionSeverityAudit,
         ViewReportsWorkplace,
-        PasswordLifetimeInDays,
+        // The names only the server gives follow every number the code casts to a preference name, so none of
+        // those numbers stands for one of them.
+        PasswordLifetimeInDays = 10000,
         DravivelUserPINVerificationEnabled,
         MinPinLength,
         LABWP_VIEW,

@@ -14,8 +14,6 @@ using System.Web.Http;
 using TorsaNia.Web.Util;
 using SelveMex.Common.BLL.Prefs;
 using System;
-using SelveMex.Common.BLL.Inventory.Medications;
-using SelveMex.Common.BLL.ClientSideContracts.Inventory;
 using SelveMex.Common.BLL.Util;
 using PN = SelveMex.Common.BLL.Prefs.PrefName;
 
