@@ -250,3 +250,8 @@ INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
 -- numbers the code names them by, granted by default.
 INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
     ('740', 2, NULL, 'true'), ('741', 2, NULL, 'true'), ('742', 2, NULL, 'true'), ('743', 2, NULL, 'true');
+
+-- The rights on labs (the lab finder and result values check them), granted by default.
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('LabView', 2, 'Lab View', 'true'), ('LabAdd', 2, 'Lab Add', 'true'), ('LabEdit', 2, 'Lab Edit', 'true'),
+    ('LabDelete', 2, 'Lab Delete', 'true'), ('LabAudit', 2, 'Lab Audit', 'true');

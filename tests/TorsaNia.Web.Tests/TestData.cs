@@ -1,5 +1,6 @@
 using System;
 using SelveMex.Common.BLL;
+using SelveMex.Common.BLL.Encounter;
 using SelveMex.Common.BLL.Patient;
 using SelveMex.Common.BLL.User;
 
@@ -21,6 +22,24 @@ namespace TorsaNia.Web.Tests
             p.RestrictAccess = restricted;
             p.Save();
             return p;
+        }
+
+        /// <summary>An open encounter of the patient in the seeded division.</summary>
+        public static EncounterBLL Encounter(int patientId)
+        {
+            EncounterBLL e = Factory.Create<EncounterBLL>();
+            e.PatientId = patientId;
+            e.DivisionId = 1;
+            e.EncounterType = default(EncounterType);
+            e.EncounterDate = DateTime.Today;
+            e.ChartTemplateId = 1;
+            e.Locked = false;
+            e.Finalized = false;
+            e.CodeComplete = false;
+            e.Active = true;
+            e.Restricted = false;
+            e.Save();
+            return e;
         }
 
         /// <summary>A user of the seeded division without global restricted access.</summary>

@@ -33,7 +33,8 @@ namespace TorsaNia.Web.Controllers.Api.Audit
         {
             var response = auditSvc.GetDataAuditDataForEntity(entityType, id);
 
-            var models = response.DataAudits.Select(d => new DataAuditModel(d)).ToList();
+            // A refused or unknown entity has no audits; the adapter below answers with its error.
+            var models = (response.DataAudits ?? new List<SelveMex.Common.BLL.AuditTrail.DataAuditBLL>()).Select(d => new DataAuditModel(d)).ToList();
 
             // Patient ids are de-duplicated and capped at 1000 for the IN lookup. Past that cap,
             // the dictionary lookup below throws for the ids left out.
