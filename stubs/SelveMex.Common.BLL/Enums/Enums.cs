@@ -3705,7 +3705,15 @@ namespace SelveMex.Common.BLL
         [Description("Treatment")]
         Treatment = 6,
         [Description("MTB/RIF")]
-        MTBRIF = 7
+        MTBRIF = 7,
+
+        // The other names callers give the kinds.
+        ChestXRay = ChestXray,
+        XRay = ChestXray,
+        InhTherapy = INH,
+        Inh = INH,
+        MtbRif = MTBRIF,
+        NAATestTb = MTBRIF,
     }
 
     public enum ImmVaccineType

@@ -2,6 +2,7 @@
 using System;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
+using SelveMex.Common.Shared.Util;
 
 namespace SelveMex.Common.BLL.Immunization
 {
@@ -16,5 +17,8 @@ namespace SelveMex.Common.BLL.Immunization
         [PropertyDescription(FieldName = "START_DATE", Label = "Start Date")] public DateTime? StartDate { get; set; }
         [PropertyDescription(FieldName = "STOP_DATE", Label = "Stop Date")] public DateTime? StopDate { get; set; }
         [PropertyDescription(FieldName = "NOTE", Label = "Note")] public string Note { get; set; }
+
+        /// <summary>The exemption as the immunization list describes it: from all vaccines, or the disease's.</summary>
+        public string AdditionalText => "Exemption: " + (Global == true ? "All" : TargetDisease.HasValue ? EnumDescConverter.GetEnumDescription(TargetDisease.Value) : "");
     }
 }

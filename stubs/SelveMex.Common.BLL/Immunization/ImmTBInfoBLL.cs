@@ -1,7 +1,9 @@
 // Stand-in for the framework's imm tb info record (IMM_TB_INFO).
 using System;
+using System.Linq;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
+using SelveMex.Common.Shared.Util;
 
 namespace SelveMex.Common.BLL.Immunization
 {
@@ -23,5 +25,11 @@ namespace SelveMex.Common.BLL.Immunization
         [PropertyDescription(FieldName = "EXPIRATION_DATE", Label = "Expiration Date")] public DateTime? ExpirationDate { get; set; }
         /// <summary>The class of the row (its name), for the classes that share IMM_TB_INFO.</summary>
         [PropertyDescription(FieldName = "TYPE_DISCRIM", MaxLength = 60)] public string TypeDiscrim { get; set; }
+
+        /// <summary>The record as the immunization list describes it: its kind, and its result when it has one.</summary>
+        public string AdditionalText => string.Join(": ", new[] { ImmTbInfoType.HasValue ? EnumDescConverter.GetEnumDescription(ImmTbInfoType.Value) : null, ResultText }
+            .Where(t => !string.IsNullOrEmpty(t)));
+
+        protected virtual string ResultText => null;
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the framework's ppd record (IMM_TB_INFO rows of TYPE_DISCRIM PpdBLL).
 using System;
 using SelveMex.Common.Shared;
+using SelveMex.Common.Shared.Util;
 
 namespace SelveMex.Common.BLL.Immunization
 {
@@ -16,5 +17,8 @@ namespace SelveMex.Common.BLL.Immunization
         [PropertyDescription(FieldName = "READ_BY", Label = "Read By ID")] public int? ReadBy { get; set; }
         [PropertyDescription(FieldName = "READ_BY_NAME", Label = "Read By")] public string ReadByName { get; set; }
         [PropertyDescription(FieldName = "STEP_NUMBER", Label = "Step Number")] public int? StepNumber { get; set; }
+
+        protected override string ResultText =>
+            (PpdResult.HasValue ? EnumDescConverter.GetEnumDescription(PpdResult.Value) : "") + (Induration.HasValue ? " (" + Induration.Value.ToString("0.#") + " mm)" : "");
     }
 }

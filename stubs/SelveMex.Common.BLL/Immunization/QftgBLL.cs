@@ -1,6 +1,7 @@
 // Stand-in for the framework's qftg record (IMM_TB_INFO rows of TYPE_DISCRIM QftgBLL).
 using System;
 using SelveMex.Common.Shared;
+using SelveMex.Common.Shared.Util;
 
 namespace SelveMex.Common.BLL.Immunization
 {
@@ -10,5 +11,7 @@ namespace SelveMex.Common.BLL.Immunization
         [PropertyDescription(FieldName = "TEST_DATE", Label = "Test Date")] public DateTime? TestDate { get; set; }
         [PropertyDescription(FieldName = "RESULT_DATE", Label = "Result Date")] public DateTime? ResultDate { get; set; }
         [PropertyDescription(FieldName = "QFT_RESULT", Label = "QFT-G Result")] public QFTGResult? QftResult { get; set; }
+
+        protected override string ResultText => QftResult.HasValue ? EnumDescConverter.GetEnumDescription(QftResult.Value) : null;
     }
 }

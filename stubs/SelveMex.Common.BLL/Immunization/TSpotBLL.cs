@@ -1,6 +1,7 @@
 // Stand-in for the framework's t spot record (IMM_TB_INFO rows of TYPE_DISCRIM TSpotBLL).
 using System;
 using SelveMex.Common.Shared;
+using SelveMex.Common.Shared.Util;
 
 namespace SelveMex.Common.BLL.Immunization
 {
@@ -10,5 +11,7 @@ namespace SelveMex.Common.BLL.Immunization
         [PropertyDescription(FieldName = "TEST_DATE", Label = "Test Date")] public DateTime? TestDate { get; set; }
         [PropertyDescription(FieldName = "RESULT_DATE", Label = "Result Date")] public DateTime? ResultDate { get; set; }
         [PropertyDescription(FieldName = "TSPOT_RESULT", Label = "T-Spot Result")] public TSpotResult? TspotResult { get; set; }
+
+        protected override string ResultText => TspotResult.HasValue ? EnumDescConverter.GetEnumDescription(TspotResult.Value) : null;
     }
 }

@@ -8,6 +8,23 @@ namespace SelveMex.Common.BLL.Immunization
     [ClassDescription(TableName = "VACCINE_QUICK_ADD_VIEW", KeyField = "CUSTOM_VACCINE_TYPE_ID", FriendlyName = "Vaccine Quick Add View", DataAudited = false)]
     public class VaccineQuickAddView : EntityBase
     {
+        public VaccineQuickAddView()
+        {
+        }
+
+        /// <summary>A row for the patient's vaccines of one type (the dates are set after).</summary>
+        public VaccineQuickAddView(ImmVaccineType? immVaccineType, int? customVaccineTypeId, Patient.PatientBLL patient, string immVaccineTypeText)
+        {
+            ImmVaccineType = immVaccineType;
+            CustomVaccineTypeId = customVaccineTypeId;
+            PatientId = patient?.PatientId;
+            ImmVaccineTypeText = immVaccineTypeText;
+            ConnectionString = patient?.ConnectionString;
+        }
+
+        /// <summary>The patient a row built for one is for.</summary>
+        public int? PatientId { get; set; }
+
         [PropertyDescription(FieldName = "CUSTOM_VACCINE_TYPE_ID", Label = "Custom Vaccine Type")] public int? CustomVaccineTypeId { get; set; }
         [PropertyDescription(FieldName = "IMM_VACCINE_TYPE", Label = "Vaccine Type")] public ImmVaccineType? ImmVaccineType { get; set; }
         [PropertyDescription(FieldName = "IMM_VACCINE_TYPE_TEXT", Label = "Vaccine")] public string ImmVaccineTypeText { get; set; }

@@ -24,7 +24,7 @@ namespace TorsaNia.Web.Models.Immunization
 
         protected override void InternalMapToEntity(ImmDiseaseIncidenceBLL entity)
         {
-            this.MapAllExcept(entity, MapDirection.ToEntity, new List<string>());
+            Mapper.MapAllExcept(this, entity, MapDirection.ToEntity, new List<string>());
         }
 
         /// <summary>

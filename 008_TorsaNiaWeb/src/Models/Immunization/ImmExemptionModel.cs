@@ -26,7 +26,7 @@ namespace TorsaNia.Web.Models.Immunization
 
         protected override void InternalMapToEntity(ImmExemptionBLL entity)
         {
-            this.MapAllExcept(entity, MapDirection.ToEntity, new List<string>());
+            Mapper.MapAllExcept(this, entity, MapDirection.ToEntity, new List<string>());
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace TorsaNia.Web.Models.Immunization
 
         protected override void InternalMapToEntity(ImmExposureBLL entity)
         {
-            this.MapAllExcept(entity, MapDirection.ToEntity, new List<string>());
+            Mapper.MapAllExcept(this, entity, MapDirection.ToEntity, new List<string>());
         }
 
         /// <summary>

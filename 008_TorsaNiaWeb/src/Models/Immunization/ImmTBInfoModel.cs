@@ -30,7 +30,7 @@ namespace TorsaNia.Web.Models.Immunization
             // ImmTbInfoType; a type not listed here leaves both null.
             switch (immBLL.ImmTbInfoType)
             {
-                case ImmTbInfoType.ChestXRay:
+                case SelveMex.Common.BLL.ImmTbInfoType.ChestXRay:
                 {
                     // Each cast assumes the type flag matches the runtime class; a mismatch throws
                     // InvalidCastException.
@@ -41,7 +41,7 @@ namespace TorsaNia.Web.Models.Immunization
 
                 }
 
-                case ImmTbInfoType.InhTherapy:
+                case SelveMex.Common.BLL.ImmTbInfoType.InhTherapy:
                 {
                     // Therapy records have no test date, so their completion date becomes Date.
                     var therapy = (InhalationTherapyBLL)immBLL;
@@ -50,7 +50,7 @@ namespace TorsaNia.Web.Models.Immunization
                     break;
                 }
 
-                case ImmTbInfoType.PPD:
+                case SelveMex.Common.BLL.ImmTbInfoType.PPD:
                 {
                     var ppd = (PpdBLL)immBLL;
                     this.Date = ppd.TestDate;
@@ -58,7 +58,7 @@ namespace TorsaNia.Web.Models.Immunization
                     break;
                 }
 
-                case ImmTbInfoType.QFTG:
+                case SelveMex.Common.BLL.ImmTbInfoType.QFTG:
                 {
                     var qftg = (QftgBLL)immBLL;
                     this.Date = qftg.TestDate;
@@ -66,7 +66,7 @@ namespace TorsaNia.Web.Models.Immunization
                     break;
                 }
 
-                case ImmTbInfoType.TSpot:
+                case SelveMex.Common.BLL.ImmTbInfoType.TSpot:
                 {
                     var spot = (TSpotBLL)immBLL;
                     this.Date = spot.TestDate;
@@ -74,7 +74,7 @@ namespace TorsaNia.Web.Models.Immunization
                     break;
                 }
 
-                case ImmTbInfoType.Treatment:
+                case SelveMex.Common.BLL.ImmTbInfoType.Treatment:
                 {
                     var treatment = (TreatmentBLL)immBLL;
                     // Treatment also takes its completion date as Date, the same as inhalation
@@ -84,7 +84,7 @@ namespace TorsaNia.Web.Models.Immunization
                     break;
                 }
 
-                case ImmTbInfoType.MtbRif:
+                case SelveMex.Common.BLL.ImmTbInfoType.MtbRif:
                 {
                         var mtbRif = (MtbRifBLL)immBLL;
                         this.Date = mtbRif.TestDate;

@@ -35,7 +35,7 @@ namespace TorsaNia.Web.Models.Immunization
         /// </summary>
         protected override void InternalMapToEntity(QftgBLL entity)
         {
-            this.MapAllExcept(entity, MapDirection.ToEntity, new List<string>());
+            Mapper.MapAllExcept(this, entity, MapDirection.ToEntity, new List<string>());
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace TorsaNia.Web.Models.Immunization
 
         protected override void InternalMapToEntity(TreatmentBLL entity)
         {
-            this.MapAllExcept(entity, MapDirection.ToEntity, new List<string>());
+            Mapper.MapAllExcept(this, entity, MapDirection.ToEntity, new List<string>());
         }
 
         protected override bool InternalValidateAgainstEntity(TreatmentBLL entity)
@@ -99,7 +99,7 @@ namespace TorsaNia.Web.Models.Immunization
 
         protected override void InternalMapToEntity(TSpotBLL entity)
         {
-            this.MapAllExcept(entity, MapDirection.ToEntity, new List<string>());
+            Mapper.MapAllExcept(this, entity, MapDirection.ToEntity, new List<string>());
         }
 
         protected override bool InternalValidateAgainstEntity(TSpotBLL entity)
@@ -129,7 +129,7 @@ namespace TorsaNia.Web.Models.Immunization
 
         protected override void InternalMapToEntity(MtbRifBLL entity)
         {
-            this.MapAllExcept(entity, MapDirection.ToEntity, new List<string>());
+            Mapper.MapAllExcept(this, entity, MapDirection.ToEntity, new List<string>());
         }
 
         protected override bool InternalValidateAgainstEntity(MtbRifBLL entity)
@@ -159,7 +159,7 @@ namespace TorsaNia.Web.Models.Immunization
 
         protected override void InternalMapToEntity(InhalationTherapyBLL entity)
         {
-            this.MapAllExcept(entity, MapDirection.ToEntity, new List<string>());
+            Mapper.MapAllExcept(this, entity, MapDirection.ToEntity, new List<string>());
         }
 
         protected override bool InternalValidateAgainstEntity(InhalationTherapyBLL entity)
@@ -189,7 +189,7 @@ namespace TorsaNia.Web.Models.Immunization
 
         protected override void InternalMapToEntity(ChestXRayBLL entity)
         {
-            this.MapAllExcept(entity, MapDirection.ToEntity, new List<string>());
+            Mapper.MapAllExcept(this, entity, MapDirection.ToEntity, new List<string>());
         }
 
         protected override bool InternalValidateAgainstEntity(ChestXRayBLL entity)
