@@ -255,3 +255,9 @@ INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
 INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
     ('LabView', 2, 'Lab View', 'true'), ('LabAdd', 2, 'Lab Add', 'true'), ('LabEdit', 2, 'Lab Edit', 'true'),
     ('LabDelete', 2, 'Lab Delete', 'true'), ('LabAudit', 2, 'Lab Audit', 'true');
+
+-- The rights on local inventory (codes, their lots and transactions), granted by default.
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('LocalInventoryMedCodeView', 2, 'Local Inventory View', 'true'), ('LocalInventoryMedCodeAdd', 2, 'Local Inventory Add', 'true'),
+    ('LocalInventoryMedCodeEdit', 2, 'Local Inventory Edit', 'true'), ('LocalInventoryMedCodeDelete', 2, 'Local Inventory Delete', 'true'),
+    ('LocalInventoryMedCodeAudit', 2, 'Local Inventory Audit', 'true');

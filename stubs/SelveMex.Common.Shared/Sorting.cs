@@ -44,6 +44,11 @@ namespace SelveMex.Common.Shared
             Fields.AddRange(fields);
         }
 
+        public SortFields(IEnumerable<SortField> fields)
+        {
+            Fields.AddRange(fields);
+        }
+
         public List<SortField> Fields { get; } = new List<SortField>();
 
         /// <summary>"COL ASC, COL2 DESC", as the entity finder takes it.</summary>

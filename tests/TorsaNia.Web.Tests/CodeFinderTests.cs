@@ -11,21 +11,8 @@ namespace TorsaNia.Web.Tests
     {
         private readonly string tag = TestData.Tag();
 
-        private ProcedureCodeBLL Procedure(string description)
-        {
-            ProcedureCodeBLL c = TestData.Factory.Create<ProcedureCodeBLL>();
-            c.Code = description.Substring(description.Length - 1);
-            c.Description = description;
-            c.CodeType = ClinicalCodeType.Procedure;
-            c.CodeSource = default(ClinicalCodeSource);
-            c.ShowOnStatement = false;
-            c.Searchable = true;
-            c.Active = true;
-            c.Restricted = false;
-            c.Billable = true;
-            c.Save();
-            return c;
-        }
+        private ProcedureCodeBLL Procedure(string description) =>
+            TestData.ClinicalCode<ProcedureCodeBLL>(description.Substring(description.Length - 1), description, ClinicalCodeType.Procedure, c => c.Billable = true);
 
         [Fact]
         public void ClinicalCodes_AreFoundByWordsOfTheirDescription_APageAtATime()

@@ -24,6 +24,24 @@ namespace TorsaNia.Web.Tests
             return p;
         }
 
+        /// <summary>An active, searchable clinical code of the given kind, saved.</summary>
+        public static T ClinicalCode<T>(string code, string description, ClinicalCodeType type, Action<T> set = null) where T : SelveMex.Common.BLL.Lookup.ClinicalCodeBLL
+        {
+            T c = Factory.Create<T>();
+            c.Code = code;
+            c.Description = description;
+            c.CodeType = type;
+            c.CodeSource = default(ClinicalCodeSource);
+            c.ShowOnStatement = false;
+            c.Searchable = true;
+            c.Active = true;
+            c.Restricted = false;
+            c.Billable = false;
+            set?.Invoke(c);
+            c.Save();
+            return c;
+        }
+
         /// <summary>An open encounter of the patient in the seeded division.</summary>
         public static EncounterBLL Encounter(int patientId)
         {

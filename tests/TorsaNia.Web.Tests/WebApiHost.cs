@@ -76,7 +76,7 @@ namespace TorsaNia.Web.Tests
                 request.Content = new StringContent(JsonConvert.SerializeObject(body), System.Text.Encoding.UTF8, "application/json");
             HttpResponseMessage response = client.SendAsync(request).Result;
             string text = response.Content?.ReadAsStringAsync().Result;
-            if (response.StatusCode == HttpStatusCode.InternalServerError) /*DEBUG-API1*/ lock (typeof(WebApiHost)) System.IO.File.AppendAllText("/tmp/api1_500.txt", uri + "\n" + text + "\n");
+            if ((int)response.StatusCode >= 400) /*DEBUG-API1*/ lock (typeof(WebApiHost)) System.IO.File.AppendAllText("/tmp/api1_500.txt", uri + "\n" + text + "\n");
             return (response.StatusCode, string.IsNullOrEmpty(text) ? null : JToken.Parse(text));
         }
 

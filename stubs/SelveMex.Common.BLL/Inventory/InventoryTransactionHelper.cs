@@ -24,6 +24,16 @@ namespace SelveMex.Common.BLL.Inventory
         int? ClinicalCodeId { get; }
 
         decimal? OnHand { get; set; }
+
+        /// <summary>The lots units can be taken from: active, unexpired, with units left, the first to expire first.</summary>
+        List<LILotBLL> GetDispensableLots();
+    }
+
+    public static class DispensableLots
+    {
+        public static List<LILotBLL> Of(IEnumerable<LILotBLL> lots) =>
+            lots.Where(l => l.Active != false && l.RemainingUnits > 0 && (!l.ExpirationDate.HasValue || l.ExpirationDate.Value.Date >= DateTime.Today))
+                .OrderBy(l => l.ExpirationDate ?? DateTime.MaxValue).ThenBy(l => l.LiLotId).ToList();
     }
 
     public class InventoryTransactionHelper

@@ -15,5 +15,12 @@ namespace SelveMex.Common.BLL.Inventory
         [PropertyDescription(FieldName = "DAYS_SUPPLY", Label = "Days Supply")] public int? DaysSupply { get; set; }
         [PropertyDescription(FieldName = "DESCRIPTION", Label = "Description")] public string Description { get; set; }
         [PropertyDescription(FieldName = "CODE", Label = "Code")] public string Code { get; set; }
+
+        /// <summary>The names of the view's columns.</summary>
+        public static class FieldNames
+        {
+            public const string KitTemplateItemID = "KIT_TEMPLATE_ITEM_ID";
+            public const string Description = "DESCRIPTION";
+        }
     }
 }

@@ -8,6 +8,12 @@ namespace SelveMex.Common.BLL
     /// <summary>The columns of LILotBLL.</summary>
     public abstract class LILotBLLBase : EntityBase
     {
+        /// <summary>The names of the lot's columns.</summary>
+        public static class Cols
+        {
+            public const string ClinicalCodeId = "CLINICAL_CODE_ID";
+        }
+
         [PropertyDescription(FieldName = "LI_LOT_ID", Label = "LI Lot ID")] public int? LiLotId { get; set; }
         [PropertyDescription(FieldName = "STARTING_UNITS", Required = true, Label = "Starting Units")] public decimal? StartingUnits { get; set; }
         [PropertyDescription(FieldName = "CLINICAL_CODE_ID", Required = true, Label = "Clinical Code")] public int? ClinicalCodeId { get; set; }
@@ -31,5 +37,25 @@ namespace SelveMex.Common.BLL.Inventory
     [ClassDescription(TableName = "LI_LOT", FriendlyName = "LI Lot")]
     public class LILotBLL : LILotBLLBase
     {
+        public LILotBLL()
+        {
+        }
+
+        /// <summary>A new lot of the code, not saved (made without the factory: give it a connection before saving).</summary>
+        public LILotBLL(Lookup.LocalInventoryMedCodeBLL code)
+        {
+            ConnectionString = code.ConnectionString;
+            InitFromCode(code);
+        }
+
+        /// <summary>Starts a lot of the code: received today, active, costing what the code costs.</summary>
+        public void InitFromCode(Lookup.LocalInventoryMedCodeBLL code)
+        {
+            ClinicalCodeId = code.ClinicalCodeId;
+            DateReceived = DateTime.Today;
+            Cost = code.Cost;
+            Active = true;
+        }
+
     }
 }

@@ -4,7 +4,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Lookup
 {
     [ClassDescription(TableName = "CLINICAL_CODE", FriendlyName = "Immunization Code", TypeDiscrim = "ImmunizationCodeBLL")]
-    public class ImmunizationCodeBLL : ClinicalCodeBLL
+    public partial class ImmunizationCodeBLL : ClinicalCodeBLL
     {
     }
 }

@@ -4,7 +4,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Lookup
 {
     [ClassDescription(TableName = "CLINICAL_CODE", FriendlyName = "Procedure Code", TypeDiscrim = "ProcedureCodeBLL")]
-    public class ProcedureCodeBLL : ClinicalCodeBLL
+    public partial class ProcedureCodeBLL : ClinicalCodeBLL
     {
         [PropertyDescription(FieldName = "INCLUDE_IN_LOCAL_INVENTORY")] public bool? IncludeInLocalInventory { get; set; }
     }

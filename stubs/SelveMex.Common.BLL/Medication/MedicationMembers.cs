@@ -274,7 +274,7 @@ namespace SelveMex.Common.BLL.Medication
     }
 
     /// <summary>The drugs of the finder (MEDICATION_FINDER_VIEW) by medid and by search.</summary>
-    public class MedicationFinderViewSvc
+    public partial class MedicationFinderViewSvc
     {
         private readonly IEntityFinder finder;
         private readonly ITransFactory transFactory;
