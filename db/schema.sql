@@ -3290,7 +3290,7 @@ CREATE VIEW appointment_finder_view AS
            m.exam_out,
            m.triage_in,
            m.triage_out,
-           CASE WHEN m.note IS NULL THEN 0 ELSE 1 END AS has_note,
+           CASE WHEN m.note IS NULL OR m.note = '' THEN 'N' ELSE 'Y' END AS has_note,
            m.start_date,
            p.last_name || ', ' || p.first_name AS patient_name,
            m.patient_id,
@@ -3313,7 +3313,9 @@ CREATE VIEW appointment_finder_view AS
            NULL AS other_providers,
            NULL AS resources,
            (SELECT x.name FROM appointment_type x WHERE x.appointment_type_id = m.appointment_type_id) AS type_name,
-           NULL AS reasons,
+           (SELECT GROUP_CONCAT(r.description ORDER BY r.description SEPARATOR ', ') FROM appointment_reason ar
+             JOIN reason_for_appointment r ON r.reason_for_appointment_id = ar.reason_for_appointment_id
+             WHERE ar.appointment_id = m.appointment_id) AS reasons,
            (SELECT x.name FROM division x WHERE x.division_id = m.division_id) AS division_name,
            NULL AS patient_phone,
            CASE WHEN m.type_discrim = 'AdminApptBLL' THEN 1 ELSE 0 END AS is_admin_appt,
@@ -3327,6 +3329,8 @@ CREATE VIEW appointment_finder_view AS
            p.restrict_access AS patient_restricted,
            NULL AS can_access,
            NULL AS has_images,
+           m.primary_provider_id,
+           m.division_id,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -4237,23 +4241,27 @@ CREATE VIEW transform_lab_view AS
 
 CREATE VIEW user_resource_div_access_view AS
     SELECT m.division_access_id,
-           NULL AS site_name,
-           (SELECT x.name FROM division x WHERE x.division_id = m.division_id) AS division_name,
-           NULL AS user_account_id,
+           (SELECT s.name FROM site s WHERE s.site_id = d.site_id) AS site_name,
+           d.name AS division_name,
+           COALESCE(m.dravivel_user_id, m.dravivel_resource_id) AS user_account_id,
            m.division_id,
            NULL AS free_time,
            NULL AS next_avail_appt_time,
-           NULL AS is_user,
-           NULL AS type,
-           NULL AS display_name,
-           NULL AS counseling,
+           CASE WHEN m.dravivel_user_id IS NULL THEN 0 ELSE 1 END AS is_user,
+           CASE WHEN m.dravivel_user_id IS NULL THEN 'Resource' WHEN u.is_provider = 1 THEN 'Provider' ELSE 'Staff' END AS type,
+           CASE WHEN u.first_name IS NULL THEN u.last_name ELSE CONCAT(u.last_name, ', ', u.first_name) END AS display_name,
+           d.counseling,
+           m.active,
+           m.schedulable,
            m.create_user,
            m.create_date,
            m.update_user,
            m.update_date,
            m.delete_user,
            m.delete_date
-    FROM division_access m;
+    FROM division_access m
+    JOIN division d ON d.division_id = m.division_id
+    LEFT JOIN dravivel_user u ON u.dravivel_user_id = m.dravivel_user_id;
 
 CREATE VIEW vaccine_quick_add_view AS
     SELECT m.custom_vaccine_type_id,
@@ -4414,6 +4422,16 @@ CREATE TABLE scenario_ppd (
     scenario_ppd_id INT AUTO_INCREMENT PRIMARY KEY,
     scenario_id INT,
     step_number INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+-- A provider's own length for a type of appointment in a division (the appointment type lookups read it).
+CREATE TABLE user_appt_type (
+    user_appt_type_id INT AUTO_INCREMENT PRIMARY KEY,
+    division_access_id INT NOT NULL,
+    appointment_type_id INT NOT NULL,
+    length INT,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );

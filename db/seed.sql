@@ -261,3 +261,15 @@ INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
     ('LocalInventoryMedCodeView', 2, 'Local Inventory View', 'true'), ('LocalInventoryMedCodeAdd', 2, 'Local Inventory Add', 'true'),
     ('LocalInventoryMedCodeEdit', 2, 'Local Inventory Edit', 'true'), ('LocalInventoryMedCodeDelete', 2, 'Local Inventory Delete', 'true'),
     ('LocalInventoryMedCodeAudit', 2, 'Local Inventory Audit', 'true');
+
+-- The appointment finder's and the check-in notifications' preferences: admin appointments listed, the
+-- other providers' appointments and the check-in notices left out; no saved searches.
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('DashboardAdminAppts', 2, 'Show Admin Appointments', 'true'),
+    ('OtherProvidersInAppointmentList', 2, 'Show Appointments Where I Am Another Provider', 'false'),
+    ('ProviderCheckInNotifications', 2, 'Notify Me When My Patients Check In', 'false'),
+    ('OtherProvidersCheckInNotification', 2, 'Notify Me When Patients Check In Where I Am Another Provider', 'false'),
+    ('AppointmentFinderSearches', 4, 'Saved Appointment Searches', NULL),
+    ('DefaultAppointmentFinderSearch', 1, 'Default Appointment Search', NULL),
+    ('AdminApptColor', 1, 'Admin Appointment Color', NULL),
+    ('NotCheckedInColor', 1, 'Not Checked-In Color', NULL);

@@ -133,6 +133,13 @@ namespace SelveMex.Common.BLL
         /// <summary>As Search, leaving out the rows marked deleted (DELETE_DATE set) unless includeDeleted.</summary>
         List<T> SoftDeleteSearch<T>(string sortExpression, bool includeDeleted, params Predicate[] predicates)
             where T : EntityBase;
+
+        /// <summary>
+        /// As Search, in the form that names its arguments: fieldCsv names the columns the caller needs and
+        /// mergePatientNameField whether a patient's name is merged into the rows (here every column is read).
+        /// </summary>
+        List<T> Search<T>(string sortExpression = "", string fieldCsv = null, bool mergePatientNameField = false,
+            params Predicate[] predicates) where T : EntityBase;
     }
 
     public class EntityFinder : IEntityFinder
@@ -194,6 +201,12 @@ namespace SelveMex.Common.BLL
             return includeDeleted
                 ? Search<T>(sortExpression, predicates)
                 : Search<T>(sortExpression, predicates.Concat(new[] { new Predicate("DELETE_DATE", Operator.IsNull) }).ToArray());
+        }
+
+        public List<T> Search<T>(string sortExpression = "", string fieldCsv = null, bool mergePatientNameField = false,
+            params Predicate[] predicates) where T : EntityBase
+        {
+            return Search<T>(sortExpression, false, predicates ?? new Predicate[0]);
         }
 
         public List<T> PagedSearch<T>(string sortExpression, PagingArg pagingArg, params Predicate[] predicates)

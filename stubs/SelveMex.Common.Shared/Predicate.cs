@@ -88,6 +88,11 @@ namespace SelveMex.Common.Shared
         {
         }
 
+        /// <summary>The field equals the value.</summary>
+        public Predicate(string fieldName, object value) : this(fieldName, Operator.Equal, value)
+        {
+        }
+
         public string FieldName { get; }
 
         public Operator Operator { get; }

@@ -10,6 +10,7 @@ using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.BLL.Patient;
 using SelveMex.Common.BLL.User;
 using SelveMex.Common.Shared;
+using SelveMex.Common.Shared.Validation;
 
 namespace SelveMex.Common.BLL.Appointment
 {
@@ -284,7 +285,7 @@ namespace SelveMex.Common.BLL.Appointment
     }
 
     /// <summary>When the appointments of a series fall (members as the UI's RecurrencePatternModel holds them).</summary>
-    public class RecurrencePattern
+    public class RecurrencePattern : IValidation
     {
         private const int MaxDates = 500;
 
@@ -312,27 +313,27 @@ namespace SelveMex.Common.BLL.Appointment
         public int? EveryXMonthsByWeekday { get; set; }
 
         [XmlIgnore]
-        public List<string> ValidationErrors { get; } = new List<string>();
+        public IList<BaseValidationError> ValidationErrors { get; } = new List<BaseValidationError>();
 
         public bool Validate()
         {
             ValidationErrors.Clear();
             if (!StartDate.HasValue)
-                ValidationErrors.Add("The recurrence needs a start date.");
+                ValidationErrors.Add(new BaseValidationError("The recurrence needs a start date."));
             if (EndType == EndType.Occurrences && Occurrences.GetValueOrDefault() < 1)
-                ValidationErrors.Add("The recurrence needs at least one occurrence.");
+                ValidationErrors.Add(new BaseValidationError("The recurrence needs at least one occurrence."));
             if (EndType == EndType.Date && (!EndByDate.HasValue || EndByDate < StartDate?.Date))
-                ValidationErrors.Add("The recurrence must end on or after its start.");
+                ValidationErrors.Add(new BaseValidationError("The recurrence must end on or after its start."));
             if (RecurrenceType == RecurrenceType.Daily && DayRecurrencePattern == DayRecurrencePattern.Days && RecurrenceFrequencyDays.GetValueOrDefault() < 1)
-                ValidationErrors.Add("Days between appointments must be at least 1.");
+                ValidationErrors.Add(new BaseValidationError("Days between appointments must be at least 1."));
             if (RecurrenceType == RecurrenceType.Weekly && (RecurrenceFrequencyWeeks.GetValueOrDefault() < 1 || WeekDays().Count == 0))
-                ValidationErrors.Add("A weekly recurrence needs at least one day every 1 or more weeks.");
+                ValidationErrors.Add(new BaseValidationError("A weekly recurrence needs at least one day every 1 or more weeks."));
             if (RecurrenceType == RecurrenceType.Monthly)
             {
                 bool byDay = MonthlyRecurrenceType != Appointment.MonthlyRecurrenceType.XWeekdayOfEveryYMonths;
                 if (byDay ? DayMonthly.GetValueOrDefault() < 1 || DayMonthly > 31 || EveryXMonths.GetValueOrDefault() < 1
                           : !DayForWeekdayByMonthly.HasValue || !WeekdayMonthly.HasValue || EveryXMonthsByWeekday.GetValueOrDefault() < 1)
-                    ValidationErrors.Add("The monthly recurrence is incomplete.");
+                    ValidationErrors.Add(new BaseValidationError("The monthly recurrence is incomplete."));
             }
             return ValidationErrors.Count == 0;
         }
@@ -341,7 +342,7 @@ namespace SelveMex.Common.BLL.Appointment
         public IList<DateTime> GetDates()
         {
             if (!Validate())
-                throw new InvalidOperationException(string.Join(" ", ValidationErrors));
+                throw new InvalidOperationException(string.Join(" ", ValidationErrors.Select(e => e.Message)));
             var dates = new List<DateTime>();
             DateTime start = StartDate.Value.Date;
             bool Done(DateTime d) => dates.Count >= MaxDates || (EndType == EndType.Occurrences ? dates.Count >= Occurrences : d > EndByDate.Value.Date);

@@ -83,6 +83,33 @@ namespace SelveMex.Common.BLL.AuditTrail
     /// <summary>Reads the change history that saves write.</summary>
     public class DataAuditSvc
     {
+        private readonly string connectionString;
+
+        public DataAuditSvc()
+        {
+        }
+
+        public DataAuditSvc([SelveMex.Common.Shared.DI.ConnectionString] string connectionString)
+        {
+            this.connectionString = connectionString;
+        }
+
+        /// <summary>The ids of the table's records deleted since the time (their DATA_AUDIT delete rows).</summary>
+        public IEnumerable<int> GetDeletedKeys(DateTime since, string tableName)
+        {
+            using (var trans = new TransBLL(connectionString))
+            {
+                List<DataAuditBLL> rows = EntityBase.Search<DataAuditBLL>(trans, "DATA_AUDIT_ID", new[]
+                {
+                    new Predicate("TABLE_NAME", Operator.Equal, tableName),
+                    new Predicate("DB_AUDIT_TYPE", Operator.Equal, (int)DataAuditType.Delete),
+                    new Predicate("AUDIT_DATE", Operator.GreaterThanEqual, since)
+                });
+                trans.Commit();
+                return rows.Where(r => r.RecordId.HasValue).Select(r => r.RecordId.Value).Distinct().ToList();
+            }
+        }
+
         /// <summary>
         /// The DATA_AUDIT rows of the entity's record, and of the records of the other tables named
         /// that share its id, in the order they were written; rows come from dataAuditFactory.

@@ -86,6 +86,8 @@ namespace SelveMex.Common.BLL
         Cancelled = 2,
         [Description("No Show")]
         NoShow = 8,
+        // The other name callers give the status an appointment goes back to.
+        Scheduled = Active,
     }
 
     public enum ArchiveStatus
@@ -5808,6 +5810,8 @@ namespace SelveMex.Common.BLL.Appointment
         CancelAppointment = SelectedApptAllProviders,
         RemoveFromFutureAppointments = AllRemainingApptsOneProvider,
         CancelFutureAppointments = AllRemainingApptsAllProviders,
+        DivisionOnly = SelectedApptOneProvider,
+        DivisionOnlyRestOfSeries = AllRemainingApptsOneProvider,
     }
 
     public enum AllowableAppointmentChange

@@ -18,7 +18,7 @@ namespace SelveMex.Common.BLL.FinderSearch
         [PropertyDescription(FieldName = "EXAM_OUT", Label = "Exam-Out")] public DateTime? ExamOut { get; set; }
         [PropertyDescription(FieldName = "TRIAGE_IN", Label = "Triage-In")] public DateTime? TriageIn { get; set; }
         [PropertyDescription(FieldName = "TRIAGE_OUT", Label = "Triage-Out")] public DateTime? TriageOut { get; set; }
-        [PropertyDescription(FieldName = "HAS_NOTE", Label = "Note")] public bool? HasNote { get; set; }
+        [PropertyDescription(FieldName = "HAS_NOTE", Label = "Note")] public string HasNote { get; set; }
         [PropertyDescription(FieldName = "START_DATE", Label = "Start Date")] public DateTime? StartDate { get; set; }
         [PropertyDescription(FieldName = "PATIENT_NAME", Label = "Patient Name")] public string PatientName { get; set; }
         [PropertyDescription(FieldName = "PATIENT_ID", Label = "Patient Id")] public int? PatientId { get; set; }
@@ -55,5 +55,11 @@ namespace SelveMex.Common.BLL.FinderSearch
         [PropertyDescription(FieldName = "PATIENT_RESTRICTED", Label = "Patient Restricted")] public bool? PatientRestricted { get; set; }
         [PropertyDescription(FieldName = "CAN_ACCESS", Label = "Can Access")] public bool? CanAccess { get; set; }
         [PropertyDescription(FieldName = "HAS_IMAGES", Label = "Images")] public string HasImages { get; set; }
+        [PropertyDescription(FieldName = "PRIMARY_PROVIDER_ID", Label = "Primary Provider Id")] public int? PrimaryProviderId { get; set; }
+        [PropertyDescription(FieldName = "DIVISION_ID", Label = "Division Id")] public int? DivisionId { get; set; }
+
+        /// <summary>What a check-in notification tells: who checked in, when, for which appointment.</summary>
+        public string AlertText => string.Format("{0} checked in at {1:h:mm tt} for the {2:h:mm tt} appointment{3}.",
+            PatientName, CheckIn, StartDate, string.IsNullOrEmpty(ProviderName) ? "" : " with " + ProviderName);
     }
 }

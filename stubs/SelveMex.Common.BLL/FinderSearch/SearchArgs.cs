@@ -36,6 +36,8 @@ namespace SelveMex.Common.BLL.FinderSearch
         public bool IncludeAdminAppts { get; set; }
         public bool IncludeOtherProvidersInAppointmentList { get; set; }
         public DateTime? UpdateDate { get; set; }
+        /// <summary>The resources (division accesses) whose appointments are wanted besides those of PrimaryProviderIds.</summary>
+        public List<int> ResourceDivisionAccessIds { get; set; } = new List<int>();
     }
 
     /// <summary>The search of the plan finder; a criterion left null is not applied.</summary>

@@ -899,6 +899,14 @@ namespace SelveMex.Common.BLL.Prefs
         URI_Import,
         VIEW_GROUP_APPT_SERIES,
         AllowCrossDivisionAccessOnLabs,
+        DashboardAdminAppts,
+        OtherProvidersInAppointmentList,
+        ProviderCheckInNotifications,
+        OtherProvidersCheckInNotification,
+        AppointmentFinderSearches,
+        DefaultAppointmentFinderSearch,
+        AdminApptColor,
+        NotCheckedInColor,
     }
 
     /// <summary>How a preference is shown; Label names it in messages.</summary>

@@ -243,6 +243,23 @@ namespace SelveMex.Common.BLL.Scheduling
     /// <summary>Whether the recurrence of an appointment's series may be changed or removed.</summary>
     public class RecurrenceProceedChecker
     {
+        public RecurrenceProceedChecker()
+        {
+        }
+
+        /// <summary>The checks need no clock; the time service is taken as the callers give it.</summary>
+        public RecurrenceProceedChecker(Util.ITimeSvc timeSvc)
+        {
+        }
+
+        /// <summary>As CanProceedWithRecurrenceChange, telling onError the reasons it may not (nothing when it may).</summary>
+        public void CanProceedWithRecurrenceChange(AppointmentBLL appt, Action<string> onError)
+        {
+            List<string> errors = CanProceedWithRecurrenceChange(appt);
+            if (errors.Count > 0)
+                onError(string.Join(" ", errors));
+        }
+
         /// <summary>The reasons it may not: it is cancelled, or an appointment from it on has a checked-in patient.</summary>
         public List<string> CanProceedWithRecurrenceChange(AppointmentBLL appt)
         {

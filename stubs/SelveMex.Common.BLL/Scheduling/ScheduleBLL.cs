@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Scheduling
 {
     [ClassDescription(TableName = "SCHEDULE", FriendlyName = "Schedule")]
-    public class ScheduleBLL : EntityBase
+    public partial class ScheduleBLL : EntityBase
     {
         [PropertyDescription(FieldName = "SCHEDULE_ID", Label = "Schedule ID")] public int? ScheduleId { get; set; }
         [PropertyDescription(FieldName = "DAY", Required = true, Label = "Day")] public DateTime? Day { get; set; }
