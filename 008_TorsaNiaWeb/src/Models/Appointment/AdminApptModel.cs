@@ -50,6 +50,10 @@ namespace TorsaNia.Web.Models.Appointment
         [PropertyDescription(Label = "Schedule Exceptions Hash")]
         public int ScheduleExceptionsHash { get; set; }
 
+        /// <summary>The version of the appointment the client read, checked before a change is saved.</summary>
+        [PropertyDescription(Label = "Row Version")]
+        public string RowVersion { get; set; }
+
         /// <summary>
         /// A recurring appointment is modeled as first a parent entity, a 'series', which contains a pattern, 
         /// (everyday, every tuesday, every 2 weeks on mondays and wednesdays, etc), then a recurring entity is
@@ -104,6 +108,7 @@ namespace TorsaNia.Web.Models.Appointment
         public AdminApptModel(AdminApptBLL entity) : base(entity)
         {
             DivisionAccessIds = entity.DivisionAccessIDs.ToList();
+            RowVersion = entity.RowVersion;
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ using SelveMex.Common.Shared.Exceptions;
 using SelveMex.Common.Shared.Util;
 using EvmeTra.WebAPI.Common.Data;
 using System.Collections.Generic;
+using SelveMex.Common.BLL;
 
 namespace TorsaNia.Web.Models.Appointment
 {

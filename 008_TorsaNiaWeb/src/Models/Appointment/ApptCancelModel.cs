@@ -40,15 +40,15 @@ namespace TorsaNia.Web.Models.Appointment
         public bool AffectsRestOfSeries { get; set; } = false;
 
         /// <summary>
-        /// A cancellation reason is needed only for far appointments, and for them a missing reason
+        /// A cancellation reason is needed only for patient appointments, and for them a missing reason
         /// is an error.
         /// </summary>
         protected override bool InternalValidate()
         {
             base.InternalValidate();
 
-            // only required for far appts
-            if (AppointmentKind == AppointmentKind.Far)
+            // only required for patient appts
+            if (AppointmentKind == AppointmentKind.Patient)
             {
                 if (!CancellationReasonId.HasValue)
                 {

@@ -26,6 +26,7 @@ namespace TorsaNia.Web.Models.Appointment
             // This is a copy, so later edits to the model list do not touch the entity until
             // MapToEntity.
             this.DivisionAccessIds = bll.DivisionAccessIDs.ToList();
+            this.RowVersion = bll.RowVersion;
 
             // A reason with no id comes out as -1, so the list keeps one entry per reason.
             bll.Reasons.ForEach(r => this.ReasonForAppointmentIds.Add(r.ReasonForAppointmentId ?? -1));
@@ -54,6 +55,10 @@ namespace TorsaNia.Web.Models.Appointment
 
         [PropertyDescription(Label = "Schedule Exceptions Hash")]
         public int ScheduleExceptionsHash { get; set; }
+
+        /// <summary>The version of the appointment the client read, checked before a change is saved.</summary>
+        [PropertyDescription(Label = "Row Version")]
+        public string RowVersion { get; set; }
 
         [PropertyDescription(Label = "Division Access Ids")]
         public List<int> DivisionAccessIds { get; } = new List<int>();

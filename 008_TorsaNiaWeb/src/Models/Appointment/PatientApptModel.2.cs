@@ -55,6 +55,7 @@ namespace TorsaNia.Web.Models.Appointment
             // call-back number and notes read back as "Restricted" whenever the user lacks access.
             PatientRestrictedAndAccessDenied = !userCanAccessRestrictedPatient;
             DivisionAccessIds = ((AppointmentBLL) entity).DivisionAccessIDs.ToList();
+            RowVersion = entity.RowVersion;
             primaryPhoneNumber = entity.PrimaryPhoneNumber;
             institutionid = entity.Institutionid;
             // A reason with no ReasonForAppointmentId is stored as -1, so the list keeps one entry
@@ -143,6 +144,10 @@ namespace TorsaNia.Web.Models.Appointment
         
         [PropertyDescription(Label = "Schedule Exceptions Hash")]
         public int ScheduleExceptionsHash { get; set; }
+
+        /// <summary>The version of the appointment the client read, checked before a change is saved.</summary>
+        [PropertyDescription(Label = "Row Version")]
+        public string RowVersion { get; set; }
 
         [PropertyDescription(Label = "Recurrence Pattern")]
         [TypeScriptCodeGenReference("RecurrencePatternModel", "")]

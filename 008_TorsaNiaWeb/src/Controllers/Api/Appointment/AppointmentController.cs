@@ -16,6 +16,7 @@ using TorsaNia.Web.Models.Lookup;
 using TorsaNia.Web.Util;
 using TorsaNia.Web.Util.ResponseError;
 using EvmeTra.WebAPI.Common.Util.Http;
+using SelveMex.Common.BLL.Scheduling;
 
 namespace TorsaNia.Web.Controllers.Api.Appointment
 {

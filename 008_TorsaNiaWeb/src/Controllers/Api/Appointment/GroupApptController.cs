@@ -240,10 +240,10 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
             // The service does the work and the validation of the add; only its error, if any, is
             // mapped to an HTTP response here.
             var result = this.groupApptSvc.AddPatient(
-                apptId: model.AppointmentId.Value,
+                groupApptId: model.AppointmentId.Value,
                 patientId: model.PatientId.Value,
                 addToSeries: model.AddToSeries,
-                confirmedExceptionsHash: model.ScheduleExceptionsHash);
+                previousHash: model.ScheduleExceptionsHash);
 
             return !result.HasError  
                 ? responseMaker.CreateOkResponse(Request, new AddToGroupResultModel(result))
@@ -264,7 +264,7 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
             var result = this.groupApptSvc.AddFromSignUpSheet(
                 groupApptId: model.AppointmentId.Value,
                 addToSeries: model.AddToSeries,
-                confirmedExceptionsHash: model.ScheduleExceptionsHash);
+                previousHash: model.ScheduleExceptionsHash);
 
             return !result.HasError
                 ? responseMaker.CreateOkResponse(Request, new AddFromSignUpSheetResultModel(result))
@@ -284,10 +284,10 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
             // When removeFromSeries is set, the removal is passed to the service for the whole
             // series and not just this appointment.
             var result = this.groupApptSvc.RemovePatient(
-                apptId: model.AppointmentId.Value,
+                groupApptId: model.AppointmentId.Value,
                 patientId: model.PatientId.Value,
                 removeFromSeries: model.RemoveFromSeries,
-                schedulingExceptionsHash: model.ScheduleExceptionsHash);
+                previousHash: model.ScheduleExceptionsHash);
 
             return !result.HasError
                 ? responseMaker.CreateOkResponse(Request, new RemoveFromGroupResultModel(result))

@@ -11,6 +11,7 @@ using System.Web.Http;
 using EvmeTra.WebAPI.Common.Models;
 using PatientSeriesBLL = SelveMex.Common.BLL.Appointment.PatientSeriesBLL;
 using GroupAppointment = SelveMex.Common.BLL.Appointment.GroupAppointmentSeriesBLL;
+using SelveMex.Common.BLL;
 
 namespace TorsaNia.Web.Controllers.Api.Appointment
 {
