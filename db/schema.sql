@@ -1369,6 +1369,7 @@ CREATE TABLE label (
     name TEXT,
     label_type INT,
     label_definition TEXT,
+    is_published TINYINT(1),
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -3604,6 +3605,7 @@ CREATE VIEW label_finder_view AS
     SELECT m.label_id,
            m.name,
            m.label_type,
+           m.is_published,
            m.create_user,
            m.create_date,
            m.update_user,

@@ -11,5 +11,6 @@ namespace SelveMex.Common.BLL.Labels
         [PropertyDescription(FieldName = "NAME")] public string Name { get; set; }
         [PropertyDescription(FieldName = "LABEL_TYPE")] public LabelType? LabelType { get; set; }
         [PropertyDescription(FieldName = "LABEL_DEFINITION")] public string LabelDefinition { get; set; }
+        [PropertyDescription(FieldName = "IS_PUBLISHED")] public bool? IsPublished { get; set; }
     }
 }
