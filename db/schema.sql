@@ -2814,7 +2814,7 @@ CREATE TABLE report (
     description TEXT,
     is_published TINYINT(1),
     publish_context INT,
-    report_contents TEXT,
+    report_contents LONGBLOB,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );

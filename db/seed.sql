@@ -273,3 +273,10 @@ INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
     ('DefaultAppointmentFinderSearch', 1, 'Default Appointment Search', NULL),
     ('AdminApptColor', 1, 'Admin Appointment Color', NULL),
     ('NotCheckedInColor', 1, 'Not Checked-In Color', NULL);
+
+-- Reports: who may author them (no one by default) and run them (everyone); printing a label checks the
+-- privilege the code names by number 269 (MedicationFavoriteAdd), granted by default.
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('AuthorReports', 2, 'Author Reports', 'false'),
+    ('ReportAccess', 2, 'Run Reports', 'true'),
+    ('MedicationFavoriteAdd', 2, 'Medication Favorite Add', 'true');

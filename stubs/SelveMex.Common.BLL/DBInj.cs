@@ -16,6 +16,9 @@ namespace SelveMex.Common.BLL
 
         /// <summary>Deletes the row whose keyField holds id, in the transaction.</summary>
         void Delete(TransBLL trans, string tableName, string keyField, int id);
+
+        /// <summary>Runs a query whose values are the parameters @p0, @p1, ... (an end-user report's own SQL).</summary>
+        DataSet Execute(string sql, System.Collections.Generic.IList<object> values);
     }
 
     public class DBInj : IDB
@@ -26,6 +29,9 @@ namespace SelveMex.Common.BLL
         {
             this.connectionString = connectionString;
         }
+
+        public DataSet Execute(string sql, System.Collections.Generic.IList<object> values) =>
+            new BaseDAL(new DALConfig(connectionString)).AdHocSelect(sql, "QUERY", values);
 
         public DataSet Search(string tableName, string[] fieldNames, string sortExpression, params Predicate[] predicates)
         {

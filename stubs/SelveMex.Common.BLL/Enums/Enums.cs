@@ -5398,7 +5398,10 @@ namespace SelveMex.Common.BLL
         [Description("Patient")]
         Patient = 0,
         [Description("Encounter")]
-        Encounter = 1
+        Encounter = 1,
+        // The context the report lists put first: a report run from the menu (no screen of the UI publishes to it).
+        [Description("Menu")]
+        Menu = 2
     }
 
     public enum RequisitionType
@@ -5410,7 +5413,9 @@ namespace SelveMex.Common.BLL
         [Description("Quest")]
         Quest = 2,
         [Description("CLP")]
-        CLP = 3
+        CLP = 3,
+        // The other name callers give LabCorp's requisitions.
+        LabCorpIntegrated = LabCorp
     }
 
     public enum ResultStatusType

@@ -907,6 +907,8 @@ namespace SelveMex.Common.BLL.Prefs
         DefaultAppointmentFinderSearch,
         AdminApptColor,
         NotCheckedInColor,
+        AuthorReports,
+        ReportAccess,
     }
 
     /// <summary>How a preference is shown; Label names it in messages.</summary>

@@ -13,6 +13,6 @@ namespace SelveMex.Common.BLL.Report
         [PropertyDescription(FieldName = "DESCRIPTION")] public string Description { get; set; }
         [PropertyDescription(FieldName = "IS_PUBLISHED")] public bool? IsPublished { get; set; }
         [PropertyDescription(FieldName = "PUBLISH_CONTEXT")] public ReportPublishContext? PublishContext { get; set; }
-        [PropertyDescription(FieldName = "REPORT_CONTENTS")] public string ReportContents { get; set; }
+        [PropertyDescription(FieldName = "REPORT_CONTENTS")] public byte[] ReportContents { get; set; }
     }
 }

@@ -10,5 +10,8 @@ namespace SelveMex.Common.BLL.Report
         [PropertyDescription(FieldName = "REPORT_FOLDER_ID")] public int? ReportFolderId { get; set; }
         [PropertyDescription(FieldName = "PARENT_FOLDER_ID")] public int? ParentFolderId { get; set; }
         [PropertyDescription(FieldName = "NAME")] public string Name { get; set; }
+
+        /// <summary>The other name callers give the folder's id.</summary>
+        public int? FolderId => ReportFolderId;
     }
 }

@@ -27,5 +27,12 @@ namespace SelveMex.Common.Shared.Enums
         XML = 9,
         /// <summary>The server code's name for a character column.</summary>
         String = VarChar2,
+        /// <summary>The names the report prompts give the types.</summary>
+        Integer = Int,
+        ShortInteger = Enum,
+        Date = DateTime,
+        Currency = Money,
+        Text = VarChar2,
+        Memo = CLOB,
     }
 }
