@@ -1,7 +1,9 @@
 using System.Linq;
+using System.Text;
 using System.Net;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Labels;
+using SelveMex.Common.BLL.Patient;
 using Xunit;
 
 namespace TorsaNia.Web.Tests
@@ -11,13 +13,15 @@ namespace TorsaNia.Web.Tests
     {
         private readonly string tag = TestData.Tag();
 
-        private void Label(string name, bool published)
+        private LabelBLL Label(string name, bool published, LabelType type = LabelType.Medication, string definition = null)
         {
             LabelBLL label = TestData.Factory.Create<LabelBLL>();
             label.Name = name;
-            label.LabelType = LabelType.Medication;
+            label.LabelType = type;
             label.IsPublished = published;
+            label.LabelDefinition = definition;
             label.Save();
+            return label;
         }
 
         [Fact]
@@ -32,6 +36,25 @@ namespace TorsaNia.Web.Tests
                 Assert.Equal(HttpStatusCode.OK, status);
                 var mine = body.Where(l => ((string)l["name"]).StartsWith(tag)).ToList();
                 Assert.Equal(new object[] { tag + " vial", (int)LabelType.Medication }, new object[] { (string)mine.Single()["name"], (int)mine.Single()["labelType"] });
+            }
+        }
+    
+        [Fact]
+        public void PatientLabel_PrintsTheColumnsItsDefinitionNames_AndIsRefusedForARestrictedPatientWithoutAccess()
+        {
+            PatientBLL patient = TestData.Patient(tag);
+            PatientBLL restricted = TestData.Patient(tag, restricted: true);
+            LabelBLL label = Label(tag + " chart", true, LabelType.Patient, "LAST_NAME\nFIRST_NAME");
+            TestData.User(tag);
+            using (var api = new WebApiHost(tag))
+            {
+                var (status, type, pdf) = api.GetFile($"api/Label/{label.LabelId}/{patient.PatientId}");
+
+                Assert.Equal(HttpStatusCode.OK, status);
+                Assert.Equal("application/pdf", type);
+                string text = Encoding.GetEncoding("ISO-8859-1").GetString(pdf);
+                Assert.Contains("(" + tag + ") Tj T*\n(Pat) Tj", text);
+                Assert.Equal(HttpStatusCode.Forbidden, api.GetFile($"api/Label/{label.LabelId}/{restricted.PatientId}").Status);
             }
         }
     }

@@ -41,8 +41,13 @@ namespace TorsaNia.Web.Tests
             Kernel = (IKernel)typeof(NinjectWebCommon).GetMethod("CreateKernel", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             // The Web API reads the user from HttpContext.Current.User, which the JWT middleware sets.
             Kernel.Bind<IPrincipal>().ToMethod(ctx => principal).WhenInjectedInto<DravivelUserBLLProvider>();
-            // No ".Reg" module of the build binds it yet (the report names it).
-            Kernel.Bind<ICurrentUserWrapperFactory>().ToFactory();
+            // No ".Reg" module of the build binds these yet (the report names them; 003's CommonUIReportReg binds the two report factories).
+            if (Kernel.TryGet(typeof(ICurrentUserWrapperFactory)) == null)
+                Kernel.Bind<ICurrentUserWrapperFactory>().ToFactory();
+            if (Kernel.TryGet(typeof(SelveMex.Common.UI.Report.IReportFactory)) == null)
+                Kernel.Bind<SelveMex.Common.UI.Report.IReportFactory>().ToFactory();
+            if (Kernel.TryGet(typeof(SelveMex.Common.UI.Labels.ILabelFactory)) == null)
+                Kernel.Bind<SelveMex.Common.UI.Labels.ILabelFactory>().ToFactory();
 
             // As Startup.Configuration does: StdPaResponse names an entity type by making one.
             SelveMex.Common.BLL.DB.ToggleThrowExceptionOnLegacyCtor(false);
@@ -68,6 +73,13 @@ namespace TorsaNia.Web.Tests
         public (HttpStatusCode Status, JToken Body) Put(string uri, object body) => Send(HttpMethod.Put, uri, body);
 
         public (HttpStatusCode Status, JToken Body) Delete(string uri) => Send(HttpMethod.Delete, uri, null);
+
+        /// <summary>A GET whose answer is a file (a PDF): its status, content type and bytes.</summary>
+        public (HttpStatusCode Status, string ContentType, byte[] Bytes) GetFile(string uri)
+        {
+            HttpResponseMessage response = client.GetAsync(uri).Result;
+            return (response.StatusCode, response.Content?.Headers.ContentType?.MediaType, response.Content?.ReadAsByteArrayAsync().Result);
+        }
 
         public (HttpStatusCode Status, JToken Body) Send(HttpMethod method, string uri, object body)
         {
