@@ -55,7 +55,6 @@ namespace TorsaNia.Web.Tests
             WebApiConfig.Configure(config);
             // ApiControllerPreconditionHandler reads the ASP.NET session, which a host in memory has not.
             config.MessageHandlers.Clear();
-            config.Services.Add(typeof(System.Web.Http.ExceptionHandling.IExceptionLogger), new DebugLog()); /*DEBUG-API1*/
             config.MessageHandlers.Add(new SignedIn(principal));
             Ninject.Web.WebApi.NinjectDependencyResolver.Install(config, Kernel);
             server = new HttpServer(config);
@@ -88,7 +87,6 @@ namespace TorsaNia.Web.Tests
                 request.Content = new StringContent(JsonConvert.SerializeObject(body), System.Text.Encoding.UTF8, "application/json");
             HttpResponseMessage response = client.SendAsync(request).Result;
             string text = response.Content?.ReadAsStringAsync().Result;
-            if ((int)response.StatusCode >= 400) /*DEBUG-API1*/ lock (typeof(WebApiHost)) System.IO.File.AppendAllText("/tmp/api1_500.txt", uri + "\n" + text + "\n");
             return (response.StatusCode, string.IsNullOrEmpty(text) ? null : JToken.Parse(text));
         }
 
@@ -98,8 +96,6 @@ namespace TorsaNia.Web.Tests
             server.Dispose();
             Kernel.Dispose();
         }
-
-        /*DEBUG-API1*/ private class DebugLog : System.Web.Http.ExceptionHandling.ExceptionLogger { public override void Log(System.Web.Http.ExceptionHandling.ExceptionLoggerContext c) { lock (typeof(WebApiHost)) System.IO.File.AppendAllText("/tmp/api1_500.txt", c.Exception + "\n"); } }
 
         /// <summary>Signs the request in, as the JWT bearer middleware does before Web API sees it.</summary>
         private class SignedIn : DelegatingHandler
