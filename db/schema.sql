@@ -428,6 +428,8 @@ CREATE TABLE code_folder_item (
     code_folder_id INT,
     health_resource_id INT,
     medid INT,
+    clinical_code_id INT,
+    diagnostic_code_id INT,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -1367,6 +1369,7 @@ CREATE TABLE label (
     name TEXT,
     label_type INT,
     label_definition TEXT,
+    is_published TINYINT(1),
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -2811,7 +2814,7 @@ CREATE TABLE report (
     description TEXT,
     is_published TINYINT(1),
     publish_context INT,
-    report_contents TEXT,
+    report_contents LONGBLOB,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -3244,16 +3247,22 @@ CREATE VIEW accommodation_app_view AS
            m.preferred_pronoun,
            NULL AS term,
            NULL AS year,
-           NULL AS site,
+           (SELECT x.name FROM site x WHERE x.site_id = m.site_id) AS site,
            m.impact1,
            m.impact2,
            m.previous_accommodations,
-           NULL AS status,
+           CASE m.application_status WHEN 0 THEN 'Pending Submission' WHEN 1 THEN 'Pending Review'
+                WHEN 2 THEN 'Meeting Requested' WHEN 3 THEN 'Meeting Scheduled' WHEN 4 THEN 'Pending Notification'
+                WHEN 5 THEN 'Completed' WHEN 6 THEN 'Incomplete' WHEN 7 THEN 'Additional Information Requested'
+                WHEN 8 THEN 'Inactive' END AS status,
            p.restrict_access AS patient_restricted,
-           NULL AS assigned_to,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.assigned_to_id) AS assigned_to,
            m.reviewers_note,
            m.submitted_date,
            m.other_accommodations_requested,
+           m.application_status,
+           m.assigned_to_id,
+           m.site_id,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -3282,7 +3291,7 @@ CREATE VIEW appointment_finder_view AS
            m.exam_out,
            m.triage_in,
            m.triage_out,
-           CASE WHEN m.note IS NULL THEN 0 ELSE 1 END AS has_note,
+           CASE WHEN m.note IS NULL OR m.note = '' THEN 'N' ELSE 'Y' END AS has_note,
            m.start_date,
            p.last_name || ', ' || p.first_name AS patient_name,
            m.patient_id,
@@ -3305,7 +3314,9 @@ CREATE VIEW appointment_finder_view AS
            NULL AS other_providers,
            NULL AS resources,
            (SELECT x.name FROM appointment_type x WHERE x.appointment_type_id = m.appointment_type_id) AS type_name,
-           NULL AS reasons,
+           (SELECT GROUP_CONCAT(r.description ORDER BY r.description SEPARATOR ', ') FROM appointment_reason ar
+             JOIN reason_for_appointment r ON r.reason_for_appointment_id = ar.reason_for_appointment_id
+             WHERE ar.appointment_id = m.appointment_id) AS reasons,
            (SELECT x.name FROM division x WHERE x.division_id = m.division_id) AS division_name,
            NULL AS patient_phone,
            CASE WHEN m.type_discrim = 'AdminApptBLL' THEN 1 ELSE 0 END AS is_admin_appt,
@@ -3319,6 +3330,8 @@ CREATE VIEW appointment_finder_view AS
            p.restrict_access AS patient_restricted,
            NULL AS can_access,
            NULL AS has_images,
+           m.primary_provider_id,
+           m.division_id,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -3352,6 +3365,7 @@ CREATE VIEW client_list_view AS
            NULL AS diags,
            p.restrict_access AS patient_restricted,
            NULL AS can_access,
+           m.client_status_id,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -3384,24 +3398,27 @@ CREATE VIEW dravivel_user_view AS
 CREATE VIEW encounter_patient_health_view AS
     SELECT m.encounter_patient_health_id,
            m.health_resource_id,
-           NULL AS division_id,
+           e.division_id,
            m.encounter_id,
-           NULL AS name,
-           NULL AS description,
-           NULL AS encounter_date,
-           NULL AS who_provided_display_name,
+           h.name,
+           h.description,
+           e.encounter_date,
+           (SELECT x.last_name || ', ' || x.first_name FROM dravivel_user x WHERE x.dravivel_user_id = m.who_provided) AS who_provided_display_name,
+           m.patient_id,
            m.create_user,
            m.create_date,
            m.update_user,
            m.update_date,
            m.delete_user,
            m.delete_date
-    FROM encounter_patient_health m;
+    FROM encounter_patient_health m
+    LEFT JOIN encounter e ON e.encounter_id = m.encounter_id
+    LEFT JOIN health_resource h ON h.health_resource_id = m.health_resource_id;
 
 CREATE VIEW exposure_finder_view AS
     SELECT m.exposure_id AS expr_exposure_id,
            m.sport_id AS expr_sport_id,
-           NULL AS expr_sport_id_text,
+           (SELECT x.name FROM sport x WHERE x.sport_id = m.sport_id) AS expr_sport_id_text,
            m.event_date AS expr_event_date,
            m.event_time AS expr_event_time,
            m.event_order AS expr_event_order,
@@ -3409,9 +3426,9 @@ CREATE VIEW exposure_finder_view AS
            m.event_type AS expr_event_type,
            NULL AS expr_event_type_text,
            m.sport_season_id AS expr_sport_season_id,
-           NULL AS expr_sport_season_id_text,
+           (SELECT x.name FROM sport_season x WHERE x.sport_season_id = m.sport_season_id) AS expr_sport_season_id_text,
            m.sport_surface_id AS expr_sport_surface_id,
-           NULL AS expr_sport_surface_id_text,
+           (SELECT x.name FROM sport_surface x WHERE x.sport_surface_id = m.sport_surface_id) AS expr_sport_surface_id_text,
            m.total_athletes AS expr_total_athletes,
            m.number_athletes AS expr_number_athletes,
            m.active AS expr_active,
@@ -3489,9 +3506,11 @@ CREATE VIEW kit_item_finder_view AS
            m.days_supply,
            m.discontinued,
            m.discontinued_reason,
-           NULL AS filled,
-           NULL AS description,
-           NULL AS code,
+           CASE WHEN EXISTS (SELECT 1 FROM kit_item_fill f WHERE f.kit_item_id = m.kit_item_id AND COALESCE(f.returned_to_stock, 0) = 0) THEN 1 ELSE 0 END AS filled,
+           (SELECT c.description FROM clinical_code c WHERE c.clinical_code_id = m.clinical_code_id) AS description,
+           (SELECT c.code FROM clinical_code c WHERE c.clinical_code_id = m.clinical_code_id) AS code,
+           (SELECT GROUP_CONCAT(DATE_FORMAT(l.expiration_date, '%Y-%m-%d') ORDER BY l.expiration_date SEPARATOR ',') FROM li_lot l
+             WHERE l.clinical_code_id = m.clinical_code_id AND l.remaining_units > 0 AND l.expiration_date IS NOT NULL) AS exp_dates,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -3507,8 +3526,8 @@ CREATE VIEW kit_template_item_finder_view AS
            m.sig,
            m.quantity,
            m.days_supply,
-           NULL AS description,
-           NULL AS code,
+           (SELECT c.description FROM clinical_code c WHERE c.clinical_code_id = m.clinical_code_id) AS description,
+           (SELECT c.code FROM clinical_code c WHERE c.clinical_code_id = m.clinical_code_id) AS code,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -3519,7 +3538,7 @@ CREATE VIEW kit_template_item_finder_view AS
 
 CREATE VIEW lab_finder_view AS
     SELECT m.lab_id,
-           NULL AS order_date,
+           m.test_date AS order_date,
            m.description,
            m.code,
            (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.ordering_provider_id) AS ordering_provider_display_name,
@@ -3532,7 +3551,19 @@ CREATE VIEW lab_finder_view AS
            NULL AS has_images,
            e.encounter_date AS encounter_date,
            NULL AS sign_off_status,
-           NULL AS should_use_alt_text_color,
+           0 AS should_use_alt_text_color,
+           m.encounter_id,
+           e.patient_id,
+           e.division_id,
+           m.outside_provider_id,
+           m.ordering_user_id,
+           m.ordering_provider_id,
+           m.clinical_code_id,
+           m.active,
+           m.certified_date,
+           m.request_status,
+           m.test_date,
+           m.restricted,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -3545,9 +3576,9 @@ CREATE VIEW lab_finder_view AS
 CREATE VIEW lab_result_detail_view AS
     SELECT m.lab_result_detail_id,
            m.lab_result_id,
-           NULL AS lab_id,
-           NULL AS result_date,
-           NULL AS lab_result_status,
+           r.lab_id,
+           r.result_date,
+           r.lab_result_status,
            m.value_type,
            m.name,
            m.observation_value,
@@ -3558,18 +3589,23 @@ CREATE VIEW lab_result_detail_view AS
            m.observation_date,
            NULL AS value_as_double,
            NULL AS abnormal_color,
+           e.patient_id,
            m.create_user,
            m.create_date,
            m.update_user,
            m.update_date,
            m.delete_user,
            m.delete_date
-    FROM lab_result_detail m;
+    FROM lab_result_detail m
+    LEFT JOIN lab_result r ON r.lab_result_id = m.lab_result_id
+    LEFT JOIN lab l ON l.lab_id = r.lab_id
+    LEFT JOIN encounter e ON e.encounter_id = l.encounter_id;
 
 CREATE VIEW label_finder_view AS
     SELECT m.label_id,
            m.name,
            m.label_type,
+           m.is_published,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -3793,9 +3829,18 @@ CREATE VIEW patient_image_view AS
            m.patient_id,
            NULL AS assigned,
            NULL AS assignment_details,
-           NULL AS image_type_name,
+           (SELECT x.name FROM img_type x WHERE x.img_type_id = m.img_type_id) AS image_type_name,
            m.img_type_id,
-           NULL AS tag_name,
+           (SELECT x.name FROM img_tag x WHERE x.img_tag_id = m.img_tag_id) AS tag_name,
+           m.encounter_id,
+           m.encounter_note_id,
+           m.referral_inbound_id,
+           m.lab_id,
+           m.radiology_id,
+           m.appointment_id,
+           m.accommodation_application_id,
+           m.patient_injury_id,
+           m.published_to_portal,
            NULL AS sign_off_status,
            m.review_note,
            m.indexing_note,
@@ -3898,11 +3943,12 @@ CREATE VIEW plan_finder_view AS
            m.inst_group,
            m.interface_id,
            m.note,
-           NULL AS state,
+           (SELECT x.abbreviation FROM state x WHERE x.state_id = m.state_id) AS state,
            m.auto_bursar,
            (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.contact_user_id) AS contact_display_name,
            (SELECT x.name FROM fee_schedule x WHERE x.fee_schedule_id = m.fee_schedule_id) AS fee_schedule_name,
            m.secondary,
+           m.state_id,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -3915,14 +3961,14 @@ CREATE VIEW private_note_view AS
     SELECT m.private_note_id,
            m.patient_id,
            m.encounter_id,
-           NULL AS encounter_date,
+           (SELECT e.encounter_date FROM encounter e WHERE e.encounter_id = m.encounter_id) AS encounter_date,
            m.division_id,
-           NULL AS division,
-           NULL AS note_type_id,
-           NULL AS note_type,
+           (SELECT x.name FROM division x WHERE x.division_id = m.division_id) AS division,
+           m.private_note_type_id AS note_type_id,
+           (SELECT x.name FROM private_note_type x WHERE x.private_note_type_id = m.private_note_type_id) AS note_type,
            m.note,
            m.dravivel_user_id,
-           NULL AS dravivel_user,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.dravivel_user_id) AS dravivel_user,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -4184,6 +4230,7 @@ CREATE VIEW transform_lab_view AS
            NULL AS prov_of_record_display_name,
            NULL AS requisition_type,
            NULL AS auto_print_label,
+           m.interface_id,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -4196,33 +4243,38 @@ CREATE VIEW transform_lab_view AS
 
 CREATE VIEW user_resource_div_access_view AS
     SELECT m.division_access_id,
-           NULL AS site_name,
-           (SELECT x.name FROM division x WHERE x.division_id = m.division_id) AS division_name,
-           NULL AS user_account_id,
+           (SELECT s.name FROM site s WHERE s.site_id = d.site_id) AS site_name,
+           d.name AS division_name,
+           COALESCE(m.dravivel_user_id, m.dravivel_resource_id) AS user_account_id,
            m.division_id,
            NULL AS free_time,
            NULL AS next_avail_appt_time,
-           NULL AS is_user,
-           NULL AS type,
-           NULL AS display_name,
-           NULL AS counseling,
+           CASE WHEN m.dravivel_user_id IS NULL THEN 0 ELSE 1 END AS is_user,
+           CASE WHEN m.dravivel_user_id IS NULL THEN 'Resource' WHEN u.is_provider = 1 THEN 'Provider' ELSE 'Staff' END AS type,
+           CASE WHEN u.first_name IS NULL THEN u.last_name ELSE CONCAT(u.last_name, ', ', u.first_name) END AS display_name,
+           d.counseling,
+           m.active,
+           m.schedulable,
            m.create_user,
            m.create_date,
            m.update_user,
            m.update_date,
            m.delete_user,
            m.delete_date
-    FROM division_access m;
+    FROM division_access m
+    JOIN division d ON d.division_id = m.division_id
+    LEFT JOIN dravivel_user u ON u.dravivel_user_id = m.dravivel_user_id;
 
 CREATE VIEW vaccine_quick_add_view AS
     SELECT m.custom_vaccine_type_id,
            NULL AS imm_vaccine_type,
-           NULL AS imm_vaccine_type_text,
+           m.name AS imm_vaccine_type_text,
            NULL AS vaccine_date1,
            NULL AS vaccine_date2,
            NULL AS vaccine_date3,
            NULL AS vaccine_date4,
            NULL AS vaccine_date5,
+           m.active,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -4231,12 +4283,32 @@ CREATE VIEW vaccine_quick_add_view AS
            m.delete_date
     FROM custom_vaccine_type m;
 
+-- The patients each user opened last (the patient finder's most recent list).
+CREATE TABLE patient_finder_history (
+    patient_finder_history_id INT AUTO_INCREMENT PRIMARY KEY,
+    dravivel_user_id INT NOT NULL,
+    patient_id INT NOT NULL,
+    access_date DATETIME(6) NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME,
+    CONSTRAINT uk_patient_finder_history UNIQUE (dravivel_user_id, patient_id)
+);
+
 -- The tables and columns 006's services use.
 CREATE TABLE dravivel_user_proxy (
     dravivel_user_proxy_id INT AUTO_INCREMENT PRIMARY KEY,
     dravivel_user_id INT NOT NULL,
     proxy_user_id INT NOT NULL,
     task_type INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+-- The providers and resources (DIVISION_ACCESS rows) each appointment books.
+CREATE TABLE appointment_division_access (
+    appointment_division_access_id INT AUTO_INCREMENT PRIMARY KEY,
+    appointment_id INT,
+    division_access_id INT NOT NULL,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -4294,6 +4366,39 @@ CREATE TABLE medication_diagnosis (
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
+-- The logical locks held, for the lock manager.
+CREATE VIEW lock_view AS
+    SELECT m.logical_lock_id,
+           m.table_name AS lock_name,
+           m.record_id AS identifying_key,
+           TIMESTAMPDIFF(MINUTE, m.create_date, SYSDATE()) AS elapsed_minutes,
+           m.create_user AS lock_owner,
+           m.create_date AS date_acquired,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM logical_lock m;
+
+-- The lab interfaces whose requisitions are transformed before they are sent.
+CREATE TABLE transform_lab (
+    transform_lab_id INT AUTO_INCREMENT PRIMARY KEY,
+    interface_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+-- The divisions a code folder is kept for (none: every division).
+CREATE TABLE code_folder_division (
+    code_folder_division_id INT AUTO_INCREMENT PRIMARY KEY,
+    code_folder_id INT,
+    division_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
 -- The transport an interface sends with (TransportDradaRaOutV2: the e-prescribing network).
 ALTER TABLE interface ADD COLUMN transport_type VARCHAR(100);
 
@@ -4319,6 +4424,16 @@ CREATE TABLE scenario_ppd (
     scenario_ppd_id INT AUTO_INCREMENT PRIMARY KEY,
     scenario_id INT,
     step_number INT,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
+-- A provider's own length for a type of appointment in a division (the appointment type lookups read it).
+CREATE TABLE user_appt_type (
+    user_appt_type_id INT AUTO_INCREMENT PRIMARY KEY,
+    division_access_id INT NOT NULL,
+    appointment_type_id INT NOT NULL,
+    length INT,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );

@@ -134,3 +134,149 @@ INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
 -- The general note's parts (the chart renderer's template XML).
 UPDATE chart_template SET template = '<ChartTemplate><Part id="Demographics" /><Part id="EncounterInfo" /><ChiefComplaintPart id="ChiefComplaint" /><Part id="Vitals" /><Part id="Allergies" /><Part id="Diagnosis" /><Part id="Procedures" /><Part id="Medications" /><Part id="Immunizations" /><Part id="Labs" /><Part id="Radiology" /><Part id="HealthResource" /></ChartTemplate>'
 WHERE chart_template_id = 1;
+
+-- The privileges the Web API's screens check (PrefAccess), granted by default.
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('ACCESS_OTHER_PROVIDER_APPTS', 2, 'ACCESS_OTHER_PROVIDER_APPTS', 'true'),
+    ('APPOINTMENT_CAN_ADD_APPT', 2, 'APPOINTMENT_CAN_ADD_APPT', 'true'),
+    ('APPOINTMENT_CAN_EDIT_APPT', 2, 'APPOINTMENT_CAN_EDIT_APPT', 'true'),
+    ('APPT_CalendarEnableUse', 2, 'APPT_CalendarEnableUse', 'true'),
+    ('APPT_SCHEDULE_MAINT_ACCESS_ID', 2, 'APPT_SCHEDULE_MAINT_ACCESS_ID', 'true'),
+    ('APPT_SCHEDULE_MAINT_DELETE_ID', 2, 'APPT_SCHEDULE_MAINT_DELETE_ID', 'true'),
+    ('APPT_SCHEDULE_MAINT_SAVE_ID', 2, 'APPT_SCHEDULE_MAINT_SAVE_ID', 'true'),
+    ('AllowPrinting_Lab', 2, 'AllowPrinting_Lab', 'true'),
+    ('AllowPrinting_PatForms', 2, 'AllowPrinting_PatForms', 'true'),
+    ('Appointment_WebForms_Manage', 2, 'Appointment_WebForms_Manage', 'true'),
+    ('BLL_GUARANTOR_MODIFY', 2, 'BLL_GUARANTOR_MODIFY', 'true'),
+    ('BLL_IMG_ROLE_USER', 2, 'BLL_IMG_ROLE_USER', 'true'),
+    ('BLL_IMG_ROLE_USER_SAVE', 2, 'BLL_IMG_ROLE_USER_SAVE', 'true'),
+    ('COUNSELING_Access', 2, 'COUNSELING_Access', 'true'),
+    ('DRAVIVELVIEWREFERRALS', 2, 'DRAVIVELVIEWREFERRALS', 'true'),
+    ('DisplayPatientAllergies', 2, 'DisplayPatientAllergies', 'true'),
+    ('EDIT_GROUP_APPT_SERIES_MED_RECORD_NUM', 2, 'EDIT_GROUP_APPT_SERIES_MED_RECORD_NUM', 'true'),
+    ('EditPatientAllergies', 2, 'EditPatientAllergies', 'true'),
+    ('GRP_APPT_ADD_PREF_ID', 2, 'GRP_APPT_ADD_PREF_ID', 'true'),
+    ('GRP_APPT_EDIT_PREF_ID', 2, 'GRP_APPT_EDIT_PREF_ID', 'true'),
+    ('GRP_APPT_VIEW_PREF_ID', 2, 'GRP_APPT_VIEW_PREF_ID', 'true'),
+    ('IMM_ImmunizationsVaccines', 2, 'IMM_ImmunizationsVaccines', 'true'),
+    ('IMM_ImmunizationsVaccines_Add_Allow', 2, 'IMM_ImmunizationsVaccines_Add_Allow', 'true'),
+    ('IMM_ImmunizationsVaccines_Delete', 2, 'IMM_ImmunizationsVaccines_Delete', 'true'),
+    ('IMM_ImmunizationsVaccines_Edit_Allow', 2, 'IMM_ImmunizationsVaccines_Edit_Allow', 'true'),
+    ('ImageAccessSave', 2, 'ImageAccessSave', 'true'),
+    ('ImageAccessShowView', 2, 'ImageAccessShowView', 'true'),
+    ('InventoryMedication', 2, 'InventoryMedication', 'true'),
+    ('KioskAdminAppointmentDelete', 2, 'KioskAdminAppointmentDelete', 'true'),
+    ('KioskAdminAppointmentOps', 2, 'KioskAdminAppointmentOps', 'true'),
+    ('MenuAppointmentsDashboard', 2, 'MenuAppointmentsDashboard', 'true'),
+    ('OfficeAutoHttpRequestsAllowed', 2, 'OfficeAutoHttpRequestsAllowed', 'true'),
+    ('PMUS_Allergy_Menu', 2, 'PMUS_Allergy_Menu', 'true'),
+    ('PREFERENCE_VIEW_LOCKING', 2, 'PREFERENCE_VIEW_LOCKING', 'true'),
+    ('PmaSharedObjects_VWFrame_Snippets_Selector', 2, 'PmaSharedObjects_VWFrame_Snippets_Selector', 'true'),
+    ('PmaSharedObjects_VWFrame_Snippets_Snippet_Button_Add', 2, 'PmaSharedObjects_VWFrame_Snippets_Snippet_Button_Add', 'true'),
+    ('PmaSharedObjects_VWFrame_Snippets_Snippet_Button_Delete', 2, 'PmaSharedObjects_VWFrame_Snippets_Snippet_Button_Delete', 'true'),
+    ('PmaSharedObjects_VWFrame_Snippets_Snippet_Button_Edit', 2, 'PmaSharedObjects_VWFrame_Snippets_Snippet_Button_Edit', 'true'),
+    ('PrivateNote', 2, 'PrivateNote', 'true'),
+    ('RA_ALLOW_CHECKIN', 2, 'RA_ALLOW_CHECKIN', 'true'),
+    ('RA_SETUP_ALLOW_CHANGES', 2, 'RA_SETUP_ALLOW_CHANGES', 'true'),
+    ('RorApptRecurring_Delete', 2, 'RorApptRecurring_Delete', 'true'),
+    ('RorApptRecurring_Enabled', 2, 'RorApptRecurring_Enabled', 'true'),
+    ('SCHEDULE_APPTS_CAN_EDIT_OTHER_PROVIDER_APPTS', 2, 'SCHEDULE_APPTS_CAN_EDIT_OTHER_PROVIDER_APPTS', 'true'),
+    ('SCH_AccommodationPanel', 2, 'SCH_AccommodationPanel', 'true'),
+    ('SchedulingAccess', 2, 'SchedulingAccess', 'true'),
+    ('SchedulingCreate', 2, 'SchedulingCreate', 'true'),
+    ('SchedulingUpdate', 2, 'SchedulingUpdate', 'true'),
+    ('TransformViewsEdit', 2, 'TransformViewsEdit', 'true'),
+    ('URI_Import', 2, 'URI_Import', 'true'),
+    ('VIEW_GROUP_APPT_SERIES', 2, 'VIEW_GROUP_APPT_SERIES', 'true');
+
+-- The allergens the allergy finder offers.
+INSERT INTO allergy_finder_view (id, description, allergy_type, create_user, create_date) VALUES
+    (1, 'Penicillins', 0, 'seed', sysdate), (2, 'Sulfonamides', 0, 'seed', sysdate), (3, 'Amoxicillin', 1, 'seed', sysdate),
+    (4, 'Penicillin V Potassium', 1, 'seed', sysdate), (5, 'Ibuprofen', 1, 'seed', sysdate), (6, 'Latex', 2, 'seed', sysdate),
+    (7, 'Peanut', 2, 'seed', sysdate), (8, 'Egg Protein', 2, 'seed', sysdate);
+
+-- The object privileges (entity and action) of the Web API's records, granted by default.
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('DravivelUserPatientView', 2, 'DravivelUserPatient View', 'true'),
+    ('DravivelUserPatientAdd', 2, 'DravivelUserPatient Add', 'true'),
+    ('DravivelUserPatientEdit', 2, 'DravivelUserPatient Edit', 'true'),
+    ('DravivelUserPatientDelete', 2, 'DravivelUserPatient Delete', 'true'),
+    ('DravivelUserPatientAudit', 2, 'DravivelUserPatient Audit', 'true'),
+    ('DivisionView', 2, 'Division View', 'true'),
+    ('DivisionAdd', 2, 'Division Add', 'true'),
+    ('DivisionEdit', 2, 'Division Edit', 'true'),
+    ('DivisionDelete', 2, 'Division Delete', 'true'),
+    ('DivisionAudit', 2, 'Division Audit', 'true'),
+    ('PatientAllergyView', 2, 'PatientAllergy View', 'true'),
+    ('PatientAllergyAdd', 2, 'PatientAllergy Add', 'true'),
+    ('PatientAllergyEdit', 2, 'PatientAllergy Edit', 'true'),
+    ('PatientAllergyDelete', 2, 'PatientAllergy Delete', 'true'),
+    ('PatientAllergyAudit', 2, 'PatientAllergy Audit', 'true'),
+    ('ImgRoleView', 2, 'ImgRole View', 'true'),
+    ('ImgRoleAdd', 2, 'ImgRole Add', 'true'),
+    ('ImgRoleEdit', 2, 'ImgRole Edit', 'true'),
+    ('ImgRoleDelete', 2, 'ImgRole Delete', 'true'),
+    ('ImgRoleAudit', 2, 'ImgRole Audit', 'true'),
+    ('ExposureView', 2, 'Exposure View', 'true'),
+    ('ExposureAdd', 2, 'Exposure Add', 'true'),
+    ('ExposureEdit', 2, 'Exposure Edit', 'true'),
+    ('ExposureDelete', 2, 'Exposure Delete', 'true'),
+    ('ExposureAudit', 2, 'Exposure Audit', 'true'),
+    ('SnippetView', 2, 'Snippet View', 'true'),
+    ('SnippetAdd', 2, 'Snippet Add', 'true'),
+    ('SnippetEdit', 2, 'Snippet Edit', 'true'),
+    ('SnippetDelete', 2, 'Snippet Delete', 'true'),
+    ('SnippetAudit', 2, 'Snippet Audit', 'true'),
+    ('GuarantorView', 2, 'Guarantor View', 'true'),
+    ('GuarantorAdd', 2, 'Guarantor Add', 'true'),
+    ('GuarantorEdit', 2, 'Guarantor Edit', 'true'),
+    ('GuarantorDelete', 2, 'Guarantor Delete', 'true'),
+    ('GuarantorAudit', 2, 'Guarantor Audit', 'true'),
+    ('OutsideProviderView', 2, 'OutsideProvider View', 'true'),
+    ('OutsideProviderAdd', 2, 'OutsideProvider Add', 'true'),
+    ('OutsideProviderEdit', 2, 'OutsideProvider Edit', 'true'),
+    ('OutsideProviderDelete', 2, 'OutsideProvider Delete', 'true'),
+    ('OutsideProviderAudit', 2, 'OutsideProvider Audit', 'true');
+
+-- The lab finder keeps to the user's divisions unless this is set.
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('AllowCrossDivisionAccessOnLabs', 2, 'Allow Cross Division Access on Labs', 'false');
+
+-- Who may keep the institution's snippets (none by default).
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('SnippetInstitutionalAdmin', 2, 'Snippet Institutional Admin', 'false');
+
+-- The privileges the immunization records (TB tests, titers, exemptions, exposures, ...) check, by the
+-- numbers the code names them by, granted by default.
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('740', 2, NULL, 'true'), ('741', 2, NULL, 'true'), ('742', 2, NULL, 'true'), ('743', 2, NULL, 'true');
+
+-- The rights on labs (the lab finder and result values check them), granted by default.
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('LabView', 2, 'Lab View', 'true'), ('LabAdd', 2, 'Lab Add', 'true'), ('LabEdit', 2, 'Lab Edit', 'true'),
+    ('LabDelete', 2, 'Lab Delete', 'true'), ('LabAudit', 2, 'Lab Audit', 'true');
+
+-- The rights on local inventory (codes, their lots and transactions), granted by default.
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('LocalInventoryMedCodeView', 2, 'Local Inventory View', 'true'), ('LocalInventoryMedCodeAdd', 2, 'Local Inventory Add', 'true'),
+    ('LocalInventoryMedCodeEdit', 2, 'Local Inventory Edit', 'true'), ('LocalInventoryMedCodeDelete', 2, 'Local Inventory Delete', 'true'),
+    ('LocalInventoryMedCodeAudit', 2, 'Local Inventory Audit', 'true');
+
+-- The appointment finder's and the check-in notifications' preferences: admin appointments listed, the
+-- other providers' appointments and the check-in notices left out; no saved searches.
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('DashboardAdminAppts', 2, 'Show Admin Appointments', 'true'),
+    ('OtherProvidersInAppointmentList', 2, 'Show Appointments Where I Am Another Provider', 'false'),
+    ('ProviderCheckInNotifications', 2, 'Notify Me When My Patients Check In', 'false'),
+    ('OtherProvidersCheckInNotification', 2, 'Notify Me When Patients Check In Where I Am Another Provider', 'false'),
+    ('AppointmentFinderSearches', 4, 'Saved Appointment Searches', NULL),
+    ('DefaultAppointmentFinderSearch', 1, 'Default Appointment Search', NULL),
+    ('AdminApptColor', 1, 'Admin Appointment Color', NULL),
+    ('NotCheckedInColor', 1, 'Not Checked-In Color', NULL);
+
+-- Reports: who may author them (no one by default) and run them (everyone); printing a label checks the
+-- privilege the code names by number 269 (MedicationFavoriteAdd), granted by default.
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('AuthorReports', 2, 'Author Reports', 'false'),
+    ('ReportAccess', 2, 'Run Reports', 'true'),
+    ('MedicationFavoriteAdd', 2, 'Medication Favorite Add', 'true');

@@ -1,6 +1,7 @@
 // Stand-in for the framework's BLL core: transactions, the entity factory and finder, common fields.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Security.Principal;
 using System.Threading;
 using SelveMex.Common.BLL.ORMapping;
@@ -128,6 +129,17 @@ namespace SelveMex.Common.BLL
         /// <summary>One page of the entities matching every predicate, ordered by sortExpression.</summary>
         List<T> PagedSearch<T>(string sortExpression, PagingArg pagingArg, params Predicate[] predicates)
             where T : EntityBase;
+
+        /// <summary>As Search, leaving out the rows marked deleted (DELETE_DATE set) unless includeDeleted.</summary>
+        List<T> SoftDeleteSearch<T>(string sortExpression, bool includeDeleted, params Predicate[] predicates)
+            where T : EntityBase;
+
+        /// <summary>
+        /// As Search, in the form that names its arguments: fieldCsv names the columns the caller needs and
+        /// mergePatientNameField whether a patient's name is merged into the rows (here every column is read).
+        /// </summary>
+        List<T> Search<T>(string sortExpression = "", string fieldCsv = null, bool mergePatientNameField = false,
+            params Predicate[] predicates) where T : EntityBase;
     }
 
     public class EntityFinder : IEntityFinder
@@ -181,6 +193,20 @@ namespace SelveMex.Common.BLL
                 trans.Commit();
                 return list;
             }
+        }
+
+        public List<T> SoftDeleteSearch<T>(string sortExpression, bool includeDeleted, params Predicate[] predicates)
+            where T : EntityBase
+        {
+            return includeDeleted
+                ? Search<T>(sortExpression, predicates)
+                : Search<T>(sortExpression, predicates.Concat(new[] { new Predicate("DELETE_DATE", Operator.IsNull) }).ToArray());
+        }
+
+        public List<T> Search<T>(string sortExpression = "", string fieldCsv = null, bool mergePatientNameField = false,
+            params Predicate[] predicates) where T : EntityBase
+        {
+            return Search<T>(sortExpression, false, predicates ?? new Predicate[0]);
         }
 
         public List<T> PagedSearch<T>(string sortExpression, PagingArg pagingArg, params Predicate[] predicates)

@@ -86,6 +86,8 @@ namespace SelveMex.Common.BLL
         Cancelled = 2,
         [Description("No Show")]
         NoShow = 8,
+        // The other name callers give the status an appointment goes back to.
+        Scheduled = Active,
     }
 
     public enum ArchiveStatus
@@ -332,6 +334,12 @@ namespace SelveMex.Common.BLL
         DSMFiveNine,
         [Description("DSM-5 (ICD-10)")]
         DSMFiveTen,
+
+        // The server's names of the code sets.
+        ICD9 = ICDNine,
+        ICD10 = ICDTen,
+        DSMI59 = DSMFiveNine,
+        DSMI510 = DSMFiveTen,
     }
 
     public enum DistanceUOM
@@ -3699,7 +3707,15 @@ namespace SelveMex.Common.BLL
         [Description("Treatment")]
         Treatment = 6,
         [Description("MTB/RIF")]
-        MTBRIF = 7
+        MTBRIF = 7,
+
+        // The other names callers give the kinds.
+        ChestXRay = ChestXray,
+        XRay = ChestXray,
+        InhTherapy = INH,
+        Inh = INH,
+        MtbRif = MTBRIF,
+        NAATestTb = MTBRIF,
     }
 
     public enum ImmVaccineType
@@ -5175,7 +5191,11 @@ namespace SelveMex.Common.BLL
         [Description("Manual Entry")]
         ManualEntry = 0,
         [Description("Dradara")]
-        Dradara = 1
+        Dradara = 1,
+
+        // The server's names of the two sources.
+        MANUAL = ManualEntry,
+        SYSTEM = Dradara
     }
 
     public enum PPDResult
@@ -5243,7 +5263,10 @@ namespace SelveMex.Common.BLL
         [Description("Student Health Plan")]
         StudentHealthPlan = 1,
         [Description("Commercial")]
-        Commercial = 2
+        Commercial = 2,
+
+        // The server's name for a patient's own coverage.
+        PatientMedicalCoverage = Commercial
     }
 
     public enum PregnancyStatus
@@ -5375,7 +5398,10 @@ namespace SelveMex.Common.BLL
         [Description("Patient")]
         Patient = 0,
         [Description("Encounter")]
-        Encounter = 1
+        Encounter = 1,
+        // The context the report lists put first: a report run from the menu (no screen of the UI publishes to it).
+        [Description("Menu")]
+        Menu = 2
     }
 
     public enum RequisitionType
@@ -5387,7 +5413,9 @@ namespace SelveMex.Common.BLL
         [Description("Quest")]
         Quest = 2,
         [Description("CLP")]
-        CLP = 3
+        CLP = 3,
+        // The other name callers give LabCorp's requisitions.
+        LabCorpIntegrated = LabCorp
     }
 
     public enum ResultStatusType
@@ -5484,6 +5512,10 @@ namespace SelveMex.Common.BLL
         AssignedByMe  = 1,
         [Description("All Tasks")]
         AllTasks  = 2,
+
+        // The other names its callers give the values.
+        AssignedTo = AssignedToMe,
+        AssignedBy = AssignedByMe,
     }
 
     public enum TaskSearchStatus
@@ -5564,8 +5596,109 @@ namespace SelveMex.Common.BLL
         TreatmentPlan = 21,
         [Description("Private Note")]
         PrivateNote = 22,
+
+        // The types only the server names.
+        [Description("Acknowledge Message")]
+        AcknowledgeMessage = 23,
+        [Description("Address Demographic Updates")]
+        AddressDemographicUpdates = 24,
+        [Description("Document Created Encounter")]
+        DocumentCreatedEncounter = 25,
+        [Description("Enc Immunization")]
+        EncImmunization = 26,
+        [Description("Enc Lab")]
+        EncLab = 27,
+        [Description("Enc Lab Result")]
+        EncLabResult = 28,
+        [Description("Enc Medication")]
+        EncMedication = 29,
+        [Description("Enc Medication Order")]
+        EncMedicationOrder = 30,
+        [Description("Enc Medication Prescription")]
+        EncMedicationPrescription = 31,
+        [Description("Enc Procedure")]
+        EncProcedure = 32,
+        [Description("Enc Radiology")]
+        EncRadiology = 33,
+        [Description("Encounter Note Processing")]
+        EncounterNoteProcessing = 34,
+        [Description("Form Individual Completion")]
+        FormIndividualCompletion = 35,
+        [Description("Group Task")]
+        GroupTask = 36,
+        [Description("Inbound Referral")]
+        InboundReferral = 37,
+        [Description("Maintain Payer Information")]
+        MaintainPayerInformation = 38,
+        [Description("Notifications")]
+        Notifications = 39,
+        [Description("Outbound Referral")]
+        OutboundReferral = 40,
+        [Description("Patient Add New Lab Form")]
+        PatientAddNewLabForm = 41,
+        [Description("Patient Alerts")]
+        PatientAlerts = 42,
+        [Description("Patient Assessment")]
+        PatientAssessment = 43,
+        [Description("Patient Case")]
+        PatientCase = 44,
+        [Description("Patient Demographics")]
+        PatientDemographics = 45,
+        [Description("Patient Encounter")]
+        PatientEncounter = 46,
+        [Description("Patient Forms")]
+        PatientForms = 47,
+        [Description("Patient Image")]
+        PatientImage = 48,
+        [Description("Patient Imaging Result")]
+        PatientImagingResult = 49,
+        [Description("Patient Immunizations")]
+        PatientImmunizations = 50,
+        [Description("Patient Instruction")]
+        PatientInstruction = 51,
+        [Description("Patient Labs")]
+        PatientLabs = 52,
+        [Description("Patient Medications Inpatient")]
+        PatientMedicationsInpatient = 53,
+        [Description("Patient Medications Outpatient")]
+        PatientMedicationsOutpatient = 54,
+        [Description("Patient Medications Outpatient Fill")]
+        PatientMedicationsOutpatientFill = 55,
+        [Description("Patient Procedures")]
+        PatientProcedures = 56,
+        [Description("Patient Radiology")]
+        PatientRadiology = 57,
+        [Description("Patient Referrals Incoming")]
+        PatientReferralsIncoming = 58,
+        [Description("Patient Referrals Outgoing")]
+        PatientReferralsOutgoing = 59,
+        [Description("Prescribe Medication")]
+        PrescribeMedication = 60,
+        [Description("Review Allergy List")]
+        ReviewAllergyList = 61,
+        [Description("Review Education")]
+        ReviewEducation = 62,
+        [Description("Review Lab Result")]
+        ReviewLabResult = 63,
+        [Description("Review Medication History")]
+        ReviewMedicationHistory = 64,
+        [Description("Review Patient Summary")]
+        ReviewPatientSummary = 65,
+        [Description("Review Problems List")]
+        ReviewProblemsList = 66,
+        [Description("Review Test Result")]
+        ReviewTestResult = 67,
+        [Description("Review Vitals Record")]
+        ReviewVitalsRecord = 68,
+
         // The other name callers give a renewal task.
         DradaRaRenewal = DradaraRenewal,
+        // The server's names of the updates sports medicine follows.
+        PATIENT_UPDATE = 23,
+        ENCOUNTER_UPDATE = 24,
+        SM_UPDATE_PROCEDURE = 25,
+        SM_UPDATE_EXPOSURE = 26,
+        SM_UPDATE_INJURY = 27,
     }
 
     public enum TemperatureScale
@@ -5682,6 +5815,8 @@ namespace SelveMex.Common.BLL.Appointment
         CancelAppointment = SelectedApptAllProviders,
         RemoveFromFutureAppointments = AllRemainingApptsOneProvider,
         CancelFutureAppointments = AllRemainingApptsAllProviders,
+        DivisionOnly = SelectedApptOneProvider,
+        DivisionOnlyRestOfSeries = AllRemainingApptsOneProvider,
     }
 
     public enum AllowableAppointmentChange
@@ -5986,5 +6121,26 @@ namespace SelveMex.Common.BLL.Scheduling
         Warning = 1,
         // The other name callers give an error.
         SchedulingError = Error
+    }
+}
+
+namespace SelveMex.Common.BLL.Patient.Workplace
+{
+    using System;
+    using System.Collections.Generic;
+
+    /// <summary>The order of the items of the patient workplace's navigation, as a preference keeps it.</summary>
+    [Serializable]
+    public class PatientWPNavigationLayout
+    {
+        public List<PatientWPItem> PatientWPItems { get; set; } = new List<PatientWPItem>();
+    }
+
+    [Serializable]
+    public class PatientWPItem
+    {
+        public PatientWPNavItemId WPNavItemId { get; set; }
+
+        public int Order { get; set; }
     }
 }

@@ -57,6 +57,13 @@ namespace SelveMex.Common.BLL.User
 
         public List<DivisionAccessBLL> UserAccessDivisions => Children<DivisionAccessBLL>("DRAVIVEL_USER_ID");
 
+        public List<SelveMex.Common.BLL.ImageIndexing.ImgRoleUserBLL> AllImageRoleUsers => Children<SelveMex.Common.BLL.ImageIndexing.ImgRoleUserBLL>("DRAVIVEL_USER_ID");
+
+        /// <summary>The user's role (DravivelRoleId), read when asked for; null for none.</summary>
+        public SelveMex.Common.BLL.Role.DravivelRoleBLL Role => DravivelRoleId.HasValue
+            ? new EntityFinder(ConnectionString).SafeLoad<SelveMex.Common.BLL.Role.DravivelRoleBLL>(DravivelRoleId.Value)
+            : null;
+
         /// <summary>
         /// Whether a password set at PasswordDate has outlived lifetimeDays (0 or less: never); a user
         /// with no PasswordDate has not been given one to expire.
@@ -65,6 +72,45 @@ namespace SelveMex.Common.BLL.User
             lifetimeDays > 0 && PasswordDate.HasValue && PasswordDate.Value.AddDays(lifetimeDays) < now;
 
         public bool IsPinRegistered() => !string.IsNullOrEmpty(Pin);
+
+        /// <summary>The divisions the user has active access to.</summary>
+        public IEnumerable<int> GetUserDivisionIds() =>
+            UserAccessDivisions.Where(a => a.Active == true && a.DivisionId.HasValue).Select(a => a.DivisionId.Value).Distinct();
+
+        /// <summary>Whether the user may open the patient: one not restricted, or any with global restricted access.</summary>
+        public bool CanAccessRestrictedPatient(int patientId)
+        {
+            if (GlobalRestrictedAccess == true)
+                return true;
+            using (var trans = new TransBLL(ConnectionString))
+                return Search<Patient.PatientBLL>(trans, "", new[] { new Predicate("PATIENT_ID", Operator.Equal, patientId) })
+                    .FirstOrDefault()?.RestrictAccess != true;
+        }
+
+        /// <summary>The divisions the user may work in: his own and those of his active division accesses.</summary>
+        public List<int> AccessibleDivisionIds(TransBLL trans)
+        {
+            var ids = Search<DivisionAccessBLL>(trans, "", new[] { new Predicate("DRAVIVEL_USER_ID", Operator.Equal, DravivelUserId) })
+                .Where(a => a.Active != false).Select(a => a.DivisionId.Value).ToList();
+            if (DivisionId != null)
+                ids.Add(DivisionId.Value);
+            return ids.Distinct().ToList();
+        }
+
+        /// <summary>The active users who work in a division this user works in.</summary>
+        public List<DravivelUserBLL> GetAllAccessibleUsers()
+        {
+            using (var trans = new TransBLL(ConnectionString))
+            {
+                List<int> divisions = AccessibleDivisionIds(trans);
+                if (divisions.Count == 0)
+                    return new List<DravivelUserBLL> { this };
+                var ids = Search<DivisionAccessBLL>(trans, "", new[] { new Predicate("DIVISION_ID", Operator.In, divisions) })
+                    .Where(a => a.Active != false).Select(a => a.DravivelUserId.Value).ToList();
+                var users = Search<DravivelUserBLL>(trans, "", new[] { new Predicate("ACTIVE", Operator.Equal, true) });
+                return users.Where(u => ids.Contains(u.DravivelUserId.Value) || (u.DivisionId != null && divisions.Contains(u.DivisionId.Value))).ToList();
+            }
+        }
     }
 
     [ClassDescription(TableName = "DIVISION_ACCESS", FriendlyName = "Division Access")]

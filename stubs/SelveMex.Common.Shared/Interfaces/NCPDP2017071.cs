@@ -268,17 +268,20 @@ namespace SelveMex.Common.Shared.Interfaces.NCPDP2017071
     {
         public const string UnspecifiedName = "Unspecified";
 
-        private static readonly Dictionary<string, string> Names = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        private static readonly Dictionary<string, string> Codes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
             { "C48542", "Tablet" }, { "C48480", "Capsule" }, { "C28254", "Milliliter" }, { "C48155", "Gram" },
             { "C48521", "Suppository" }, { "C48491", "Each" }, { "C62412", "Inhaler" }, { "C64933", "Each" },
             { "C38046", UnspecifiedName },
         };
 
-        public static string NameFromCode(string code) => code != null && Names.TryGetValue(code, out string name) ? name : UnspecifiedName;
+        /// <summary>The unit names, each once.</summary>
+        public static IEnumerable<string> Names => Codes.Values.Distinct();
+
+        public static string NameFromCode(string code) => code != null && Codes.TryGetValue(code, out string name) ? name : UnspecifiedName;
 
         /// <summary>The code of a unit name; the unspecified code for a name no code has.</summary>
         public static string CodeFromName(string name) =>
-            Names.FirstOrDefault(n => string.Equals(n.Value, name?.Trim().TrimEnd('s'), StringComparison.OrdinalIgnoreCase)).Key ?? "C38046";
+            Codes.FirstOrDefault(n => string.Equals(n.Value, name?.Trim().TrimEnd('s'), StringComparison.OrdinalIgnoreCase)).Key ?? "C38046";
     }
 }

@@ -24,7 +24,7 @@ namespace TorsaNia.Web.Models.Appointment
         /// Additional remarks that were encountered during scheduling of this appointment.
         /// Also known as 'scheduling exceptions'.
         /// </summary>
-        [PropertyDescription(Label = "Scheduling Exceptions"), TypeScriptCodeGenReference("SchedulingException")]
+        [PropertyDescription(Label = "Scheduling Exceptions"), TypeScriptCodeGenReference("SchedulingException", "")]
         public List<SchedulingExceptionModel> SchedulingExceptions { get; set; } = new List<SchedulingExceptionModel>();
 
         /// <summary>
@@ -50,6 +50,10 @@ namespace TorsaNia.Web.Models.Appointment
         [PropertyDescription(Label = "Schedule Exceptions Hash")]
         public int ScheduleExceptionsHash { get; set; }
 
+        /// <summary>The version of the appointment the client read, checked before a change is saved.</summary>
+        [PropertyDescription(Label = "Row Version")]
+        public string RowVersion { get; set; }
+
         /// <summary>
         /// A recurring appointment is modeled as first a parent entity, a 'series', which contains a pattern, 
         /// (everyday, every tuesday, every 2 weeks on mondays and wednesdays, etc), then a recurring entity is
@@ -60,7 +64,7 @@ namespace TorsaNia.Web.Models.Appointment
         /// If RecurrencePattern.HasRecurrencePattern is false, then the child appointments are also deleted, 
         /// leaving a standalone entity.
         /// </summary>
-        [PropertyDescription(Label = "Recurrence Pattern"), TypeScriptCodeGenReference("RecurrencePatternModel")]
+        [PropertyDescription(Label = "Recurrence Pattern"), TypeScriptCodeGenReference("RecurrencePatternModel", "")]
         public RecurrencePattern RecurrencePattern { get; set; }
 
         /// <summary>
@@ -104,6 +108,7 @@ namespace TorsaNia.Web.Models.Appointment
         public AdminApptModel(AdminApptBLL entity) : base(entity)
         {
             DivisionAccessIds = entity.DivisionAccessIDs.ToList();
+            RowVersion = entity.RowVersion;
         }
 
         /// <summary>
@@ -124,7 +129,7 @@ namespace TorsaNia.Web.Models.Appointment
         /// Adds time-step, subject and participant rules to the base checks; every failure is
         /// collected rather than stopping at the first.
         /// </summary>
-        protected override void InternalValidate()
+        protected override bool InternalValidate()
         {
             base.InternalValidate();
 
@@ -165,6 +170,7 @@ namespace TorsaNia.Web.Models.Appointment
             {
                 ValidationErrors.Add(new BaseValidationError("At least one user or resource is required."));
             }
+            return ValidationErrors.Count == 0;
         }
 
         /// <summary>

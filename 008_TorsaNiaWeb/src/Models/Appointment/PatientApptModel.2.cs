@@ -36,7 +36,7 @@ namespace TorsaNia.Web.Models.Appointment
         private readonly string primaryPhoneNumber;
 
         [PropertyDescription(Label = "Scheduling Exceptions")]
-        [TypeScriptCodeGenReference("SchedulingException")]
+        [TypeScriptCodeGenReference("SchedulingException", "")]
         public List<SchedulingExceptionModel> SchedulingExceptions { get; set; } = new List<SchedulingExceptionModel>();
 
         [PropertyDescription(Label = "Division Access Ids")]
@@ -55,6 +55,7 @@ namespace TorsaNia.Web.Models.Appointment
             // call-back number and notes read back as "Restricted" whenever the user lacks access.
             PatientRestrictedAndAccessDenied = !userCanAccessRestrictedPatient;
             DivisionAccessIds = ((AppointmentBLL) entity).DivisionAccessIDs.ToList();
+            RowVersion = entity.RowVersion;
             primaryPhoneNumber = entity.PrimaryPhoneNumber;
             institutionid = entity.Institutionid;
             // A reason with no ReasonForAppointmentId is stored as -1, so the list keeps one entry
@@ -81,7 +82,7 @@ namespace TorsaNia.Web.Models.Appointment
             SchedulingResult = schedulingResult;
         }
 
-        protected override void InternalValidate()
+        protected override bool InternalValidate()
         {
             base.InternalValidate();
 
@@ -120,6 +121,7 @@ namespace TorsaNia.Web.Models.Appointment
             {
                 ValidationErrors.Add(new BaseValidationError("You must select at least one Provider or Other Resource."));
             }
+            return ValidationErrors.Count == 0;
         }
 
         protected override void InternalMapToEntity(PatientApptBLL entity)
@@ -143,8 +145,12 @@ namespace TorsaNia.Web.Models.Appointment
         [PropertyDescription(Label = "Schedule Exceptions Hash")]
         public int ScheduleExceptionsHash { get; set; }
 
+        /// <summary>The version of the appointment the client read, checked before a change is saved.</summary>
+        [PropertyDescription(Label = "Row Version")]
+        public string RowVersion { get; set; }
+
         [PropertyDescription(Label = "Recurrence Pattern")]
-        [TypeScriptCodeGenReference("RecurrencePatternModel")]
+        [TypeScriptCodeGenReference("RecurrencePatternModel", "")]
         public RecurrencePattern RecurrencePattern { get; set; }
         
         [PropertyDescription(Label = "Modify Rest of Series")]

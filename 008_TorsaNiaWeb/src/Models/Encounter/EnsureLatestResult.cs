@@ -13,7 +13,7 @@ namespace TorsaNia.Web.Models.Encounter
 		public bool IsLatest { get; set; }
 		
 		[PropertyDescription(Label = "Encounter Model")]
-		[TypeScriptCodeGenReference("EncounterModel")]
+		[TypeScriptCodeGenReference("EncounterModel", "")]
 		public EncounterModel Encounter { get; set; }
 	}
 }

@@ -4,7 +4,6 @@ namespace TorsaNia.Web.Models.Immunization
     using System.Collections.Generic;
     using SelveMex.Common.BLL;
     using SelveMex.Common.BLL.Immunization;
-    using SelveMex.Common.Exceptions;
     using SelveMex.Common.Shared;
     using EvmeTra.WebAPI.Common;
     using EvmeTra.WebAPI.Common.Data;
@@ -31,7 +30,7 @@ namespace TorsaNia.Web.Models.Immunization
             // ImmTbInfoType; a type not listed here leaves both null.
             switch (immBLL.ImmTbInfoType)
             {
-                case ImmTbInfoType.ChestXRay:
+                case SelveMex.Common.BLL.ImmTbInfoType.ChestXRay:
                 {
                     // Each cast assumes the type flag matches the runtime class; a mismatch throws
                     // InvalidCastException.
@@ -42,7 +41,7 @@ namespace TorsaNia.Web.Models.Immunization
 
                 }
 
-                case ImmTbInfoType.InhTherapy:
+                case SelveMex.Common.BLL.ImmTbInfoType.InhTherapy:
                 {
                     // Therapy records have no test date, so their completion date becomes Date.
                     var therapy = (InhalationTherapyBLL)immBLL;
@@ -51,7 +50,7 @@ namespace TorsaNia.Web.Models.Immunization
                     break;
                 }
 
-                case ImmTbInfoType.PPD:
+                case SelveMex.Common.BLL.ImmTbInfoType.PPD:
                 {
                     var ppd = (PpdBLL)immBLL;
                     this.Date = ppd.TestDate;
@@ -59,7 +58,7 @@ namespace TorsaNia.Web.Models.Immunization
                     break;
                 }
 
-                case ImmTbInfoType.QFTG:
+                case SelveMex.Common.BLL.ImmTbInfoType.QFTG:
                 {
                     var qftg = (QftgBLL)immBLL;
                     this.Date = qftg.TestDate;
@@ -67,7 +66,7 @@ namespace TorsaNia.Web.Models.Immunization
                     break;
                 }
 
-                case ImmTbInfoType.TSpot:
+                case SelveMex.Common.BLL.ImmTbInfoType.TSpot:
                 {
                     var spot = (TSpotBLL)immBLL;
                     this.Date = spot.TestDate;
@@ -75,7 +74,7 @@ namespace TorsaNia.Web.Models.Immunization
                     break;
                 }
 
-                case ImmTbInfoType.Treatment:
+                case SelveMex.Common.BLL.ImmTbInfoType.Treatment:
                 {
                     var treatment = (TreatmentBLL)immBLL;
                     // Treatment also takes its completion date as Date, the same as inhalation
@@ -85,7 +84,7 @@ namespace TorsaNia.Web.Models.Immunization
                     break;
                 }
 
-                case ImmTbInfoType.MtbRif:
+                case SelveMex.Common.BLL.ImmTbInfoType.MtbRif:
                 {
                         var mtbRif = (MtbRifBLL)immBLL;
                         this.Date = mtbRif.TestDate;

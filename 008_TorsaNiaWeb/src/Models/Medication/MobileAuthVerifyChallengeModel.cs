@@ -11,7 +11,7 @@ namespace TorsaNia.Web.Models.Medication
 		[PropertyDescription(Label = "Status")]
 		public ChallengeStatus Status { get; set; }
 		[PropertyDescription(Label = "Devices")]
-		[TypeScriptCodeGenReference("MobileAuthDevice")]
+		[TypeScriptCodeGenReference("MobileAuthDevice", "")]
 		public List<MobileAuthDevice> Devices { get; set; } = new List<MobileAuthDevice>();
 	}
 }

@@ -37,7 +37,7 @@ namespace TorsaNia.Web.Models.Problem
 		[PropertyDescription(Label = "Is Open")]
 		public bool Open { get; set; }
 
-		[TypeScriptCodeGenReference("ProblemListFolder")]
+		[TypeScriptCodeGenReference("ProblemListFolder", "")]
 		[PropertyDescription(Label = "Children")]
 		public List<ProblemListFolderModel> Children { get; set; }
 

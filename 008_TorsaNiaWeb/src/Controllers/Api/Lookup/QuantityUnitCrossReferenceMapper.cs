@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using SelveMex.Common.BLL.Medication;
 using TorsaNia.Web.Models.Lookup;
+using SelveMex.Common.Shared.Interfaces.NCPDP2017071;
 
 namespace TorsaNia.Web.Controllers.Api.Lookup
 {

@@ -1,5 +1,4 @@
 using SelveMex.Common.BLL;
-using SelveMex.Common.BLL.Anatomy;
 using SelveMex.Common.BLL.SportsMedicine;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.DI;
@@ -8,7 +7,6 @@ using TorsaNia.Web.Models.SportMedicine;
 using TorsaNia.Web.Util;
 using EvmeTra.WebAPI.Common.Controllers;
 using EvmeTra.WebAPI.Common.Data;
-using EvmeTra.WebAPI.Common.Data.Fluent;
 using EvmeTra.WebAPI.Common.Util.Http;
 using System.Net.Http;
 using System.Web.Http;
@@ -31,7 +29,7 @@ namespace TorsaNia.Web.Controllers.Api.SportMedicine
         protected override ExposureModel NewModel(ExposureBLL entity)
         {
             ExposureModel model = new ExposureModel();
-            Mapper.MapAll(model, entity);
+            Mapper.MapAll(model, entity, MapDirection.ToModel);
             return model;
         }
     }

@@ -1,5 +1,4 @@
 using SelveMex.Common.BLL.Encounter;
-using SelveMex.Common.BLL.Encounter.CodeAction;
 using SelveMex.Common.Shared;
 using EvmeTra.WebAPI.Common.Models;
 using System.Collections.Generic;
@@ -14,12 +13,12 @@ namespace TorsaNia.Web.Models.Encounter.Forms
     public class EncounterDeferredActionsResponseModel
     {
         [PropertyDescription(Label = "Encounter")]
-        [TypeScriptCodeGenReference("Encounter")]
+        [TypeScriptCodeGenReference("Encounter", "")]
         public EncounterModel Encounter { get; set; }
 
 
         [PropertyDescription(Label = "Deferred Actions")]
-        [TypeScriptCodeGenReference("DeferredAction")]
+        [TypeScriptCodeGenReference("DeferredAction", "")]
         public List<DeferredActionModel> DeferredCodeActions { get; set; } = new List<DeferredActionModel>();
     }
 }
