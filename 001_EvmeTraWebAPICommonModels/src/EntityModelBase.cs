@@ -38,10 +38,11 @@ namespace EvmeTra.WebAPI.Common.Models
             Mapper.MapAll(this, entity, MapDirection.ToEntity);
         }
 
-        /// <summary>Whether the model may be saved onto this entity (a subclass checks its parent ids).</summary>
+        /// <summary>Whether the model may be saved onto this entity (a subclass checks its parent ids); a new
+        /// entity has no saved values to check against.</summary>
         public bool ValidateAgainstEntity(T entity)
         {
-            return InternalValidateAgainstEntity(entity);
+            return entity.IsNew || InternalValidateAgainstEntity(entity);
         }
 
         protected virtual bool InternalValidateAgainstEntity(T entity)

@@ -10,6 +10,7 @@ using SelveMex.Common.BLL.Medication.Dradara;
 using SelveMex.Common.BLL.PAInterop;
 using SelveMex.Common.BLL.Prefs;
 using SelveMex.Common.BLL.RestrictedAccess;
+using SelveMex.Common.BLL.User;
 using SelveMex.Common.BLL.Util;
 using SelveMex.Common.DAL;
 
@@ -31,6 +32,7 @@ namespace SelveMex.Common.Reg
             Bind<INonceHelper>().To<NonceHelper>();
             Bind<IAppAuditHelper>().To<AppAuditHelper>();
             Bind<IPrefMgrFactory>().ToFactory();
+            Bind<ICurrentUserWrapperFactory>().ToFactory();
             Bind<IAccessCheck>().To<AccessCheck>();
             Bind<ILogicalLockService>().To<LogicalLockService>();
             Bind<IDB>().To<DBInj>();

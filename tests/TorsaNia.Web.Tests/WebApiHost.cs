@@ -41,14 +41,6 @@ namespace TorsaNia.Web.Tests
             Kernel = (IKernel)typeof(NinjectWebCommon).GetMethod("CreateKernel", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             // The Web API reads the user from HttpContext.Current.User, which the JWT middleware sets.
             Kernel.Bind<IPrincipal>().ToMethod(ctx => principal).WhenInjectedInto<DravivelUserBLLProvider>();
-            // No ".Reg" module of the build binds these yet (the report names them; 003's CommonUIReportReg binds the two report factories).
-            if (Kernel.TryGet(typeof(ICurrentUserWrapperFactory)) == null)
-                Kernel.Bind<ICurrentUserWrapperFactory>().ToFactory();
-            if (Kernel.TryGet(typeof(SelveMex.Common.UI.Report.IReportFactory)) == null)
-                Kernel.Bind<SelveMex.Common.UI.Report.IReportFactory>().ToFactory();
-            if (Kernel.TryGet(typeof(SelveMex.Common.UI.Labels.ILabelFactory)) == null)
-                Kernel.Bind<SelveMex.Common.UI.Labels.ILabelFactory>().ToFactory();
-
             // As Startup.Configuration does: StdPaResponse names an entity type by making one.
             SelveMex.Common.BLL.DB.ToggleThrowExceptionOnLegacyCtor(false);
             var config = new HttpConfiguration();
