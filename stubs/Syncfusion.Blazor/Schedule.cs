@@ -7,12 +7,14 @@ namespace Syncfusion.Blazor.Schedule
     {
         public T Data { get; set; }
         public bool Cancel { get; set; }
+        public DateTime StartTime { get; set; }
     }
 
     public class EventRenderedArgs<T> : EventArgs
     {
         public T Data { get; set; }
         public List<string> CssClasses { get; set; }
+        public IDictionary<string, object> Attributes { get; set; }
     }
 
     public class RenderCellEventArgs : EventArgs
