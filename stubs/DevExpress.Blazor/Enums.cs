@@ -17,7 +17,7 @@ namespace DevExpress.Blazor
     public enum GridEditNewRowPosition { Bottom, Top }
     public enum GridFilterMenuButtonDisplayMode { Never, Always }
     public enum GridPersistentLayoutColumnType { Data, DataEditing, Selection }
-    public enum GridElementType { DataRow, ColumnChooser }
+    public enum GridElementType { DataRow, DataCell, ColumnChooser }
     public enum DataEditorClearButtonDisplayMode { Auto, Never }
     public enum DropDownTriggerMode { Click, ButtonClick, DoubleClick, Editor, Focus, FocusOrClick, Input, Manual }
     public enum ListSearchFilterCondition { Contains, StartsWith }

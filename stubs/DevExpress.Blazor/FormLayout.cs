@@ -148,7 +148,7 @@ namespace DevExpress.Blazor
                 builder.OpenElement(7, "div");
                 builder.AddAttribute(8, "class", "dxbl-fl-ctrl");
                 if (ReadOnly) builder.AddAttribute(9, "inert", true);
-                builder.AddContent(10, content(Layout?.Data));
+                builder.AddContent(10, content(new ValueEditContext { Value = Layout?.Data }));
                 builder.CloseElement();
             }
             builder.CloseElement();

@@ -73,6 +73,7 @@ namespace DevExpress.Blazor
     {
         public DxGrid Grid { get; init; }
         public GridElementType ElementType { get; init; }
+        public DxGridColumn Column { get; init; }
         public int VisibleIndex { get; init; }
         public object DataItem { get; init; }
         public string CssClass { get; set; }
@@ -104,6 +105,20 @@ namespace DevExpress.Blazor
     {
         public DxGrid Grid { get; init; }
         public string FieldName { get; init; }
+        public DxGridDataColumn DataColumn { get; init; }
+        public List<GridFilterMenuDataItem> DataItems { get; init; } = new();
+    }
+
+    public class GridFilterMenuDataItem
+    {
+        public object Value { get; set; }
+        public string DisplayText { get; set; }
+    }
+
+    /// <summary>What a form layout item's template is handed: the value the layout is bound to.</summary>
+    public class ValueEditContext
+    {
+        public object Value { get; init; }
     }
 
     public class GridCustomizeEditModelEventArgs : EventArgs

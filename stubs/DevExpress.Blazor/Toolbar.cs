@@ -49,6 +49,7 @@ namespace DevExpress.Blazor
         [CascadingParameter] private DxToolbar Toolbar { get; set; }
         [CascadingParameter] private DxToolbarItem ParentItem { get; set; }
 
+        [Parameter] public string Id { get; set; }
         [Parameter] public string Name { get; set; }
         [Parameter] public string Text { get; set; }
         [Parameter] public string Tooltip { get; set; }
@@ -90,6 +91,7 @@ namespace DevExpress.Blazor
             builder.OpenElement(0, inMenu ? "li" : "div");
             builder.AddAttribute(1, "class", Css("dxbl-toolbar-item position-relative",
                 Alignment == ToolbarItemAlignment.Right ? "ms-auto" : null, BeginGroup && !inMenu ? "ms-2" : null, CssClass));
+            builder.AddAttribute(17, "id", Id);
             if (Template != null)
             {
                 builder.AddContent(2, Template(this));

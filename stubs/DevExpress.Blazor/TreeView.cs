@@ -160,6 +160,8 @@ namespace DevExpress.Blazor
             foreach (var node in declared) node.Refresh();
         }
 
+        public ITreeViewNodeInfo GetNodeInfo(Func<ITreeViewNodeInfo, bool> predicate) => AllNodes().FirstOrDefault(predicate);
+
         public void SelectNode(Func<ITreeViewNodeInfo, bool> predicate)
         {
             var node = AllNodes().FirstOrDefault(predicate);
