@@ -589,9 +589,12 @@ namespace DevExpress.Blazor
                 foreach (var column in shown)
                 {
                     var current = column;
+                    var cell = new GridCustomizeElementEventArgs { Grid = this, ElementType = GridElementType.DataCell, Column = column, VisibleIndex = visibleIndex, DataItem = row.Item };
+                    CustomizeElement?.Invoke(cell);
                     builder.OpenElement(46, "td");
                     builder.SetKey(column);
-                    if (column is DxGridDataColumn d && d.TextAlignment == GridTextAlignment.Center) builder.AddAttribute(47, "class", "text-center");
+                    builder.AddAttribute(47, "class", Css(column is DxGridDataColumn d && d.TextAlignment == GridTextAlignment.Center ? "text-center" : null, cell.CssClass));
+                    builder.AddAttribute(50, "style", cell.Style);
                     builder.AddContent(48, b => current.RenderCell(b, row.Item, visibleIndex));
                     builder.CloseElement();
                 }
