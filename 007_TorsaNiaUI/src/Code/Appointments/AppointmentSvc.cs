@@ -3,8 +3,9 @@ using Microsoft.AspNetCore.Components;
 using TorsaNia.Shared.Models.Common;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Appointment;
+using ApptDeleteModelBase = TorsaNia.UI.Code.Data.Appointment.ApptDeleteModelBase;
+using ApptDeleteResultModelBase = TorsaNia.UI.Code.Data.Appointment.ApptDeleteResultModelBase;
 using TorsaNia.UI.Code.Data.Lookup;
-using TorsaNia.UI.Code.Data.Patient.WorklistLenseMeterSearch;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Data.User;
 using TorsaNia.UI.Code.Dialogs;
@@ -211,7 +212,7 @@ namespace TorsaNia.UI.Code.Appointments
             // Two cases get the start-date warning: the server allows no series-wide change but
             // the day moved, or the user picks "only selected" and the day moved. Picking "all
             // remaining" skips the warning and flags the model instead.
-            if (chgRespModel.AllowableChange == AllowableAppointmentChange.None && chgRespModel.IsPartOfSeriesAndDayChanged)
+            if (chgRespModel.AllowableChange == AllowableAppointmentChange.Single && chgRespModel.IsPartOfSeriesAndDayChanged)
                 showStartDateMessage = true;
             else if (chgRespModel.AllowableChange == AllowableAppointmentChange.Series)
             {

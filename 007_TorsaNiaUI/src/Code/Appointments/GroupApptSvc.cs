@@ -86,7 +86,7 @@ public class GroupApptSvc
 
         // A null save result means the save did not go through, so the drop is cancelled to keep
         // the screen in line with the data.
-        GroupApptModel result = await apptSvc.DoSave(apptModel, AppointmentChangeSource.SchedulingWorkplace);
+        var result = await apptSvc.DoSave(apptModel, AppointmentChangeSource.SchedulingWorkplace);
         if (result == null)
             args.Cancel = true;
     }

@@ -325,11 +325,11 @@ namespace TorsaNia.UI.Code.Lookup
                                 {
                                     lfm.Label = linfo.LabelOverrides[pInfo.Name];
                                 }
-                                // When no override is registered, EditorType.None and
-                                // ColumnType.None are set explicitly, so the list and editor fall
+                                // When no override is registered, EditorType.Default and
+                                // ColumnType.Default are set explicitly, so the list and editor fall
                                 // back to their defaults for the property type.
-                                lfm.EditorType = linfo.EditorOverrides.ContainsKey(pInfo.Name) ? linfo.EditorOverrides[pInfo.Name] : EditorType.None;
-                                lfm.ColumnType = linfo.ColumnOverrides.ContainsKey(pInfo.Name) ? linfo.ColumnOverrides[pInfo.Name] : ColumnType.None;
+                                lfm.EditorType = linfo.EditorOverrides.ContainsKey(pInfo.Name) ? linfo.EditorOverrides[pInfo.Name] : EditorType.Default;
+                                lfm.ColumnType = linfo.ColumnOverrides.ContainsKey(pInfo.Name) ? linfo.ColumnOverrides[pInfo.Name] : ColumnType.Default;
                                 // MinValue and MaxValue stay null unless ExtendedColumnInfo has an
                                 // entry. Length on admin appointment types and MaximumSlots on
                                 // group series get a lower bound of 0 this way.

@@ -1,5 +1,4 @@
 using SelveMex.Common.Shared.Exceptions;
-using TorsaNia.Shared.Constants;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -105,7 +104,7 @@ namespace TorsaNia.UI.Code.Scheduling
             }
         }
 
-        public abstract Task<(bool FetchSucceeded, List<ISchedulingCacheItem> ServerData)> FirstFetch(DateBucket range);
+        public abstract Task<(bool Success, List<ISchedulingCacheItem>? Data)> FirstFetch(DateBucket range);
 
         public async Task UpdateDate(DateBucket range, DateTime now)
         {
@@ -167,7 +166,7 @@ namespace TorsaNia.UI.Code.Scheduling
 
         }
 
-        public abstract Task<(bool FetchSucceeded, List<ISchedulingCacheItem> ServerData, List<int> DeletedIds)> UpdateFetch(DateBucket range, DateTime minLastUpdateDate);
+        public abstract Task<(bool Success, List<ISchedulingCacheItem>? Data, List<int> Deletes)> UpdateFetch(DateBucket range, DateTime minLastUpdateDate);
 
         public abstract string CachedItemName { get; }
     }

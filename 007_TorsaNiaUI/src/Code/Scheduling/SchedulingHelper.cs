@@ -2,14 +2,11 @@ using System;
 using SelveMex.Common.Shared.Exceptions;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Lookup;
-using TorsaNia.UI.Code.Data.Resource;
-using TorsaNia.UI.Code.Data.Room;
 using TorsaNia.UI.Code.Data.Scheduling;
 using TorsaNia.UI.Code.Data.User;
 using TorsaNia.UI.Code.Util;
 using Syncfusion.Blazor.Schedule;
 using System.Web;
-using SchedulingRoomModel = TorsaNia.UI.Code.Data.Scheduling.RoomModel;
 
 namespace TorsaNia.UI.Code.Scheduling;
 

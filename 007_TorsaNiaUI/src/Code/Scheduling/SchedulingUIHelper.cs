@@ -1,7 +1,6 @@
 using TorsaNia.UI.Code.Data.Appointment;
 using TorsaNia.UI.Code.Data.Lookup;
 using TorsaNia.UI.Code.Data.Patient;
-using TorsaNia.UI.Code.Data.Room;
 using TorsaNia.UI.Code.Data.Scheduling;
 using TorsaNia.UI.Code.Data.User;
 using TorsaNia.UI.Code.Util;
@@ -9,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TorsaNia.UI.Code.Data;
-using TorsaNia.UI.VM.Scheduling;
 using Syncfusion.Blazor.Schedule;
 
 namespace TorsaNia.UI.Code.Scheduling;

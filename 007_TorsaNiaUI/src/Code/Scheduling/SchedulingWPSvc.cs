@@ -139,7 +139,7 @@ namespace TorsaNia.UI.Code.Scheduling
             {
                 // Runs inside the busy indicator, so the indicator stays on until the holidays and
                 // the event handlers have finished.
-                var appts = await apptSchedCache.GetDates(range, date);
+                var appts = await apptSchedCache.GetDates((ViewRange)range, date);
 
                 // A new list is built rather than cleared, so a list a component already holds is
                 // left as it was.
@@ -153,7 +153,7 @@ namespace TorsaNia.UI.Code.Scheduling
 
                 // Get schedules
 
-                var schedules = await schedulingCache.GetDates(range, date);
+                var schedules = await schedulingCache.GetDates((ViewRange)range, date);
                 Schedules = schedules;
 
                 // Set the date and view

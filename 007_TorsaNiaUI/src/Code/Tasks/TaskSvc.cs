@@ -10,7 +10,6 @@ using TorsaNia.UI.Code.Data.Patient;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Data.Referral;
 using TorsaNia.UI.Code.Data.Tasks;
-using TorsaNia.UI.Code.Data.Tasks.Finder;
 using TorsaNia.UI.Code.Dialogs;
 using TorsaNia.UI.Code.Messages;
 using TorsaNia.UI.Code.Util;
@@ -18,9 +17,7 @@ using TorsaNia.UI.Pages.Tasks;
 using TorsaNia.UI.Shared.Dialogs;
 using DevExpress.Blazor;
 using TorsaNia.UI.Code.Data.Medication;
-using TorsaNia.UI.Code.Data.Charts;
 using TorsaNia.Shared.Models.Common;
-using Telerik.DataSource.Extensions;
 using TaskStatus = TorsaNia.UI.Code.Data.TaskStatus;
 
 namespace TorsaNia.UI.Code.Tasks;

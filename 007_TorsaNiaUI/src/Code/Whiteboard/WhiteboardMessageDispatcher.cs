@@ -17,7 +17,6 @@ using TorsaNia.UI.Code.Encounter;
 using TorsaNia.UI.Code.Messages;
 using TorsaNia.UI.Code.Navigation;
 using TorsaNia.UI.Code.Report;
-using TorsaNia.UI.Code.Security;
 
 namespace TorsaNia.UI.Code.Whiteboard;
 

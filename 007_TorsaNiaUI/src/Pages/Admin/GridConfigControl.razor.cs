@@ -5,7 +5,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using TorsaNia.UI.Code.Config;
 using TorsaNia.UI.Code.BaseComponent;
-using TorsaNia.UI.Code.Collections;
 using TorsaNia.UI.Code.Controls.Editors;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Lookup;

@@ -5,6 +5,7 @@ using DevExpress.Blazor;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using TorsaNia.UI.Code.BaseComponent;
+using TorsaNia.UI.Code.Controls.Editors;
 using TorsaNia.UI.Code.Config;
 using TorsaNia.UI.Code.Data.User;
 using TorsaNia.UI.Shared;
@@ -38,14 +39,13 @@ public class Preferences : PhsComponentBase
             builder.OpenComponent<PhsCheckBox<bool>>(4);
             builder.AddComponentParameter(5, "CssClass", "align-content-center");
             builder.AddComponentParameter(6, "LabelPosition", LabelPosition.End);
-            builder.AddComponentParameter(7, "Value", GridConfigSvc.IsConfigMode);
+            builder.AddComponentParameter(7, "Checked", GridConfigSvc.IsConfigMode);
             // The checkbox writes straight into the injected service, so the mode it toggles lives
             // beyond this page.
-            builder.AddComponentParameter(8, "ValueChanged",
+            builder.AddComponentParameter(8, "CheckedChanged",
                 EventCallback.Factory.Create<bool>(this, value => GridConfigSvc.IsConfigMode = value));
-            // FormField gives the checkbox an expression naming the bound property as well as its
-            // value.
-            builder.AddComponentParameter(9, "FormField", (Expression<Func<bool>>)(() => GridConfigSvc.IsConfigMode));
+            // The expression names the bound property as well as its value.
+            builder.AddComponentParameter(9, "CheckedExpression", (Expression<Func<bool>>)(() => GridConfigSvc.IsConfigMode));
             builder.AddComponentParameter(10, "ChildContent", (RenderFragment)(content =>
                 content.AddMarkupContent(11, "\r\n            Enable Layout Config Mode\r\n        ")));
             builder.CloseComponent();

@@ -9,7 +9,6 @@ using TorsaNia.UI.Code;
 using TorsaNia.UI.Code.Appointments;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Appointment;
-using TorsaNia.UI.Code.Data.PopupMenu;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Data.Scheduling;
 using TorsaNia.UI.Code.Data.User;

@@ -179,7 +179,7 @@ public class AppointmentSearch : PhsComponentBase, IDisposable
         // survives returning to this panel.
         SavedSearchChanged(savedSearch, false);
 
-        var prefs = (await PrefRepo.Get(PrefName.DashboardRefreshPrefs)).Result;
+        var prefs = (await PrefRepo.Get(PrefName.DashboardRefreshInterval)).Result;
 
         // The refresh interval pref is read as seconds; with no value set the search re-runs every
         // 60 seconds. Timer.Elapsed fires on a thread-pool thread, outside the renderer's context.

@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Controls.Editors;
 using TorsaNia.UI.Code.Data.Appointment;
-using TorsaNia.UI.Code.Extensions;
 using TorsaNia.UI.Code.Dialogs;
 using TorsaNia.UI.Code.Appointments;
 

@@ -427,7 +427,7 @@ namespace TorsaNia.UI.Pages.Appointment
             set
             {
                 this.RecurrencePattern.DayRecurrencePattern =
-                    (value ? DayRecurrencePattern.Days : DayRecurrencePattern.Weekdays);
+                    (value ? DayRecurrencePattern.Days : DayRecurrencePattern.Weekday);
             }
         }
 
@@ -447,7 +447,7 @@ namespace TorsaNia.UI.Pages.Appointment
             }
             set
             {
-                this.RecurrencePattern.EndType = value ? EndType.Occurrences : EndType.EndDate;
+                this.RecurrencePattern.EndType = value ? EndType.Occurrences : EndType.Date;
             }
         }
 

@@ -7,17 +7,11 @@ using TorsaNia.UI.Code.ClientList;
 using TorsaNia.UI.Code.Config;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.ClientList;
-using TorsaNia.UI.Code.Data.Phones;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Dialogs;
-using TorsaNia.UI.Code.Helpers;
 using TorsaNia.UI.Code.Messages;
 using TorsaNia.UI.Code.PatientWorkPlace;
-using TorsaNia.UI.Code.Validation;
 using TorsaNia.UI.Pages.Admin;
-using TorsaNia.UI.Pages.ClientList.Tabs.Merge;
-using TorsaNia.UI.Pages.Shared.Contacts;
-using TorsaNia.UI.Pages.Shared.Contacts.Social;
 using TorsaNia.UI.Shared;
 using TorsaNia.UI.Shared.Dialogs;
 using Telerik.Blazor.Components;
@@ -144,7 +138,7 @@ namespace TorsaNia.UI.Pages.ClientList
         {
             var confirm = await DlgSvc.ShowConfirmation("Are you sure you want to delete the selected Client?");
 
-            if (confirm == ConfirmationResult.Yes)
+            if (confirm == DialogResult.Ok)
             {
                 // delete client on the server.
                 await UserPatientRepo.Delete(client.DravivelUserPatientId.Value);

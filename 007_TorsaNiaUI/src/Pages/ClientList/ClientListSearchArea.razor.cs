@@ -8,7 +8,6 @@ using TorsaNia.UI.Code.Controls.Editors;
 using TorsaNia.UI.Code.Data.ClientList;
 using TorsaNia.UI.Code.Data.Lookup;
 using TorsaNia.UI.Code.Data.User;
-using TorsaNia.UI.HelperClasses;
 using System.ComponentModel;
 using System.Linq.Expressions;
 

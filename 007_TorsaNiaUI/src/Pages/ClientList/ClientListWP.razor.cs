@@ -1,3 +1,4 @@
+using Microsoft.AspNetCore.Components;
 using TorsaNia.UI.Code.Appointments;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.ClientList;

@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
-using TorsaNia.UI.Code.Appointment;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Accommodation;
 using TorsaNia.UI.Code.Data.Appointment;

@@ -13,15 +13,11 @@ using TorsaNia.UI.Code.Data.Lookup;
 using TorsaNia.UI.Code.Messages;
 using TorsaNia.UI.Code.Dialogs;
 using System.Threading.Tasks;
-using TorsaNia.UI.Code.HelperModels;
 using Microsoft.AspNetCore.Components.Web;
 using Color = System.Drawing.Color;
 using TaskStatus = TorsaNia.UI.Code.Data.TaskStatus;
-using TorsaNia.UI.Code.BaseComponent.ReportViewer;
 using TorsaNia.UI.Code.Util;
-using TorsaNia.UI.Code.Data.Chart;
 using System.Linq;
-using TorsaNia.UI.Code.Data.Patient.SoapNote;
 using System.IO;
 using System.ComponentModel;
 using System.Linq.Expressions;
@@ -29,10 +25,8 @@ using System.Text.Json;
 using DevExpress.Blazor;
 using TorsaNia.UI.Code.Data.Scheduling;
 using Telerik.Blazor.Components;
-using TorsaNia.UI.Code.Util.Blazor.Table;
 using Blazored.LocalStorage;
 using TorsaNia.UI.Code.LocalStorage;
-using TorsaNia.UI.Code.Util.Filtering;
 using TorsaNia.UI.Code.Data.Prefs;
 
 namespace TorsaNia.UI.Pages.ImageIndexing

@@ -9,13 +9,10 @@ using Microsoft.AspNetCore.Components.Web;
 
 using Newtonsoft.Json;
 
-using TorsaNia.Shared.Utilities;
 using TorsaNia.UI.Code;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Tasks;
-using TorsaNia.UI.Code.Services;
-using TorsaNia.UI.Code.Utils;
 using TorsaNia.UI.Pages.Tasks;
 using TorsaNia.UI.Shared.Dialogs;
 

@@ -3,8 +3,6 @@ using Microsoft.AspNetCore.Components;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Patient;
 using TorsaNia.UI.Code.Navigation;
-using TorsaNia.UI.Code.Security;
-using TorsaNia.UI.Code.Services;
 using TorsaNia.UI.Shared;
 
 namespace TorsaNia.UI.Pages.ImageIndexing;

@@ -3,12 +3,6 @@ using Microsoft.AspNetCore.Components;
 using TorsaNia.Shared;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Data.Patient;
-using TorsaNia.UI.Code.Data.Rtm;
-using TorsaNia.UI.Code.Data.Security;
-using TorsaNia.UI.Code.Dialog;
-using TorsaNia.UI.Code.Security;
-using TorsaNia.UI.Code.Services;
-using TorsaNia.UI.Code.Utility;
 using TorsaNia.UI.Shared.Dialogs;
 using static TorsaNia.UI.Pages.ImageIndexing.ImageIndexing;
 

@@ -1,14 +1,10 @@
 using DevExpress.Blazor;
-using TorsaNia.UI.Client.Pages.PatSchedule;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Controls;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Encounter;
 using TorsaNia.UI.Code.Data.Referral;
 using TorsaNia.UI.Code.Data.User;
-using TorsaNia.UI.Code.Logging;
-using TorsaNia.UI.Code.UiModels;
-using TorsaNia.UI.Code.Auth;
 using TorsaNia.UI.Code.Audit;
 using TorsaNia.UI.Code.Messages;
 using TorsaNia.UI.Code.Dialogs;

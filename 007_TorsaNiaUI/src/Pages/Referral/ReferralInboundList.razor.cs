@@ -7,14 +7,12 @@ using TorsaNia.UI.Code.Audit;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Controls;
 using TorsaNia.UI.Code.Data;
-using TorsaNia.UI.Code.Data.Common;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Data.Referral;
 using TorsaNia.UI.Code.Data.User;
 using TorsaNia.UI.Code.Dialogs;
 using TorsaNia.UI.Code.Messages;
 using TorsaNia.UI.Code.Tasks;
-using TorsaNia.UI.Pages.Alerts;
 using TorsaNia.UI.Shared;
 
 namespace TorsaNia.UI.Pages.Referral

@@ -6,7 +6,6 @@ using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Data.Referral;
 using TorsaNia.UI.Code.Messages;
 using TorsaNia.UI.Code.Processing;
-using TorsaNia.UI.Code.Utility;
 using System.Runtime.CompilerServices;
 
 namespace TorsaNia.UI.Pages.Referral {

@@ -9,10 +9,8 @@ using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Data.Referral;
 using TorsaNia.UI.Code.Data.User;
 using TorsaNia.UI.Code.Dialogs;
-using TorsaNia.UI.Code.Logging;
 using TorsaNia.UI.Code.Messages;
 using TorsaNia.UI.Code.Tasks;
-using TorsaNia.UI.Code.Utils;
 using TorsaNia.UI.Shared.Dialogs;
 using System.ComponentModel.DataAnnotations;
 

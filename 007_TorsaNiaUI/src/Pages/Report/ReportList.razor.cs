@@ -4,7 +4,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Data.Report;
 using TorsaNia.UI.Code.Messages;
-using TorsaNia.UI.Code.Security;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 

@@ -4,12 +4,10 @@ using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using TorsaNia.UI.Code.Controls.Editors;
-using TorsaNia.UI.Code.Controls.Localization;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Lookup;
 using TorsaNia.UI.Code.Data.Report;
 using TorsaNia.UI.Code.Util;
-using SoloX.BlazorJsBlob.Interop;
 using System;
 using System.IO;
 using System.Linq.Expressions;
@@ -117,7 +115,7 @@ namespace TorsaNia.UI.Pages.Report
                 // mask.
                 case DataType.Money:
                     builder.OpenComponent<PhsSpinEdit<decimal?>>(21);
-                    builder.AddComponentParameter(22, "Mask", NumericMask.Currency);
+                    builder.AddComponentParameter(22, "DisplayFormat", "{0:C}");
                     builder.AddComponentParameter(23, "ReadOnly", Parameter.ReadOnly);
                     builder.AddComponentParameter(24, "Value", Parameter.EditorDecValue);
                     builder.AddComponentParameter(25, "ValueChanged", EventCallback.Factory.Create<decimal?>(this, value =>

@@ -61,7 +61,7 @@ namespace TorsaNia.UI.Pages.Report
                             (ToolbarItemClickEventArgs _) => this.PrintReport(reportLocal)));
                     itemBuilder.AddAttribute(i++, nameof(DxToolbarItem.CssClass), "w-100");
                     itemBuilder.AddAttribute(i++, nameof(DxToolbarItem.Id), reportLocal.Id.ToString());
-                    itemBuilder.AddAttribute(i++, nameof(DxToolbarItem.ToolTip), reportLocal.Description);
+                    itemBuilder.AddAttribute(i++, nameof(DxToolbarItem.Tooltip), reportLocal.Description);
                     itemBuilder.CloseComponent();
                 }
             };

@@ -1,8 +1,6 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.JSInterop;
-using TorsaNia.UI.Code.Data.Images;
-using TorsaNia.UI.Code.Data.ReportImages;
 using TorsaNia.UI.Code.Docking;
 using TorsaNia.UI.Code.Messages;
 using TorsaNia.UI.Code.Util;

@@ -5,8 +5,6 @@ using Microsoft.AspNetCore.Components.Web;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Report;
-using TorsaNia.UI.Code.Services.WorkPlace;
-using TorsaNia.UI.Code.Services;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

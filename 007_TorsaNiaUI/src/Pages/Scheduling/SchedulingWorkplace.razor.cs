@@ -4,6 +4,7 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using TorsaNia.UI.Code.Appointments;
 using TorsaNia.UI.Code.BaseComponent;
+using TorsaNia.UI.Code.Controls.Editors;
 using TorsaNia.UI.Code.Data.Appointment;
 using TorsaNia.UI.Code.Data.User;
 using TorsaNia.UI.Code.Scheduling;

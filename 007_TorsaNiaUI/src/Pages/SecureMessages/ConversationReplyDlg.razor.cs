@@ -1,10 +1,8 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
-using DevExpress.Blazor.Internal;
 using TorsaNia.UI.Code.Controls.Editors;
 using TorsaNia.UI.Code.Data.Lookup;
 using TorsaNia.UI.Code.Data.Prefs;
-using TorsaNia.UI.Code.Data.Proxy;
 using TorsaNia.UI.Code.Data.SecureMessage;
 using TorsaNia.UI.Code.Data.User;
 using TorsaNia.UI.Code.Data;

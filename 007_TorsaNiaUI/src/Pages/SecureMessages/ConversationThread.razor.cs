@@ -1,5 +1,4 @@
 using DevExpress.Blazor;
-using DevExpress.Blazor.Internal;
 using Telerik.Blazor;
 using Telerik.Blazor.Components;
 using Microsoft.AspNetCore.Components;
@@ -8,6 +7,7 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Controls;
+using TorsaNia.UI.Code.Controls.Editors;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Lookup;
 using TorsaNia.UI.Code.Data.Prefs;

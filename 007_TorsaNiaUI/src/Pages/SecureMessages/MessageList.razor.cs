@@ -9,6 +9,7 @@ using Microsoft.AspNetCore.Components.Web;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Config;
 using TorsaNia.UI.Code.Controls;
+using TorsaNia.UI.Code.Controls.Editors;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Data.SecureMessage;
@@ -198,10 +199,9 @@ namespace TorsaNia.UI.Pages.SecureMessages
             builder.AddAttribute(66, "Template", (RenderFragment<object>)(_ => editor =>
             {
                 editor.OpenComponent<PhsCheckBox<bool?>>(67);
-                editor.AddComponentParameter(68, "ShowLabel", false);
-                editor.AddComponentParameter(69, "Value", CurrentSearch.OnlyUnreadByUser);
-                editor.AddComponentParameter(70, "ValueChanged", EventCallback.Factory.Create<bool?>(this, v => CurrentSearch.OnlyUnreadByUser = v));
-                editor.AddComponentParameter(71, "ValueExpression", (Expression<Func<bool?>>)(() => CurrentSearch.OnlyUnreadByUser));
+                editor.AddComponentParameter(69, "Checked", CurrentSearch.OnlyUnreadByUser);
+                editor.AddComponentParameter(70, "CheckedChanged", EventCallback.Factory.Create<bool?>(this, v => CurrentSearch.OnlyUnreadByUser = v));
+                editor.AddComponentParameter(71, "CheckedExpression", (Expression<Func<bool?>>)(() => CurrentSearch.OnlyUnreadByUser));
                 editor.CloseComponent();
             }));
             builder.CloseComponent();

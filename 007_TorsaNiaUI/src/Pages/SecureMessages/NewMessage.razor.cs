@@ -17,7 +17,6 @@ using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Data.SecureMessage;
 using TorsaNia.UI.Code.Data.User;
 using TorsaNia.UI.Code.Docking;
-using TorsaNia.UI.Code.Logging;
 using TorsaNia.UI.Code.Messages;
 using TorsaNia.UI.Code.Processing;
 using TorsaNia.UI.Code.SecureMessage;

@@ -11,10 +11,7 @@ using TorsaNia.UI.Code.Data.User;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Dialogs;
 using TorsaNia.UI.Code.Messages;
-using TorsaNia.UI.Controls.UserOptions;
 using TorsaNia.UI.Shared.Dialogs;
-using TorsaNia.UI.Code.Controls.PrefsForm;
-using TorsaNia.UI.Pages.MessageBoard;
 
 namespace TorsaNia.UI.Pages.Snippets
 {

@@ -9,17 +9,10 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 
 using TorsaNia.UI.Code.Controls.Editors;
-using TorsaNia.UI.Code.Controls.Icons;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Lookup;
 using TorsaNia.UI.Code.Data.Tasks;
-using TorsaNia.UI.Code.Shared;
-using TorsaNia.UI.Locale;
 using TorsaNia.UI.Shared;
-using TorsaNia.UI.Shared.Buttons.DropDown;
-using TorsaNia.UI.Shared.Buttons;
-using TorsaNia.UI.Shared.Controls.Navigational;
-using TorsaNia.UI.Shared.Controls;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Shared.Dialogs;
 

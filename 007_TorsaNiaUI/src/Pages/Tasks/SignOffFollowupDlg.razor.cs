@@ -6,7 +6,6 @@ using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Encounter;
 using TorsaNia.UI.Code.Data.Tasks;
 using TorsaNia.UI.Code.Data.User;
-using TorsaNia.UI.Code.Interop;
 using TorsaNia.UI.Code.Messages;
 using TorsaNia.UI.Code.User;
 

@@ -141,7 +141,7 @@ namespace TorsaNia.UI.Pages.Tasks
                 // without removing duplicates.
                 foreach (var type in fus.Result)
                 {
-                    var tr = await TaskTagRepo.ListByTaskType((int)type);
+                    var tr = await TaskTagRepo.ListByTaskType((int)type, true);
                     tags.AddRange(tr.Result);
                 }
             });

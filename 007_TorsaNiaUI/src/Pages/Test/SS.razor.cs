@@ -8,7 +8,6 @@ using DevExpress.Blazor;
 using Blazored.Modal;
 using TorsaNia.UI.Code.Dialogs;
 using Blazored.Modal.Services;
-using TorsaNia.UI.Pages.Components;
 using Microsoft.AspNetCore.Components;
 using TorsaNia.UI.Code.Data.Encounter.Medications;
 using TorsaNia.UI.Pages.Patient.Encounter.Coding;

@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.Extensions.Logging;
 using Microsoft.JSInterop;
-using TorsaNia.Shared.DbItems.Config.Sessions;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Controls;
 using TorsaNia.UI.Code.Controls.Editors;
@@ -11,7 +10,6 @@ using TorsaNia.UI.Code.Data.User;
 using TorsaNia.UI.Code.Messages;
 using TorsaNia.UI.Code.Navigation;
 using TorsaNia.UI.Code.Processing;
-using TorsaNia.UI.Code.State;
 using TorsaNia.UI.Code.User;
 using TorsaNia.UI.Shared.Dialogs;
 
@@ -27,6 +25,8 @@ namespace TorsaNia.UI.Pages.User
         private String Credential { get; set; }
 
         private bool ShowPinSetup { get; set; }
+
+        private OkCancelChrome okCancelChrome;
         #endregion
 
         #region Public properties

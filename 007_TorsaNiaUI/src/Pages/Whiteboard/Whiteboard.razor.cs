@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Timers;
+using Timer = System.Timers.Timer;
 using System.Web;
 using System.Threading.Tasks;
 using Blazored.Modal;

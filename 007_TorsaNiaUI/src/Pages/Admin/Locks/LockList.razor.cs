@@ -161,7 +161,7 @@ public class LockList : PhsComponentBase
                 false, ConfirmLabels.YesNo, "Confirm");
 
         // Any reply other than Yes, including closing the dialog, leaves the lock in place.
-        if (result != ConfirmReply.Yes) return;
+        if (result != DialogResult.Ok) return;
 
         await ProcessingSvc.ShowAndInvoke(async () =>
         {

@@ -401,7 +401,7 @@ public class ApptTypeEditor : CustomLookupEditorBase
 		// change.
 		if (apptTypeModel.IsNew)
 		{
-			if (await DlgSvc.ShowConfirmation("You must save the Appointment Type before setting the Default Chart Template. Would you like to save it now?", false, ConfirmLabels.YesNo, "Confirm") != ConfirmResult.Yes)
+			if (await DlgSvc.ShowConfirmation("You must save the Appointment Type before setting the Default Chart Template. Would you like to save it now?", false, ConfirmLabels.YesNo, "Confirm") != DialogResult.Ok)
 			{
 				model.ChartTemplateId = prevVal;
 				return;

@@ -130,8 +130,8 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
 							__builder3.AddComponentParameter(59, "CssClass", "d-inline-block");
 							__builder3.AddComponentParameter(60, "Checked", hr.Active);
 							__builder3.AddComponentParameter(61, "CheckedChanged", EventCallback.Factory.Create<bool?>(this, (bool? v) => UpdateActive(v, hr)));
-							__builder3.AddComponentParameter(62, "Disabled", !prefs.CanEdit);
-							__builder3.AddComponentParameter(63, "Readonly", false);
+							__builder3.AddComponentParameter(62, "Enabled", prefs.CanEdit);
+							__builder3.AddComponentParameter(63, "ReadOnly", false);
 							__builder3.CloseComponent();
 						}
 					}));
@@ -215,7 +215,6 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
 							__builder3.AddAttribute(115, "Template", (RenderFragment<object>)(context => __builder4 =>
 							{
 								__builder4.OpenComponent<PhsCheckBox<bool?>>(116);
-								__builder4.AddComponentParameter(117, "ShowValidation", false);
 								__builder4.AddComponentParameter(118, "Checked", editObject.Active);
 								__builder4.AddComponentParameter(119, "CheckedChanged", EventCallback.Factory.Create<bool?>(this, value => { editObject.Active = value; }));
 								__builder4.AddComponentParameter(120, "CheckedExpression", (Expression<Func<bool?>>)(() => editObject.Active));

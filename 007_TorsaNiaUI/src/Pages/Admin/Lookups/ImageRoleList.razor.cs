@@ -1,6 +1,7 @@
 namespace TorsaNia.UI.Pages.Admin.Lookups
 {
     using TorsaNia.UI.Code.Controls;
+    using TorsaNia.UI.Code.Controls.Editors;
     using TorsaNia.UI.Code.Data;
     using TorsaNia.UI.Code.Data.ImageIndexing;
     using TorsaNia.UI.Code.Data.Lookup;

@@ -605,7 +605,7 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
         /// </summary>
         private async Task AddWebApptForm()
         {
-            if (await DlgSvc.ShowConfirmation("You must Save the Reason for Appointment before adding an Appointment Form. Would you like to Save it now?", false, ConfirmLabels.YesNo) != DialogResult.Yes) return;
+            if (await DlgSvc.ShowConfirmation("You must Save the Reason for Appointment before adding an Appointment Form. Would you like to Save it now?", false, ConfirmLabels.YesNo) != DialogResult.Ok) return;
 
             var saveResult = await LookupRepo.Save(LookupName.ReasonForAppointment, reasonModel);
             if (!saveResult.Success) return;
@@ -685,7 +685,7 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
 
             // A new reason has no id for the row to point to, so it must be saved before the row
             // can be. Any answer other than Yes leaves the model and the new value untouched.
-            if (await DlgSvc.ShowConfirmation($"You must Save the Reason for Appointment before setting the {messageText}. Would you like to Save it now?", false, ConfirmLabels.YesNo) != DialogResult.Yes) return false;
+            if (await DlgSvc.ShowConfirmation($"You must Save the Reason for Appointment before setting the {messageText}. Would you like to Save it now?", false, ConfirmLabels.YesNo) != DialogResult.Ok) return false;
 
             var saveResult = await LookupRepo.Save(LookupName.ReasonForAppointment, reasonModel);
             if (!saveResult.Success) return false;

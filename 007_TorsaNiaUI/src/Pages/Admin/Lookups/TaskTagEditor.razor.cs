@@ -311,8 +311,8 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
             // ahead only if the user answers Yes.
             if (taskTagModel.DivisionIds == null || !taskTagModel.DivisionIds.Any())
             {
-                ConfirmResults result = await DlgSvc.ShowConfirmation("This Task Tag has no Applicable Divisions selected and will not be visible to any users. Do you still wish to save?");
-                if (result != ConfirmResults.Yes)
+                DialogResult result = await DlgSvc.ShowConfirmation("This Task Tag has no Applicable Divisions selected and will not be visible to any users. Do you still wish to save?");
+                if (result != DialogResult.Ok)
                 {
                     return;
                 }
@@ -327,8 +327,8 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
             // working on the returned copy.
             if (taskTagModel.IsNew)
             {
-                ConfirmResults result = await DlgSvc.ShowConfirmation("You must save the Task Tag before adding follow-up Tasks.  Would you like to save it now?");
-                if (result != ConfirmResults.Yes)
+                DialogResult result = await DlgSvc.ShowConfirmation("You must save the Task Tag before adding follow-up Tasks.  Would you like to save it now?");
+                if (result != DialogResult.Ok)
                 {
                     return;
                 }
