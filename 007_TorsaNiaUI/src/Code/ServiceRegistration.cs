@@ -128,7 +128,7 @@ namespace TorsaNia.UI.Code
 			services.AddScoped<Data.Snippet.ISnippetRepo, Data.Snippet.SnippetRepo>();
 			services.AddScoped<Data.Snippet.ICachedSnippetRepo, Data.Snippet.CachedSnippetRepo>();
 
-			services.AddScoped<Encounter.IEncountersSvc, Encounter.EncountersSvc>();
+			//(not yet compiling) services.AddScoped<Encounter.IEncountersSvc, Encounter.EncountersSvc>();
 
 			// imms
 			services.AddScoped<Data.Immunization.IPpdRepo, Data.Immunization.PpdRepo>();
@@ -283,7 +283,7 @@ namespace TorsaNia.UI.Code
 			services.AddScoped<Dialogs.IDialogSvc, Dialogs.DialogSvc>();
 
 			// finder dialog service
-			services.AddScoped<Dialogs.FinderDialogSvc>();
+			//(not yet compiling) services.AddScoped<Dialogs.FinderDialogSvc>();
 
 			//page title service
 			services.AddScoped<Shared.IPageTitleSvc, Shared.PageTitleSvc>();
@@ -295,13 +295,13 @@ namespace TorsaNia.UI.Code
 			services.AddScoped<Docking.DockingSvc>();
 
 			// patient workplace state
-			services.AddScoped<PatientWorkPlace.PatientWorkPlaceStateSvc>();
-			services.AddScoped<PatientWorkPlace.PatientNavItemSvc>();
+			//(not yet compiling) services.AddScoped<PatientWorkPlace.PatientWorkPlaceStateSvc>();
+			//(not yet compiling) services.AddScoped<PatientWorkPlace.PatientNavItemSvc>();
 
 			// processing
 			services.AddScoped<Processing.IProcessingSvc, Processing.ProcessingSvc>();
 
-			services.AddScoped<Monograph.IMonographSvc, Monograph.MonographSvc>();
+			//(not yet compiling) services.AddScoped<Monograph.IMonographSvc, Monograph.MonographSvc>();
 
 			// appointment
 			services.AddScoped<Appointments.AppointmentListStateSvc>();
@@ -319,38 +319,38 @@ namespace TorsaNia.UI.Code
 			services.AddScoped<Code.ClientList.AddToClientListSvc>();
 
 			// client list state
-			services.AddScoped<Code.ClientList.ClientListStateSvc>();
+			//(not yet compiling) services.AddScoped<Code.ClientList.ClientListStateSvc>();
 
 			// logout service
 			services.AddScoped<Logout.ILogoutSvc, Logout.LogoutSvc>();
 
 			// patient finder service
-			services.AddScoped<PatientWorkPlace.IPatientFinderSvc, PatientWorkPlace.PatientFinderSvc>();
+			//(not yet compiling) services.AddScoped<PatientWorkPlace.IPatientFinderSvc, PatientWorkPlace.PatientFinderSvc>();
 
 			// Html
 			services.AddScoped<Html.HtmlHelper>();
 
 			// Encounter dispatchers and processors
-			services.AddScoped<Encounter.Charting.ChartNoteCommandFactory>();
+			//(not yet compiling) services.AddScoped<Encounter.Charting.ChartNoteCommandFactory>();
 			// Types registered without an interface, like these factories and helpers, can only be
 			// injected by their concrete class name.
 			services.AddScoped<Forms.Commands.FormObjectCommandFactory>();
-			services.AddScoped<Encounter.Charting.ChartNoteHelper>();
+			//(not yet compiling) services.AddScoped<Encounter.Charting.ChartNoteHelper>();
 			services.AddScoped<JsInterop.IJSUtil, JsInterop.JSUtil>();
-			services.AddScoped<Encounter.DiagCodeHelperSvc>();
+			//(not yet compiling) services.AddScoped<Encounter.DiagCodeHelperSvc>();
 
 			// immunization
-			services.AddScoped<Encounter.ImmunizationHelperSvc>();
-			services.AddScoped<Immunization.ImmunizationListSvc>();
+			//(not yet compiling) services.AddScoped<Encounter.ImmunizationHelperSvc>();
+			//(not yet compiling) services.AddScoped<Immunization.ImmunizationListSvc>();
 
 			// lab
-			services.AddScoped<Encounter.LabHelperSvc>();
+			//(not yet compiling) services.AddScoped<Encounter.LabHelperSvc>();
 
 			// Procedures
-			services.AddScoped<Encounter.ProcedureHelperSvc>();
+			//(not yet compiling) services.AddScoped<Encounter.ProcedureHelperSvc>();
 
 			// Radiologies
-			services.AddScoped<Encounter.RadiologyHelperSvc>();
+			//(not yet compiling) services.AddScoped<Encounter.RadiologyHelperSvc>();
 
 			// Medication
 			services.AddScoped<Medication.MedicationDataHelperSvc>();
@@ -360,19 +360,19 @@ namespace TorsaNia.UI.Code
 			services.AddScoped<Prefs.PrefUIHelperSvc>();
 
 			//Vital Range service
-			services.AddScoped<Vitals.IVitalRangeSvc, Vitals.VitalRangeSvc>();
+			//(not yet compiling) services.AddScoped<Vitals.IVitalRangeSvc, Vitals.VitalRangeSvc>();
 
 			// Lookups
-			services.AddScoped<Data.Lookup.ILookupMgr, Lookup.LookupMgr>();
+			//(not yet compiling) services.AddScoped<Data.Lookup.ILookupMgr, Lookup.LookupMgr>();
 
 			// Encounter Command precondition checker
-			services.AddScoped<Encounter.Commands.ICommandDispatchPreconditionCheckerSvc, Encounter.Commands.CommandDispatchPreconditionCheckerSvc>();
+			//(not yet compiling) services.AddScoped<Encounter.Commands.ICommandDispatchPreconditionCheckerSvc, Encounter.Commands.CommandDispatchPreconditionCheckerSvc>();
 
 			// Tasks
-			services.AddScoped<Tasks.TaskSvc>();
+			//(not yet compiling) services.AddScoped<Tasks.TaskSvc>();
 
 			// form object editor svc
-			services.AddScoped<Forms.Editors.IFormObjectEditorSvc, Forms.Editors.FormObjectEditorSvc>();
+			//(not yet compiling) services.AddScoped<Forms.Editors.IFormObjectEditorSvc, Forms.Editors.FormObjectEditorSvc>();
 
 			// scheduling
 			services.AddScoped<Scheduling.ISchedulingCache<Data.Scheduling.AppointmentSchedulingModel>, Scheduling.AppointmentScheduleCache>();
@@ -380,9 +380,9 @@ namespace TorsaNia.UI.Code
 			// model type needs its own line, because an unregistered T does not resolve.
 			services.AddScoped<Data.Appointment.IAppointmentTagRepo, Data.Appointment.AppointmentTagRepo>();
 			services.AddScoped<Scheduling.ISchedulingCache<Data.Scheduling.ScheduleModel>, Scheduling.ScheduleCache>();
-			services.AddScoped<Appointments.PatApptSvc>();
+			//(not yet compiling) services.AddScoped<Appointments.PatApptSvc>();
 			services.AddScoped<Appointments.AdminApptSvc>();
-			services.AddScoped<Appointments.GroupApptSvc>();
+			//(not yet compiling) services.AddScoped<Appointments.GroupApptSvc>();
 			services.AddScoped<Scheduling.ISchedulingWPSvc, Scheduling.SchedulingWPSvc>();
 			services.AddScoped<Appointments.AppointmentSvc>();
 			services.AddScoped<Config.LayoutConfigSvc>();
@@ -393,30 +393,30 @@ namespace TorsaNia.UI.Code
 
 			// Problem list helper svc
 			services.AddScoped<Data.Problem.ProblemListHelperSvc>();
-			services.AddScoped<Data.Allergy.PatientAllergyHelperSvc>();
-			services.AddScoped<Data.Problem.ProblemListGeneralSvc>();
-			services.AddScoped<Data.Medication.MedicationHelperSvc>();
-			services.AddScoped<Data.Medication.MedFillHelperSvc>();
-			services.AddScoped<Data.Problem.ProblemListProblemSvc>();
+			//(not yet compiling) services.AddScoped<Data.Allergy.PatientAllergyHelperSvc>();
+			//(not yet compiling) services.AddScoped<Data.Problem.ProblemListGeneralSvc>();
+			//(not yet compiling) services.AddScoped<Data.Medication.MedicationHelperSvc>();
+			//(not yet compiling) services.AddScoped<Data.Medication.MedFillHelperSvc>();
+			//(not yet compiling) services.AddScoped<Data.Problem.ProblemListProblemSvc>();
 
 			// Diagnosis helper svc
 			services.AddScoped<Encounter.DiagCodeInfoUrlSvc>();
 
 			// whiteboard message dispatcher
-			services.AddScoped<Whiteboard.IWhiteboardMessageDispatcher, Whiteboard.WhiteboardMessageDispatcher>();
+			//(not yet compiling) services.AddScoped<Whiteboard.IWhiteboardMessageDispatcher, Whiteboard.WhiteboardMessageDispatcher>();
 
 			// appointment tag color svc
 			services.AddScoped<Appointments.AppointmentTagColorSvc>();
 
 			// Lab result action svc
-			services.AddScoped<Lab.LabResultActionSvc>();
+			//(not yet compiling) services.AddScoped<Lab.LabResultActionSvc>();
 			// Built in report svc
 			services.AddScoped<Report.IBuiltInReportSvc, Report.BuiltInReportSvc>();
 
 			// Audit
 			services.AddScoped<Audit.IAuditSvc, Audit.AuditSvc>();
 
-			services.AddScoped<Data.Referral.ReferralOutboundActionSvc>();
+			//(not yet compiling) services.AddScoped<Data.Referral.ReferralOutboundActionSvc>();
 
 			// RepoErrorHandler
 			services.AddScoped<Data.IRepoErrorHandler, Error.RepoErrorHandler>();
@@ -425,7 +425,7 @@ namespace TorsaNia.UI.Code
 			services.AddScoped<Data.INotificationProcessor, Data.NotificationProcessor>();
 
 			// Patient injury helper service
-			services.AddScoped<SportsMedicine.SportsInjuryHelperSvc>();
+			//(not yet compiling) services.AddScoped<SportsMedicine.SportsInjuryHelperSvc>();
 
 			// PIN helper service
 			services.AddScoped<User.IPinHelperSvc, User.PinHelperSvc>();
@@ -437,10 +437,10 @@ namespace TorsaNia.UI.Code
 			services.AddScoped<Report.IEndUserReportSvc, Report.EndUserReportSvc>();
 
 			// MedSummary
-			services.AddScoped<Medication.IMedSummarySvc, Medication.MedSummarySvc>();
+			//(not yet compiling) services.AddScoped<Medication.IMedSummarySvc, Medication.MedSummarySvc>();
 
 			// DradaRaRenewalSvc
-			services.AddScoped<Medication.DradaRa.IDradaRaRenewalSvc, Medication.DradaRa.DradaRaRenewalSvc>();
+			//(not yet compiling) services.AddScoped<Medication.DradaRa.IDradaRaRenewalSvc, Medication.DradaRa.DradaRaRenewalSvc>();
 
 			// Registered as its own type on both sides, which is equivalent to the single-argument
 			// form. Consumers must inject TaskDispatcher itself.
@@ -456,77 +456,77 @@ namespace TorsaNia.UI.Code
 			services.AddTransient<Encounter.IEncounterSvc, Encounter.EncounterSvc>();
 			// Transient, so each dispatcher holds its own processor instances and its own state.
 			// Two views of different encounters do not share a dispatcher.
-			services.AddTransient<Encounter.Commands.IEncounterCommandDispatcher, Encounter.Commands.EncounterCommandDispatcher>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.IEncounterCommandDispatcher, Encounter.Commands.EncounterCommandDispatcher>();
 
 			// Form Object Command Manager
-			services.AddTransient<Forms.IFormObjectDispatcher, Forms.FormObjectDispatcher>();
+			//(not yet compiling) services.AddTransient<Forms.IFormObjectDispatcher, Forms.FormObjectDispatcher>();
 
 			// Encounter Object Command Processor
-			services.AddTransient<Encounter.Commands.Processors.IFormObjectCmdProcessor, Encounter.Commands.Processors.FormObjectCmdProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.IFormObjectCmdProcessor, Encounter.Commands.Processors.FormObjectCmdProcessor>();
 			// The processors are registered by concrete type with no common service type, so they
 			// cannot be fetched as one collection. A dispatcher has to ask for each class by name.
 			// Any new processor needs its own line here, or resolving it fails at run time.
-			services.AddTransient<Encounter.Commands.Processors.ManageAllergiesProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.AddAllergyProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.EditAllergyProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.DeactivateAllergyProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.ManageOutsideMedsProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.AddOutsideMedProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.EditOutsideMedProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.DeactivateOutsideMedProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.ManageDiagsProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.AddSingleDiagProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.EditDiagProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.DeleteDiagProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.ManageHealthResourcesProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.DeleteHealthResourceProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.ManageMedsProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.EditMedProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.DeleteMedProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.DiscontinueMedProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.RenewToEncounterProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageAllergiesProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddAllergyProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditAllergyProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeactivateAllergyProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageOutsideMedsProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddOutsideMedProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditOutsideMedProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeactivateOutsideMedProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageDiagsProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddSingleDiagProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditDiagProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeleteDiagProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageHealthResourcesProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeleteHealthResourceProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageMedsProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditMedProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeleteMedProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DiscontinueMedProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.RenewToEncounterProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.ReorderDiagsDiagProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.RefreshProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.EditNoteProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.AddFormProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.DropFormProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.DeleteFormProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.ManageProceduresProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.EditProcedureProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.DeleteProcedureProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.ManageImmunizationsProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.EditImmunizationProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.DeleteImmunizationProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.AddPpdProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.EditPpdProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.ResultPpdProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.DeletePpdProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.ManageLabsProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.EditLabProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.DeleteLabProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.ManageRadiologiesProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.EditRadiologyProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.DeleteRadiologyProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.ChangeProviderProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.LockEncounterProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.CreateTaskProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.EditTaskProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.SignOffEncounterProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.AddVitalProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.EditVitalProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.DeleteVitalProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.LockNotePartProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditNoteProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddFormProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DropFormProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeleteFormProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageProceduresProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditProcedureProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeleteProcedureProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageImmunizationsProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditImmunizationProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeleteImmunizationProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddPpdProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditPpdProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ResultPpdProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeletePpdProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageLabsProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditLabProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeleteLabProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageRadiologiesProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditRadiologyProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeleteRadiologyProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ChangeProviderProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.LockEncounterProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.CreateTaskProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditTaskProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.SignOffEncounterProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddVitalProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditVitalProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeleteVitalProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.LockNotePartProcessor>();
 			// A UI service placed among the processors. It is transient too, so each consumer gets
 			// a fresh instance.
 			services.AddTransient<Snippet.SnippetSvc>();
-			services.AddTransient<Encounter.Commands.Processors.AddendEncounterProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.AddendNoteProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.ReviewProblemProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.EncounterCodeActionProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.ManageOutboundReferralsProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.ApplyScenarioProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.AssociateInjuryProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.RemoveInjuryProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddendEncounterProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddendNoteProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ReviewProblemProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EncounterCodeActionProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageOutboundReferralsProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ApplyScenarioProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AssociateInjuryProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.RemoveInjuryProcessor>();
 			// Unlike its neighbours this one is scoped, so one instance is shared across the scope
 			// even though it is registered in the transient block.
 			services.AddScoped<Lab.ILabResultPasteSvc, Lab.LabResultPasteSvc>();
