@@ -4038,7 +4038,11 @@ CREATE VIEW radiology_finder_view AS
 CREATE VIEW referral_inbound_view AS
     SELECT m.referral_inbound_id,
            NULL AS sign_off_status,
-           NULL AS outside_provider_friendly_name,
+           o.last_name || ', ' || o.first_name AS outside_provider_friendly_name,
+           o.last_name AS outside_provider_last_name,
+           o.first_name AS outside_provider_first_name,
+           o.group_name,
+           m.restricted,
            m.patient_id,
            m.appointment_id,
            m.validated,
@@ -4048,33 +4052,35 @@ CREATE VIEW referral_inbound_view AS
            m.note,
            CASE WHEN m.note IS NULL THEN 0 ELSE 1 END AS has_note,
            m.referral_date,
-           NULL AS specialty_text,
-           NULL AS primary_provider,
-           NULL AS appointment_date,
-           NULL AS has_images,
-           NULL AS group_and_display_name,
-           NULL AS npi,
+           o.specialty_text,
+           (SELECT u.last_name || ', ' || u.first_name FROM appointment a JOIN dravivel_user u ON u.dravivel_user_id = a.primary_provider_id
+            WHERE a.appointment_id = m.appointment_id) AS primary_provider,
+           (SELECT DATE_FORMAT(a.start_date, '%m/%d/%Y %h:%i %p') FROM appointment a WHERE a.appointment_id = m.appointment_id) AS appointment_date,
+           CASE WHEN EXISTS (SELECT 1 FROM patient_image i WHERE i.referral_inbound_id = m.referral_inbound_id) THEN 'Yes' ELSE NULL END AS has_images,
+           CASE WHEN o.group_name IS NULL THEN o.last_name || ', ' || o.first_name ELSE o.group_name || ' - ' || o.last_name || ', ' || o.first_name END AS group_and_display_name,
+           o.npi,
            m.create_user,
            m.create_date,
            m.update_user,
            m.update_date,
            m.delete_user,
            m.delete_date
-    FROM referral_inbound m;
+    FROM referral_inbound m
+    LEFT JOIN outside_provider o ON o.outside_provider_id = m.outside_provider_id;
 
 CREATE VIEW referral_outbound_view AS
     SELECT m.referral_outbound_id,
            p.mrn AS mrn,
            NULL AS sign_off_status,
-           NULL AS to_provider_display_name,
-           NULL AS by_provider_display_name,
-           NULL AS specialty,
+           o.last_name || ', ' || o.first_name AS to_provider_display_name,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.referred_by_provider) AS by_provider_display_name,
+           o.specialty_text AS specialty,
            m.active,
-           NULL AS division_id,
+           (SELECT e.division_id FROM encounter e WHERE e.encounter_id = m.encounter_id) AS division_id,
            m.patient_id,
            m.encounter_id,
            m.date_issued,
-           NULL AS appt_date_time,
+           m.scheduled_appt_date AS appt_date_time,
            m.urgency,
            m.scope,
            m.note,
@@ -4090,7 +4096,7 @@ CREATE VIEW referral_outbound_view AS
            m.injury_detail,
            m.injury_date,
            m.injury_state,
-           NULL AS injury_state_abbrev,
+           (SELECT x.abbreviation FROM state x WHERE x.state_id = m.injury_state) AS injury_state_abbrev,
            m.progress_notes,
            m.problem_list,
            m.xray_copies,
@@ -4111,10 +4117,10 @@ CREATE VIEW referral_outbound_view AS
            m.flag_for_tracking,
            m.drug_lists,
            m.tracking_comments,
-           NULL AS encounter_summary,
-           NULL AS has_images,
-           NULL AS group_and_display_name,
-           NULL AS npi,
+           (SELECT DATE_FORMAT(e.encounter_date, '%m/%d/%Y') FROM encounter e WHERE e.encounter_id = m.encounter_id) AS encounter_summary,
+           CASE WHEN EXISTS (SELECT 1 FROM patient_image i WHERE i.referral_outbound_id = m.referral_outbound_id) THEN 'Yes' ELSE NULL END AS has_images,
+           CASE WHEN o.group_name IS NULL THEN o.last_name || ', ' || o.first_name ELSE o.group_name || ' - ' || o.last_name || ', ' || o.first_name END AS group_and_display_name,
+           o.npi,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -4122,7 +4128,8 @@ CREATE VIEW referral_outbound_view AS
            m.delete_user,
            m.delete_date
     FROM referral_outbound m
-    LEFT JOIN patient p ON p.patient_id = m.patient_id;
+    LEFT JOIN patient p ON p.patient_id = m.patient_id
+    LEFT JOIN outside_provider o ON o.outside_provider_id = m.referred_to_provider;
 
 CREATE VIEW report_view AS
     SELECT m.report_id AS id,
@@ -4349,3 +4356,73 @@ CREATE VIEW lock_view AS
            m.delete_user,
            m.delete_date
     FROM logical_lock m;
+
+-- The note kept on each link of a patient problem to a record.
+ALTER TABLE patient_problem_encounter ADD COLUMN note TEXT;
+ALTER TABLE patient_problem_lab ADD COLUMN note TEXT;
+ALTER TABLE patient_problem_medication ADD COLUMN note TEXT;
+ALTER TABLE patient_problem_out_med ADD COLUMN note TEXT;
+ALTER TABLE patient_problem_radiology ADD COLUMN note TEXT;
+
+-- The reviews of a patient's problem list folders, with the reviewer's name.
+CREATE VIEW patient_problem_review_history_view AS
+    SELECT m.problem_review_history_id,
+           m.patient_id,
+           m.encounter_id,
+           m.reviewer_id,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.reviewer_id) AS reviewer_display_name,
+           m.review_date,
+           m.problem_review_type,
+           m.create_user, m.create_date, m.update_user, m.update_date, m.delete_user, m.delete_date
+    FROM problem_review_history m;
+
+-- The medications ordered for a patient, as the problem list shows them.
+CREATE VIEW medication_problem_view AS
+    SELECT m.medication_id,
+           m.patient_id,
+           m.encounter_id,
+           m.description,
+           m.sig,
+           m.quantity,
+           m.quantity_units,
+           m.refills,
+           m.days_supply,
+           m.order_date,
+           m.start_date,
+           m.stop_date,
+           m.expiration_date,
+           m.status,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.prescribing_provider_id) AS prescriber,
+           CASE WHEN EXISTS (SELECT 1 FROM medication_fill f WHERE f.medication_id = m.medication_id) THEN 1 ELSE 0 END AS is_filled,
+           m.create_user, m.create_date, m.update_user, m.update_date, m.delete_user, m.delete_date
+    FROM medication m;
+
+-- The records each patient problem is linked to, one row a link (ProblemLinkedItemType: 0 encounter,
+-- 1 medication, 2 outside medication, 3 lab, 4 radiology).
+CREATE VIEW problem_linked_item_view AS
+    SELECT CONCAT('E', l.patient_problem_encounter_id) AS problem_linked_item_key, 0 AS linked_item_type,
+           l.patient_problem_encounter_id AS item_link_id, l.encounter_id AS linked_item_id, l.patient_problem_id, l.note,
+           CONCAT('Encounter ', DATE_FORMAT(x.encounter_date, '%m/%d/%Y')) AS description, x.encounter_date AS linked_item_date,
+           x.create_date AS linked_item_create_date, x.division_id,
+           l.create_user, l.create_date, l.update_user, l.update_date, l.delete_user, l.delete_date
+    FROM patient_problem_encounter l JOIN encounter x ON x.encounter_id = l.encounter_id
+    UNION ALL
+    SELECT CONCAT('M', l.patient_problem_medication_id), 1, l.patient_problem_medication_id, l.medication_id, l.patient_problem_id, l.note,
+           x.description, x.order_date, x.create_date, (SELECT e.division_id FROM encounter e WHERE e.encounter_id = x.encounter_id),
+           l.create_user, l.create_date, l.update_user, l.update_date, l.delete_user, l.delete_date
+    FROM patient_problem_medication l JOIN medication x ON x.medication_id = l.medication_id
+    UNION ALL
+    SELECT CONCAT('O', l.patient_problem_out_med_id), 2, l.patient_problem_out_med_id, l.patient_outside_medication_id, l.patient_problem_id, l.note,
+           x.description, x.start_date, x.create_date, NULL,
+           l.create_user, l.create_date, l.update_user, l.update_date, l.delete_user, l.delete_date
+    FROM patient_problem_out_med l JOIN patient_outside_medication x ON x.patient_outside_medication_id = l.patient_outside_medication_id
+    UNION ALL
+    SELECT CONCAT('L', l.patient_problem_lab_id), 3, l.patient_problem_lab_id, l.lab_id, l.patient_problem_id, l.note,
+           x.description, x.test_date, x.create_date, (SELECT e.division_id FROM encounter e WHERE e.encounter_id = x.encounter_id),
+           l.create_user, l.create_date, l.update_user, l.update_date, l.delete_user, l.delete_date
+    FROM patient_problem_lab l JOIN lab x ON x.lab_id = l.lab_id
+    UNION ALL
+    SELECT CONCAT('R', l.patient_problem_radiology_id), 4, l.patient_problem_radiology_id, l.radiology_id, l.patient_problem_id, l.note,
+           x.description, x.create_date, x.create_date, (SELECT e.division_id FROM encounter e WHERE e.encounter_id = x.encounter_id),
+           l.create_user, l.create_date, l.update_user, l.update_date, l.delete_user, l.delete_date
+    FROM patient_problem_radiology l JOIN radiology x ON x.radiology_id = l.radiology_id;

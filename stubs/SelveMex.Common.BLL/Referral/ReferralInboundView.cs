@@ -26,5 +26,9 @@ namespace SelveMex.Common.BLL.Referral
         [PropertyDescription(FieldName = "HAS_IMAGES", Label = "Images")] public string HasImages { get; set; }
         [PropertyDescription(FieldName = "GROUP_AND_DISPLAY_NAME", Label = "Outside Provider")] public string GroupAndDisplayName { get; set; }
         [PropertyDescription(FieldName = "NPI", Label = "NPI")] public string Npi { get; set; }
+        [PropertyDescription(FieldName = "OUTSIDE_PROVIDER_LAST_NAME", Label = "Last Name")] public string OutsideProviderLastName { get; set; }
+        [PropertyDescription(FieldName = "OUTSIDE_PROVIDER_FIRST_NAME", Label = "First Name")] public string OutsideProviderFirstName { get; set; }
+        [PropertyDescription(FieldName = "GROUP_NAME", Label = "Group")] public string GroupName { get; set; }
+        [PropertyDescription(FieldName = "RESTRICTED", Label = "Restricted")] public bool? Restricted { get; set; }
     }
 }
