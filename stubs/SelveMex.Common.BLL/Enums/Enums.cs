@@ -5019,7 +5019,11 @@ namespace SelveMex.Common.BLL
         [Description("Ordered")]
         Ordered = 0,
         [Description("Outside")]
-        Outside = 1
+        Outside = 1,
+
+        // The other names the server's callers give the values.
+        MedOrder = Ordered,
+        OutsideMeds = Outside,
     }
 
     public enum MedicationFillStatus
@@ -5038,6 +5042,9 @@ namespace SelveMex.Common.BLL
         Active = 0,
         [Description("Discontinued")]
         Discontinued = 1,
+
+        // The other names the server's callers give the values.
+        Ordered = Active,
     }
 
     public enum MedicationType
@@ -5262,7 +5269,15 @@ namespace SelveMex.Common.BLL
         [Description("Surgeries")]
         Surgeries,
         [Description("OB-GYN History")]
-        OBGYNHistory
+        OBGYNHistory,
+
+        // The other names the server's callers give the values.
+        Problem = Problems,
+        Allergy = Allergies,
+        Medication = Medications,
+        Hospitalization = Hospitalizations,
+        Trauma = Traumas,
+        Obgyn = OBGYNHistory,
     }
 
     public enum ProblemSource
@@ -5282,7 +5297,10 @@ namespace SelveMex.Common.BLL
         [Description("Chronic")]
         Chronic,
         [Description("Inactive")]
-        Inactive
+        Inactive,
+
+        // The other names the server's callers give the values.
+        Archived = Chronic,
     }
 
     public enum QFTGResult
@@ -6011,7 +6029,10 @@ namespace SelveMex.Common.BLL.Problem
         [Description("Lab")]
         Lab,
         [Description("Radiology")]
-        Radiology
+        Radiology,
+
+        // The other name the server's callers give a value.
+        Pharmacy = Medication,
     }
 
     public enum ProblemListFolderType
@@ -6045,7 +6066,17 @@ namespace SelveMex.Common.BLL.Problem
         [Description("OB-GYN History")]
         OBGYNHistory,
         [Description("PMP")]
-        PMP
+        PMP,
+
+        // The other names the server's callers give the values.
+        All = Problems,
+        Archived = ChronicProblems,
+        OrderedMedications = Meds,
+        CurrentOutside = CurrentMeds,
+        HistoricalOutside = InactiveMeds,
+        Trauma = Traumas,
+        OBGYN = OBGYNHistory,
+        PharmacyInventoryCount = PMP,
     }
 }
 

@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Medication
 {
     [ClassDescription(TableName = "PATIENT_OUTSIDE_MEDICATION", FriendlyName = "Patient Outside Medication")]
-    public class PatientOutsideMedicationBLL : EntityBase
+    public partial class PatientOutsideMedicationBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PATIENT_OUTSIDE_MEDICATION_ID", Label = "Patient Outside Medication ID")] public int? PatientOutsideMedicationId { get; set; }
         [PropertyDescription(FieldName = "PRESCRIBING_PROVIDER", Label = "Prescribing Provider")] public string PrescribingProvider { get; set; }

@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Patient
 {
     [ClassDescription(TableName = "PATIENT_ALLERGY", FriendlyName = "Patient Allergy")]
-    public class PatientAllergyBLL : EntityBase
+    public partial class PatientAllergyBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PATIENT_ALLERGY_ID", Label = "Patient Allergy ID")] public int? PatientAllergyId { get; set; }
         [PropertyDescription(FieldName = "ALLERGY_TYPE", Required = true, Label = "Allergy Type")] public AllergyType? AllergyType { get; set; }

@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Problem
 {
     [ClassDescription(TableName = "PATIENT_FAMILY_HISTORY", FriendlyName = "Patient Family History")]
-    public class PatientFamilyHistoryBLL : EntityBase
+    public partial class PatientFamilyHistoryBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PATIENT_FAMILY_HISTORY_ID", Label = "Patient Family History ID")] public int? PatientFamilyHistoryId { get; set; }
         [PropertyDescription(FieldName = "PATIENT_ID", Required = true, Label = "Patient")] public int? PatientId { get; set; }

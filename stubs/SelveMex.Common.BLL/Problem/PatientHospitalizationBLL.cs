@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Problem
 {
     [ClassDescription(TableName = "PATIENT_HOSPITALIZATION", FriendlyName = "Patient Hospitalization")]
-    public class PatientHospitalizationBLL : EntityBase
+    public partial class PatientHospitalizationBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PATIENT_HOSPITALIZATION_ID", Label = "Hospitalization ID")] public int? PatientHospitalizationId { get; set; }
         [PropertyDescription(FieldName = "PATIENT_ID", Required = true, Label = "Patient ID")] public int? PatientId { get; set; }

@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Problem
 {
     [ClassDescription(TableName = "PATIENT_OBGYN_HISTORY", FriendlyName = "Patient Obgyn History")]
-    public class PatientObgynHistoryBLL : EntityBase
+    public partial class PatientObgynHistoryBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PATIENT_OBGYN_HISTORY_ID", Label = "Patient OB-GYN History ID")] public int? PatientObgynHistoryId { get; set; }
         [PropertyDescription(FieldName = "PATIENT_ID", Required = true, Label = "Patient")] public int? PatientId { get; set; }

@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Problem
 {
     [ClassDescription(TableName = "PATIENT_PROBLEM", FriendlyName = "Patient Problem")]
-    public class PatientProblemBLL : EntityBase
+    public partial class PatientProblemBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PATIENT_PROBLEM_ID", Label = "Problem ID")] public int? PatientProblemId { get; set; }
         [PropertyDescription(FieldName = "SOURCE_TYPE", Required = true, Label = "Source Type")] public ProblemSource? SourceType { get; set; }

@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Problem
 {
     [ClassDescription(TableName = "PATIENT_PROBLEM_ENCOUNTER", FriendlyName = "Patient Problem Encounter")]
-    public class PatientProblemEncounterBLL : EntityBase
+    public partial class PatientProblemEncounterBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PATIENT_PROBLEM_ENCOUNTER_ID")] public int? PatientProblemEncounterId { get; set; }
         [PropertyDescription(FieldName = "PATIENT_PROBLEM_ID")] public int? PatientProblemId { get; set; }

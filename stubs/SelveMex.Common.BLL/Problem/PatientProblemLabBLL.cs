@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Problem
 {
     [ClassDescription(TableName = "PATIENT_PROBLEM_LAB", FriendlyName = "Patient Problem Lab")]
-    public class PatientProblemLabBLL : EntityBase
+    public partial class PatientProblemLabBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PATIENT_PROBLEM_LAB_ID")] public int? PatientProblemLabId { get; set; }
         [PropertyDescription(FieldName = "PATIENT_PROBLEM_ID")] public int? PatientProblemId { get; set; }

@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Problem
 {
     [ClassDescription(TableName = "PATIENT_PROBLEM_MEDICATION", FriendlyName = "Patient Problem Medication")]
-    public class PatientProblemMedicationBLL : EntityBase
+    public partial class PatientProblemMedicationBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PATIENT_PROBLEM_MEDICATION_ID")] public int? PatientProblemMedicationId { get; set; }
         [PropertyDescription(FieldName = "PATIENT_PROBLEM_ID")] public int? PatientProblemId { get; set; }

@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Problem
 {
     [ClassDescription(TableName = "PATIENT_PROBLEM_OUT_MED", FriendlyName = "Patient Problem Out Med")]
-    public class PatientProblemOutMedBLL : EntityBase
+    public partial class PatientProblemOutMedBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PATIENT_PROBLEM_OUT_MED_ID")] public int? PatientProblemOutMedId { get; set; }
         [PropertyDescription(FieldName = "PATIENT_PROBLEM_ID")] public int? PatientProblemId { get; set; }

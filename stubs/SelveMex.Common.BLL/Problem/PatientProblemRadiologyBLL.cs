@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Problem
 {
     [ClassDescription(TableName = "PATIENT_PROBLEM_RADIOLOGY", FriendlyName = "Patient Problem Radiology")]
-    public class PatientProblemRadiologyBLL : EntityBase
+    public partial class PatientProblemRadiologyBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PATIENT_PROBLEM_RADIOLOGY_ID")] public int? PatientProblemRadiologyId { get; set; }
         [PropertyDescription(FieldName = "PATIENT_PROBLEM_ID")] public int? PatientProblemId { get; set; }

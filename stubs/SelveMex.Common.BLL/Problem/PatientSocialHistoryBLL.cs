@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Problem
 {
     [ClassDescription(TableName = "PATIENT_SOCIAL_HISTORY", FriendlyName = "Patient Social History")]
-    public class PatientSocialHistoryBLL : EntityBase
+    public partial class PatientSocialHistoryBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PATIENT_SOCIAL_HISTORY_ID", Label = "Social History ID")] public int? PatientSocialHistoryId { get; set; }
         [PropertyDescription(FieldName = "PATIENT_ID", Required = true, Label = "Patient")] public int? PatientId { get; set; }

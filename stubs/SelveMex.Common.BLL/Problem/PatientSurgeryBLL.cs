@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Problem
 {
     [ClassDescription(TableName = "PATIENT_SURGERY", FriendlyName = "Patient Surgery")]
-    public class PatientSurgeryBLL : EntityBase
+    public partial class PatientSurgeryBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PATIENT_SURGERY_ID", Label = "Surgery ID")] public int? PatientSurgeryId { get; set; }
         [PropertyDescription(FieldName = "PATIENT_ID", Required = true, Label = "Patient")] public int? PatientId { get; set; }

@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Problem
 {
     [ClassDescription(TableName = "PATIENT_TRAUMA", FriendlyName = "Patient Trauma")]
-    public class PatientTraumaBLL : EntityBase
+    public partial class PatientTraumaBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PATIENT_TRAUMA_ID", Label = "Trauma ID")] public int? PatientTraumaId { get; set; }
         [PropertyDescription(FieldName = "PATIENT_ID", Required = true, Label = "Patient")] public int? PatientId { get; set; }
