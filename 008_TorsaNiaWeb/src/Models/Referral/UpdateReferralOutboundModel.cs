@@ -12,7 +12,6 @@ using System.Net;
 using SelveMex.Common.BLL;
 using TorsaNia.Common.BLL;
 using SelveMex.Common.Shared.Exceptions;
-using static EvmeTra.WebAPI.Common.Controller.ControllerBase;
 
 namespace TorsaNia.Web.Models.Referral
 {
