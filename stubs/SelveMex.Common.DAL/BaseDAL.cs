@@ -37,11 +37,27 @@ namespace SelveMex.Common.DAL
                 return "";
             var sb = new StringBuilder(" WHERE ");
             int n = firstParam;
-            for (int i = 0; i < predicates.Length; i++)
+            AppendPredicates(sb, predicates, ref n);
+            return sb.ToString();
+        }
+
+        /// <summary>The predicates, each joined to the one before by its connector; a group in parentheses.</summary>
+        private static void AppendPredicates(StringBuilder sb, IList<Predicate> predicates, ref int n)
+        {
+            for (int i = 0; i < predicates.Count; i++)
             {
-                if (i > 0)
-                    sb.Append(" AND ");
                 Predicate p = predicates[i];
+                if (i > 0)
+                    sb.Append(p.Connector == Connector.Or ? " OR " : " AND ");
+                if (p.IsGroup)
+                {
+                    sb.Append('(');
+                    if (p.Predicates.Count == 0)
+                        sb.Append("1 = 1");
+                    AppendPredicates(sb, p.Predicates, ref n);
+                    sb.Append(')');
+                    continue;
+                }
                 sb.Append(SqlName(p.FieldName)).Append(' ');
                 switch (p.Operator)
                 {
@@ -53,7 +69,8 @@ namespace SelveMex.Common.DAL
                         continue;
                     case Operator.In:
                         int count = p.Values.Count();
-                        sb.Append(count == 0 ? "IN (NULL)" : "IN (" + string.Join(", ", Enumerable.Range(n, count).Select(i => "@p" + i)) + ")");
+                        int first = n;
+                        sb.Append(count == 0 ? "IN (NULL)" : "IN (" + string.Join(", ", Enumerable.Range(first, count).Select(k => "@p" + k)) + ")");
                         n += count;
                         continue;
                     case Operator.BeginsWith:
@@ -62,7 +79,6 @@ namespace SelveMex.Common.DAL
                 }
                 sb.Append(OperatorSql(p.Operator)).Append(" @p").Append(n++);
             }
-            return sb.ToString();
         }
 
         /// <summary>A bare column name quoted (KEY is a reserved word); "k.kit_id" and expressions as they are.</summary>

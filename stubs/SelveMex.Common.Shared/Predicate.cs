@@ -47,6 +47,17 @@ namespace SelveMex.Common.Shared
         BEGINS_WITH = BeginsWith,
     }
 
+    /// <summary>How a predicate joins the one before it.</summary>
+    public enum Connector
+    {
+        And,
+        Or,
+
+        // The other names the callers give the connectors.
+        AND = And,
+        OR = Or,
+    }
+
     public class Predicate
     {
         public Predicate(string fieldName, Operator op, object value = null)
@@ -55,6 +66,26 @@ namespace SelveMex.Common.Shared
             Operator = op;
             Value = value;
         }
+
+        public Predicate(string fieldName, Operator op, object value, Connector connector)
+            : this(fieldName, op, value)
+        {
+            Connector = connector;
+        }
+
+        /// <summary>A group: the predicates of Predicates, in parentheses (isGroup is true for one).</summary>
+        public Predicate(bool isGroup)
+        {
+            IsGroup = isGroup;
+        }
+
+        public bool IsGroup { get; }
+
+        /// <summary>The predicates of a group, each joined to the one before by its Connector.</summary>
+        public List<Predicate> Predicates { get; } = new List<Predicate>();
+
+        /// <summary>How this predicate joins the one before it (And, unless set).</summary>
+        public Connector Connector { get; set; }
 
         /// <summary>The field holds one of the values.</summary>
         public Predicate(string fieldName, object[] values) : this(fieldName, Operator.In, values)
@@ -72,7 +103,8 @@ namespace SelveMex.Common.Shared
 
         /// <summary>The values the predicate sends: one, or for In each value of its list.</summary>
         public IEnumerable<object> Values =>
-            !HasValue ? new object[0]
+            IsGroup ? Predicates.SelectMany(p => p.Values)
+            : !HasValue ? new object[0]
             : Operator == Operator.In && Value is IEnumerable list && !(Value is string) ? list.Cast<object>()
             : new[] { Value };
     }

@@ -90,6 +90,9 @@ namespace SelveMex.Common.Shared.Util
     {
         /// <summary>The property's attribute of type T (inherited ones too), or null.</summary>
         public static T GetAttribute<T>(PropertyInfo pi) where T : Attribute => (T)Attribute.GetCustomAttribute(pi, typeof(T), true);
+
+        /// <summary>Whether the property carries an attribute of the type (inherited ones too).</summary>
+        public static bool HasAttribute(this PropertyInfo pi, Type attributeType) => Attribute.IsDefined(pi, attributeType, true);
     }
 
     public static class DateTimeHelper
