@@ -223,7 +223,7 @@ namespace SelveMex.Common.BLL.Appointment
 
     public partial class AppointmentSeriesBLL
     {
-        public List<GroupApptBLL> GroupAppts => Children<GroupApptBLL>("APPOINTMENT_SERIES_ID");
+        public BindingListCachedDelete<GroupApptBLL> GroupAppts => Children<GroupApptBLL>("APPOINTMENT_SERIES_ID");
 
         /// <summary>The series' recurrence, kept as XML in RecurrencePatternStorage.</summary>
         public RecurrencePattern RecurrencePattern

@@ -14,7 +14,7 @@ namespace SelveMex.Common.BLL.Appointment
         [PropertyDescription(FieldName = "RECURRENCE_PATTERN_STORAGE", Label = "Reccurrence Pattern Storage")] public byte[] RecurrencePatternStorage { get; set; }
         [PropertyDescription(FieldName = "SHOW_IN_LIST", Required = true, Label = "Show In List")] public bool? ShowInList { get; set; }
         [PropertyDescription(FieldName = "DIVISION_ID", Label = "Division")] public int? DivisionId { get; set; }
-        public List<PatientSeriesBLL> AllPatientSeries => Children<PatientSeriesBLL>("APPOINTMENT_SERIES_ID");
+        public BindingListCachedDelete<PatientSeriesBLL> AllPatientSeries => Children<PatientSeriesBLL>("APPOINTMENT_SERIES_ID");
         /// <summary>The class of the row (its name), for the classes that share APPOINTMENT_SERIES.</summary>
         [PropertyDescription(FieldName = "TYPE_DISCRIM", MaxLength = 60)] public string TypeDiscrim { get; set; }
     }

@@ -1,5 +1,6 @@
 // Stand-in for the framework's group appt record (APPOINTMENT rows of TYPE_DISCRIM GroupApptBLL).
 using System.Collections.Generic;
+using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
 
 namespace SelveMex.Common.BLL.Appointment
@@ -16,6 +17,6 @@ namespace SelveMex.Common.BLL.Appointment
         [PropertyDescription(FieldName = "APPOINTMENTS_REMAINING_TEXT", Label = "Slot Description")] public string AppointmentsRemainingText { get; set; }
         [PropertyDescription(FieldName = "APPT_LABEL", Label = "Series Name")] public string ApptLabel { get; set; }
         [PropertyDescription(FieldName = "IS_COUPLES", Label = "Is Couples")] public bool? IsCouples { get; set; }
-        public List<PatientApptBLL> AllPatientAppointments => Children<PatientApptBLL>("GROUP_APPOINTMENT_ID");
+        public BindingListCachedDelete<PatientApptBLL> AllPatientAppointments => Children<PatientApptBLL>("GROUP_APPOINTMENT_ID");
     }
 }

@@ -55,7 +55,7 @@ namespace SelveMex.Common.BLL.Encounter
         [PropertyDescription(FieldName = "FORM_XML", Label = "Form XML")] public string FormXml { get; set; }
         [PropertyDescription(FieldName = "FRM_ID", Label = "Frm Id")] public int? FrmId { get; set; }
         [PropertyDescription(FieldName = "FORM_DATA")] public string FormData { get; set; }
-        public List<LabResultBLL> AllLabResults => Children<LabResultBLL>("LAB_ID");
+        public BindingListCachedDelete<LabResultBLL> AllLabResults => Children<LabResultBLL>("LAB_ID");
         public BindingListCachedDelete<LabModifierBLL> AllLabModifiers => Children<LabModifierBLL>("LAB_ID");
     }
 }

@@ -22,6 +22,6 @@ namespace SelveMex.Common.BLL.Encounter
         [PropertyDescription(FieldName = "LAB_ADDRESS", Label = "Lab Address")] public string LabAddress { get; set; }
         [PropertyDescription(FieldName = "DO_NOT_PUBLISH_REASON", MaxLength = 250, Label = "Do Not Publish Reason")] public string DoNotPublishReason { get; set; }
         [PropertyDescription(FieldName = "OTHER_DATA")] public string OtherData { get; set; }
-        public List<LabResultDetailBLL> AllLabResultDetails => Children<LabResultDetailBLL>("LAB_RESULT_ID");
+        public BindingListCachedDelete<LabResultDetailBLL> AllLabResultDetails => Children<LabResultDetailBLL>("LAB_RESULT_ID");
     }
 }

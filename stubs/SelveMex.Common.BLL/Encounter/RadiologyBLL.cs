@@ -33,6 +33,6 @@ namespace SelveMex.Common.BLL.Encounter
         [PropertyDescription(FieldName = "SHOW_ON_STATEMENT", Required = true, Label = "Show On Statement")] public bool? ShowOnStatement { get; set; }
         [PropertyDescription(FieldName = "ACTION_GUID", MaxLength = 128, Label = "Action GUID")] public string ActionGuid { get; set; }
         [PropertyDescription(FieldName = "INTERFACE_ID", Label = "Interface ID")] public int? InterfaceId { get; set; }
-        public List<RadiologyResultBLL> AllRadiologyResults => Children<RadiologyResultBLL>("RADIOLOGY_ID");
+        public BindingListCachedDelete<RadiologyResultBLL> AllRadiologyResults => Children<RadiologyResultBLL>("RADIOLOGY_ID");
     }
 }

@@ -11,7 +11,7 @@ namespace SelveMex.Common.BLL.ImageIndexing
         [PropertyDescription(FieldName = "IMG_ROLE_ID", Label = "Image Role Id")] public int? ImgRoleId { get; set; }
         [PropertyDescription(FieldName = "NAME", Required = true, MaxLength = 60, Label = "Name")] public string Name { get; set; }
         [PropertyDescription(FieldName = "ACTIVE", Required = true, Label = "Active")] public bool? Active { get; set; }
-        public List<ImgRoleUserBLL> AllImageRoleUsers => Children<ImgRoleUserBLL>("IMG_ROLE_ID");
-        public List<ImgAccessBLL> AllImageAccesses => Children<ImgAccessBLL>("IMG_ROLE_ID");
+        public BindingListCachedDelete<ImgRoleUserBLL> AllImageRoleUsers => Children<ImgRoleUserBLL>("IMG_ROLE_ID");
+        public BindingListCachedDelete<ImgAccessBLL> AllImageAccesses => Children<ImgAccessBLL>("IMG_ROLE_ID");
     }
 }

@@ -16,6 +16,6 @@ namespace SelveMex.Common.BLL.Inventory
         [PropertyDescription(FieldName = "DAYS_SUPPLY", Required = true, Label = "Days Supply")] public int? DaysSupply { get; set; }
         [PropertyDescription(FieldName = "DISCONTINUED", Required = true, Label = "Discontinued")] public bool? Discontinued { get; set; }
         [PropertyDescription(FieldName = "DISCONTINUED_REASON", Label = "Discontinued Reason")] public string DiscontinuedReason { get; set; }
-        public List<KitItemFillBLL> AllKitItemFills => Children<KitItemFillBLL>("KIT_ITEM_ID");
+        public BindingListCachedDelete<KitItemFillBLL> AllKitItemFills => Children<KitItemFillBLL>("KIT_ITEM_ID");
     }
 }

@@ -12,6 +12,6 @@ namespace SelveMex.Common.BLL.Lookup
         [PropertyDescription(FieldName = "NAME", Required = true, MaxLength = 60, Label = "Name")] public string Name { get; set; }
         [PropertyDescription(FieldName = "FOLDER_TYPE", Required = true, Label = "Code Folder Type")] public CodeFolderType? FolderType { get; set; }
         [PropertyDescription(FieldName = "DEFAULT_TO_OPEN", Required = true, Label = "Default To Open")] public bool? DefaultToOpen { get; set; }
-        public List<CodeFolderItemBLL> AllCodeFolderItems => Children<CodeFolderItemBLL>("CODE_FOLDER_ID");
+        public BindingListCachedDelete<CodeFolderItemBLL> AllCodeFolderItems => Children<CodeFolderItemBLL>("CODE_FOLDER_ID");
     }
 }

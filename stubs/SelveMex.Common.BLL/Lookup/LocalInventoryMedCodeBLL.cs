@@ -1,6 +1,7 @@
 // Stand-in for the framework's local inventory med code record (CLINICAL_CODE rows of TYPE_DISCRIM LocalInventoryMedCodeBLL).
 using System.Collections.Generic;
 using SelveMex.Common.BLL.Inventory;
+using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
 
 namespace SelveMex.Common.BLL.Lookup
@@ -20,6 +21,6 @@ namespace SelveMex.Common.BLL.Lookup
         [PropertyDescription(FieldName = "PMID", MaxLength = 20, Label = "PMID")] public string Pmid { get; set; }
         [PropertyDescription(FieldName = "LABELER", MaxLength = 50, Label = "Manufacturer")] public string Labeler { get; set; }
         [PropertyDescription(FieldName = "CUSTOM_MEDICATION", Required = true, Label = "Custom Medication")] public bool? CustomMedication { get; set; }
-        public List<LILotBLL> AllLots => Children<LILotBLL>("CLINICAL_CODE_ID");
+        public BindingListCachedDelete<LILotBLL> AllLots => Children<LILotBLL>("CLINICAL_CODE_ID");
     }
 }

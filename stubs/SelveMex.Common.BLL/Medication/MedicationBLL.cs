@@ -66,6 +66,6 @@ namespace SelveMex.Common.BLL.Medication
         [PropertyDescription(FieldName = "PRN", Label = "PRN")] public bool? Prn { get; set; }
         [PropertyDescription(FieldName = "DIGEST_VERSION", Label = "Digest Version")] public EpcsDigest? DigestVersion { get; set; }
         [PropertyDescription(FieldName = "CLIENT_NOTIFICATION_TOKEN", MaxLength = 250, Label = "Client Notification Token")] public string ClientNotificationToken { get; set; }
-        public List<MedicationFillBLL> AllMedicationFills => Children<MedicationFillBLL>("MEDICATION_ID");
+        public BindingListCachedDelete<MedicationFillBLL> AllMedicationFills => Children<MedicationFillBLL>("MEDICATION_ID");
     }
 }

@@ -50,6 +50,12 @@ namespace SelveMex.Common.BLL.ORMapping
             this.ToList().ForEach(i => Remove(i));
         }
 
+        /// <summary>Takes out every child, as Clear.</summary>
+        public void RemoveAll()
+        {
+            Clear();
+        }
+
         /// <summary>Deletes the children taken out (or marked for deletion), then saves the new and changed ones under the owner.</summary>
         public void Save(TransBLL trans)
         {

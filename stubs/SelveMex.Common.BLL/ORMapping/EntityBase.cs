@@ -7,7 +7,7 @@
 //     {
 //         [PropertyDescription(FieldName = "MACHINE_ID")] public int? MachineId { get; set; }
 //         [PropertyDescription(FieldName = "NAME", MaxLength = 100)] public string Name { get; set; }
-//         public List<ChildBLL> Children => Children<ChildBLL>("MACHINE_ID");   // rows of CHILD with this MACHINE_ID
+//         public BindingListCachedDelete<ChildBLL> Children => Children<ChildBLL>("MACHINE_ID");   // rows of CHILD with this MACHINE_ID
 //     }
 //
 // - Each property with a PropertyDescription FieldName is a column of the table; its Required and

@@ -19,8 +19,8 @@ namespace SelveMex.Common.BLL.Organization
         [PropertyDescription(FieldName = "CHART_TEMPLATE_ID", Required = true, Label = "Default Chart Template")] public int? ChartTemplateId { get; set; }
         [PropertyDescription(FieldName = "TAX_ID_NUMBER", MaxLength = 20, Label = "Tax Identification Number")] public string TaxIdNumber { get; set; }
         [PropertyDescription(FieldName = "WEB_PORTAL_DISPLAY_NAME", MaxLength = 60, Label = "Web Portal Display Name")] public string WebPortalDisplayName { get; set; }
-        public List<WebAppointmentFormBLL> AllWebAppointmentForms => Children<WebAppointmentFormBLL>("DIVISION_ID");
-        public List<WebAppointmentDivInfoBLL> AllWebAppointmentDivisionInformation => Children<WebAppointmentDivInfoBLL>("DIVISION_ID");
+        public BindingListCachedDelete<WebAppointmentFormBLL> AllWebAppointmentForms => Children<WebAppointmentFormBLL>("DIVISION_ID");
+        public BindingListCachedDelete<WebAppointmentDivInfoBLL> AllWebAppointmentDivisionInformation => Children<WebAppointmentDivInfoBLL>("DIVISION_ID");
     }
 }
 

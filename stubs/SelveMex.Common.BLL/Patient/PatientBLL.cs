@@ -78,15 +78,15 @@ namespace SelveMex.Common.BLL.Patient
         [PropertyDescription(FieldName = "CELL_PHONE", MaxLength = 20, Label = "Cell Phone")] public string CellPhone { get; set; }
         [PropertyDescription(FieldName = "CLASS_YEAR", Label = "CLASS_YEAR")] public DranelixClassYear? ClassYear { get; set; }
         [PropertyDescription(FieldName = "PICTURE")] public byte[] Picture { get; set; }
-        public List<PatientAllergyBLL> AllPatientAllergies => Children<PatientAllergyBLL>("PATIENT_ID");
-        public List<PatientOutsideMedicationBLL> AllPatientOutsideMedications => Children<PatientOutsideMedicationBLL>("PATIENT_ID");
-        public List<ImmTBInfoBLL> AllTBInfo => Children<ImmTBInfoBLL>("PATIENT_ID");
-        public List<PatientSportBLL> AllPatientSports => Children<PatientSportBLL>("PATIENT_ID");
-        public List<ImmTiterBLL> AllImmTiters => Children<ImmTiterBLL>("PATIENT_ID");
-        public List<ImmExposureBLL> AllImmExposurses => Children<ImmExposureBLL>("PATIENT_ID");
-        public List<ImmExemptionBLL> AllImmExemptions => Children<ImmExemptionBLL>("PATIENT_ID");
-        public List<ImmDiseaseIncidenceBLL> AllImmDiseaseIncidences => Children<ImmDiseaseIncidenceBLL>("PATIENT_ID");
-        public List<PatientEligibilityBLL> Eligibilities => Children<PatientEligibilityBLL>("PATIENT_ID");
+        public BindingListCachedDelete<PatientAllergyBLL> AllPatientAllergies => Children<PatientAllergyBLL>("PATIENT_ID");
+        public BindingListCachedDelete<PatientOutsideMedicationBLL> AllPatientOutsideMedications => Children<PatientOutsideMedicationBLL>("PATIENT_ID");
+        public BindingListCachedDelete<ImmTBInfoBLL> AllTBInfo => Children<ImmTBInfoBLL>("PATIENT_ID");
+        public BindingListCachedDelete<PatientSportBLL> AllPatientSports => Children<PatientSportBLL>("PATIENT_ID");
+        public BindingListCachedDelete<ImmTiterBLL> AllImmTiters => Children<ImmTiterBLL>("PATIENT_ID");
+        public BindingListCachedDelete<ImmExposureBLL> AllImmExposurses => Children<ImmExposureBLL>("PATIENT_ID");
+        public BindingListCachedDelete<ImmExemptionBLL> AllImmExemptions => Children<ImmExemptionBLL>("PATIENT_ID");
+        public BindingListCachedDelete<ImmDiseaseIncidenceBLL> AllImmDiseaseIncidences => Children<ImmDiseaseIncidenceBLL>("PATIENT_ID");
+        public BindingListCachedDelete<PatientEligibilityBLL> Eligibilities => Children<PatientEligibilityBLL>("PATIENT_ID");
 
         /// <summary>The columns of the properties the callers name.</summary>
         public static class FieldNames

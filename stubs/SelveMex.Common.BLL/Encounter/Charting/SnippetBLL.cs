@@ -17,6 +17,6 @@ namespace SelveMex.Common.BLL.Encounter.Charting
         [PropertyDescription(FieldName = "CATEGORY", MaxLength = 20, Label = "Category")] public string Category { get; set; }
         [PropertyDescription(FieldName = "INSTITUTIONAL", Required = true, Label = "Institutional")] public bool? Institutional { get; set; }
         [PropertyDescription(FieldName = "SNIPPET_TYPE", Required = true, Label = "Snippet Type")] public SnippetType? SnippetType { get; set; }
-        public List<SnippetDivisionBLL> AllSnippetDivisions => Children<SnippetDivisionBLL>("SNIPPET_ID");
+        public BindingListCachedDelete<SnippetDivisionBLL> AllSnippetDivisions => Children<SnippetDivisionBLL>("SNIPPET_ID");
     }
 }

@@ -16,6 +16,6 @@ namespace SelveMex.Common.BLL.Encounter.Scenario
         [PropertyDescription(FieldName = "IS_DIVISIONAL")] public bool? IsDivisional { get; set; }
         [PropertyDescription(FieldName = "TEMPORARY")] public bool? Temporary { get; set; }
         [PropertyDescription(FieldName = "ACTIVE")] public bool? Active { get; set; }
-        public List<ScenarioFormBLL> AllScenarioForms => Children<ScenarioFormBLL>("SCENARIO_ID");
+        public BindingListCachedDelete<ScenarioFormBLL> AllScenarioForms => Children<ScenarioFormBLL>("SCENARIO_ID");
     }
 }
