@@ -1561,6 +1561,7 @@ CREATE TABLE modifier (
 
 CREATE TABLE msg_conversation (
     msg_conversation_id INT AUTO_INCREMENT PRIMARY KEY,
+    closed TINYINT(1),
     patient_id INT NOT NULL,
     subject VARCHAR(80) NOT NULL,
     owner_dravivel_user_id INT NOT NULL,
@@ -3620,36 +3621,6 @@ CREATE TABLE medication_finder_view (
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
-CREATE VIEW msg_conversation_thread_view AS
-    SELECT m.msg_message_id,
-           NULL AS from_display_name,
-           NULL AS to_display_name,
-           NULL AS send_date,
-           m.read_date,
-           NULL AS is_read,
-           m.parent_message_id,
-           m.sender_type,
-           m.message,
-           NULL AS subject,
-           NULL AS patient_display_name,
-           NULL AS start_date,
-           NULL AS conversation_type,
-           NULL AS owner_display_name,
-           NULL AS status,
-           m.msg_conversation_id,
-           m.recalled,
-           NULL AS patient_id,
-           NULL AS level,
-           NULL AS message_body,
-           NULL AS sanitized_message_body,
-           m.create_user,
-           m.create_date,
-           m.update_user,
-           m.update_date,
-           m.delete_user,
-           m.delete_date
-    FROM msg_message m;
-
 CREATE VIEW msg_conversation_view AS
     SELECT m.msg_conversation_id,
            p.last_name || ', ' || p.first_name AS patient_display_name,
@@ -3657,18 +3628,27 @@ CREATE VIEW msg_conversation_view AS
            m.patient_id,
            m.conversation_type,
            (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.owner_dravivel_user_id) AS owner_display_name,
-           NULL AS status,
+           m.owner_dravivel_user_id,
+           CASE WHEN m.closed = 1 THEN 3
+                WHEN l.msg_message_id IS NULL THEN 2
+                WHEN l.sender_type = 0 THEN 2
+                WHEN l.auto_close = 1 AND l.response_action = 0 THEN 3
+                WHEN l.response_action = 2 THEN 1
+                WHEN l.response_action = 1 AND l.read_date IS NULL THEN 0
+                ELSE 2 END AS status,
            m.subject,
-           NULL AS days_since_last_message,
-           NULL AS days_since_last_message_display,
+           DATEDIFF(SYSDATE(), l.create_date) AS days_since_last_message,
+           CASE WHEN l.create_date IS NULL THEN NULL WHEN DATEDIFF(SYSDATE(), l.create_date) = 0 THEN 'Today'
+                ELSE DATEDIFF(SYSDATE(), l.create_date) || ' days' END AS days_since_last_message_display,
            (SELECT x.name FROM division x WHERE x.division_id = m.division_id) AS division_name,
-           NULL AS last_message_create_date,
+           l.create_date AS last_message_create_date,
            p.restrict_access AS patient_restricted,
            NULL AS can_access,
-           NULL AS has_unread_user_messages,
+           CASE WHEN EXISTS (SELECT 1 FROM msg_message u WHERE u.msg_conversation_id = m.msg_conversation_id AND u.sender_type = 0
+                                 AND u.read_date IS NULL AND u.recalled = 0) THEN 1 ELSE 0 END AS has_unread_user_messages,
            p.aka AS patient_aka,
            m.encounter_id,
-           NULL AS encounter_string,
+           (SELECT 'Encounter ' || DATE_FORMAT(e.encounter_date, '%m/%d/%Y') FROM encounter e WHERE e.encounter_id = m.encounter_id) AS encounter_string,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -3676,7 +3656,43 @@ CREATE VIEW msg_conversation_view AS
            m.delete_user,
            m.delete_date
     FROM msg_conversation m
-    LEFT JOIN patient p ON p.patient_id = m.patient_id;
+    LEFT JOIN patient p ON p.patient_id = m.patient_id
+    LEFT JOIN msg_message l ON l.msg_message_id = (SELECT MAX(x.msg_message_id) FROM msg_message x
+                                                   WHERE x.msg_conversation_id = m.msg_conversation_id AND x.recalled = 0);
+
+CREATE VIEW msg_conversation_thread_view AS
+    SELECT m.msg_message_id,
+           CASE WHEN m.sender_type = 0 THEN p.last_name || ', ' || p.first_name
+                ELSE (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.sender_id) END AS from_display_name,
+           CASE WHEN m.recipient_type = 0 THEN (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.recipient_id)
+                ELSE p.last_name || ', ' || p.first_name END AS to_display_name,
+           DATE_FORMAT(m.create_date, '%m/%d/%Y %h:%i %p') AS send_date,
+           DATE_FORMAT(m.read_date, '%m/%d/%Y %h:%i %p') AS read_date,
+           CASE WHEN m.read_date IS NULL THEN 0 ELSE 1 END AS is_read,
+           m.parent_message_id,
+           m.sender_type,
+           m.message,
+           c.subject,
+           p.last_name || ', ' || p.first_name AS patient_display_name,
+           c.create_date AS start_date,
+           c.conversation_type,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = c.owner_dravivel_user_id) AS owner_display_name,
+           (SELECT v.status FROM msg_conversation_view v WHERE v.msg_conversation_id = m.msg_conversation_id) AS status,
+           m.msg_conversation_id,
+           m.recalled,
+           c.patient_id,
+           CASE WHEN m.parent_message_id IS NULL THEN 0 ELSE 1 END AS level,
+           m.message AS message_body,
+           NULL AS sanitized_message_body,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM msg_message m
+    JOIN msg_conversation c ON c.msg_conversation_id = m.msg_conversation_id
+    LEFT JOIN patient p ON p.patient_id = c.patient_id;
 
 CREATE VIEW patient_alert_finder_view AS
     SELECT m.patient_alert_id,
@@ -3887,6 +3903,7 @@ CREATE VIEW patient_sport_finder_view AS
            m.practice_status_id,
            NULL AS game_status,
            p.institutionid AS institutionid,
+           p.restrict_access AS patient_restricted,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -4426,3 +4443,6 @@ CREATE VIEW problem_linked_item_view AS
            x.description, x.create_date, x.create_date, (SELECT e.division_id FROM encounter e WHERE e.encounter_id = x.encounter_id),
            l.create_user, l.create_date, l.update_user, l.update_date, l.delete_user, l.delete_date
     FROM patient_problem_radiology l JOIN radiology x ON x.radiology_id = l.radiology_id;
+
+-- The encounter an outside medication was recorded in.
+ALTER TABLE patient_outside_medication ADD COLUMN encounter_id INT;

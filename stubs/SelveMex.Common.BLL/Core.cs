@@ -122,6 +122,10 @@ namespace SelveMex.Common.BLL
         List<T> Search<T>(string sortExpression, bool loadChildCollections, params Predicate[] predicates)
             where T : EntityBase;
 
+        /// <summary>The same search in the caller's transaction.</summary>
+        List<T> Search<T>(TransBLL trans, string sortExpression, bool loadChildCollections, params Predicate[] predicates)
+            where T : EntityBase;
+
         /// <summary>One page of the entities matching every predicate, ordered by sortExpression.</summary>
         List<T> PagedSearch<T>(string sortExpression, PagingArg pagingArg, params Predicate[] predicates)
             where T : EntityBase;
@@ -178,6 +182,15 @@ namespace SelveMex.Common.BLL
                 trans.Commit();
                 return list;
             }
+        }
+
+        public List<T> Search<T>(TransBLL trans, string sortExpression, bool loadChildCollections, params Predicate[] predicates)
+            where T : EntityBase
+        {
+            List<T> list = EntityBase.Search<T>(trans, sortExpression, predicates);
+            if (loadChildCollections)
+                list.ForEach(e => e.LoadAllChildCollections(trans));
+            return list;
         }
 
         public List<T> PagedSearch<T>(string sortExpression, PagingArg pagingArg, params Predicate[] predicates)

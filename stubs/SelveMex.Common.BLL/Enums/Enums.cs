@@ -53,6 +53,9 @@ namespace SelveMex.Common.BLL
         Custom = 3,
         [Description("NKA")]
         NoKnownAllergies = 4,
+
+        // The other names the server's callers give the values.
+        NKA = NoKnownAllergies,
     }
 
     public enum AppointmentAction
@@ -5068,7 +5071,10 @@ namespace SelveMex.Common.BLL
         [Description("Pending Response")]
         PendingResponse = 3,
         [Description("Closed")]
-        Closed = 4
+        Closed = 4,
+
+        // The other name the server's callers give a value.
+        SearchClosedMessage = Closed,
     }
 
     public enum MsgConversationStatus
@@ -5227,7 +5233,8 @@ namespace SelveMex.Common.BLL
         Commercial = 2,
 
         // The server's name for a patient's own coverage.
-        PatientMedicalCoverage = Commercial
+        PatientMedicalCoverage = Commercial,
+        MEDICAL = Commercial
     }
 
     public enum PregnancyStatus
@@ -5287,7 +5294,10 @@ namespace SelveMex.Common.BLL
         [Description("Diagnosis")]
         Diagnosis,
         [Description("Custom")]
-        Custom
+        Custom,
+
+        // The other names the server's callers give the values.
+        Free_Text = Custom,
     }
 
     public enum ProblemStatus

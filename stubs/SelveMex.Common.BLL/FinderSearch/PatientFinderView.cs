@@ -39,6 +39,6 @@ namespace SelveMex.Common.BLL.FinderSearch
         [PropertyDescription(FieldName = "ADDRESS_DISPLAY", Label = "Patient Address")] public string AddressDisplay { get; set; }
         [PropertyDescription(FieldName = "ACCOUNT_CODE", Label = "Account Code")] public string AccountCode { get; set; }
         [PropertyDescription(FieldName = "SSN", Label = "SSN")] public string SSN { get; set; }
-        [PropertyDescription(FieldName = "PATIENT_RESTRICTED", Label = "Restricted")] public bool? PatientRestricted { get; set; }
+        [PropertyDescription(FieldName = "PATIENT_RESTRICTED", Label = "Restricted")] public bool PatientRestricted { get; set; }
     }
 }

@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Patient
 {
     [ClassDescription(TableName = "PATIENT_ALERT", FriendlyName = "Patient Alert")]
-    public class PatientAlertBLL : EntityBase
+    public partial class PatientAlertBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PATIENT_ALERT_ID", Label = "Patient Alert ID")] public int? PatientAlertId { get; set; }
         [PropertyDescription(FieldName = "ALERT_TYPE", Required = true, Label = "Alert Type")] public PatientAlertType? AlertType { get; set; }

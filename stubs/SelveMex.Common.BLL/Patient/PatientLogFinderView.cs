@@ -9,7 +9,7 @@ namespace SelveMex.Common.BLL.Patient
     {
         [PropertyDescription(FieldName = "PATIENT_LOG_ID", Label = "Patient Log ID")] public int? PatientLogId { get; set; }
         [PropertyDescription(FieldName = "PATIENT_ID", Label = "Patient ID")] public int? PatientId { get; set; }
-        [PropertyDescription(FieldName = "LOG_TYPE", Label = "Log Type")] public PatientLogType? LogType { get; set; }
+        [PropertyDescription(FieldName = "LOG_TYPE", Label = "Log Type")] public PatientLogType LogType { get; set; }
         [PropertyDescription(FieldName = "LOG", Label = "Log")] public string Log { get; set; }
         [PropertyDescription(FieldName = "PATIENT_LOG_TAG_ID", Label = "Patient Log Tag")] public int? PatientLogTagId { get; set; }
         [PropertyDescription(FieldName = "TAG", Label = "Tag")] public string Tag { get; set; }

@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Patient
 {
     [ClassDescription(TableName = "PATIENT_PLAN", FriendlyName = "Patient Plan")]
-    public class PatientPlanBLL : EntityBase
+    public partial class PatientPlanBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PATIENT_PLAN_ID", Label = "Patient Plan ID")] public int? PatientPlanId { get; set; }
         [PropertyDescription(FieldName = "PLAN_NAME", Label = "Plan Name")] public string PlanName { get; set; }

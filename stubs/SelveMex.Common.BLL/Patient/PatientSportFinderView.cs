@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Patient
 {
     [ClassDescription(TableName = "PATIENT_SPORT_FINDER_VIEW", KeyField = "PATIENT_SPORT_ID", FriendlyName = "Patient Sport Finder View", DataAudited = false)]
-    public class PatientSportFinderView : EntityBase
+    public partial class PatientSportFinderView : EntityBase
     {
         [PropertyDescription(FieldName = "PATIENT_SPORT_ID", Label = "Patient Sport ID")] public int? PatientSportId { get; set; }
         [PropertyDescription(FieldName = "PATIENT_ID", Label = "Patient ID")] public int? PatientId { get; set; }

@@ -36,10 +36,10 @@ namespace SelveMex.Common.BLL.Problem
         [PropertyDescription(FieldName = "NOTE", Label = "Note")] public string Note { get; set; }
         [PropertyDescription(FieldName = "RESTRICTED", Required = true, Label = "Restricted")] public bool? Restricted { get; set; }
         [PropertyDescription(FieldName = "ORIG_DIAGNOSTIC_CODE_ID", Label = "Original Diagnostic Code ID")] public int? OrigDiagnosticCodeId { get; set; }
-        public List<PatientProblemRadiologyBLL> AllPatientProblemRadiologies => Children<PatientProblemRadiologyBLL>("PATIENT_PROBLEM_ID");
-        public List<PatientProblemOutMedBLL> AllPatientProblemOutsideMedications => Children<PatientProblemOutMedBLL>("PATIENT_PROBLEM_ID");
-        public List<PatientProblemMedicationBLL> AllPatientProblemMedications => Children<PatientProblemMedicationBLL>("PATIENT_PROBLEM_ID");
-        public List<PatientProblemLabBLL> AllPatientProblemLabs => Children<PatientProblemLabBLL>("PATIENT_PROBLEM_ID");
-        public List<PatientProblemEncounterBLL> AllPatientProblemEncounters => Children<PatientProblemEncounterBLL>("PATIENT_PROBLEM_ID");
+        public BindingListCachedDelete<PatientProblemRadiologyBLL> AllPatientProblemRadiologies => Children<PatientProblemRadiologyBLL>("PATIENT_PROBLEM_ID");
+        public BindingListCachedDelete<PatientProblemOutMedBLL> AllPatientProblemOutsideMedications => Children<PatientProblemOutMedBLL>("PATIENT_PROBLEM_ID");
+        public BindingListCachedDelete<PatientProblemMedicationBLL> AllPatientProblemMedications => Children<PatientProblemMedicationBLL>("PATIENT_PROBLEM_ID");
+        public BindingListCachedDelete<PatientProblemLabBLL> AllPatientProblemLabs => Children<PatientProblemLabBLL>("PATIENT_PROBLEM_ID");
+        public BindingListCachedDelete<PatientProblemEncounterBLL> AllPatientProblemEncounters => Children<PatientProblemEncounterBLL>("PATIENT_PROBLEM_ID");
     }
 }

@@ -44,6 +44,9 @@ namespace SelveMex.Common.BLL.Problem
 
     public partial class PatientProblemBLL : IProblemListItem
     {
+        /// <summary>A problem the patient still has: active or chronic.</summary>
+        public bool? Active => Status != ProblemStatus.Inactive;
+
         public override string ToString() => Description;
 
         public string GetDetailedToolTip() => ToolTip.Of(("Problem", Description), ("Code", SourceCode), ("Status", Status),
@@ -256,6 +259,9 @@ namespace SelveMex.Common.BLL.Medication
 {
     public partial class PatientOutsideMedicationBLL : Problem.IProblemListItem
     {
+        /// <summary>The encounter the medication was recorded in; null for one recorded outside an encounter.</summary>
+        [PropertyDescription(FieldName = "ENCOUNTER_ID", Label = "Encounter Id")] public int? EncounterId { get; set; }
+
         /// <summary>An active medication the patient takes now: started (or with no start) and not stopped.</summary>
         public bool IsCurrent => Active != false && (StartDate == null || StartDate <= DateTime.Now) && (StopDate == null || StopDate >= DateTime.Today);
 
@@ -284,7 +290,7 @@ namespace SelveMex.Common.BLL.Medication
         [PropertyDescription(FieldName = "EXPIRATION_DATE", Label = "Expires")] public DateTime? ExpirationDate { get; set; }
         [PropertyDescription(FieldName = "STATUS", Label = "Status")] public MedicationStatus? Status { get; set; }
         [PropertyDescription(FieldName = "PRESCRIBER", Label = "Prescriber")] public string Prescriber { get; set; }
-        [PropertyDescription(FieldName = "IS_FILLED", Label = "Filled")] public bool? IsFilled { get; set; }
+        [PropertyDescription(FieldName = "IS_FILLED", Label = "Filled")] public bool IsFilled { get; set; }
 
         public bool? IsDiscontinued => Status == MedicationStatus.Discontinued;
 

@@ -53,6 +53,6 @@ namespace SelveMex.Common.BLL.Referral
         [PropertyDescription(FieldName = "TRACKING_COMMENTS", Label = "Tracking Comments")] public string TrackingComments { get; set; }
         [PropertyDescription(FieldName = "ACTIVE", Required = true, Label = "Active")] public bool? Active { get; set; }
         [PropertyDescription(FieldName = "RESTRICTED", Required = true, Label = "Restricted")] public bool? Restricted { get; set; }
-        public List<ReferralDiagnosisBLL> AllReferralDiagnoses => Children<ReferralDiagnosisBLL>("REFERRAL_OUTBOUND_ID");
+        public BindingListCachedDelete<ReferralDiagnosisBLL> AllReferralDiagnoses => Children<ReferralDiagnosisBLL>("REFERRAL_OUTBOUND_ID");
     }
 }

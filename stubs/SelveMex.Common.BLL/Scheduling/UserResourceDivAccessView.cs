@@ -8,16 +8,16 @@ namespace SelveMex.Common.BLL.Scheduling
     [ClassDescription(TableName = "USER_RESOURCE_DIV_ACCESS_VIEW", KeyField = "DIVISION_ACCESS_ID", FriendlyName = "User Resource Div Access View", DataAudited = false)]
     public class UserResourceDivAccessView : EntityBase
     {
-        [PropertyDescription(FieldName = "DIVISION_ACCESS_ID", Label = "Division Access Id")] public int? DivisionAccessId { get; set; }
+        [PropertyDescription(FieldName = "DIVISION_ACCESS_ID", Label = "Division Access Id")] public int DivisionAccessId { get; set; }
         [PropertyDescription(FieldName = "SITE_NAME", Label = "Site")] public string SiteName { get; set; }
         [PropertyDescription(FieldName = "DIVISION_NAME", Label = "Division")] public string DivisionName { get; set; }
-        [PropertyDescription(FieldName = "USER_ACCOUNT_ID", Label = "Division Accoutn Id")] public int? UserAccountId { get; set; }
-        [PropertyDescription(FieldName = "DIVISION_ID", Label = "Division Id")] public int? DivisionId { get; set; }
-        [PropertyDescription(FieldName = "FREE_TIME", Label = "%")] public int? FreeTime { get; set; }
+        [PropertyDescription(FieldName = "USER_ACCOUNT_ID", Label = "Division Accoutn Id")] public int UserAccountId { get; set; }
+        [PropertyDescription(FieldName = "DIVISION_ID", Label = "Division Id")] public int DivisionId { get; set; }
+        [PropertyDescription(FieldName = "FREE_TIME", Label = "%")] public int FreeTime { get; set; }
         [PropertyDescription(FieldName = "NEXT_AVAIL_APPT_TIME", Label = "Time")] public DateTime? NextAvailApptTime { get; set; }
-        [PropertyDescription(FieldName = "IS_USER", Label = "IsUser")] public bool? IsUser { get; set; }
+        [PropertyDescription(FieldName = "IS_USER", Label = "IsUser")] public bool IsUser { get; set; }
         [PropertyDescription(FieldName = "TYPE", Label = "Type")] public string Type { get; set; }
         [PropertyDescription(FieldName = "DISPLAY_NAME", Label = "Name")] public string DisplayName { get; set; }
-        [PropertyDescription(FieldName = "COUNSELING", Label = "Counseling")] public bool? Counseling { get; set; }
+        [PropertyDescription(FieldName = "COUNSELING", Label = "Counseling")] public bool Counseling { get; set; }
     }
 }

@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.SecureMessaging
 {
     [ClassDescription(TableName = "MSG_CONVERSATION", FriendlyName = "Msg Conversation")]
-    public class MsgConversationBLL : EntityBase
+    public partial class MsgConversationBLL : EntityBase
     {
         [PropertyDescription(FieldName = "MSG_CONVERSATION_ID", Label = "Conversation ID")] public int? MsgConversationId { get; set; }
         [PropertyDescription(FieldName = "PATIENT_ID", Required = true, Label = "Patient ID")] public int? PatientId { get; set; }
@@ -15,6 +15,6 @@ namespace SelveMex.Common.BLL.SecureMessaging
         [PropertyDescription(FieldName = "CONVERSATION_TYPE", Required = true, Label = "Conversation Type")] public MsgConversationType? ConversationType { get; set; }
         [PropertyDescription(FieldName = "ENCOUNTER_ID", Label = "Encounter Id")] public int? EncounterId { get; set; }
         [PropertyDescription(FieldName = "DIVISION_ID", Required = true, Label = "Division")] public int? DivisionId { get; set; }
-        public List<MsgMessageBLL> AllMessages => Children<MsgMessageBLL>("MSG_CONVERSATION_ID");
+        public BindingListCachedDelete<MsgMessageBLL> AllMessages => Children<MsgMessageBLL>("MSG_CONVERSATION_ID");
     }
 }

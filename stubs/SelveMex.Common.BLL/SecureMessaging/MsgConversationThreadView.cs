@@ -13,7 +13,7 @@ namespace SelveMex.Common.BLL.SecureMessaging
         [PropertyDescription(FieldName = "TO_DISPLAY_NAME", Label = "To")] public string ToDisplayName { get; set; }
         [PropertyDescription(FieldName = "SEND_DATE", Label = "Date Sent")] public string SendDate { get; set; }
         [PropertyDescription(FieldName = "READ_DATE", Label = "Date Read")] public string ReadDate { get; set; }
-        [PropertyDescription(FieldName = "IS_READ", Label = "Is Read")] public bool? IsRead { get; set; }
+        [PropertyDescription(FieldName = "IS_READ", Label = "Is Read")] public bool IsRead { get; set; }
         [PropertyDescription(FieldName = "PARENT_MESSAGE_ID", Label = "Parent Message Id")] public int? ParentMessageId { get; set; }
         [PropertyDescription(FieldName = "SENDER_TYPE", Label = "Sender Type")] public MsgSenderType? SenderType { get; set; }
         [PropertyDescription(FieldName = "MESSAGE", Label = "Message")] public string Message { get; set; }
@@ -24,7 +24,7 @@ namespace SelveMex.Common.BLL.SecureMessaging
         [PropertyDescription(FieldName = "OWNER_DISPLAY_NAME", Label = "Owner Display Name")] public string OwnerDisplayName { get; set; }
         [PropertyDescription(FieldName = "STATUS", Label = "Status")] public MsgConversationStatus? Status { get; set; }
         [PropertyDescription(FieldName = "MSG_CONVERSATION_ID", Label = "Msg Conversation Id")] public int? MsgConversationId { get; set; }
-        [PropertyDescription(FieldName = "RECALLED", Label = "Recalled")] public bool? Recalled { get; set; }
+        [PropertyDescription(FieldName = "RECALLED", Label = "Recalled")] public bool Recalled { get; set; }
         [PropertyDescription(FieldName = "PATIENT_ID", Label = "Patient Id")] public int? PatientId { get; set; }
         [PropertyDescription(FieldName = "LEVEL", Label = "Level")] public int? Level { get; set; }
         [PropertyDescription(FieldName = "MESSAGE_BODY", Label = "Message Body")] public string MessageBody { get; set; }

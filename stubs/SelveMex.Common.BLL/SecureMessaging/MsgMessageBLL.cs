@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.SecureMessaging
 {
     [ClassDescription(TableName = "MSG_MESSAGE", FriendlyName = "Msg Message")]
-    public class MsgMessageBLL : EntityBase
+    public partial class MsgMessageBLL : EntityBase
     {
         [PropertyDescription(FieldName = "MSG_MESSAGE_ID", Label = "Message ID")] public int? MsgMessageId { get; set; }
         [PropertyDescription(FieldName = "MSG_CONVERSATION_ID", Required = true, Label = "Conversation ID")] public int? MsgConversationId { get; set; }

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SelveMex.Common.BLL.FinderSearch;
+using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.BLL.Prefs;
 using SelveMex.Common.BLL.User;
 using SelveMex.Common.Shared;
@@ -133,6 +134,83 @@ namespace SelveMex.Common.BLL.SecureMessaging
             var preds = new SearchHelper();
             preds.AddPredicate("MSG_CONVERSATION_ID", msgConversationId);
             return Search("MSG_MESSAGE_ID", preds);
+        }
+    }
+}
+
+namespace SelveMex.Common.BLL.SecureMessaging
+{
+    /// <summary>
+    /// A conversation's state comes from its messages (MSG_CONVERSATION_VIEW): closed when closed by
+    /// hand (CLOSED) or by a message that closes itself; else by what its last message asks of the
+    /// patient, or pending closure when the patient wrote last.
+    /// </summary>
+    public partial class MsgConversationBLL
+    {
+        [PropertyDescription(FieldName = "CLOSED", Label = "Closed")] public bool? Closed { get; set; }
+
+        public void Close()
+        {
+            Closed = true;
+        }
+
+        public void Reopen()
+        {
+            Closed = false;
+        }
+
+        /// <summary>The user's answer to a message of the conversation (the owner writes to the patient); its text comes after.</summary>
+        public MsgMessageBLL UserReply(MsgMessageBLL parent)
+        {
+            MsgMessageBLL reply = New<MsgMessageBLL>(ConnectionString);
+            reply.MsgConversationId = MsgConversationId;
+            reply.ParentMessageId = parent.MsgMessageId;
+            reply.SenderType = MsgSenderType.User;
+            reply.SenderId = OwnerDravivelUserId;
+            reply.RecipientType = MsgRecipientType.Patient;
+            reply.RecipientId = PatientId;
+            reply.ResponseAction = MsgResponseAction.None;
+            reply.AutoClose = false;
+            reply.NotificationReceiptSent = false;
+            reply.Recalled = false;
+            AllMessages.Add(reply);
+            Closed = false;
+            return reply;
+        }
+    }
+
+    public partial class MsgMessageBLL
+    {
+        public MsgConversationBLL Conversation
+        {
+            get
+            {
+                using (var trans = new TransBLL(ConnectionString))
+                    return Search<MsgConversationBLL>(trans, "", new[] { new Predicate("MSG_CONVERSATION_ID", Operator.Equal, MsgConversationId) }).Single();
+            }
+        }
+
+        public void MarkReadByUser()
+        {
+            ReadDate = DateTime.Now;
+        }
+
+        public void MarkUnRead()
+        {
+            ReadDate = null;
+        }
+    }
+
+    /// <summary>The text of a message kept as an HTML document: what its body holds.</summary>
+    public class MsgHtmlExtractor
+    {
+        public string Extract(string message)
+        {
+            if (string.IsNullOrEmpty(message) || message.IndexOf("<body", StringComparison.OrdinalIgnoreCase) < 0)
+                return message;
+            var doc = new HtmlAgilityPack.HtmlDocument();
+            doc.LoadHtml(message);
+            return doc.DocumentNode.SelectSingleNode("//body")?.InnerHtml ?? message;
         }
     }
 }

@@ -47,7 +47,7 @@ namespace SelveMex.Common.BLL.Task
         [PropertyDescription(FieldName = "PATIENT_FORM_ID", Label = "Patient Form Id")] public int? PatientFormId { get; set; }
         [PropertyDescription(FieldName = "DRADARA_RENEWAL_ID", Label = "Dradara Renewal Id")] public int? DradaraRenewalId { get; set; }
         [PropertyDescription(FieldName = "TREATMENT_PLAN_ID", Label = "Treatment Plan Id")] public int? TreatmentPlanId { get; set; }
-        public List<TaskDravivelUserBLL> AllTaskAssignees => Children<TaskDravivelUserBLL>("TASK_ID");
+        public BindingListCachedDelete<TaskDravivelUserBLL> AllTaskAssignees => Children<TaskDravivelUserBLL>("TASK_ID");
 
         /// <summary>The column of the record a task of the type is about (null: the type is about none).</summary>
         public static string LinkedObjectField(SelveMex.Common.BLL.TaskType taskType)

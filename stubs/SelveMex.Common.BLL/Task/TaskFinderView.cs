@@ -23,7 +23,7 @@ namespace SelveMex.Common.BLL.Task
         [PropertyDescription(FieldName = "REQUIRES_SIGN_OFF", Label = "Requires Signoff")] public bool? RequiresSignOff { get; set; }
         [PropertyDescription(FieldName = "SYSTEM_GENERATED", Label = "System Generated")] public bool? SystemGenerated { get; set; }
         [PropertyDescription(FieldName = "CREATED_BY_USER_ID", Label = "Created By User Id")] public int? CreatedByUserId { get; set; }
-        [PropertyDescription(FieldName = "CAN_DELETE", Label = "Can Delete")] public bool? CanDelete { get; set; }
+        [PropertyDescription(FieldName = "CAN_DELETE", Label = "Can Delete")] public bool CanDelete { get; set; }
         [PropertyDescription(FieldName = "HAS_FOLLOW_UPS", Label = "Has Follow Ups")] public bool? HasFollowUps { get; set; }
         [PropertyDescription(FieldName = "IMG_TYPE_ID", Label = "Img Type Id")] public int? ImgTypeId { get; set; }
         [PropertyDescription(FieldName = "SIGN_OFF_STATUS", Label = "Signoff Status")] public string SignOffStatus { get; set; }

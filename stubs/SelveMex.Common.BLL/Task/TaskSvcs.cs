@@ -218,6 +218,12 @@ namespace SelveMex.Common.BLL.Task
             return Enum.GetValues(typeof(TaskType)).Cast<TaskType>().Where(t => t <= TaskType.PrivateNote).Distinct().ToList();
         }
 
+        /// <summary>The types a follow-up of a task of the type may have: its own type, or a general task.</summary>
+        public static List<TaskType> AllowableFollowupTypes(TaskType taskType)
+        {
+            return new[] { taskType, TaskType.General }.Distinct().ToList();
+        }
+
         /// <summary>
         /// The types of task the user may make: general and group tasks, and the types about a
         /// patient's records when the user may see patient information.

@@ -16,7 +16,7 @@ namespace SelveMex.Common.BLL.Task
         [PropertyDescription(FieldName = "DEFAULT_CRITICALITY", Label = "Default Criticality")] public TaskCriticality? DefaultCriticality { get; set; }
         [PropertyDescription(FieldName = "DEFAULT_DESCRIPTION", Label = "Default Description")] public string DefaultDescription { get; set; }
         [PropertyDescription(FieldName = "SIGN_OFF_TYPE", Label = "Sign Off Type")] public SignOffType? SignOffType { get; set; }
-        public List<TaskTagDivisionBLL> AllTaskTagDivisions => Children<TaskTagDivisionBLL>("TASK_TAG_ID");
-        public List<TaskTagCompletionTagBLL> AllCompletionTaskTags => Children<TaskTagCompletionTagBLL>("TASK_TAG_ID");
+        public BindingListCachedDelete<TaskTagDivisionBLL> AllTaskTagDivisions => Children<TaskTagDivisionBLL>("TASK_TAG_ID");
+        public BindingListCachedDelete<TaskTagCompletionTagBLL> AllCompletionTaskTags => Children<TaskTagCompletionTagBLL>("TASK_TAG_ID");
     }
 }

@@ -12,6 +12,6 @@ namespace SelveMex.Common.BLL.User
         [PropertyDescription(FieldName = "SPI")] public string Spi { get; set; }
         [PropertyDescription(FieldName = "DEA")] public string Dea { get; set; }
         [PropertyDescription(FieldName = "ADDRESS1")] public string Address1 { get; set; }
-        [PropertyDescription(FieldName = "HAS_ANY_SERVICE_LEVEL")] public bool? HasAnyServiceLevel { get; set; }
+        [PropertyDescription(FieldName = "HAS_ANY_SERVICE_LEVEL")] public bool HasAnyServiceLevel { get; set; }
     }
 }

@@ -55,9 +55,9 @@ namespace SelveMex.Common.BLL.User
             string.Join(" ", new[] { NamePrefix?.ToString(), FirstName, MiddleName, LastName, NameSuffix?.ToString() }
                 .Where(s => !string.IsNullOrEmpty(s)));
 
-        public List<DivisionAccessBLL> UserAccessDivisions => Children<DivisionAccessBLL>("DRAVIVEL_USER_ID");
+        public BindingListCachedDelete<DivisionAccessBLL> UserAccessDivisions => Children<DivisionAccessBLL>("DRAVIVEL_USER_ID");
 
-        public List<SelveMex.Common.BLL.ImageIndexing.ImgRoleUserBLL> AllImageRoleUsers => Children<SelveMex.Common.BLL.ImageIndexing.ImgRoleUserBLL>("DRAVIVEL_USER_ID");
+        public BindingListCachedDelete<SelveMex.Common.BLL.ImageIndexing.ImgRoleUserBLL> AllImageRoleUsers => Children<SelveMex.Common.BLL.ImageIndexing.ImgRoleUserBLL>("DRAVIVEL_USER_ID");
 
         /// <summary>The user's role (DravivelRoleId), read when asked for; null for none.</summary>
         public SelveMex.Common.BLL.Role.DravivelRoleBLL Role => DravivelRoleId.HasValue

@@ -12,6 +12,6 @@ namespace SelveMex.Common.BLL.User
         [PropertyDescription(FieldName = "OWNER_DRAVIVEL_USER_ID", Required = true, Label = "Owner")] public int? OwnerDravivelUserId { get; set; }
         [PropertyDescription(FieldName = "NAME", Required = true, MaxLength = 100, Label = "Name")] public string Name { get; set; }
         [PropertyDescription(FieldName = "SHARED", Required = true, Label = "Shared")] public bool? Shared { get; set; }
-        public List<DravivelUserGroupMemberBLL> AllDravivelUserGroupMemembers => Children<DravivelUserGroupMemberBLL>("DRAVIVEL_USER_GROUP_ID");
+        public BindingListCachedDelete<DravivelUserGroupMemberBLL> AllDravivelUserGroupMemembers => Children<DravivelUserGroupMemberBLL>("DRAVIVEL_USER_GROUP_ID");
     }
 }
