@@ -43,7 +43,6 @@ namespace TorsaNia.Web.Tests
             // The Web API reads the user from HttpContext.Current.User, which the JWT middleware sets.
             Kernel.Bind<IPrincipal>().ToMethod(ctx => principal).WhenInjectedInto<DravivelUserBLLProvider>();
             // No ".Reg" module of the build binds these yet (the report names them).
-            Kernel.Bind<IAccessCheck>().To<AccessCheck>();
             Kernel.Bind<IDB>().To<DBInj>();
             Kernel.Bind<ICurrentUserWrapperFactory>().ToFactory();
 

@@ -34,7 +34,7 @@ namespace TorsaNia.Web.Models.Patient
         /// </summary>
         protected override void InternalMapToEntity(PatientAlertBLL entity)
         {
-            Mapper.MapAll(this, entity);
+            Mapper.MapAll(this, entity, MapDirection.ToEntity);
         }
 
         protected override bool InternalValidateAgainstEntity(PatientAlertBLL entity)

@@ -31,7 +31,7 @@ namespace TorsaNia.Web.Models.Patient
         protected override void InternalMapToEntity(PatientAlertTagBLL entity)
         {
             // Copies the model values onto the tag entity through Mapper.
-            Mapper.MapAll(this, entity);
+            Mapper.MapAll(this, entity, MapDirection.ToEntity);
         }
 
         protected override bool InternalValidateAgainstEntity(PatientAlertTagBLL entity)

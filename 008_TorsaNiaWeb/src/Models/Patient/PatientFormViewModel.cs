@@ -28,7 +28,7 @@ namespace TorsaNia.Web.Models.Patient
         /// </summary>
         public PatientFormViewModel(PatientFormView view)
         {
-            Mapper.MapAll(this, view);
+            Mapper.MapAll(this, view, MapDirection.ToModel);
         }
 
         [PropertyDescription(Label = "Patient Form Id")]

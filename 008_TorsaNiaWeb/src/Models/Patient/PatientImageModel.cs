@@ -22,8 +22,8 @@ namespace TorsaNia.Web.Models.Patient
         {
             // Image bytes and the change flag are not copied in, so a loaded model carries no
             // picture and ImageDataChanged starts false.
-            Mapper.MapAllExcept(this, bllObj,
-                exceptionList: new List<string> { "ImageData", "ImageDataChanged" });
+            Mapper.MapAllExcept(this, bllObj, MapDirection.ToModel,
+                excludedProperties: new List<string> { "ImageData", "ImageDataChanged" });
         }
 
         protected override void InternalMapToEntity(PatientImageBLL entity)

@@ -30,7 +30,7 @@ namespace TorsaNia.Web.Models.Patient
         /// </summary>
         protected override void InternalMapToEntity(PatientSportBLL entity)
         {
-            Mapper.MapAll(this, entity);
+            Mapper.MapAll(this, entity, MapDirection.ToEntity);
         }
 
         /// <summary>

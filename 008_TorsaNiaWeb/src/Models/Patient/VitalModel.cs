@@ -26,7 +26,7 @@ namespace TorsaNia.Web.Models.Patient
         protected override void InternalMapToEntity(VitalBLL entity)
         {
             // Copies the vital values onto the business entity through Mapper.
-            Mapper.MapAll(this, entity);
+            Mapper.MapAll(this, entity, MapDirection.ToEntity);
         }
     }
 }

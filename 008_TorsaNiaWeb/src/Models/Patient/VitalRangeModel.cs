@@ -26,7 +26,7 @@ namespace TorsaNia.Web.Models.Patient
         protected override void InternalMapToEntity(VitalRangeBLL entity)
         {
             // Copies the range values onto the business entity through Mapper.
-            Mapper.MapAll(this, entity);
+            Mapper.MapAll(this, entity, MapDirection.ToEntity);
         }
     }
 }

@@ -27,7 +27,7 @@ namespace TorsaNia.Web.Models.Referral
         /// </summary>
         public ReferralInboundViewModel(ReferralInboundView view)
         {
-            Mapper.MapAll(this, view);
+            Mapper.MapAll(this, view, MapDirection.ToModel);
         }
 
         [PropertyDescription(Label = "Signoff Status", Description = "Information regarding the status of the signoff/cosign if any.", Hint = "Information regarding the status of the signoff/cosign if any.")]

@@ -113,7 +113,7 @@ namespace TorsaNia.Web.Models.Referral
     protected override void InternalMapToEntity(ReferralOutboundBLL entity)
     {
       // Copies every matching property from this model onto the entity.
-      Mapper.MapAll(this, entity);
+      Mapper.MapAll(this, entity, MapDirection.ToEntity);
     }
 
     /// <summary>
@@ -172,7 +172,7 @@ namespace TorsaNia.Web.Models.Referral
     protected override void InternalMapToEntity(ReferralInboundBLL entity)
     {
       // Copies every matching property from this model onto the entity.
-      Mapper.MapAll(this, entity);
+      Mapper.MapAll(this, entity, MapDirection.ToEntity);
     }
 
     /// <summary>
@@ -235,7 +235,7 @@ namespace TorsaNia.Web.Models.Referral
     protected override void InternalMapToEntity(ReferralDiagnosisBLL entity)
     {
       // Copies every matching property from this model onto the entity.
-      Mapper.MapAll(this, entity);
+      Mapper.MapAll(this, entity, MapDirection.ToEntity);
     }
 
     /// <summary>

@@ -24,7 +24,7 @@ namespace TorsaNia.Web.Models.Referral
         /// </summary>
         public ReferralOutboundViewModel(ReferralOutboundView view)
         {
-            Mapper.MapAll(this, view);
+            Mapper.MapAll(this, view, MapDirection.ToModel);
         }
 
         [PropertyDescription(Label = "Mrn")]

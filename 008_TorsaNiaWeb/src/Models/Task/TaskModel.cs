@@ -34,6 +34,7 @@ namespace TorsaNia.Web.Models.Task
                 .Select(t => new TaskDravivelUserModel(t))
                 .ToList();
 
+            RowVersion = bllObj.RowVersion;
             Required = bllObj.Required;
             CanChangeRequiresSignOff = bllObj.CanChangeRequiresSignOff;
             CanChangeSignOffType = bllObj.CanChangeSignOffType;
@@ -88,6 +89,10 @@ namespace TorsaNia.Web.Models.Task
         public List<TaskDravivelUserModel> TaskAssignees { get; set; }
         [PropertyDescription(Label = "Do Not Create")]
         public bool DoNotCreate { get; set; }
+
+        /// <summary>The version of the task the client read; TaskModelMapper hands it back to the record.</summary>
+        [PropertyDescription(Label = "Row Version")]
+        public string RowVersion { get; set; }
 
         [PropertyDescription(Label = "Required")]
         public bool Required { get; set; }

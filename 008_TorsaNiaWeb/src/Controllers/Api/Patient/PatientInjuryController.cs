@@ -190,7 +190,7 @@ namespace TorsaNia.Web.Controllers.Api.Patient
 
         protected override PatientInjuryModel NewModel(PatientInjuryBLL entity) {
             var mod = new PatientInjuryModel();
-            Mapper.MapAll(mod, entity);
+            Mapper.MapAll(mod, entity, MapDirection.ToModel);
 
             return mod;
         }

@@ -173,7 +173,7 @@ namespace TorsaNia.Web.Controllers.Api.Patient
         protected override PatientInjuryEventModel NewModel(PatientInjuryEventBLL entity)
         {
             PatientInjuryEventModel model = new PatientInjuryEventModel();
-            Mapper.MapAll(model, entity);
+            Mapper.MapAll(model, entity, MapDirection.ToModel);
             return model;
         }
 

@@ -43,7 +43,7 @@ namespace TorsaNia.Web.Controllers.Api.Patient
 
         protected override PatientInjuryNoteModel NewModel(PatientInjuryNoteBLL entity) {
             var mod = new PatientInjuryNoteModel();
-            Mapper.MapAll(mod, entity);
+            Mapper.MapAll(mod, entity, MapDirection.ToModel);
 
             return mod;
         }

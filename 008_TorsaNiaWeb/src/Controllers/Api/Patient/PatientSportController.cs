@@ -91,7 +91,7 @@ namespace TorsaNia.Web.Controllers.Api.Patient
         {
             var m = new PatientSportModel();
             // MapAll fills the model from the entity without a model constructor.
-            m.MapAll(entity);
+            Mapper.MapAll(m, entity, MapDirection.ToModel);
             return m;
         }
     }

@@ -55,7 +55,7 @@ namespace TorsaNia.Web.Controllers.Api.Problem
         protected override PatientObgynHistoryModel NewModel(PatientObgynHistoryBLL entity)
         {
             var model = new PatientObgynHistoryModel();
-            Mapper.MapAll<PatientObgynHistoryBLL>(model, entity, MapDirection.Source2Model);
+            Mapper.MapAll<PatientObgynHistoryBLL>(model, entity, MapDirection.ToModel);
             return model;
         }
 

@@ -56,7 +56,7 @@ namespace TorsaNia.Web.Controllers.Api.Problem
         protected override PatientSurgeryModel NewModel(PatientSurgeryBLL entity)
         {
             var model = new PatientSurgeryModel();
-            Mapper.MapAll(model, entity, MapDirection.Source2Model);
+            Mapper.MapAll(model, entity, MapDirection.ToModel);
             return model;
         }
 

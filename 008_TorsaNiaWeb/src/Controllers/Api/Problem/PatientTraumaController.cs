@@ -56,7 +56,7 @@ namespace TorsaNia.Web.Controllers.Api.Problem
         protected override PatientTraumaModel NewModel(PatientTraumaBLL entity)
         {
             var model = new PatientTraumaModel();
-            Mapper.MapAll(model, entity, MapDirection.Source2Model);
+            Mapper.MapAll(model, entity, MapDirection.ToModel);
             return model;
         }
 

@@ -331,12 +331,12 @@ namespace TorsaNia.Web.Controllers.Api.SecureMessage
         [Route("api/msgconversation/templates/{conversationType}")]
         public HttpResponseMessage GetTemplates(MsgConversationType conversationType)
         {
-            // An empty orderBy with paging off returns every template of the given type in
-            // whatever order the search gives.
+            // An empty sort returns every template of the given type in whatever order the search
+            // gives.
             var results = finder.Search<MsgTemplateBLL>(
-                orderBy: "",
-                usePaging: false,
-                preds: new Predicate("CONVERSATION_TYPE", Operator.Equals, (int)conversationType));
+                sortExpression: "",
+                loadChildCollections: false,
+                predicates: new Predicate("CONVERSATION_TYPE", Operator.Equals, (int)conversationType));
 
             return responseMaker.CreateOkResponse(Request, results.Select(r => new MsgTemplateModel(r)));
         }
