@@ -122,8 +122,8 @@ INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
     ('DefaultRenewalChartTemplate', 1, 'Default Renewal Chart Template', NULL),
     ('DefaultTelephoneChartTemplate', 1, 'Default Telephone Chart Template', NULL),
     ('DoNotShowDSMIVDiagnosisEditorUponOrdering', 2, 'Do Not Show DSM Diagnosis Editor Upon Ordering', 'false'),
-    ('LotAllocationPopup', 2, 'Lot Allocation Popup', 'false'),
-    ('ProcLotAllocationPopup', 2, 'Procedure Lot Allocation Popup', 'false'),
+    ('LotAllocationPopup', 1, 'Lot Allocation Popup', '0'),
+    ('ProcLotAllocationPopup', 1, 'Procedure Lot Allocation Popup', '0'),
     ('NoPasswordOnNonControlledSubstances', 2, 'No Password On Non-Controlled Substances', 'true'),
     ('AddAddendum', 2, 'Add Addendum', 'true'),
     ('EnableChartNoteWebPortal', 2, 'Enable Chart Note Web Portal', 'false'),
@@ -462,3 +462,16 @@ INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
     ('ProblemListLayout', 0, 'Problem List Layout', NULL),
     ('PatientAddressLabel1', 0, 'Patient Address Label 1', NULL),
     ('PatientAddressLabel2', 0, 'Patient Address Label 2', NULL);
+
+-- The lab finder keeps to the user's divisions unless this is set.
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('AllowCrossDivisionAccessOnLabs', 2, 'Allow Cross Division Access on Labs', 'false');
+
+-- Who may keep the institution's snippets (none by default).
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('SnippetInstitutionalAdmin', 2, 'Snippet Institutional Admin', 'false');
+
+-- The privileges the immunization records (TB tests, titers, exemptions, exposures, ...) check, by the
+-- numbers the code names them by, granted by default.
+INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
+    ('740', 2, NULL, 'true'), ('741', 2, NULL, 'true'), ('742', 2, NULL, 'true'), ('743', 2, NULL, 'true');

@@ -1,6 +1,7 @@
 // Stand-in for the framework's BLL core: transactions, the entity factory and finder, common fields.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Security.Principal;
 using System.Threading;
 using SelveMex.Common.BLL.ORMapping;
@@ -37,8 +38,11 @@ namespace SelveMex.Common.BLL
 
         public TransDAL TransDAL { get; }
 
-        /// <summary>Entities whose logical locks the transaction holds: they are released when it ends.</summary>
-        public List<ORMapping.EntityBase> LockedObjects { get; } = new List<ORMapping.EntityBase>();
+        /// <summary>Whether the transaction is still open (neither committed nor rolled back).</summary>
+        public bool InTransaction => TransDAL.IsOpen;
+
+        /// <summary>Entities (and collections) whose logical locks the transaction holds: they are released when it ends.</summary>
+        public List<Locking.ILockable> LockedObjects { get; } = new List<Locking.ILockable>();
 
         public void Commit()
         {
@@ -129,6 +133,10 @@ namespace SelveMex.Common.BLL
         /// <summary>One page of the entities matching every predicate, ordered by sortExpression.</summary>
         List<T> PagedSearch<T>(string sortExpression, PagingArg pagingArg, params Predicate[] predicates)
             where T : EntityBase;
+
+        /// <summary>As Search, leaving out the rows marked deleted (DELETE_DATE set) unless includeDeleted.</summary>
+        List<T> SoftDeleteSearch<T>(string sortExpression, bool includeDeleted, params Predicate[] predicates)
+            where T : EntityBase;
     }
 
     public class EntityFinder : IEntityFinder
@@ -191,6 +199,14 @@ namespace SelveMex.Common.BLL
             if (loadChildCollections)
                 list.ForEach(e => e.LoadAllChildCollections(trans));
             return list;
+        }
+
+        public List<T> SoftDeleteSearch<T>(string sortExpression, bool includeDeleted, params Predicate[] predicates)
+            where T : EntityBase
+        {
+            return includeDeleted
+                ? Search<T>(sortExpression, predicates)
+                : Search<T>(sortExpression, predicates.Concat(new[] { new Predicate("DELETE_DATE", Operator.IsNull) }).ToArray());
         }
 
         public List<T> PagedSearch<T>(string sortExpression, PagingArg pagingArg, params Predicate[] predicates)

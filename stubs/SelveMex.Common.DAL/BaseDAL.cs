@@ -49,7 +49,7 @@ namespace SelveMex.Common.DAL
                 Predicate p = predicates[i];
                 if (i > 0)
                     sb.Append(p.Connector == Connector.Or ? " OR " : " AND ");
-                if (p.IsGroup)
+                if (p.Predicates != null)
                 {
                     sb.Append('(');
                     if (p.Predicates.Count == 0)

@@ -53,7 +53,6 @@ namespace SelveMex.Common.Shared
         And,
         Or,
 
-        // The other names the callers give the connectors.
         AND = And,
         OR = Or,
     }
@@ -73,19 +72,16 @@ namespace SelveMex.Common.Shared
             Connector = connector;
         }
 
-        /// <summary>A group: the predicates of Predicates, in parentheses (isGroup is true for one).</summary>
-        public Predicate(bool isGroup)
+        /// <summary>A group: the predicates of Predicates, each joined by its Connector, in brackets.</summary>
+        public Predicate(bool enclosed)
         {
-            IsGroup = isGroup;
+            Predicates = new List<Predicate>();
         }
 
-        public bool IsGroup { get; }
-
-        /// <summary>The predicates of a group, each joined to the one before by its Connector.</summary>
-        public List<Predicate> Predicates { get; } = new List<Predicate>();
-
-        /// <summary>How this predicate joins the one before it (And, unless set).</summary>
         public Connector Connector { get; set; }
+
+        /// <summary>The predicates of a group; null for one that compares a column.</summary>
+        public List<Predicate> Predicates { get; }
 
         /// <summary>The field holds one of the values.</summary>
         public Predicate(string fieldName, object[] values) : this(fieldName, Operator.In, values)
@@ -103,7 +99,7 @@ namespace SelveMex.Common.Shared
 
         /// <summary>The values the predicate sends: one, or for In each value of its list.</summary>
         public IEnumerable<object> Values =>
-            IsGroup ? Predicates.SelectMany(p => p.Values)
+            Predicates != null ? Predicates.SelectMany(p => p.Values)
             : !HasValue ? new object[0]
             : Operator == Operator.In && Value is IEnumerable list && !(Value is string) ? list.Cast<object>()
             : new[] { Value };
@@ -146,5 +142,16 @@ namespace SelveMex.Common.Shared.Util
             if (value != null)
                 AddPredicate(fieldName, value, Operator.Equal);
         }
+    }
+}
+
+namespace SelveMex.Common.Shared
+{
+    public static class PredicateHelper
+    {
+        /// <summary>One LIKE predicate a word of the text: the column holds every word, anywhere.</summary>
+        public static Predicate[] GetLikePredicates(string text, string fieldName) =>
+            (text ?? "").Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries)
+                .Select(word => new Predicate(fieldName, Operator.Like, "%" + word + "%")).ToArray();
     }
 }

@@ -367,5 +367,8 @@ namespace SelveMex.Common.BLL
         Logon_Successful = LogIn,
         LogonFailed = InvalidLoginAttempt,
         UNLOCK_RECORD = LogicalLockDeleted,
+        // The other names callers give the events.
+        RenewalCreate = MedicationRenewal,
+        DURConflict = DURAcknowledged,
     }
 }

@@ -53,8 +53,11 @@ namespace SelveMex.Common.BLL
         Custom = 3,
         [Description("NKA")]
         NoKnownAllergies = 4,
-
-        // The other names the server's callers give the values.
+        // An allergy entered twice (screens skip it).
+        [Description("Duplicate")]
+        Duplicate = 5,
+        // The other name callers give no known allergies.
+        NoKnown = NoKnownAllergies,
         NKA = NoKnownAllergies,
     }
 
@@ -124,6 +127,8 @@ namespace SelveMex.Common.BLL
         Reversed = 2,
         [Description("Not Billable")]
         NotBillable = 3,
+        // The other name callers give a billed code.
+        BilledCharge = Billed,
     }
 
     public enum CCMHAppointmentCategory
@@ -328,6 +333,12 @@ namespace SelveMex.Common.BLL
         DSMFiveNine,
         [Description("DSM-5 (ICD-10)")]
         DSMFiveTen,
+
+        // The server's names of the code sets.
+        ICD9 = ICDNine,
+        ICD10 = ICDTen,
+        DSMI59 = DSMFiveNine,
+        DSMI510 = DSMFiveTen,
     }
 
     public enum DistanceUOM
@@ -3523,7 +3534,9 @@ namespace SelveMex.Common.BLL
         [Description("Encounter Summary")]
         EncounterSummary,
         [Description("Sports Medicine")]
-        SportsMedicine
+        SportsMedicine,
+        // The other name callers give a renewal encounter.
+        Renewal = MedicationRenewal,
     }
 
     public enum EpcsDigest
@@ -5036,7 +5049,9 @@ namespace SelveMex.Common.BLL
         [Description("Dispensed")]
         Dispensed = 1,
         [Description("Returned To Stock")]
-        ReturnedToStock = 2
+        ReturnedToStock = 2,
+        // The other name callers give a fill put back.
+        Voided = ReturnedToStock,
     }
 
     public enum MedicationStatus
@@ -5045,8 +5060,7 @@ namespace SelveMex.Common.BLL
         Active = 0,
         [Description("Discontinued")]
         Discontinued = 1,
-
-        // The other names the server's callers give the values.
+        // The other name callers give an active medication.
         Ordered = Active,
     }
 
@@ -5058,6 +5072,17 @@ namespace SelveMex.Common.BLL
         OutsidePharmacy = 1,
         [Description("Local Inventory")]
         LocalInventory = 2,
+        // The other names callers give the types.
+        InOffice = InHouse,
+        INHOUSE = InHouse,
+        Local = LocalInventory,
+        Inventory = LocalInventory,
+        Outside = OutsidePharmacy,
+        OUTSIDE = OutsidePharmacy,
+        Prescription = OutsidePharmacy,
+        Rx = OutsidePharmacy,
+        Primary = OutsidePharmacy,
+        Controlled = OutsidePharmacy,
     }
 
     public enum MsgConversationSearchStatus
@@ -5154,7 +5179,9 @@ namespace SelveMex.Common.BLL
         [Description("No Known Medications")]
         NoKnownMedications = 3,
         [Description("Custom")]
-        Custom = 4
+        Custom = 4,
+        // The other name callers give no known medications.
+        NoMed = NoKnownMedications,
     }
 
     public enum OutsidePharmacySource
@@ -5162,7 +5189,11 @@ namespace SelveMex.Common.BLL
         [Description("Manual Entry")]
         ManualEntry = 0,
         [Description("Dradara")]
-        Dradara = 1
+        Dradara = 1,
+
+        // The server's names of the two sources.
+        MANUAL = ManualEntry,
+        SYSTEM = Dradara
     }
 
     public enum PPDResult
@@ -5447,7 +5478,12 @@ namespace SelveMex.Common.BLL
         [Description("Pdf")]
         Pdf,
         [Description("Png")]
-        Png
+        Png,
+        // The other names callers give the formats.
+        ImageFormat_JPEG = Jpeg,
+        ImageFormat_PNG = Png,
+        ImageFormat_BMP = Bmp,
+        ImageFormat_GIF = Gif,
     }
 
     public enum TSpotResult
@@ -6040,8 +6076,10 @@ namespace SelveMex.Common.BLL.Problem
         Lab,
         [Description("Radiology")]
         Radiology,
-
-        // The other name the server's callers give a value.
+        // The other names callers give the items.
+        Med = Medication,
+        OutsideMed = OutsideMedication,
+        RadReport = Radiology,
         Pharmacy = Medication,
     }
 

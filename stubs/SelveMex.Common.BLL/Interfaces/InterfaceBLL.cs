@@ -5,7 +5,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Interfaces
 {
     [ClassDescription(TableName = "INTERFACE", FriendlyName = "Interface")]
-    public class InterfaceBLL : EntityBase
+    public partial class InterfaceBLL : EntityBase
     {
         [PropertyDescription(FieldName = "INTERFACE_ID", Label = "Interface ID")] public int? InterfaceId { get; set; }
         [PropertyDescription(FieldName = "NAME", Required = true, MaxLength = 100, Label = "Name")] public string Name { get; set; }
@@ -20,5 +20,24 @@ namespace SelveMex.Common.BLL.Interfaces
         [PropertyDescription(FieldName = "NON_CS_SUMMARY", Label = "Show Electronic Prescribing Summary for Non-Controlled Substances.")] public bool? NonCsSummary { get; set; }
         [PropertyDescription(FieldName = "SERVICE_TOKEN", MaxLength = 30, Label = "Service Token")] public string ServiceToken { get; set; }
         [PropertyDescription(FieldName = "MED_PAYLOAD_TYPE", Label = "Med Payload Type")] public MedPayloadType? MedPayloadType { get; set; }
+    }
+}
+
+namespace SelveMex.Common.BLL.Interfaces
+{
+    using System.Collections.Generic;
+    using SelveMex.Common.Shared;
+
+    /// <summary>Finds the interfaces medications are sent to (those with a medication type).</summary>
+    public class MedicationInterfaceFinder
+    {
+        private readonly IEntityFinder finder;
+
+        public MedicationInterfaceFinder(IEntityFinder finder)
+        {
+            this.finder = finder;
+        }
+
+        public List<InterfaceBLL> GetMedInterfaces() => finder.Search<InterfaceBLL>("NAME", new Predicate("MEDICATION_TYPE", Operator.IsNotNull));
     }
 }

@@ -28,6 +28,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using SelveMex.Common.BLL.AuditTrail;
 using SelveMex.Common.BLL.Locking;
@@ -65,7 +66,7 @@ namespace SelveMex.Common.BLL.ORMapping
 
     public delegate void SaveNotifyHandler(object sender, SaveNotifyInfo info, object data);
 
-    public abstract partial class EntityBase : BaseSimple, IEntityBase
+    public abstract partial class EntityBase : BaseSimple, IEntityBase, Lookup.ILookup, Active.IActive
     {
         [ThreadStatic]
         private static bool creating;
@@ -185,7 +186,7 @@ namespace SelveMex.Common.BLL.ORMapping
         }
 
         /// <summary>Takes the current values as the loaded ones: the entity is no longer dirty.</summary>
-        public void AcceptChanges()
+        public override void AcceptChanges()
         {
             original = Map.Fields.ToDictionary(f => f.FieldName, f => f.Get(this));
             IsMarkedModified = false;
@@ -303,6 +304,14 @@ namespace SelveMex.Common.BLL.ORMapping
         protected BindingListCachedDelete<T> Children<T>(string foreignKeyField, [CallerMemberName] string collection = null)
             where T : EntityBase, new()
         {
+            return Children<T, BindingListCachedDelete<T>>(foreignKeyField, collection);
+        }
+
+        /// <summary>As Children, in a collection class of its own (a BindingListCachedDelete).</summary>
+        protected TList Children<T, TList>(string foreignKeyField, [CallerMemberName] string collection = null)
+            where T : EntityBase, new()
+            where TList : BindingListCachedDelete<T>
+        {
             if (!children.TryGetValue(collection, out ChildList list))
             {
                 List<T> items;
@@ -316,10 +325,12 @@ namespace SelveMex.Common.BLL.ORMapping
                         items = Search<T>(trans, "", new[] { new Predicate(foreignKeyField, Operator.Equal, UniqueNumber) });
                         trans.Commit();
                     }
-                list = new ChildList { ForeignKeyField = foreignKeyField, Items = new BindingListCachedDelete<T>(items, this, foreignKeyField) };
+                var items2 = (TList)Activator.CreateInstance(typeof(TList), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
+                    new object[] { items, this, foreignKeyField }, null);
+                list = new ChildList { ForeignKeyField = foreignKeyField, Items = items2 };
                 children[collection] = list;
             }
-            return (BindingListCachedDelete<T>)list.Items;
+            return (TList)list.Items;
         }
 
         internal void LoadAllChildCollections(TransBLL trans)
@@ -356,6 +367,7 @@ namespace SelveMex.Common.BLL.ORMapping
 
         public void Save(TransBLL trans)
         {
+            OnSaving(trans);
             if (!Validate())
                 throw ValidationErrors[0];
             string user = CommonFieldsSetter?.UserName;
@@ -481,21 +493,30 @@ namespace SelveMex.Common.BLL.ORMapping
         /// </summary>
         public LockResult LockAndReport()
         {
-            string user = CommonFieldsSetter?.UserName;
             if (IsNew)
-                return new LockResult(true, user, null);
-            using (TransBLL trans = OwnTrans())
+                return new LockResult(true, CommonFieldsSetter?.UserName, null);
+            LockResult result = LockRow(ConnectionString, CommonFieldsSetter, TableName, UniqueNumber);
+            if (result.AcquiredLock)
+                CurrentLock = result.LogicalLock;
+            return result;
+        }
+
+        /// <summary>Takes the LOGICAL_LOCK row of (tableName, recordId) for the user of fieldsSetter, or reports who holds it.</summary>
+        internal static LockResult LockRow(string connectionString, CommonFieldsSetter fieldsSetter, string tableName, int? recordId)
+        {
+            string user = fieldsSetter?.UserName;
+            using (var trans = new TransBLL(connectionString))
             {
-                var preds = new[] { new Predicate("TABLE_NAME", Operator.Equal, TableName), new Predicate("RECORD_ID", Operator.Equal, UniqueNumber) };
+                var preds = new[] { new Predicate("TABLE_NAME", Operator.Equal, tableName), new Predicate("RECORD_ID", Operator.Equal, recordId) };
                 LogicalLockBLL held = Search<LogicalLockBLL>(trans, "", preds).FirstOrDefault();
                 if (held == null)
                 {
-                    held = New<LogicalLockBLL>(ConnectionString);
-                    held.TableName = TableName;
-                    held.RecordId = UniqueNumber;
+                    held = New<LogicalLockBLL>(connectionString);
+                    held.TableName = tableName;
+                    held.RecordId = recordId;
                     held.LockUser = user;
                     held.LockDate = DateTime.Now;
-                    held.CommonFieldsSetter = CommonFieldsSetter;
+                    held.CommonFieldsSetter = fieldsSetter;
                     try
                     {
                         held.Save(trans);
@@ -503,13 +524,11 @@ namespace SelveMex.Common.BLL.ORMapping
                     catch (UniqueConstraintException)
                     {
                         trans.Rollback();
-                        return LockAndReport();
+                        return LockRow(connectionString, fieldsSetter, tableName, recordId);
                     }
                 }
                 trans.Commit();
                 bool mine = string.Equals(held.LockUser, user, StringComparison.OrdinalIgnoreCase);
-                if (mine)
-                    CurrentLock = held;
                 return new LockResult(mine, held.LockUser, held);
             }
         }
@@ -532,5 +551,34 @@ namespace SelveMex.Common.BLL.ORMapping
         }
 
         #endregion
+
+        #region Lookups
+
+        /// <summary>The value of the entity's property of that name.</summary>
+        object Lookup.ILookup.this[string propertyName] => GetType().GetProperty(propertyName)?.GetValue(this);
+
+        /// <summary>The property a lookup list shows: the first of Name, Description, CountryName, Tag, Code, DisplayName the entity has.</summary>
+        string Lookup.ILookup.DisplayProperty =>
+            new[] { "Name", "Description", "CountryName", "Tag", "Code", "DisplayName" }.FirstOrDefault(n => GetType().GetProperty(n) != null);
+
+        /// <summary>The entity's ACTIVE column; null for an entity without one.</summary>
+        bool? Active.IActive.Active => Map.Field("ACTIVE")?.Get(this) as bool?;
+
+        #endregion
+    }
+}
+
+namespace SelveMex.Common.BLL
+{
+    using System.Collections.Generic;
+    using SelveMex.Common.BLL.ORMapping;
+
+    public static class ChildCollectionExtensions
+    {
+        /// <summary>Marks every entity of a child collection for deletion; the parent's save deletes them.</summary>
+        public static void RemoveAll<T>(this List<T> children) where T : EntityBase
+        {
+            children.ForEach(c => c.MarkForDeletion());
+        }
     }
 }

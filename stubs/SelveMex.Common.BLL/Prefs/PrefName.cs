@@ -738,7 +738,9 @@ namespace SelveMex.Common.BLL.Prefs
         ReactionSeverityDelete,
         ReactionSeverityAudit,
         ViewReportsWorkplace,
-        PasswordLifetimeInDays,
+        // The names only the server gives follow every number the code casts to a preference name, so none of
+        // those numbers stands for one of them.
+        PasswordLifetimeInDays = 10000,
         DravivelUserPINVerificationEnabled,
         MinPinLength,
         LABWP_VIEW,
@@ -896,6 +898,7 @@ namespace SelveMex.Common.BLL.Prefs
         TransformViewsEdit,
         URI_Import,
         VIEW_GROUP_APPT_SERIES,
+        AllowCrossDivisionAccessOnLabs,
     }
 
     /// <summary>How a preference is shown; Label names it in messages.</summary>

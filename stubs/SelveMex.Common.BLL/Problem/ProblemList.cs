@@ -262,9 +262,6 @@ namespace SelveMex.Common.BLL.Medication
         /// <summary>The encounter the medication was recorded in; null for one recorded outside an encounter.</summary>
         [PropertyDescription(FieldName = "ENCOUNTER_ID", Label = "Encounter Id")] public int? EncounterId { get; set; }
 
-        /// <summary>An active medication the patient takes now: started (or with no start) and not stopped.</summary>
-        public bool IsCurrent => Active != false && (StartDate == null || StartDate <= DateTime.Now) && (StopDate == null || StopDate >= DateTime.Today);
-
         public override string ToString() => Description;
 
         public string GetDetailedToolTip() => Problem.ToolTip.Of(("Medication", Description), ("Sig", Sig), ("Prescriber", PrescribingProvider),

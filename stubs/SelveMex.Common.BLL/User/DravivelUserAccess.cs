@@ -13,16 +13,16 @@ namespace SelveMex.Common.BLL.User
             UserAccessDivisions.Any(d => d.DivisionId == divisionId && d.Active != false);
 
         /// <summary>The active providers who work in a division the user can access.</summary>
-        public List<DravivelUserBLL> GetAllAccessibleProviders()
+        public List<ProviderBLL> GetAllAccessibleProviders()
         {
             var divisions = UserAccessDivisions.Where(d => d.Active != false).Select(d => (object)d.DivisionId).Distinct().ToArray();
             if (divisions.Length == 0)
-                return new List<DravivelUserBLL>();
+                return new List<ProviderBLL>();
             using (var trans = new TransBLL(ConnectionString))
             {
                 var userIds = Search<DivisionAccessBLL>(trans, "", new[] { new Predicate("DIVISION_ID", Operator.In, divisions) })
                     .Where(d => d.Active != false && d.DravivelUserId.HasValue).Select(d => (object)d.DravivelUserId).Distinct().ToArray();
-                var providers = Search<DravivelUserBLL>(trans, "LAST_NAME",
+                var providers = Search<ProviderBLL>(trans, "LAST_NAME",
                         new[] { new Predicate("DRAVIVEL_USER_ID", Operator.In, userIds), new Predicate("IS_PROVIDER", Operator.Equal, true) })
                     .Where(u => u.Active != false).ToList();
                 trans.Commit();

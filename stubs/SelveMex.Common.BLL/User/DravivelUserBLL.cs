@@ -73,6 +73,10 @@ namespace SelveMex.Common.BLL.User
 
         public bool IsPinRegistered() => !string.IsNullOrEmpty(Pin);
 
+        /// <summary>The divisions the user has active access to.</summary>
+        public IEnumerable<int> GetUserDivisionIds() =>
+            UserAccessDivisions.Where(a => a.Active == true && a.DivisionId.HasValue).Select(a => a.DivisionId.Value).Distinct();
+
         /// <summary>Whether the user may open the patient: one not restricted, or any with global restricted access.</summary>
         public bool CanAccessRestrictedPatient(int patientId)
         {
