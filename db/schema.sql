@@ -3881,22 +3881,22 @@ CREATE VIEW patient_log_finder_view AS
 
 CREATE VIEW patient_plan_view AS
     SELECT m.patient_plan_id,
-           NULL AS name,
+           pl.name,
            m.patient_id,
-           NULL AS plan_type,
+           pl.plan_type,
            m.plan_id,
            m.effective_date,
            m.expiration_date,
            m.priority,
            NULL AS coverage_type,
            m.group_number,
-           NULL AS guarantor_name,
+           g.last_name || ', ' || g.first_name AS guarantor_name,
            m.patient_insid,
            m.insured_insid,
-           NULL AS summary_plan_info,
-           NULL AS guarantor_relationship,
+           pl.name || CASE WHEN m.group_number IS NULL THEN '' ELSE ' (' || m.group_number || ')' END AS summary_plan_info,
+           g.relationship AS guarantor_relationship,
            CASE WHEN m.note IS NULL THEN 0 ELSE 1 END AS has_note,
-           NULL AS actual_priority,
+           m.priority AS actual_priority,
            NULL AS processing_order,
            m.create_user,
            m.create_date,
@@ -3904,7 +3904,9 @@ CREATE VIEW patient_plan_view AS
            m.update_date,
            m.delete_user,
            m.delete_date
-    FROM patient_plan m;
+    FROM patient_plan m
+    LEFT JOIN plan pl ON pl.plan_id = m.plan_id
+    LEFT JOIN guarantor g ON g.guarantor_id = m.guarantor_id;
 
 CREATE VIEW patient_sport_finder_view AS
     SELECT m.patient_sport_id,
