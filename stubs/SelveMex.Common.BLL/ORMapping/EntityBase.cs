@@ -107,8 +107,10 @@ namespace SelveMex.Common.BLL.ORMapping
         internal EntityMap Map => EntityMap.For(GetType());
 
         /// <summary>The connection a save or refresh without a transaction uses.</summary>
+        [System.Runtime.Serialization.IgnoreDataMember]
         public string ConnectionString { get; set; }
 
+        [System.Runtime.Serialization.IgnoreDataMember]
         public CommonFieldsSetter CommonFieldsSetter { get; set; } = new CommonFieldsSetter();
 
         [PropertyDescription(FieldName = "CREATE_USER", MaxLength = 60)]
@@ -138,6 +140,12 @@ namespace SelveMex.Common.BLL.ORMapping
         }
 
         public bool IsNew => original == null;
+
+        /// <summary>Two loads of the same record are equal (same class, same key); a new entity is only itself.</summary>
+        public override bool Equals(object obj) =>
+            ReferenceEquals(this, obj) || obj is EntityBase other && other.GetType() == GetType() && UniqueNumber != null && UniqueNumber == other.UniqueNumber;
+
+        public override int GetHashCode() => UniqueNumber == null ? RuntimeHelpers.GetHashCode(this) : GetType().GetHashCode() ^ UniqueNumber.Value;
 
         public override bool Dirty => IsNew || IsMarkedModified || Map.Fields.Any(f => IsModified(f));
 
