@@ -4439,29 +4439,29 @@ CREATE VIEW medication_problem_view AS
 -- The records each patient problem is linked to, one row a link (ProblemLinkedItemType: 0 encounter,
 -- 1 medication, 2 outside medication, 3 lab, 4 radiology).
 CREATE VIEW problem_linked_item_view AS
-    SELECT CONCAT('E', l.patient_problem_encounter_id) AS problem_linked_item_key, 0 AS linked_item_type,
+    SELECT l.patient_problem_encounter_id * 10 AS problem_linked_item_key, 0 AS linked_item_type,
            l.patient_problem_encounter_id AS item_link_id, l.encounter_id AS linked_item_id, l.patient_problem_id, l.note,
            CONCAT('Encounter ', DATE_FORMAT(x.encounter_date, '%m/%d/%Y')) AS description, x.encounter_date AS linked_item_date,
            x.create_date AS linked_item_create_date, x.division_id,
            l.create_user, l.create_date, l.update_user, l.update_date, l.delete_user, l.delete_date
     FROM patient_problem_encounter l JOIN encounter x ON x.encounter_id = l.encounter_id
     UNION ALL
-    SELECT CONCAT('M', l.patient_problem_medication_id), 1, l.patient_problem_medication_id, l.medication_id, l.patient_problem_id, l.note,
+    SELECT l.patient_problem_medication_id * 10 + 1, 1, l.patient_problem_medication_id, l.medication_id, l.patient_problem_id, l.note,
            x.description, x.order_date, x.create_date, (SELECT e.division_id FROM encounter e WHERE e.encounter_id = x.encounter_id),
            l.create_user, l.create_date, l.update_user, l.update_date, l.delete_user, l.delete_date
     FROM patient_problem_medication l JOIN medication x ON x.medication_id = l.medication_id
     UNION ALL
-    SELECT CONCAT('O', l.patient_problem_out_med_id), 2, l.patient_problem_out_med_id, l.patient_outside_medication_id, l.patient_problem_id, l.note,
+    SELECT l.patient_problem_out_med_id * 10 + 2, 2, l.patient_problem_out_med_id, l.patient_outside_medication_id, l.patient_problem_id, l.note,
            x.description, x.start_date, x.create_date, NULL,
            l.create_user, l.create_date, l.update_user, l.update_date, l.delete_user, l.delete_date
     FROM patient_problem_out_med l JOIN patient_outside_medication x ON x.patient_outside_medication_id = l.patient_outside_medication_id
     UNION ALL
-    SELECT CONCAT('L', l.patient_problem_lab_id), 3, l.patient_problem_lab_id, l.lab_id, l.patient_problem_id, l.note,
+    SELECT l.patient_problem_lab_id * 10 + 3, 3, l.patient_problem_lab_id, l.lab_id, l.patient_problem_id, l.note,
            x.description, x.test_date, x.create_date, (SELECT e.division_id FROM encounter e WHERE e.encounter_id = x.encounter_id),
            l.create_user, l.create_date, l.update_user, l.update_date, l.delete_user, l.delete_date
     FROM patient_problem_lab l JOIN lab x ON x.lab_id = l.lab_id
     UNION ALL
-    SELECT CONCAT('R', l.patient_problem_radiology_id), 4, l.patient_problem_radiology_id, l.radiology_id, l.patient_problem_id, l.note,
+    SELECT l.patient_problem_radiology_id * 10 + 4, 4, l.patient_problem_radiology_id, l.radiology_id, l.patient_problem_id, l.note,
            x.description, x.create_date, x.create_date, (SELECT e.division_id FROM encounter e WHERE e.encounter_id = x.encounter_id),
            l.create_user, l.create_date, l.update_user, l.update_date, l.delete_user, l.delete_date
     FROM patient_problem_radiology l JOIN radiology x ON x.radiology_id = l.radiology_id;

@@ -173,8 +173,8 @@ namespace SelveMex.Common.BLL.Problem
     [ClassDescription(TableName = "PROBLEM_LINKED_ITEM_VIEW", KeyField = "PROBLEM_LINKED_ITEM_KEY", FriendlyName = "Problem Linked Item", DataAudited = false)]
     public class ProblemLinkedItemView : EntityBase
     {
-        /// <summary>The link's type and id in one, which no two rows share.</summary>
-        [PropertyDescription(FieldName = "PROBLEM_LINKED_ITEM_KEY")] public string ProblemLinkedItemKey { get; set; }
+        /// <summary>The link's id and type in one (id * 10 + type), which no two rows share.</summary>
+        [PropertyDescription(FieldName = "PROBLEM_LINKED_ITEM_KEY")] public int? ProblemLinkedItemKey { get; set; }
         [PropertyDescription(FieldName = "DESCRIPTION", Label = "Description")] public string Description { get; set; }
         [PropertyDescription(FieldName = "LINKED_ITEM_DATE", Label = "Date")] public DateTime? LinkedItemDate { get; set; }
         [PropertyDescription(FieldName = "LINKED_ITEM_TYPE", Label = "Linked Item Type")] public ProblemLinkedItemType? LinkedItemType { get; set; }
