@@ -181,6 +181,13 @@ namespace SelveMex.Common.BLL.SecureMessaging
 
     public partial class MsgMessageBLL
     {
+        /// <summary>A new message has sent no receipt and is not recalled.</summary>
+        public MsgMessageBLL()
+        {
+            NotificationReceiptSent = false;
+            Recalled = false;
+        }
+
         public MsgConversationBLL Conversation
         {
             get
