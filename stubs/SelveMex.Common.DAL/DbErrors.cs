@@ -19,6 +19,7 @@ namespace SelveMex.Common.DAL
                 {
                     case MySqlErrorCode.AccessDenied:
                     case MySqlErrorCode.DatabaseAccessDenied:
+                    case (MySqlErrorCode)1698: // access denied to an account that does not exist
                         throw new LogonException(LogonErrorType.InvalidCredentials, ex.Message, ex);
                     case MySqlErrorCode.DuplicateKeyEntry:
                         throw new UniqueConstraintException(ex.Message, ex);

@@ -9,5 +9,8 @@ namespace SelveMex.Common.BLL.User
     {
         [PropertyDescription(FieldName = "SUPERVISING_PROVIDER_ID")] public int? SupervisingProviderId { get; set; }
         [PropertyDescription(FieldName = "DEA_EXPIRATION")] public DateTime? DeaExpiration { get; set; }
+
+        /// <summary>The provider of record of his own work is the provider himself.</summary>
+        public int? ProviderOfRecordId => DravivelUserId;
     }
 }

@@ -113,7 +113,7 @@ namespace TorsaNia.Web.Controllers.Api.User
         {
             var model = new DravivelUserGroupMemberModel();
 
-            Mapper.MapAllExcept(model, entity, MapDirection.ModelToBll, new List<string> {"UserName"});
+            Mapper.MapAllExcept(model, entity, MapDirection.ToModel, new List<string> {"UserName"});
             var pat
                 = finder.SafeLoad<DravivelUserBLL>(model.MemberDravivelUserId.Value);
             model.UserName = pat.DisplayName;
