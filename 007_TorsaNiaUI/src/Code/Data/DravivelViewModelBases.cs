@@ -10,9 +10,7 @@ namespace TorsaNia.UI.Code.Data
     using System.Text.Json.Serialization;
     using Blazored.LocalStorage;
     using DevExpress.Blazor;
-    using DevExpress.Data;
     using Microsoft.AspNetCore.Components;
-    using TorsaNia.Shared.Properties;
 
     /// <summary>
     /// View-model state for one health resource shared during an encounter. Every property is

@@ -1,13 +1,10 @@
 using System;
-using Telerik.DataSource;
 using System.Net.Http;
 using System.Net.Http.Json;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using static TorsaNia.UI.Code.Rest.HttpClientService;
 using System.Net.Http.Headers;
 using System.Dynamic;
-using TorsaNia.UI.Code.Rest;
 using System.Text.Json;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
