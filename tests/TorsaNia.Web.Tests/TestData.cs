@@ -1,5 +1,6 @@
 using System;
 using SelveMex.Common.BLL;
+using SelveMex.Common.BLL.Encounter;
 using SelveMex.Common.BLL.Patient;
 using SelveMex.Common.BLL.User;
 
@@ -21,6 +22,42 @@ namespace TorsaNia.Web.Tests
             p.RestrictAccess = restricted;
             p.Save();
             return p;
+        }
+
+        /// <summary>An active, searchable clinical code of the given kind, saved.</summary>
+        public static T ClinicalCode<T>(string code, string description, ClinicalCodeType type, Action<T> set = null) where T : SelveMex.Common.BLL.Lookup.ClinicalCodeBLL
+        {
+            T c = Factory.Create<T>();
+            c.Code = code;
+            c.Description = description;
+            c.CodeType = type;
+            c.CodeSource = default(ClinicalCodeSource);
+            c.ShowOnStatement = false;
+            c.Searchable = true;
+            c.Active = true;
+            c.Restricted = false;
+            c.Billable = false;
+            set?.Invoke(c);
+            c.Save();
+            return c;
+        }
+
+        /// <summary>An open encounter of the patient in the seeded division.</summary>
+        public static EncounterBLL Encounter(int patientId)
+        {
+            EncounterBLL e = Factory.Create<EncounterBLL>();
+            e.PatientId = patientId;
+            e.DivisionId = 1;
+            e.EncounterType = default(EncounterType);
+            e.EncounterDate = DateTime.Today;
+            e.ChartTemplateId = 1;
+            e.Locked = false;
+            e.Finalized = false;
+            e.CodeComplete = false;
+            e.Active = true;
+            e.Restricted = false;
+            e.Save();
+            return e;
         }
 
         /// <summary>A user of the seeded division without global restricted access.</summary>
