@@ -447,7 +447,6 @@ INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
     ('PatientProcedureView', 2, 'PatientProcedureView', 'true'),
     ('PatientLabResultAdd', 2, 'PatientLabResultAdd', 'true'),
     ('MedicationFillView', 2, 'MedicationFillView', 'true'),
-    ('LabView', 2, 'LabView', 'true'),
     ('ChartNoteView', 2, 'ChartNoteView', 'true'),
     ('CreateTaskForAnyUser', 2, 'Create Task For Any User', 'false'),
     ('DisplayPatientFormsInEncounter', 2, 'Display Patient Forms In Encounter', 'true'),

@@ -81,7 +81,7 @@ namespace SelveMex.Common.BLL.Lookup
     {
         [PropertyDescription(FieldName = "ON_HAND", Label = "On Hand")] public decimal? OnHand { get; set; }
 
-        public BindingListCachedDelete<LILotBLL> AllLots => Children<LILotBLL>("CLINICAL_CODE_ID");
+        public ORMapping.BindingListCachedDelete<LILotBLL> AllLots => Children<LILotBLL>("CLINICAL_CODE_ID");
 
         public List<LILotBLL> GetDispensableLots() => DispensableLots.Of(AllLots);
     }
@@ -90,7 +90,7 @@ namespace SelveMex.Common.BLL.Lookup
     {
         [PropertyDescription(FieldName = "ON_HAND", Label = "On Hand")] public decimal? OnHand { get; set; }
 
-        public BindingListCachedDelete<LILotBLL> AllLots => Children<LILotBLL>("CLINICAL_CODE_ID");
+        public ORMapping.BindingListCachedDelete<LILotBLL> AllLots => Children<LILotBLL>("CLINICAL_CODE_ID");
 
         public List<LILotBLL> GetDispensableLots() => DispensableLots.Of(AllLots);
     }
