@@ -87,6 +87,8 @@ namespace SelveMex.Common.BLL
         Cancelled = 2,
         [Description("No Show")]
         NoShow = 8,
+        // The other name callers give the status an appointment goes back to.
+        Scheduled = Active,
     }
 
     public enum ArchiveStatus
@@ -5831,6 +5833,8 @@ namespace SelveMex.Common.BLL.Appointment
         CancelAppointment = SelectedApptAllProviders,
         RemoveFromFutureAppointments = AllRemainingApptsOneProvider,
         CancelFutureAppointments = AllRemainingApptsAllProviders,
+        DivisionOnly = SelectedApptOneProvider,
+        DivisionOnlyRestOfSeries = AllRemainingApptsOneProvider,
     }
 
     public enum AllowableAppointmentChange

@@ -19,5 +19,7 @@ namespace SelveMex.Common.BLL.Scheduling
         [PropertyDescription(FieldName = "TYPE", Label = "Type")] public string Type { get; set; }
         [PropertyDescription(FieldName = "DISPLAY_NAME", Label = "Name")] public string DisplayName { get; set; }
         [PropertyDescription(FieldName = "COUNSELING", Label = "Counseling")] public bool Counseling { get; set; }
+        [PropertyDescription(FieldName = "ACTIVE", Label = "Active")] public bool? Active { get; set; }
+        [PropertyDescription(FieldName = "SCHEDULABLE", Label = "Schedulable")] public bool? Schedulable { get; set; }
     }
 }
