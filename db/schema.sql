@@ -4068,6 +4068,10 @@ CREATE VIEW radiology_finder_view AS
            NULL AS rad_result_status,
            p.date_of_birth AS date_of_birth,
            p.institutionid AS institutionid,
+           m.encounter_id,
+           m.clinical_code_id,
+           m.active,
+           m.restricted,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -4534,3 +4538,142 @@ CREATE TABLE user_appt_type (
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
+
+-- The encounter finder (EncounterFinderView): an encounter with its patient's restriction, its
+-- division, providers, template, the appointment it was opened from and its latest addendum.
+CREATE VIEW encounter_finder_view AS
+    SELECT e.encounter_id,
+           e.patient_id,
+           p.restrict_access AS patient_restricted,
+           e.division_id,
+           e.encounter_type,
+           e.encounter_date,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = e.provider_id) AS provider_name,
+           d.name AS division_name,
+           e.reason_for_encounter AS encounter_reasons,
+           e.note,
+           CASE WHEN e.finalized = 1 THEN 'Signed' WHEN e.locked = 1 THEN 'Locked' ELSE 'Not Signed' END AS sign_off_status,
+           e.active,
+           e.restricted,
+           e.appointment_id,
+           a.appt_status,
+           (SELECT t.name FROM appointment_type t WHERE t.appointment_type_id = a.appointment_type_id) AS appointment_type_text,
+           a.check_out,
+           a.exam_out,
+           e.encounter_tag_name,
+           (SELECT MAX(n.last_addendum_date) FROM encounter_note n WHERE n.encounter_id = e.encounter_id) AS last_addendum_date,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = e.provider_of_record_id) AS provider_of_record_name,
+           CASE WHEN e.published_to_portal = 1 THEN 'Yes' ELSE 'No' END AS published_to_portal,
+           c.name AS chart_template_name,
+           e.create_user,
+           e.create_date,
+           e.update_user,
+           e.update_date,
+           e.delete_user,
+           e.delete_date
+    FROM encounter e
+    LEFT JOIN patient p ON p.patient_id = e.patient_id
+    LEFT JOIN division d ON d.division_id = e.division_id
+    LEFT JOIN appointment a ON a.appointment_id = e.appointment_id
+    LEFT JOIN chart_template c ON c.chart_template_id = e.chart_template_id;
+
+-- A patient's procedures (PatientProcedureView): each with its encounter, provider, modifiers and who ordered it.
+CREATE VIEW patient_procedure_view AS
+    SELECT m.procedure_id,
+           e.patient_id,
+           m.encounter_id,
+           e.encounter_date,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = e.provider_id) AS encounter_provider_display_name,
+           m.description,
+           m.code,
+           m.units,
+           (SELECT GROUP_CONCAT(pm.code ORDER BY pm.procedure_modifier_id SEPARATOR ', ') FROM procedure_modifier pm WHERE pm.procedure_id = m.procedure_id) AS modifiers,
+           CASE WHEN m.note IS NULL OR m.note = '' THEN 0 ELSE 1 END AS has_note,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.order_user_id) AS order_user_display_name,
+           CASE WHEN e.finalized = 1 THEN 'Signed' WHEN e.locked = 1 THEN 'Locked' ELSE 'Not Signed' END AS sign_off_status,
+           m.restricted,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM `procedure` m
+    JOIN encounter e ON e.encounter_id = m.encounter_id;
+
+-- The orders of an appointment's encounters the whiteboard shows (WhiteboardOrderView): labs, medications,
+-- procedures and immunizations, with whether each is filled (a medication with a dispensed fill, a procedure
+-- with all its units taken from inventory, an immunization taken from inventory).
+CREATE VIEW whiteboard_order_view AS
+    SELECT 'LabBLL' AS type_discrim, m.lab_id AS id, e.appointment_id, m.encounter_id, m.description,
+           m.collect_date, m.interface_id, NULL AS quantity_remaining, NULL AS is_filled,
+           NULL AS whiteboard_status, 0 AS is_local_inventory,
+           m.create_user, m.create_date, m.update_user, m.update_date, m.delete_user, m.delete_date
+    FROM lab m JOIN encounter e ON e.encounter_id = m.encounter_id
+    WHERE e.appointment_id IS NOT NULL AND m.active = 1
+    UNION ALL
+    SELECT 'MedicationBLL', m.medication_id, e.appointment_id, m.encounter_id, m.description,
+           NULL, m.interface_id, m.quantity_remaining,
+           EXISTS (SELECT 1 FROM medication_fill f WHERE f.medication_id = m.medication_id AND f.dispense_date IS NOT NULL),
+           NULL, CASE WHEN m.medication_type = 2 THEN 1 ELSE 0 END,
+           m.create_user, m.create_date, m.update_user, m.update_date, m.delete_user, m.delete_date
+    FROM medication m JOIN encounter e ON e.encounter_id = m.encounter_id
+    WHERE e.appointment_id IS NOT NULL
+    UNION ALL
+    SELECT 'ProcedureBLL', m.procedure_id, e.appointment_id, m.encounter_id, m.description,
+           NULL, NULL, NULL,
+           (SELECT COALESCE(SUM(ABS(t.quantity)), 0) FROM li_transaction t WHERE t.procedure_id = m.procedure_id) >= m.units,
+           m.whiteboard_status, COALESCE(m.included_in_local_inventory, 0),
+           m.create_user, m.create_date, m.update_user, m.update_date, m.delete_user, m.delete_date
+    FROM `procedure` m JOIN encounter e ON e.encounter_id = m.encounter_id
+    WHERE e.appointment_id IS NOT NULL
+    UNION ALL
+    SELECT 'ImmunizationBLL', m.immunization_id, e.appointment_id, m.encounter_id, m.description,
+           NULL, NULL, NULL,
+           EXISTS (SELECT 1 FROM li_transaction t WHERE t.immunization_id = m.immunization_id),
+           m.whiteboard_status, COALESCE(m.included_in_local_inventory, 0),
+           m.create_user, m.create_date, m.update_user, m.update_date, m.delete_user, m.delete_date
+    FROM immunization m JOIN encounter e ON e.encounter_id = m.encounter_id
+    WHERE e.appointment_id IS NOT NULL;
+
+-- A patient's medications (PatientMedicationView): those ordered (entity type 0) and the outside ones he
+-- reports (1); current while active and not stopped before today.
+CREATE VIEW patient_medication_view AS
+    SELECT m.medication_id,
+           m.patient_id,
+           0 AS entity_type,
+           m.description,
+           m.order_date,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.prescribing_provider_id) AS prescribing_provider,
+           m.sig,
+           m.quantity,
+           m.start_date,
+           m.stop_date,
+           CASE WHEN m.status = 0 AND (m.stop_date IS NULL OR m.stop_date >= CURDATE()) THEN 1 ELSE 0 END AS is_current,
+           m.medication_type,
+           NULL AS outside_medication_type,
+           m.status AS medication_status,
+           m.refills - GREATEST((SELECT COUNT(*) FROM medication_fill f WHERE f.medication_id = m.medication_id) - 1, 0) AS refills_remaining,
+           m.quantity_remaining,
+           m.create_user, m.create_date, m.update_user, m.update_date, m.delete_user, m.delete_date
+    FROM medication m
+    UNION ALL
+    SELECT o.patient_outside_medication_id,
+           o.patient_id,
+           1,
+           o.description,
+           COALESCE(o.start_date, o.create_date),
+           COALESCE(o.prescribing_provider, (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = o.prescribing_provider_id)),
+           o.sig,
+           NULL,
+           o.start_date,
+           o.stop_date,
+           CASE WHEN o.active = 1 AND (o.stop_date IS NULL OR o.stop_date >= CURDATE()) THEN 1 ELSE 0 END,
+           NULL,
+           o.outside_medication_type,
+           NULL,
+           NULL,
+           NULL,
+           o.create_user, o.create_date, o.update_user, o.update_date, o.delete_user, o.delete_date
+    FROM patient_outside_medication o;
+

@@ -41,7 +41,8 @@ namespace EvmeTra.WebAPI.Common.Models
         /// <summary>Whether the model may be saved onto this entity (a subclass checks its parent ids).</summary>
         public bool ValidateAgainstEntity(T entity)
         {
-            return InternalValidateAgainstEntity(entity);
+            // A new record holds nothing yet for the model to agree with.
+            return entity.IsNew || InternalValidateAgainstEntity(entity);
         }
 
         protected virtual bool InternalValidateAgainstEntity(T entity)

@@ -74,7 +74,7 @@ namespace SelveMex.Common.BLL.Forms
     }
 
     [XmlRoot("Form")]
-    public class Form
+    public class Form : BaseObject
     {
         private static readonly XmlSerializer Serializer = new XmlSerializer(typeof(Form));
 
@@ -88,8 +88,33 @@ namespace SelveMex.Common.BLL.Forms
         [XmlAttribute]
         public int FrmId { get; set; }
 
-        [XmlElement("Object")]
+        /// <summary>The name the form is shown under, where it differs from Name.</summary>
+        [XmlAttribute]
+        public string DisplayName { get; set; }
+
+        [XmlElement("Object", typeof(FormObject))]
+        [XmlElement("Text", typeof(TextFormObject))]
+        [XmlElement("CheckBox", typeof(CheckBoxFormObject))]
+        [XmlElement("YesNo", typeof(YesNoFormObject))]
+        [XmlElement("DropDownList", typeof(DropDownListFormObject))]
+        [XmlElement("MultiEntry", typeof(MultiEntryFormObject))]
+        [XmlElement("Info", typeof(InfoFormObject))]
+        [XmlElement("Numeric", typeof(NumericFormObject))]
+        [XmlElement("DateTime", typeof(DateTimeFormObject))]
+        [XmlElement("Upload", typeof(UploadFormObject))]
         public List<FormObject> Objects { get; set; } = new List<FormObject>();
+
+        /// <summary>The forms placed inside this one, after its own objects.</summary>
+        [XmlElement("SubForm")]
+        public List<SubFormObject> SubForms { get; set; } = new List<SubFormObject>();
+
+        public override string ContextString => UniqueID;
+
+        [XmlIgnore]
+        public override IEnumerable<FormElement> FormElements => Objects.Where(o => !o.Deleted).Cast<FormElement>().Concat(SubForms);
+
+        /// <summary>The objects of the form and of its sub-forms.</summary>
+        private IEnumerable<FormObject> AllObjects => Objects.Concat(SubForms.SelectMany(f => f.Objects));
 
         [XmlIgnore]
         public IEntityFinder EntityFinder { get; set; }
@@ -110,7 +135,7 @@ namespace SelveMex.Common.BLL.Forms
             form.UniqueID = System.Guid.NewGuid().ToString("N");
             form.FrmId = frmId;
             form.Name = frm.Name;
-            foreach (FormObject o in form.Objects)
+            foreach (FormObject o in form.AllObjects)
                 foreach (FormAction a in o.Actions.Where(a => string.IsNullOrEmpty(a.Guid)))
                     a.Guid = System.Guid.NewGuid().ToString();
             form.EntityFinder = finder;
@@ -136,32 +161,42 @@ namespace SelveMex.Common.BLL.Forms
         private void Attach()
         {
             foreach (FormObject o in Objects)
+                Attach(o, 1);
+            foreach (SubFormObject sub in SubForms)
             {
-                o.Form = this;
-                o.Actions.ForEach(a => a.Form = this);
+                Attach(sub, 1);
+                foreach (FormObject o in sub.Objects)
+                    Attach(o, 2);
             }
+        }
+
+        private void Attach(FormElement element, int level)
+        {
+            element.Form = this;
+            element.Level = level;
+            element.Actions.ForEach(a => a.Form = this);
         }
 
         /// <summary>Sets each object that has a default value to it, raising ActionStateChanged as it goes.</summary>
         public void LoadDefaults(int PatientId, DefaultFormFinder defaultFormFinder)
         {
             Attach();
-            foreach (FormObject o in Objects.Where(o => !string.IsNullOrEmpty(o.Default) && string.IsNullOrEmpty(o.Value)))
+            foreach (FormObject o in AllObjects.Where(o => !string.IsNullOrEmpty(o.Default) && string.IsNullOrEmpty(o.Value)))
                 o.EditValue = o.Default;
         }
 
         /// <summary>Every element of the form, nested ones too, in order.</summary>
-        public IEnumerable<FormElement> GetFlattenedView() => Objects.Where(o => !o.Deleted);
+        public IEnumerable<FormElement> GetFlattenedView() => AllObjects.Where(o => !o.Deleted);
 
         public FormElement FindByContextString(string contextString)
         {
             Attach();
-            return Objects.FirstOrDefault(o => !o.Deleted && o.ContextString == contextString);
+            return AllObjects.FirstOrDefault(o => !o.Deleted && o.ContextString == contextString);
         }
 
         /// <summary>The required objects that have no value yet (with lockedToo, read-only ones as well).</summary>
         public IEnumerable<FormObject> GetRequiredFieldsRemaining(bool lockedToo) =>
-            Objects.Where(o => o.Required && !o.Deleted && string.IsNullOrEmpty(o.Value) && (lockedToo || !o.ReadOnly));
+            AllObjects.Where(o => o.Required && !o.Deleted && string.IsNullOrEmpty(o.Value) && (lockedToo || !o.ReadOnly));
 
         internal void RaiseActionStateChanged(IList<ActionHolder> changed)
         {
@@ -173,7 +208,7 @@ namespace SelveMex.Common.BLL.Forms
 
 namespace SelveMex.Common.BLL.Forms.FormElements
 {
-    public abstract class FormElement
+    public abstract class FormElement : BaseObject
     {
         [XmlAttribute]
         public string Id { get; set; }
@@ -185,7 +220,18 @@ namespace SelveMex.Common.BLL.Forms.FormElements
         public Form Form { get; internal set; }
 
         /// <summary>Names the element in its encounter: the form's UniqueID, "_", the element's id.</summary>
-        public string ContextString => Form?.UniqueID + "_" + Id;
+        public override string ContextString => Form?.UniqueID + "_" + Id;
+
+        /// <summary>The element's caption (its Text).</summary>
+        public string Label => Text;
+
+        [XmlAttribute]
+        public string Font { get; set; }
+
+        [XmlAttribute]
+        public string Color { get; set; }
+
+        public virtual FormElementType FormElementType => FormElementType.Object;
 
         [XmlElement("DiagnosisAction", typeof(DiagnosisCodeAction))]
         [XmlElement("ProcedureAction", typeof(ProcedureCodeAction))]
@@ -226,6 +272,11 @@ namespace SelveMex.Common.BLL.Forms.FormElements
         public bool Deleted { get; set; }
 
         public bool IsCheckbox => string.Equals(Type, "Checkbox", StringComparison.OrdinalIgnoreCase);
+
+        /// <summary>The value as it is stored.</summary>
+        public string EditValueAsString => Value;
+
+        public virtual FormObjectType FormObjectType => IsCheckbox ? FormObjectType.CheckBox : FormObjectType.Text;
 
         private static bool IsOn(string value) => !string.IsNullOrEmpty(value) && !string.Equals(value, "false", StringComparison.OrdinalIgnoreCase);
 

@@ -1,4 +1,5 @@
 using SelveMex.Common.BLL;
+using SelveMex.Common.BLL.FinderSearch;
 using SelveMex.Common.Shared;
 using EvmeTra.WebAPI.Common.Models;
 using System;

@@ -1,5 +1,6 @@
 using SelveMex.Common.BLL.Access;
 using SelveMex.Common.BLL.Encounter;
+using SelveMex.Common.BLL.Encounter.Charting.HTMLRenderer;
 using SelveMex.Common.BLL.Prefs;
 using SelveMex.Common.BLL.User;
 using SelveMex.Common.BLL.Util;

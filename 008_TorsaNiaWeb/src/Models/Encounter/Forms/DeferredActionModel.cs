@@ -1,4 +1,5 @@
 using SelveMex.Common.BLL.Encounter;
+using SelveMex.Common.BLL.Encounter.CodeAction;
 using SelveMex.Common.Shared;
 using EvmeTra.WebAPI.Common.Models;
 using System;

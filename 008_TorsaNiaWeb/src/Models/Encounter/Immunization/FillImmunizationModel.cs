@@ -21,7 +21,7 @@ namespace TorsaNia.Web.Models.Encounter.Immunization
         [PropertyDescription(Label = "Immunization Id", Required = true)]
         public int? ImmunizationId { get; set; }
         [PropertyDescription(Label = "Lot Allocation")]
-        [TypeScriptCodeGenReference(typeof(LotAllocationModel))]
+        [TypeScriptCodeGenReference("LotAllocationModel", "")]
         public LotAllocationModel LotAllocation { get; set; } = new LotAllocationModel();
 
         protected override bool InternalValidate()

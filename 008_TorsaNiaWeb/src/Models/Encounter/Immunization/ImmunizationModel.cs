@@ -10,7 +10,7 @@ namespace TorsaNia.Web.Models.Encounter.Immunization
     public sealed class ImmunizationModel : EvmeTra.WebAPI.Common.Models.ImmunizationModelBase
     {
         [PropertyDescription(Label = "Modifiers")]
-        [TypeScriptCodeGenReference(nameof(CodeModifierModel))]
+        [TypeScriptCodeGenReference("CodeModifierModel", "")]
         public List<CodeModifierModel> Modifiers { get; set; } = new List<CodeModifierModel>();
 
 

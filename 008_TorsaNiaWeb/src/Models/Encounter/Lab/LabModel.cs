@@ -32,11 +32,11 @@ namespace TorsaNia.Web.Models.Encounter.Lab
         }
 
         [PropertyDescription(Label = "Modifiers")]
-        [TypeScriptCodeGenReference(nameof(CodeModifierModel))]
+        [TypeScriptCodeGenReference("CodeModifierModel", "")]
         public List<CodeModifierModel> Modifiers { get; set; } = new List<CodeModifierModel>();
 
         [PropertyDescription(Label = "Lab Results")]
-        [TypeScriptCodeGenReference(nameof(LabResultModel))]
+        [TypeScriptCodeGenReference("LabResultModel", "")]
         public List<LabResultModel> LabResults { get; set; } = new List<LabResultModel>();
     }
 

@@ -1,3 +1,4 @@
+using SelveMex.Common.Shared;
 using SelveMex.Common.BLL.Encounter;
 using SelveMex.Common.Shared.Util;
 using EvmeTra.WebAPI.Common.Data;
@@ -39,7 +40,7 @@ namespace TorsaNia.Web.Models.Encounter.Lab
         public bool IsFromInterface { get; set; }
 
         [PropertyDescription(Label = "Details")]
-        [TypeScriptCodeGenReference(nameof(LabResultDetailModel))]
+        [TypeScriptCodeGenReference("LabResultDetailModel", "")]
         public List<LabResultDetailModel> Details { get; set; } = new List<LabResultDetailModel>();
 
         protected override void InternalMapToEntity(LabResultBLL entity)

@@ -37,7 +37,7 @@ namespace TorsaNia.Web.Models.Encounter.Procedure
         [PropertyDescription(Label = "Show On Statement")]
         public bool? ShowOnStatement { get; set; }
         [PropertyDescription(Label = "LotAllocations")]
-        [TypeScriptCodeGenReference(typeof(LotAllocationModel))]
+        [TypeScriptCodeGenReference("LotAllocationModel", "")]
         public List<LotAllocationModel> LotAllocations { get; set; } = new List<LotAllocationModel>();
         [PropertyDescription(Label = "NDC Code")]
         public string NdcCode { get; set; }

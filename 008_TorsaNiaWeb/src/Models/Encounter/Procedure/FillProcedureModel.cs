@@ -22,7 +22,7 @@ namespace TorsaNia.Web.Models.Encounter.Procedure
         [PropertyDescription(Label = "Procedure Id", Required = true)]
         public int? ProcedureId { get; set; }
         [PropertyDescription(Label = "LotAllocations")]
-        [TypeScriptCodeGenReference(typeof(LotAllocationModel))]
+        [TypeScriptCodeGenReference("LotAllocationModel", "")]
         public List<LotAllocationModel> LotAllocations { get; set; } = new List<LotAllocationModel>();
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace TorsaNia.Web.Models.Encounter.Procedure
         }
 
         [PropertyDescription(Label = "Modifiers")]
-        [TypeScriptCodeGenReference(typeof(CodeModifierModel))]
+        [TypeScriptCodeGenReference("CodeModifierModel", "")]
         public List<CodeModifierModel> Modifiers { get; set; } = new List<CodeModifierModel>();
 
         /// <summary>

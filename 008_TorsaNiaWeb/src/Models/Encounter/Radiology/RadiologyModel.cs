@@ -23,7 +23,7 @@ namespace TorsaNia.Web.Models.Encounter.Radiology
         }
 
         [PropertyDescription(Label = "Modifiers")]
-        [TypeScriptCodeGenReference(typeof(CodeModifierModel))]
+        [TypeScriptCodeGenReference("CodeModifierModel", "")]
         public List<CodeModifierModel> Modifiers { get; set; } = new List<CodeModifierModel>();
     }
 }

@@ -173,7 +173,7 @@ namespace TorsaNia.Web.Controllers.Api.Encounter.Immunization {
             if (!ModelState.IsValid || !model.Validate())
                 return responseMaker.CreateBadRequestResponse(Request, model, ModelState);
 
-            return encounterResponseHelper.GetResponse(immunizationService.AddOrUpdate(model.ToAddUpdateImmunizationArg(), currentUser), Request);
+            return encounterResponseHelper.GetResponse(immunizationService.AddOrUpdate(model.ToAddUpdateImmunizationArg(), currentUser, false, null), Request);
         }
 
         [HttpPut, PrefAccess(PrefName.PWPAddOrEditOnSiteVaccination)]
