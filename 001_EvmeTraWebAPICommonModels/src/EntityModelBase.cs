@@ -38,10 +38,10 @@ namespace EvmeTra.WebAPI.Common.Models
             Mapper.MapAll(this, entity, MapDirection.ToEntity);
         }
 
-        /// <summary>Whether the model may be saved onto this entity (a subclass checks its parent ids).</summary>
+        /// <summary>Whether the model may be saved onto this entity (a subclass checks its parent ids); a new
+        /// entity has no saved values to check against.</summary>
         public bool ValidateAgainstEntity(T entity)
         {
-            // A new record holds nothing yet for the model to agree with.
             return entity.IsNew || InternalValidateAgainstEntity(entity);
         }
 

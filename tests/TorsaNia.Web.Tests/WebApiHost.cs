@@ -41,16 +41,12 @@ namespace TorsaNia.Web.Tests
             Kernel = (IKernel)typeof(NinjectWebCommon).GetMethod("CreateKernel", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             // The Web API reads the user from HttpContext.Current.User, which the JWT middleware sets.
             Kernel.Bind<IPrincipal>().ToMethod(ctx => principal).WhenInjectedInto<DravivelUserBLLProvider>();
-            // No ".Reg" module of the build binds it yet (the report names it).
-            Kernel.Bind<ICurrentUserWrapperFactory>().ToFactory();
-
             // As Startup.Configuration does: StdPaResponse names an entity type by making one.
             SelveMex.Common.BLL.DB.ToggleThrowExceptionOnLegacyCtor(false);
             var config = new HttpConfiguration();
             WebApiConfig.Configure(config);
             // ApiControllerPreconditionHandler reads the ASP.NET session, which a host in memory has not.
             config.MessageHandlers.Clear();
-            config.Services.Add(typeof(System.Web.Http.ExceptionHandling.IExceptionLogger), new DebugLog()); /*DEBUG-API1*/
             config.MessageHandlers.Add(new SignedIn(principal));
             Ninject.Web.WebApi.NinjectDependencyResolver.Install(config, Kernel);
             server = new HttpServer(config);
@@ -69,6 +65,13 @@ namespace TorsaNia.Web.Tests
 
         public (HttpStatusCode Status, JToken Body) Delete(string uri) => Send(HttpMethod.Delete, uri, null);
 
+        /// <summary>A GET whose answer is a file (a PDF): its status, content type and bytes.</summary>
+        public (HttpStatusCode Status, string ContentType, byte[] Bytes) GetFile(string uri)
+        {
+            HttpResponseMessage response = client.GetAsync(uri).Result;
+            return (response.StatusCode, response.Content?.Headers.ContentType?.MediaType, response.Content?.ReadAsByteArrayAsync().Result);
+        }
+
         public (HttpStatusCode Status, JToken Body) Send(HttpMethod method, string uri, object body)
         {
             var request = new HttpRequestMessage(method, uri);
@@ -76,7 +79,6 @@ namespace TorsaNia.Web.Tests
                 request.Content = new StringContent(JsonConvert.SerializeObject(body), System.Text.Encoding.UTF8, "application/json");
             HttpResponseMessage response = client.SendAsync(request).Result;
             string text = response.Content?.ReadAsStringAsync().Result;
-            if ((int)response.StatusCode >= 400) /*DEBUG-API1*/ lock (typeof(WebApiHost)) System.IO.File.AppendAllText("/tmp/api1_500.txt", uri + "\n" + text + "\n");
             return (response.StatusCode, string.IsNullOrEmpty(text) ? null : JToken.Parse(text));
         }
 
@@ -86,8 +88,6 @@ namespace TorsaNia.Web.Tests
             server.Dispose();
             Kernel.Dispose();
         }
-
-        /*DEBUG-API1*/ private class DebugLog : System.Web.Http.ExceptionHandling.ExceptionLogger { public override void Log(System.Web.Http.ExceptionHandling.ExceptionLoggerContext c) { lock (typeof(WebApiHost)) System.IO.File.AppendAllText("/tmp/api1_500.txt", c.Exception + "\n"); } }
 
         /// <summary>Signs the request in, as the JWT bearer middleware does before Web API sees it.</summary>
         private class SignedIn : DelegatingHandler
