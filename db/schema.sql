@@ -4059,7 +4059,7 @@ CREATE VIEW radiology_finder_view AS
            m.completed_by,
            m.completed_date,
            m.request_status,
-           CASE WHEN m.note IS NULL THEN 0 ELSE 1 END AS has_notes,
+           CASE WHEN m.note IS NULL OR m.note = '' THEN 'N' ELSE 'Y' END AS has_notes,
            m.note,
            NULL AS note_as_html,
            e.encounter_date AS encounter_date,

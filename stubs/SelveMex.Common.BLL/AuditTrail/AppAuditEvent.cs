@@ -370,5 +370,6 @@ namespace SelveMex.Common.BLL
         // The other names callers give the events.
         RenewalCreate = MedicationRenewal,
         DURConflict = DURAcknowledged,
+        PATIENT_ACCESSED = DemographicsViewed,
     }
 }

@@ -24,5 +24,8 @@ namespace SelveMex.Common.BLL.Encounter
         [PropertyDescription(FieldName = "DO_NOT_INCLUDE_ON_CLAIMS", Label = "Do not include on Claims")] public bool? DoNotIncludeOnClaims { get; set; }
         [PropertyDescription(FieldName = "ENCOUNTER_SEQ", Required = true, Label = "Encounter Sequence")] public int? EncounterSeq { get; set; }
         [PropertyDescription(FieldName = "AXIS_IV_PROBLEM_TEXT")] public string AxisIVProblemText { get; set; }
+
+        /// <summary>The type of the diagnosis code given (ICD-10, DSM...).</summary>
+        public DiagnosticCodeType? DiagnosticCodeType => DiagnosticCodeId.HasValue ? new EntityFinder(ConnectionString).SafeLoad<Lookup.DiagnosticCodeBLL>(DiagnosticCodeId.Value)?.DiagnosticCodeType : null;
     }
 }

@@ -23,5 +23,8 @@ namespace SelveMex.Common.BLL.Encounter
         [PropertyDescription(FieldName = "DO_NOT_PUBLISH_REASON", MaxLength = 250, Label = "Do Not Publish Reason")] public string DoNotPublishReason { get; set; }
         [PropertyDescription(FieldName = "OTHER_DATA")] public string OtherData { get; set; }
         public BindingListCachedDelete<LabResultDetailBLL> AllLabResultDetails => Children<LabResultDetailBLL>("LAB_RESULT_ID");
+
+        /// <summary>Whether the result came in through a lab interface (it has the interface task that brought it).</summary>
+        public bool IsFromInterface() => InterfaceTaskId != null;
     }
 }

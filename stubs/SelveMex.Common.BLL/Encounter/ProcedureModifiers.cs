@@ -94,3 +94,46 @@ namespace SelveMex.Common.BLL.Patient
         }
     }
 }
+
+namespace SelveMex.Common.BLL.Encounter
+{
+    using System.Collections.Generic;
+    using System.Linq;
+
+    public partial class ProcedureBLL
+    {
+        /// <summary>The modifiers of the code, in the order they were added.</summary>
+        public List<IProcedureModifier> Modifiers => AllProcedureModifiers.Cast<IProcedureModifier>().ToList();
+
+        /// <summary>Whether its units have been taken from local inventory lots.</summary>
+        public bool IsAllocated => IncludedInLocalInventory == true;
+    }
+
+    public partial class ImmunizationBLL
+    {
+        public List<IProcedureModifier> Modifiers => AllImmunizationModifiers.Cast<IProcedureModifier>().ToList();
+
+        public bool IsAllocated => IncludedInLocalInventory == true;
+
+        /// <summary>What the immunization is shown as: its description, else its vaccine type.</summary>
+        public string DisplayText => !string.IsNullOrEmpty(Description) ? Description : VaccineType?.ToString();
+
+        /// <summary>Sets the vaccine type; a standard type, when it replaces a custom one (replaceCustom), clears the custom type.</summary>
+        public void SetVaccineType(ImmVaccineType? vaccineType, bool replaceCustom)
+        {
+            VaccineType = vaccineType;
+            if (replaceCustom && vaccineType.HasValue)
+                CustomVaccineTypeId = null;
+        }
+    }
+
+    public partial class LabBLL
+    {
+        public List<IProcedureModifier> Modifiers => AllLabModifiers.Cast<IProcedureModifier>().ToList();
+    }
+
+    public partial class RadiologyBLL
+    {
+        public List<IProcedureModifier> Modifiers => AllRadiologyModifiers.Cast<IProcedureModifier>().ToList();
+    }
+}

@@ -27,7 +27,7 @@ namespace SelveMex.Common.BLL.Encounter
         [PropertyDescription(FieldName = "COMPLETED_BY", Label = "Completed By")] public string CompletedBy { get; set; }
         [PropertyDescription(FieldName = "COMPLETED_DATE", Label = "Completed Date")] public DateTime? CompletedDate { get; set; }
         [PropertyDescription(FieldName = "REQUEST_STATUS", Label = "Request Status")] public RadRequestStatus? RequestStatus { get; set; }
-        [PropertyDescription(FieldName = "HAS_NOTES", Label = "Notes")] public bool? HasNotes { get; set; }
+        [PropertyDescription(FieldName = "HAS_NOTES", Label = "Notes")] public string HasNotes { get; set; }
         [PropertyDescription(FieldName = "NOTE", Label = "Note")] public string Note { get; set; }
         [PropertyDescription(FieldName = "NOTE_AS_HTML", Label = "Note as HTML")] public string NoteAsHtml { get; set; }
         [PropertyDescription(FieldName = "ENCOUNTER_DATE", Label = "Encounter Date")] public DateTime? EncounterDate { get; set; }

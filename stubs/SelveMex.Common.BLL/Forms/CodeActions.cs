@@ -27,14 +27,17 @@ namespace SelveMex.Common.BLL.Encounter.CodeAction
 
     public interface ILabCodeAction : ICodeAction
     {
+        LabCodeBLL CodeBLL { get; }
     }
 
     public interface IRadiologyCodeAction : ICodeAction
     {
+        RadiologyCodeBLL CodeBLL { get; }
     }
 
     public interface IImmunizationCodeAction : ICodeAction
     {
+        ImmunizationCodeBLL CodeBLL { get; }
     }
 
     public interface IHealthResourceCodeAction : ICodeAction
@@ -43,10 +46,13 @@ namespace SelveMex.Common.BLL.Encounter.CodeAction
 
     public interface IMedFavoriteCodeAction : ICodeAction
     {
+        /// <summary>The favorite the action orders (its code).</summary>
+        int MedicationFavoriteId { get; }
     }
 
     public interface IOutsideMedCodeAction : ICodeAction
     {
+        int? MedId { get; }
     }
 
     public interface ILocalInvMedCodeAction : ICodeAction
@@ -55,6 +61,7 @@ namespace SelveMex.Common.BLL.Encounter.CodeAction
 
     public interface IInHouseMedCodeAction : ICodeAction
     {
+        int? MedID { get; }
     }
 }
 
@@ -84,14 +91,17 @@ namespace SelveMex.Common.BLL.Forms
 
     public class LabCodeAction : CodeAction, ILabCodeAction
     {
+        public LabCodeBLL CodeBLL => Load<LabCodeBLL>();
     }
 
     public class RadiologyCodeAction : CodeAction, IRadiologyCodeAction
     {
+        public RadiologyCodeBLL CodeBLL => Load<RadiologyCodeBLL>();
     }
 
     public class ImmunizationCodeAction : CodeAction, IImmunizationCodeAction
     {
+        public ImmunizationCodeBLL CodeBLL => Load<ImmunizationCodeBLL>();
     }
 
     public class HealthResourceCodeAction : CodeAction, IHealthResourceCodeAction
@@ -100,10 +110,16 @@ namespace SelveMex.Common.BLL.Forms
 
     public class MedFavoriteCodeAction : CodeAction, IMedFavoriteCodeAction
     {
+        public int MedicationFavoriteId => CodeID;
     }
 
     public class OutsideMedCodeAction : CodeAction, IOutsideMedCodeAction
     {
+        [XmlIgnore]
+        public int? MedId { get; set; }
+
+        [XmlAttribute("medId")]
+        public string MedIdText { get => MedId?.ToString(); set => MedId = string.IsNullOrEmpty(value) ? (int?)null : int.Parse(value); }
     }
 
     public class LocalInvMedCodeAction : CodeAction, ILocalInvMedCodeAction
@@ -112,5 +128,10 @@ namespace SelveMex.Common.BLL.Forms
 
     public class InHouseMedCodeAction : CodeAction, IInHouseMedCodeAction
     {
+        [XmlIgnore]
+        public int? MedID { get; set; }
+
+        [XmlAttribute("medId")]
+        public string MedIDText { get => MedID?.ToString(); set => MedID = string.IsNullOrEmpty(value) ? (int?)null : int.Parse(value); }
     }
 }

@@ -55,7 +55,7 @@ namespace SelveMex.Common.BLL.Lookup
             Code = view.Code ?? view.NDC;
             InputCode = view.InputCode;
             Labeler = view.Labeler;
-            PackageSize = view.PackageSize;
+            PackageSize = (decimal?)view.PackageSize;
             DefaultSig = view.Sig;
             DefaultRefills = view.Refills;
             DefaultDaysSupply = view.DaysSupply;

@@ -6,5 +6,6 @@ namespace SelveMex.Common.BLL.Lookup
     [ClassDescription(TableName = "CLINICAL_CODE", FriendlyName = "Immunization Code", TypeDiscrim = "ImmunizationCodeBLL")]
     public partial class ImmunizationCodeBLL : ClinicalCodeBLL
     {
+        [PropertyDescription(FieldName = "INCLUDE_IN_LOCAL_INVENTORY")] public bool? IncludeInLocalInventory { get; set; }
     }
 }

@@ -16,14 +16,14 @@ namespace SelveMex.Common.BLL.Medication
         [PropertyDescription(FieldName = "QUANTITY", Label = "Quantity")] public decimal? Quantity { get; set; }
         [PropertyDescription(FieldName = "QUANTITY_UNITS", Label = "Quantity Units")] public string QuantityUnits { get; set; }
         [PropertyDescription(FieldName = "PMID", Label = "PMId")] public string Pmid { get; set; }
-        [PropertyDescription(FieldName = "TYPE", Label = "FDB Drug Type")] public FDBDrugType? Type { get; set; }
+        [PropertyDescription(FieldName = "TYPE", Label = "FDB Drug Type")] public FDBDrugType Type { get; set; }
         [PropertyDescription(FieldName = "NDC", Label = "NDC Number")] public string NDC { get; set; }
         [PropertyDescription(FieldName = "FORM", Label = "Form")] public string Form { get; set; }
         [PropertyDescription(FieldName = "STRENGTH", Label = "Strength")] public string Strength { get; set; }
         [PropertyDescription(FieldName = "ROUTE", Label = "Route")] public string Route { get; set; }
         [PropertyDescription(FieldName = "PACKAGE_DESCRIPTION", Label = "Package")] public string PackageDescription { get; set; }
         [PropertyDescription(FieldName = "LABELER", Label = "Labeler")] public string Labeler { get; set; }
-        [PropertyDescription(FieldName = "PACKAGE_SIZE", Label = "Package Size")] public decimal? PackageSize { get; set; }
+        [PropertyDescription(FieldName = "PACKAGE_SIZE", Label = "Package Size")] public double? PackageSize { get; set; }
         [PropertyDescription(FieldName = "FEE", Label = "Fee")] public decimal? Fee { get; set; }
         [PropertyDescription(FieldName = "ON_HAND", Label = "On Hand")] public decimal? OnHand { get; set; }
         [PropertyDescription(FieldName = "CLINICAL_CODE_ID", Label = "Clincial Code Id")] public int? ClinicalCodeId { get; set; }

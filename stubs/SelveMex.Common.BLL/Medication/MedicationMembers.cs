@@ -53,6 +53,14 @@ namespace SelveMex.Common.BLL.Medication
         /// <summary>A scheduled drug (its DEA schedule code is set and not "0").</summary>
         public bool ControlledSubstance => !string.IsNullOrEmpty(DeaCode) && DeaCode != "0";
 
+        /// <summary>A prescription for a pharmacy reached through an interface.</summary>
+        public bool CanSendElectronically => MedicationType == BLL.MedicationType.OutsidePharmacy && InterfaceId.HasValue;
+
+        /// <summary>Some fill of it has been dispensed.</summary>
+        public bool IsFilled => AllMedicationFills.Any(f => f.DispenseDate.HasValue);
+
+        public bool IsDiscontinued => Status == MedicationStatus.Discontinued;
+
         /// <summary>A prescription sent to a pharmacy is signed first, unless it has been signed.</summary>
         public bool RequiresSigning => MedicationType == BLL.MedicationType.OutsidePharmacy && InterfaceId.HasValue && !SignedDate.HasValue;
 
@@ -251,6 +259,9 @@ namespace SelveMex.Common.BLL.Medication
 
         public int? ClinicalCodeId { get; set; }
 
+        /// <summary>Codes one of which a drug has (not applied when empty).</summary>
+        public List<int> ClinicalCodeIds { get; set; } = new List<int>();
+
         internal abstract MedicationType SearchedType { get; }
     }
 
@@ -261,6 +272,9 @@ namespace SelveMex.Common.BLL.Medication
 
     public class InHouseSearchArgs : MedicationSearchArgs
     {
+        /// <summary>Search every drug of the finder, not only those of the in-house pharmacy.</summary>
+        public bool SearchAll { get; set; }
+
         internal override MedicationType SearchedType => MedicationType.InHouse;
     }
 
@@ -298,7 +312,11 @@ namespace SelveMex.Common.BLL.Medication
 
         public List<MedicationFinderView> Search(TransBLL trans, MedicationSearchArgs args)
         {
-            var preds = new List<Predicate> { new Predicate("MEDICATION_TYPE", Operator.Equal, args.SearchedType) };
+            var preds = new List<Predicate>();
+            if (!(args is InHouseSearchArgs inHouse && inHouse.SearchAll))
+                preds.Add(new Predicate("MEDICATION_TYPE", Operator.Equal, args.SearchedType));
+            if (args.ClinicalCodeIds.Count > 0)
+                preds.Add(new Predicate("CLINICAL_CODE_ID", Operator.In, args.ClinicalCodeIds));
             if (args.ClinicalCodeId.HasValue)
                 preds.Add(new Predicate("CLINICAL_CODE_ID", Operator.Equal, args.ClinicalCodeId));
             if (!string.IsNullOrEmpty(args.SearchText))
@@ -306,6 +324,21 @@ namespace SelveMex.Common.BLL.Medication
             if (args is OutsidePharmacySearchArgs outside && outside.Type.HasValue)
                 preds.Add(new Predicate("TYPE", Operator.Equal, outside.Type));
             return EntityBase.Search<MedicationFinderView>(trans, "DESCRIPTION", preds.ToArray());
+        }
+
+        /// <summary>The packages of the drug medid.</summary>
+        public List<MedicationFinderView> GetPackages(int medid) =>
+            finder.Search<MedicationFinderView>("DESCRIPTION", new[] { new Predicate("MEDID", Operator.Equal, medid) });
+
+        /// <summary>The kind of code folder that holds medications of the type.</summary>
+        public static CodeFolderType ConvertToCodeFolderType(MedicationType type)
+        {
+            switch (type)
+            {
+                case MedicationType.LocalInventory: return CodeFolderType.LocalInventoryMedication;
+                case MedicationType.OutsidePharmacy: return CodeFolderType.OutsidePharmMedication;
+                default: return CodeFolderType.InHouseMedication;
+            }
         }
     }
 

@@ -1,6 +1,7 @@
 // Stand-in for the framework's patient collections that are locked as a whole: the allergies and the outside medications.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using SelveMex.Common.BLL.Locking;
 using SelveMex.Common.BLL.Medication;
 using SelveMex.Common.BLL.ORMapping;
@@ -31,6 +32,11 @@ namespace SelveMex.Common.BLL.Patient
         public void ReloadAllPatientAllergies() => ReloadChildCollection(nameof(AllPatientAllergies), LoadTrans);
 
         public void ReloadAllPatientOutsideMedications() => ReloadChildCollection(nameof(AllPatientOutsideMedications), LoadTrans);
+
+        /// <summary>The allergies still active.</summary>
+        public PatientAllergyBLL[] AllActiveAllergies => AllPatientAllergies.Where(a => a.Active == true).ToArray();
+
+        public BindingListCachedDelete<SelveMex.Common.BLL.Encounter.ImmunizationBLL> AllImmunizations => Children<SelveMex.Common.BLL.Encounter.ImmunizationBLL>("PATIENT_ID");
     }
 
     public partial class PatientAllergyBLL

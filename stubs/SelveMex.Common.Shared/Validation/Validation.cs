@@ -26,6 +26,12 @@ namespace SelveMex.Common.Shared.Validation
             PropertyName = propertyName;
         }
 
+        /// <summary>The message with {0} standing for the label of the type's property.</summary>
+        public PropertyValidationError(string messageFormat, Type type, string propertyName)
+            : this(string.Format(messageFormat, PropertyDescriptionAttribute.GetPDA(type.GetProperty(propertyName))?.Label ?? propertyName), propertyName)
+        {
+        }
+
         public string PropertyName { get; }
     }
 

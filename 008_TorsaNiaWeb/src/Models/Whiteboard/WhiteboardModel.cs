@@ -25,7 +25,7 @@ namespace TorsaNia.Web.Models.Whiteboard
         {
             // Orders and CanAccess are skipped because the view cannot fill them: orders are
             // attached later, and access is decided by the caller.
-            Mapper.MapAllExcept(this, view, except: new List<string> { "Orders", "CanAccess" });
+            Mapper.MapAllExcept(this, view, MapDirection.ToModel, new List<string> { "Orders", "CanAccess" });
             CanAccess = canAccess;
         }
 

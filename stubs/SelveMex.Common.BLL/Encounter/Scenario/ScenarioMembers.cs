@@ -58,16 +58,19 @@ namespace SelveMex.Common.BLL.Encounter.Scenario
     [ClassDescription(TableName = "SCENARIO_CODE", FriendlyName = "Scenario Lab", TypeDiscrim = "ScenarioLabBLL")]
     public class ScenarioLabBLL : ScenarioCodeBLL, ILabCodeAction
     {
+        public LabCodeBLL CodeBLL => new EntityFinder(ConnectionString).SafeLoad<LabCodeBLL>(CodeID);
     }
 
     [ClassDescription(TableName = "SCENARIO_CODE", FriendlyName = "Scenario Radiology", TypeDiscrim = "ScenarioRadiologyBLL")]
     public class ScenarioRadiologyBLL : ScenarioCodeBLL, IRadiologyCodeAction
     {
+        public RadiologyCodeBLL CodeBLL => new EntityFinder(ConnectionString).SafeLoad<RadiologyCodeBLL>(CodeID);
     }
 
     [ClassDescription(TableName = "SCENARIO_CODE", FriendlyName = "Scenario Immunization", TypeDiscrim = "ScenarioImmunizationBLL")]
     public class ScenarioImmunizationBLL : ScenarioCodeBLL, IImmunizationCodeAction
     {
+        public ImmunizationCodeBLL CodeBLL => new EntityFinder(ConnectionString).SafeLoad<ImmunizationCodeBLL>(CodeID);
     }
 
     [ClassDescription(TableName = "SCENARIO_CODE", FriendlyName = "Scenario Health Resource", TypeDiscrim = "ScenarioHealthResourceBLL")]

@@ -11,6 +11,7 @@ using SelveMex.Common.BLL.User;
 using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.DI;
 using TorsaNia.Common.BLL.Allergy;
+using TorsaNia.Common.BLL.ResponseError;
 using TorsaNia.Web.Models.Allergy;
 using TorsaNia.Web.Util;
 using TorsaNia.Web.Util.ResponseError;

@@ -173,7 +173,7 @@ namespace TorsaNia.Web.Controllers.Api.Patient
                 return (x.AppointmentId == appointmentId);
             });
 
-            return responseMaker.CreateOkResponse(Request, new EvmeTra.WebAPI.Common.Util.Http.SingleValueResponse<int>
+            return responseMaker.CreateOkResponse(Request, new TorsaNia.Shared.Models.Common.SingleValueResponse<int>
             {
                 Value = forms.Count()
             });

@@ -17,6 +17,7 @@ namespace EvmeTra.WebAPI.Common.Data
         ToDestination = ToModel,
         ToSource = ToModel,
         GetAll = ToModel,
+        FROM_ENTITY_TO_MODEL = ToModel,
         ModelToEntity = ToEntity,
         FromModelToEntity = ToEntity,
         MapFromThisToEntity = ToEntity,

@@ -18,6 +18,7 @@ using SelveMex.Common.Shared.Util;
 using TorsaNia.Common.BLL.Util.Html;
 using TorsaNia.Web.Models.Lab;
 using SelveMex.Common.BLL.Util;
+using TorsaNia.Shared.Models.Common;
 
 namespace TorsaNia.Web.Controllers.Api.Encounter.Lab
 {
@@ -169,7 +170,7 @@ namespace TorsaNia.Web.Controllers.Api.Encounter.Lab
             // Template
             var template = prefMgr.Clinical.LabResultsTemplate == null 
                 ? new LabResultTemplate() 
-                : SerializationHelper.ObjectFromByteArray<LabResultTemplate>(PrefMgr.Clinical.LabResultsTemplate);
+                : SerializationHelper.ObjectFromByteArray<LabResultTemplate>(prefMgr.Clinical.LabResultsTemplate);
 
             // Entity
             var lab = finder.SafeLoad<LabBLL>(labresult.LabId.Value);
