@@ -1564,6 +1564,7 @@ CREATE TABLE modifier (
 
 CREATE TABLE msg_conversation (
     msg_conversation_id INT AUTO_INCREMENT PRIMARY KEY,
+    closed TINYINT(1),
     patient_id INT NOT NULL,
     subject VARCHAR(80) NOT NULL,
     owner_dravivel_user_id INT NOT NULL,
@@ -3646,36 +3647,6 @@ CREATE TABLE medication_finder_view (
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
-CREATE VIEW msg_conversation_thread_view AS
-    SELECT m.msg_message_id,
-           NULL AS from_display_name,
-           NULL AS to_display_name,
-           NULL AS send_date,
-           m.read_date,
-           NULL AS is_read,
-           m.parent_message_id,
-           m.sender_type,
-           m.message,
-           NULL AS subject,
-           NULL AS patient_display_name,
-           NULL AS start_date,
-           NULL AS conversation_type,
-           NULL AS owner_display_name,
-           NULL AS status,
-           m.msg_conversation_id,
-           m.recalled,
-           NULL AS patient_id,
-           NULL AS level,
-           NULL AS message_body,
-           NULL AS sanitized_message_body,
-           m.create_user,
-           m.create_date,
-           m.update_user,
-           m.update_date,
-           m.delete_user,
-           m.delete_date
-    FROM msg_message m;
-
 CREATE VIEW msg_conversation_view AS
     SELECT m.msg_conversation_id,
            p.last_name || ', ' || p.first_name AS patient_display_name,
@@ -3683,18 +3654,27 @@ CREATE VIEW msg_conversation_view AS
            m.patient_id,
            m.conversation_type,
            (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.owner_dravivel_user_id) AS owner_display_name,
-           NULL AS status,
+           m.owner_dravivel_user_id,
+           CASE WHEN m.closed = 1 THEN 3
+                WHEN l.msg_message_id IS NULL THEN 2
+                WHEN l.sender_type = 0 THEN 2
+                WHEN l.auto_close = 1 AND l.response_action = 0 THEN 3
+                WHEN l.response_action = 2 THEN 1
+                WHEN l.response_action = 1 AND l.read_date IS NULL THEN 0
+                ELSE 2 END AS status,
            m.subject,
-           NULL AS days_since_last_message,
-           NULL AS days_since_last_message_display,
+           DATEDIFF(SYSDATE(), l.create_date) AS days_since_last_message,
+           CASE WHEN l.create_date IS NULL THEN NULL WHEN DATEDIFF(SYSDATE(), l.create_date) = 0 THEN 'Today'
+                ELSE DATEDIFF(SYSDATE(), l.create_date) || ' days' END AS days_since_last_message_display,
            (SELECT x.name FROM division x WHERE x.division_id = m.division_id) AS division_name,
-           NULL AS last_message_create_date,
+           l.create_date AS last_message_create_date,
            p.restrict_access AS patient_restricted,
            NULL AS can_access,
-           NULL AS has_unread_user_messages,
+           CASE WHEN EXISTS (SELECT 1 FROM msg_message u WHERE u.msg_conversation_id = m.msg_conversation_id AND u.sender_type = 0
+                                 AND u.read_date IS NULL AND u.recalled = 0) THEN 1 ELSE 0 END AS has_unread_user_messages,
            p.aka AS patient_aka,
            m.encounter_id,
-           NULL AS encounter_string,
+           (SELECT 'Encounter ' || DATE_FORMAT(e.encounter_date, '%m/%d/%Y') FROM encounter e WHERE e.encounter_id = m.encounter_id) AS encounter_string,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -3702,7 +3682,43 @@ CREATE VIEW msg_conversation_view AS
            m.delete_user,
            m.delete_date
     FROM msg_conversation m
-    LEFT JOIN patient p ON p.patient_id = m.patient_id;
+    LEFT JOIN patient p ON p.patient_id = m.patient_id
+    LEFT JOIN msg_message l ON l.msg_message_id = (SELECT MAX(x.msg_message_id) FROM msg_message x
+                                                   WHERE x.msg_conversation_id = m.msg_conversation_id AND x.recalled = 0);
+
+CREATE VIEW msg_conversation_thread_view AS
+    SELECT m.msg_message_id,
+           CASE WHEN m.sender_type = 0 THEN p.last_name || ', ' || p.first_name
+                ELSE (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.sender_id) END AS from_display_name,
+           CASE WHEN m.recipient_type = 0 THEN (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.recipient_id)
+                ELSE p.last_name || ', ' || p.first_name END AS to_display_name,
+           DATE_FORMAT(m.create_date, '%m/%d/%Y %h:%i %p') AS send_date,
+           DATE_FORMAT(m.read_date, '%m/%d/%Y %h:%i %p') AS read_date,
+           CASE WHEN m.read_date IS NULL THEN 0 ELSE 1 END AS is_read,
+           m.parent_message_id,
+           m.sender_type,
+           m.message,
+           c.subject,
+           p.last_name || ', ' || p.first_name AS patient_display_name,
+           c.create_date AS start_date,
+           c.conversation_type,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = c.owner_dravivel_user_id) AS owner_display_name,
+           (SELECT v.status FROM msg_conversation_view v WHERE v.msg_conversation_id = m.msg_conversation_id) AS status,
+           m.msg_conversation_id,
+           m.recalled,
+           c.patient_id,
+           CASE WHEN m.parent_message_id IS NULL THEN 0 ELSE 1 END AS level,
+           m.message AS message_body,
+           NULL AS sanitized_message_body,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM msg_message m
+    JOIN msg_conversation c ON c.msg_conversation_id = m.msg_conversation_id
+    LEFT JOIN patient p ON p.patient_id = c.patient_id;
 
 CREATE VIEW patient_alert_finder_view AS
     SELECT m.patient_alert_id,
@@ -3873,22 +3889,22 @@ CREATE VIEW patient_log_finder_view AS
 
 CREATE VIEW patient_plan_view AS
     SELECT m.patient_plan_id,
-           NULL AS name,
+           pl.name,
            m.patient_id,
-           NULL AS plan_type,
+           pl.plan_type,
            m.plan_id,
            m.effective_date,
            m.expiration_date,
            m.priority,
            NULL AS coverage_type,
            m.group_number,
-           NULL AS guarantor_name,
+           g.last_name || ', ' || g.first_name AS guarantor_name,
            m.patient_insid,
            m.insured_insid,
-           NULL AS summary_plan_info,
-           NULL AS guarantor_relationship,
+           pl.name || CASE WHEN m.group_number IS NULL THEN '' ELSE ' (' || m.group_number || ')' END AS summary_plan_info,
+           g.relationship AS guarantor_relationship,
            CASE WHEN m.note IS NULL THEN 0 ELSE 1 END AS has_note,
-           NULL AS actual_priority,
+           m.priority AS actual_priority,
            NULL AS processing_order,
            m.create_user,
            m.create_date,
@@ -3896,7 +3912,9 @@ CREATE VIEW patient_plan_view AS
            m.update_date,
            m.delete_user,
            m.delete_date
-    FROM patient_plan m;
+    FROM patient_plan m
+    LEFT JOIN plan pl ON pl.plan_id = m.plan_id
+    LEFT JOIN guarantor g ON g.guarantor_id = m.guarantor_id;
 
 CREATE VIEW patient_sport_finder_view AS
     SELECT m.patient_sport_id,
@@ -3913,6 +3931,7 @@ CREATE VIEW patient_sport_finder_view AS
            m.practice_status_id,
            NULL AS game_status,
            p.institutionid AS institutionid,
+           p.restrict_access AS patient_restricted,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -4040,7 +4059,7 @@ CREATE VIEW radiology_finder_view AS
            m.completed_by,
            m.completed_date,
            m.request_status,
-           CASE WHEN m.note IS NULL THEN 0 ELSE 1 END AS has_notes,
+           CASE WHEN m.note IS NULL OR m.note = '' THEN 'N' ELSE 'Y' END AS has_notes,
            m.note,
            NULL AS note_as_html,
            e.encounter_date AS encounter_date,
@@ -4051,6 +4070,10 @@ CREATE VIEW radiology_finder_view AS
            NULL AS rad_result_status,
            p.date_of_birth AS date_of_birth,
            p.institutionid AS institutionid,
+           m.encounter_id,
+           m.clinical_code_id,
+           m.active,
+           m.restricted,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -4064,7 +4087,11 @@ CREATE VIEW radiology_finder_view AS
 CREATE VIEW referral_inbound_view AS
     SELECT m.referral_inbound_id,
            NULL AS sign_off_status,
-           NULL AS outside_provider_friendly_name,
+           o.last_name || ', ' || o.first_name AS outside_provider_friendly_name,
+           o.last_name AS outside_provider_last_name,
+           o.first_name AS outside_provider_first_name,
+           o.group_name,
+           m.restricted,
            m.patient_id,
            m.appointment_id,
            m.validated,
@@ -4074,33 +4101,35 @@ CREATE VIEW referral_inbound_view AS
            m.note,
            CASE WHEN m.note IS NULL THEN 0 ELSE 1 END AS has_note,
            m.referral_date,
-           NULL AS specialty_text,
-           NULL AS primary_provider,
-           NULL AS appointment_date,
-           NULL AS has_images,
-           NULL AS group_and_display_name,
-           NULL AS npi,
+           o.specialty_text,
+           (SELECT u.last_name || ', ' || u.first_name FROM appointment a JOIN dravivel_user u ON u.dravivel_user_id = a.primary_provider_id
+            WHERE a.appointment_id = m.appointment_id) AS primary_provider,
+           (SELECT DATE_FORMAT(a.start_date, '%m/%d/%Y %h:%i %p') FROM appointment a WHERE a.appointment_id = m.appointment_id) AS appointment_date,
+           CASE WHEN EXISTS (SELECT 1 FROM patient_image i WHERE i.referral_inbound_id = m.referral_inbound_id) THEN 'Yes' ELSE NULL END AS has_images,
+           CASE WHEN o.group_name IS NULL THEN o.last_name || ', ' || o.first_name ELSE o.group_name || ' - ' || o.last_name || ', ' || o.first_name END AS group_and_display_name,
+           o.npi,
            m.create_user,
            m.create_date,
            m.update_user,
            m.update_date,
            m.delete_user,
            m.delete_date
-    FROM referral_inbound m;
+    FROM referral_inbound m
+    LEFT JOIN outside_provider o ON o.outside_provider_id = m.outside_provider_id;
 
 CREATE VIEW referral_outbound_view AS
     SELECT m.referral_outbound_id,
            p.mrn AS mrn,
            NULL AS sign_off_status,
-           NULL AS to_provider_display_name,
-           NULL AS by_provider_display_name,
-           NULL AS specialty,
+           o.last_name || ', ' || o.first_name AS to_provider_display_name,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.referred_by_provider) AS by_provider_display_name,
+           o.specialty_text AS specialty,
            m.active,
-           NULL AS division_id,
+           (SELECT e.division_id FROM encounter e WHERE e.encounter_id = m.encounter_id) AS division_id,
            m.patient_id,
            m.encounter_id,
            m.date_issued,
-           NULL AS appt_date_time,
+           m.scheduled_appt_date AS appt_date_time,
            m.urgency,
            m.scope,
            m.note,
@@ -4116,7 +4145,7 @@ CREATE VIEW referral_outbound_view AS
            m.injury_detail,
            m.injury_date,
            m.injury_state,
-           NULL AS injury_state_abbrev,
+           (SELECT x.abbreviation FROM state x WHERE x.state_id = m.injury_state) AS injury_state_abbrev,
            m.progress_notes,
            m.problem_list,
            m.xray_copies,
@@ -4137,10 +4166,10 @@ CREATE VIEW referral_outbound_view AS
            m.flag_for_tracking,
            m.drug_lists,
            m.tracking_comments,
-           NULL AS encounter_summary,
-           NULL AS has_images,
-           NULL AS group_and_display_name,
-           NULL AS npi,
+           (SELECT DATE_FORMAT(e.encounter_date, '%m/%d/%Y') FROM encounter e WHERE e.encounter_id = m.encounter_id) AS encounter_summary,
+           CASE WHEN EXISTS (SELECT 1 FROM patient_image i WHERE i.referral_outbound_id = m.referral_outbound_id) THEN 'Yes' ELSE NULL END AS has_images,
+           CASE WHEN o.group_name IS NULL THEN o.last_name || ', ' || o.first_name ELSE o.group_name || ' - ' || o.last_name || ', ' || o.first_name END AS group_and_display_name,
+           o.npi,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -4148,7 +4177,8 @@ CREATE VIEW referral_outbound_view AS
            m.delete_user,
            m.delete_date
     FROM referral_outbound m
-    LEFT JOIN patient p ON p.patient_id = m.patient_id;
+    LEFT JOIN patient p ON p.patient_id = m.patient_id
+    LEFT JOIN outside_provider o ON o.outside_provider_id = m.referred_to_provider;
 
 CREATE VIEW report_view AS
     SELECT m.report_id AS id,
@@ -4382,6 +4412,79 @@ CREATE VIEW lock_view AS
            m.delete_date
     FROM logical_lock m;
 
+-- The note kept on each link of a patient problem to a record.
+ALTER TABLE patient_problem_encounter ADD COLUMN note TEXT;
+ALTER TABLE patient_problem_lab ADD COLUMN note TEXT;
+ALTER TABLE patient_problem_medication ADD COLUMN note TEXT;
+ALTER TABLE patient_problem_out_med ADD COLUMN note TEXT;
+ALTER TABLE patient_problem_radiology ADD COLUMN note TEXT;
+
+-- The reviews of a patient's problem list folders, with the reviewer's name.
+CREATE VIEW patient_problem_review_history_view AS
+    SELECT m.problem_review_history_id,
+           m.patient_id,
+           m.encounter_id,
+           m.reviewer_id,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.reviewer_id) AS reviewer_display_name,
+           m.review_date,
+           m.problem_review_type,
+           m.create_user, m.create_date, m.update_user, m.update_date, m.delete_user, m.delete_date
+    FROM problem_review_history m;
+
+-- The medications ordered for a patient, as the problem list shows them.
+CREATE VIEW medication_problem_view AS
+    SELECT m.medication_id,
+           m.patient_id,
+           m.encounter_id,
+           m.description,
+           m.sig,
+           m.quantity,
+           m.quantity_units,
+           m.refills,
+           m.days_supply,
+           m.order_date,
+           m.start_date,
+           m.stop_date,
+           m.expiration_date,
+           m.status,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.prescribing_provider_id) AS prescriber,
+           CASE WHEN EXISTS (SELECT 1 FROM medication_fill f WHERE f.medication_id = m.medication_id) THEN 1 ELSE 0 END AS is_filled,
+           m.create_user, m.create_date, m.update_user, m.update_date, m.delete_user, m.delete_date
+    FROM medication m;
+
+-- The records each patient problem is linked to, one row a link (ProblemLinkedItemType: 0 encounter,
+-- 1 medication, 2 outside medication, 3 lab, 4 radiology).
+CREATE VIEW problem_linked_item_view AS
+    SELECT l.patient_problem_encounter_id * 10 AS problem_linked_item_key, 0 AS linked_item_type,
+           l.patient_problem_encounter_id AS item_link_id, l.encounter_id AS linked_item_id, l.patient_problem_id, l.note,
+           CONCAT('Encounter ', DATE_FORMAT(x.encounter_date, '%m/%d/%Y')) AS description, x.encounter_date AS linked_item_date,
+           x.create_date AS linked_item_create_date, x.division_id,
+           l.create_user, l.create_date, l.update_user, l.update_date, l.delete_user, l.delete_date
+    FROM patient_problem_encounter l JOIN encounter x ON x.encounter_id = l.encounter_id
+    UNION ALL
+    SELECT l.patient_problem_medication_id * 10 + 1, 1, l.patient_problem_medication_id, l.medication_id, l.patient_problem_id, l.note,
+           x.description, x.order_date, x.create_date, (SELECT e.division_id FROM encounter e WHERE e.encounter_id = x.encounter_id),
+           l.create_user, l.create_date, l.update_user, l.update_date, l.delete_user, l.delete_date
+    FROM patient_problem_medication l JOIN medication x ON x.medication_id = l.medication_id
+    UNION ALL
+    SELECT l.patient_problem_out_med_id * 10 + 2, 2, l.patient_problem_out_med_id, l.patient_outside_medication_id, l.patient_problem_id, l.note,
+           x.description, x.start_date, x.create_date, NULL,
+           l.create_user, l.create_date, l.update_user, l.update_date, l.delete_user, l.delete_date
+    FROM patient_problem_out_med l JOIN patient_outside_medication x ON x.patient_outside_medication_id = l.patient_outside_medication_id
+    UNION ALL
+    SELECT l.patient_problem_lab_id * 10 + 3, 3, l.patient_problem_lab_id, l.lab_id, l.patient_problem_id, l.note,
+           x.description, x.test_date, x.create_date, (SELECT e.division_id FROM encounter e WHERE e.encounter_id = x.encounter_id),
+           l.create_user, l.create_date, l.update_user, l.update_date, l.delete_user, l.delete_date
+    FROM patient_problem_lab l JOIN lab x ON x.lab_id = l.lab_id
+    UNION ALL
+    SELECT l.patient_problem_radiology_id * 10 + 4, 4, l.patient_problem_radiology_id, l.radiology_id, l.patient_problem_id, l.note,
+           x.description, x.create_date, x.create_date, (SELECT e.division_id FROM encounter e WHERE e.encounter_id = x.encounter_id),
+           l.create_user, l.create_date, l.update_user, l.update_date, l.delete_user, l.delete_date
+    FROM patient_problem_radiology l JOIN radiology x ON x.radiology_id = l.radiology_id;
+
+-- The encounter an outside medication was recorded in.
+ALTER TABLE patient_outside_medication ADD COLUMN encounter_id INT;
+
 -- The lab interfaces whose requisitions are transformed before they are sent.
 CREATE TABLE transform_lab (
     transform_lab_id INT AUTO_INCREMENT PRIMARY KEY,
@@ -4437,3 +4540,142 @@ CREATE TABLE user_appt_type (
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
+
+-- The encounter finder (EncounterFinderView): an encounter with its patient's restriction, its
+-- division, providers, template, the appointment it was opened from and its latest addendum.
+CREATE VIEW encounter_finder_view AS
+    SELECT e.encounter_id,
+           e.patient_id,
+           p.restrict_access AS patient_restricted,
+           e.division_id,
+           e.encounter_type,
+           e.encounter_date,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = e.provider_id) AS provider_name,
+           d.name AS division_name,
+           e.reason_for_encounter AS encounter_reasons,
+           e.note,
+           CASE WHEN e.finalized = 1 THEN 'Signed' WHEN e.locked = 1 THEN 'Locked' ELSE 'Not Signed' END AS sign_off_status,
+           e.active,
+           e.restricted,
+           e.appointment_id,
+           a.appt_status,
+           (SELECT t.name FROM appointment_type t WHERE t.appointment_type_id = a.appointment_type_id) AS appointment_type_text,
+           a.check_out,
+           a.exam_out,
+           e.encounter_tag_name,
+           (SELECT MAX(n.last_addendum_date) FROM encounter_note n WHERE n.encounter_id = e.encounter_id) AS last_addendum_date,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = e.provider_of_record_id) AS provider_of_record_name,
+           CASE WHEN e.published_to_portal = 1 THEN 'Yes' ELSE 'No' END AS published_to_portal,
+           c.name AS chart_template_name,
+           e.create_user,
+           e.create_date,
+           e.update_user,
+           e.update_date,
+           e.delete_user,
+           e.delete_date
+    FROM encounter e
+    LEFT JOIN patient p ON p.patient_id = e.patient_id
+    LEFT JOIN division d ON d.division_id = e.division_id
+    LEFT JOIN appointment a ON a.appointment_id = e.appointment_id
+    LEFT JOIN chart_template c ON c.chart_template_id = e.chart_template_id;
+
+-- A patient's procedures (PatientProcedureView): each with its encounter, provider, modifiers and who ordered it.
+CREATE VIEW patient_procedure_view AS
+    SELECT m.procedure_id,
+           e.patient_id,
+           m.encounter_id,
+           e.encounter_date,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = e.provider_id) AS encounter_provider_display_name,
+           m.description,
+           m.code,
+           m.units,
+           (SELECT GROUP_CONCAT(pm.code ORDER BY pm.procedure_modifier_id SEPARATOR ', ') FROM procedure_modifier pm WHERE pm.procedure_id = m.procedure_id) AS modifiers,
+           CASE WHEN m.note IS NULL OR m.note = '' THEN 0 ELSE 1 END AS has_note,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.order_user_id) AS order_user_display_name,
+           CASE WHEN e.finalized = 1 THEN 'Signed' WHEN e.locked = 1 THEN 'Locked' ELSE 'Not Signed' END AS sign_off_status,
+           m.restricted,
+           m.create_user,
+           m.create_date,
+           m.update_user,
+           m.update_date,
+           m.delete_user,
+           m.delete_date
+    FROM `procedure` m
+    JOIN encounter e ON e.encounter_id = m.encounter_id;
+
+-- The orders of an appointment's encounters the whiteboard shows (WhiteboardOrderView): labs, medications,
+-- procedures and immunizations, with whether each is filled (a medication with a dispensed fill, a procedure
+-- with all its units taken from inventory, an immunization taken from inventory).
+CREATE VIEW whiteboard_order_view AS
+    SELECT 'LabBLL' AS type_discrim, m.lab_id AS id, e.appointment_id, m.encounter_id, m.description,
+           m.collect_date, m.interface_id, NULL AS quantity_remaining, NULL AS is_filled,
+           NULL AS whiteboard_status, 0 AS is_local_inventory,
+           m.create_user, m.create_date, m.update_user, m.update_date, m.delete_user, m.delete_date
+    FROM lab m JOIN encounter e ON e.encounter_id = m.encounter_id
+    WHERE e.appointment_id IS NOT NULL AND m.active = 1
+    UNION ALL
+    SELECT 'MedicationBLL', m.medication_id, e.appointment_id, m.encounter_id, m.description,
+           NULL, m.interface_id, m.quantity_remaining,
+           EXISTS (SELECT 1 FROM medication_fill f WHERE f.medication_id = m.medication_id AND f.dispense_date IS NOT NULL),
+           NULL, CASE WHEN m.medication_type = 2 THEN 1 ELSE 0 END,
+           m.create_user, m.create_date, m.update_user, m.update_date, m.delete_user, m.delete_date
+    FROM medication m JOIN encounter e ON e.encounter_id = m.encounter_id
+    WHERE e.appointment_id IS NOT NULL
+    UNION ALL
+    SELECT 'ProcedureBLL', m.procedure_id, e.appointment_id, m.encounter_id, m.description,
+           NULL, NULL, NULL,
+           (SELECT COALESCE(SUM(ABS(t.quantity)), 0) FROM li_transaction t WHERE t.procedure_id = m.procedure_id) >= m.units,
+           m.whiteboard_status, COALESCE(m.included_in_local_inventory, 0),
+           m.create_user, m.create_date, m.update_user, m.update_date, m.delete_user, m.delete_date
+    FROM `procedure` m JOIN encounter e ON e.encounter_id = m.encounter_id
+    WHERE e.appointment_id IS NOT NULL
+    UNION ALL
+    SELECT 'ImmunizationBLL', m.immunization_id, e.appointment_id, m.encounter_id, m.description,
+           NULL, NULL, NULL,
+           EXISTS (SELECT 1 FROM li_transaction t WHERE t.immunization_id = m.immunization_id),
+           m.whiteboard_status, COALESCE(m.included_in_local_inventory, 0),
+           m.create_user, m.create_date, m.update_user, m.update_date, m.delete_user, m.delete_date
+    FROM immunization m JOIN encounter e ON e.encounter_id = m.encounter_id
+    WHERE e.appointment_id IS NOT NULL;
+
+-- A patient's medications (PatientMedicationView): those ordered (entity type 0) and the outside ones he
+-- reports (1); current while active and not stopped before today.
+CREATE VIEW patient_medication_view AS
+    SELECT m.medication_id,
+           m.patient_id,
+           0 AS entity_type,
+           m.description,
+           m.order_date,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.prescribing_provider_id) AS prescribing_provider,
+           m.sig,
+           m.quantity,
+           m.start_date,
+           m.stop_date,
+           CASE WHEN m.status = 0 AND (m.stop_date IS NULL OR m.stop_date >= CURDATE()) THEN 1 ELSE 0 END AS is_current,
+           m.medication_type,
+           NULL AS outside_medication_type,
+           m.status AS medication_status,
+           m.refills - GREATEST((SELECT COUNT(*) FROM medication_fill f WHERE f.medication_id = m.medication_id) - 1, 0) AS refills_remaining,
+           m.quantity_remaining,
+           m.create_user, m.create_date, m.update_user, m.update_date, m.delete_user, m.delete_date
+    FROM medication m
+    UNION ALL
+    SELECT o.patient_outside_medication_id,
+           o.patient_id,
+           1,
+           o.description,
+           COALESCE(o.start_date, o.create_date),
+           COALESCE(o.prescribing_provider, (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = o.prescribing_provider_id)),
+           o.sig,
+           NULL,
+           o.start_date,
+           o.stop_date,
+           CASE WHEN o.active = 1 AND (o.stop_date IS NULL OR o.stop_date >= CURDATE()) THEN 1 ELSE 0 END,
+           NULL,
+           o.outside_medication_type,
+           NULL,
+           NULL,
+           NULL,
+           o.create_user, o.create_date, o.update_user, o.update_date, o.delete_user, o.delete_date
+    FROM patient_outside_medication o;
+

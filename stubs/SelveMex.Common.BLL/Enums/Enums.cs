@@ -58,6 +58,7 @@ namespace SelveMex.Common.BLL
         Duplicate = 5,
         // The other name callers give no known allergies.
         NoKnown = NoKnownAllergies,
+        NKA = NoKnownAllergies,
     }
 
     public enum AppointmentAction
@@ -5044,7 +5045,11 @@ namespace SelveMex.Common.BLL
         [Description("Ordered")]
         Ordered = 0,
         [Description("Outside")]
-        Outside = 1
+        Outside = 1,
+
+        // The other names the server's callers give the values.
+        MedOrder = Ordered,
+        OutsideMeds = Outside,
     }
 
     public enum MedicationFillStatus
@@ -5101,7 +5106,10 @@ namespace SelveMex.Common.BLL
         [Description("Pending Response")]
         PendingResponse = 3,
         [Description("Closed")]
-        Closed = 4
+        Closed = 4,
+
+        // The other name the server's callers give a value.
+        SearchClosedMessage = Closed,
     }
 
     public enum MsgConversationStatus
@@ -5266,7 +5274,8 @@ namespace SelveMex.Common.BLL
         Commercial = 2,
 
         // The server's name for a patient's own coverage.
-        PatientMedicalCoverage = Commercial
+        PatientMedicalCoverage = Commercial,
+        MEDICAL = Commercial
     }
 
     public enum PregnancyStatus
@@ -5308,7 +5317,15 @@ namespace SelveMex.Common.BLL
         [Description("Surgeries")]
         Surgeries,
         [Description("OB-GYN History")]
-        OBGYNHistory
+        OBGYNHistory,
+
+        // The other names the server's callers give the values.
+        Problem = Problems,
+        Allergy = Allergies,
+        Medication = Medications,
+        Hospitalization = Hospitalizations,
+        Trauma = Traumas,
+        Obgyn = OBGYNHistory,
     }
 
     public enum ProblemSource
@@ -5318,7 +5335,10 @@ namespace SelveMex.Common.BLL
         [Description("Diagnosis")]
         Diagnosis,
         [Description("Custom")]
-        Custom
+        Custom,
+
+        // The other names the server's callers give the values.
+        Free_Text = Custom,
     }
 
     public enum ProblemStatus
@@ -5328,7 +5348,10 @@ namespace SelveMex.Common.BLL
         [Description("Chronic")]
         Chronic,
         [Description("Inactive")]
-        Inactive
+        Inactive,
+
+        // The other names the server's callers give the values.
+        Archived = Chronic,
     }
 
     public enum QFTGResult
@@ -6074,6 +6097,7 @@ namespace SelveMex.Common.BLL.Problem
         Med = Medication,
         OutsideMed = OutsideMedication,
         RadReport = Radiology,
+        Pharmacy = Medication,
     }
 
     public enum ProblemListFolderType
@@ -6107,7 +6131,17 @@ namespace SelveMex.Common.BLL.Problem
         [Description("OB-GYN History")]
         OBGYNHistory,
         [Description("PMP")]
-        PMP
+        PMP,
+
+        // The other names the server's callers give the values.
+        All = Problems,
+        Archived = ChronicProblems,
+        OrderedMedications = Meds,
+        CurrentOutside = CurrentMeds,
+        HistoricalOutside = InactiveMeds,
+        Trauma = Traumas,
+        OBGYN = OBGYNHistory,
+        PharmacyInventoryCount = PMP,
     }
 }
 

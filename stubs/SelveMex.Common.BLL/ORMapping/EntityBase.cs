@@ -7,7 +7,7 @@
 //     {
 //         [PropertyDescription(FieldName = "MACHINE_ID")] public int? MachineId { get; set; }
 //         [PropertyDescription(FieldName = "NAME", MaxLength = 100)] public string Name { get; set; }
-//         public List<ChildBLL> Children => Children<ChildBLL>("MACHINE_ID");   // rows of CHILD with this MACHINE_ID
+//         public BindingListCachedDelete<ChildBLL> Children => Children<ChildBLL>("MACHINE_ID");   // rows of CHILD with this MACHINE_ID
 //     }
 //
 // - Each property with a PropertyDescription FieldName is a column of the table; its Required and
@@ -107,8 +107,10 @@ namespace SelveMex.Common.BLL.ORMapping
         internal EntityMap Map => EntityMap.For(GetType());
 
         /// <summary>The connection a save or refresh without a transaction uses.</summary>
+        [System.Runtime.Serialization.IgnoreDataMember]
         public string ConnectionString { get; set; }
 
+        [System.Runtime.Serialization.IgnoreDataMember]
         public CommonFieldsSetter CommonFieldsSetter { get; set; } = new CommonFieldsSetter();
 
         [PropertyDescription(FieldName = "CREATE_USER", MaxLength = 60)]
@@ -138,6 +140,12 @@ namespace SelveMex.Common.BLL.ORMapping
         }
 
         public bool IsNew => original == null;
+
+        /// <summary>Two loads of the same record are equal (same class, same key); a new entity is only itself.</summary>
+        public override bool Equals(object obj) =>
+            ReferenceEquals(this, obj) || obj is EntityBase other && other.GetType() == GetType() && UniqueNumber != null && UniqueNumber == other.UniqueNumber;
+
+        public override int GetHashCode() => UniqueNumber == null ? RuntimeHelpers.GetHashCode(this) : GetType().GetHashCode() ^ UniqueNumber.Value;
 
         public override bool Dirty => IsNew || IsMarkedModified || Map.Fields.Any(f => IsModified(f));
 
