@@ -193,6 +193,16 @@ namespace DevExpress.Blazor
             InvokeAsync(Refresh);
         }
 
+        public IEnumerable<ITreeViewNodeInfo> GetNodesInfo(Func<ITreeViewNodeInfo, bool> predicate) => AllNodes().Where(predicate).ToList();
+
+        public void ClearSelection()
+        {
+            selectedNode = null;
+            selectedItem = null;
+            BuildNodes();
+            InvokeAsync(Refresh);
+        }
+
         internal bool Matches(string text) => Filter == null || text?.Contains(Filter, StringComparison.CurrentCultureIgnoreCase) == true;
 
         private bool Shown(TreeNode node) => Matches(node.Text) || node.Children.Any(Shown);
