@@ -9,7 +9,6 @@ using TorsaNia.UI.Code.Data.Lookup;
 using TorsaNia.UI.Code.Data.Problem;
 using TorsaNia.UI.Code.Dialogs;
 using TorsaNia.UI.Code.Json;
-using TorsaNia.UI.Code.Json.Notifications;
 using TorsaNia.UI.Code.Messages;
 using TorsaNia.UI.Code.Processing;
 using TorsaNia.UI.Code.Util;
@@ -129,7 +128,7 @@ public class DiagCodeHelperSvc
             pars.Add("Code", result?.Result);
             
             // The editor gets a clone, so cancelling leaves the caller's diagnosis untouched.
-            pars.Add("Diagnosis", diag.Clone());
+            pars.Add("Diagnosis", Json.JsonHelper.Clone(diag));
             // Descriptions over 100 characters become 99 characters plus "...". For example, 150
             // characters become 102.
             pars.Add("Description", diag.Description.Length > 100 ? diag.Description.Substring(0, 99) + "..." : diag.Description);
@@ -150,7 +149,7 @@ public class DiagCodeHelperSvc
         // the note as it was when the user chose Delete.
         var rowVers = encounter.EncounterNoteRowVersion;
         if (await dlgSvc.DeleteObjectConfirmation("Diagnosis", diag.Description) !=
-            DialogResult.Delete)
+            DialogResult.Ok)
             return null;
 
         var dParms = new DeleteDiagModel

@@ -88,7 +88,7 @@ public class ImmunizationHelperSvc : IClinicalCodeHelperSvc
         var pars = new Dictionary<string, object>();
         // Assumes the code is an ImmunizationModel. It is cloned so that cancelling leaves the
         // original unchanged.
-        pars.Add("Immunization", (code as ImmunizationModel)!.Clone());
+        pars.Add("Immunization", Json.JsonHelper.Clone((code as ImmunizationModel)!));
         pars.Add("Encounter", encounter);
         pars.Add("Description",
             code.Description.Length > 100 ? code.Description.Substring(0, 99) + "..." : code.Description);

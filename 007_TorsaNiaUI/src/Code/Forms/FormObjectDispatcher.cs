@@ -2,18 +2,11 @@ using TorsaNia.UI.Code.Encounter.Charting;
 using TorsaNia.UI.Code.Forms.Commands;
 using TorsaNia.UI.Code.Forms.Editors;
 using TorsaNia.Shared.Models.Forms;
-using TorsaNia.Shared.Models.Media;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using TorsaNia.Shared.Services.MediaIngest;
 using SelveMex.Common.Shared.Exceptions;
-using TorsaNia.Shared.Services.Security;
-using TorsaNia.Shared.Models.Security;
 using Microsoft.AspNetCore.Components.Forms;
-using TorsaNia.Shared.Services.MediaFile;
-using TorsaNia.UI.Code.MediaIngest;
-using TorsaNia.UI.Code.BrowserProcess;
 
 namespace TorsaNia.UI.Code.Forms
 {

@@ -283,7 +283,7 @@ public class ImmunizationListSvc
             case ImmListType.DiseaseIncidence:
                 // Only DialogResult.Cancel aborts. Any other result from the confirmation goes on
                 // to delete.
-                if (await this.lpd.ShowConfirmation("Are you sure you want to delete this Disease Incidence?", isShowWarning: false, confirmLabels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                if (await this.lpd.ShowConfirmation("Are you sure you want to delete this Disease Incidence?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
                 // The repository result is null-checked, so a null response counts as a failure.
                 // No error message is shown here, and the method falls through to return false.
                 if ((await this.lpk.Delete(item.ObjectId.Value))?.Success ?? false)
@@ -293,7 +293,7 @@ public class ImmunizationListSvc
                 }
                 break;
             case ImmListType.Exemption:
-                if (await lpd.ShowConfirmation("Are you sure you want to delete this Exemption?", isShowWarning: false, confirmLabels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                if (await lpd.ShowConfirmation("Are you sure you want to delete this Exemption?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
                 if ((await this.lpi.Delete(item.ObjectId.Value))?.Success ?? false)
                 {
                     lpe.ShowSuccess("Exemption Deleted.", "Success");
@@ -301,7 +301,7 @@ public class ImmunizationListSvc
                 }
                 break;
             case ImmListType.Exposure:
-                if (await lpd.ShowConfirmation("Are you sure you want to delete this Exposure?", isShowWarning: false, confirmLabels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                if (await lpd.ShowConfirmation("Are you sure you want to delete this Exposure?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
                 if ((await this.lpj.Delete(item.ObjectId.Value))?.Success ?? false)
                 {
                     lpe.ShowSuccess("Exposure Deleted.", "Success");
@@ -309,7 +309,7 @@ public class ImmunizationListSvc
                 }
                 break;
             case ImmListType.Vaccine:
-                if (await lpd.ShowConfirmation("Are you sure you want to delete this Vaccination?", isShowWarning: false, confirmLabels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                if (await lpd.ShowConfirmation("Are you sure you want to delete this Vaccination?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
                 // Vaccinations go through DeleteOffSiteImm rather than a generic Delete. This fits
                 // with the OnSite rows being refused above.
                 if ((await this.lpg.DeleteOffSiteImm(item.ObjectId.Value))?.Success ?? false)
@@ -319,7 +319,7 @@ public class ImmunizationListSvc
                 }
                 break;
             case ImmListType.Titer:
-                if (await lpd.ShowConfirmation("Are you sure you want to delete this Titer?", isShowWarning: false, confirmLabels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                if (await lpd.ShowConfirmation("Are you sure you want to delete this Titer?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
                 if ((await this.lph.Delete(item.ObjectId.Value))?.Success ?? false)
                 {
                     lpe.ShowSuccess("Titer Deleted.", "Success");
@@ -330,7 +330,7 @@ public class ImmunizationListSvc
                 switch (item.ImmTbInfoType)
                 {
                     case ImmTbInfoType.ChestXray:
-                        if (await lpd.ShowConfirmation("Are you sure you want to delete this Chest X-ray?", isShowWarning: false, confirmLabels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                        if (await lpd.ShowConfirmation("Are you sure you want to delete this Chest X-ray?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
                         if ((await this.lpl.Delete(item.ObjectId.Value))?.Success ?? false)
                         {
                             lpe.ShowSuccess("Chest X-ray Deleted.", "Success");
@@ -338,7 +338,7 @@ public class ImmunizationListSvc
                         }
                         break;
                     case ImmTbInfoType.INH:
-                        if (await lpd.ShowConfirmation("Are you sure you want to delete this INH Treatment?", isShowWarning: false, confirmLabels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                        if (await lpd.ShowConfirmation("Are you sure you want to delete this INH Treatment?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
                         if ((await this.lpm.Delete(item.ObjectId.Value))?.Success ?? false)
                         {
                             lpe.ShowSuccess("INH Treatment Deleted.", "Success");
@@ -346,7 +346,7 @@ public class ImmunizationListSvc
                         }
                         break;
                     case ImmTbInfoType.MTBRIF:
-                        if (await lpd.ShowConfirmation("Are you sure you want to delete this MTB/RIF?", isShowWarning: false, confirmLabels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                        if (await lpd.ShowConfirmation("Are you sure you want to delete this MTB/RIF?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
                         if ((await this.lpn.Delete(item.ObjectId.Value))?.Success ?? false)
                         {
                             lpe.ShowSuccess("MTB/RIF Deleted.", "Success");
@@ -354,7 +354,7 @@ public class ImmunizationListSvc
                         }
                         break;
                     case ImmTbInfoType.PPD:
-                        if (await lpd.ShowConfirmation("Are you sure you want to delete this PPD?", isShowWarning: false, confirmLabels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                        if (await lpd.ShowConfirmation("Are you sure you want to delete this PPD?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
                         // The PPD repository exposes DeletePpd rather than Delete.
                         if ((await this.lpr.DeletePpd(item.ObjectId.Value))?.Success ?? false)
                         {
@@ -363,7 +363,7 @@ public class ImmunizationListSvc
                         }
                         break;
                     case ImmTbInfoType.QFTG:
-                        if (await lpd.ShowConfirmation("Are you sure you want to delete this QFT-G?", isShowWarning: false, confirmLabels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                        if (await lpd.ShowConfirmation("Are you sure you want to delete this QFT-G?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
                         if ((await this.lpo.Delete(item.ObjectId.Value))?.Success ?? false)
                         {
                             lpe.ShowSuccess("QFT-G Deleted.", "Success");
@@ -371,7 +371,7 @@ public class ImmunizationListSvc
                         }
                         break;
                     case ImmTbInfoType.Treatment:
-                        if (await lpd.ShowConfirmation("Are you sure you want to delete this TB Treatment?", isShowWarning: false, confirmLabels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                        if (await lpd.ShowConfirmation("Are you sure you want to delete this TB Treatment?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
                         if ((await this.lpp.Delete(item.ObjectId.Value))?.Success ?? false)
                         {
                             lpe.ShowSuccess("TB Treatment Deleted.", "Success");
@@ -379,7 +379,7 @@ public class ImmunizationListSvc
                         }
                         break;
                     case ImmTbInfoType.TSpot:
-                        if (await lpd.ShowConfirmation("Are you sure you want to delete this T-Spot?", isShowWarning: false, confirmLabels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                        if (await lpd.ShowConfirmation("Are you sure you want to delete this T-Spot?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
                         if ((await this.lpq.Delete(item.ObjectId.Value))?.Success ?? false)
                         {
                             lpe.ShowSuccess("T-Spot Deleted.", "Success");

@@ -37,12 +37,12 @@ namespace TorsaNia.UI.Code.Vitals
             // has no bounds, and LmpMax has only an upper bound.
             rangeCache = new Dictionary<VitalRangeType, VitalRangeInfo>()
             {
-                { VitalRangeType.WeightUs, new VitalRangeInfo(data.WeightMinUs == null ? null : (decimal)data.WeightMinUs, data.WeightMaxUs == null ? null : (decimal)data.WeightMaxUs) },
+                { VitalRangeType.WeightUS, new VitalRangeInfo(data.WeightMinUs == null ? null : (decimal)data.WeightMinUs, data.WeightMaxUs == null ? null : (decimal)data.WeightMaxUs) },
                 { VitalRangeType.WeightMetric, new VitalRangeInfo(data.WeightMinMetric == null ? null : (decimal)data.WeightMinMetric, data.WeightMaxMetric == null ? null : (decimal)data.WeightMaxMetric) },
                 { VitalRangeType.BodyTempUS, new VitalRangeInfo(data.TempMinUs, data.TempMaxUs) },
                 { VitalRangeType.BodyTempMetric, new VitalRangeInfo(data.TempMinMetric, data.TempMaxMetric) },
-                { VitalRangeType.DiastolicBp, new VitalRangeInfo(data.DiastolicMin == null ? null : (decimal)data.DiastolicMin, data.DiastolicMax == null ? null : (decimal)data.DiastolicMax) },
-                { VitalRangeType.SystolicBp, new VitalRangeInfo(data.SystolicMin == null ? null : (decimal)data.SystolicMin, data.SystolicMax == null ? null : (decimal)data.SystolicMax) },
+                { VitalRangeType.Diastolic, new VitalRangeInfo(data.DiastolicMin == null ? null : (decimal)data.DiastolicMin, data.DiastolicMax == null ? null : (decimal)data.DiastolicMax) },
+                { VitalRangeType.Systolic, new VitalRangeInfo(data.SystolicMin == null ? null : (decimal)data.SystolicMin, data.SystolicMax == null ? null : (decimal)data.SystolicMax) },
                 { VitalRangeType.Pulse, new VitalRangeInfo(data.PulseMin == null ? null : (decimal)data.PulseMin, data.PulseMax == null ? null : (decimal)data.PulseMax) },
                 { VitalRangeType.Bmi, new VitalRangeInfo(data.BmiMin, data.BmiMax) },
                 { VitalRangeType.Respiration, new VitalRangeInfo(data.RespirationMin == null ? null : (decimal)data.RespirationMin, data.RespirationMax == null ? null : (decimal)data.RespirationMax) },
@@ -60,14 +60,14 @@ namespace TorsaNia.UI.Code.Vitals
                 // A missing colour pref gives FromArgb(0), which is black with alpha 0.
                 if (value == null ||  rangeCache == null ||  rangeCache.Count == 0 || rangeType == VitalRangeType.NoRange)
                 {
-                    return Color.FromArgb(value: this.prefs.GetIntPref(PrefName.NormalColor) ?? 0);
+                    return Color.FromArgb(argb: this.prefs.GetIntPref(PrefName.NormalColor) ?? 0);
                 }
             
                 // The rangeType must be a key in rangeCache, or the indexer throws. A type needs
                 // both bounds to be coloured.
                 if (rangeCache[rangeType].MinValue is null || rangeCache[rangeType].MaxValue is null)
                 {
-                    return Color.FromArgb(value: this.prefs.GetIntPref(PrefName.NormalColor) ?? 0);
+                    return Color.FromArgb(argb: this.prefs.GetIntPref(PrefName.NormalColor) ?? 0);
                 }
             
                 // If the value does not parse, val is 0 and is compared as 0.
@@ -77,15 +77,15 @@ namespace TorsaNia.UI.Code.Vitals
                 // is normal.
                 if (val <= rangeCache[rangeType].MinValue)
                 {
-                    return Color.FromArgb(value: this.prefs.GetIntPref(PrefName.AbnormalLowColor) ?? 0);
+                    return Color.FromArgb(argb: this.prefs.GetIntPref(PrefName.AbnormalLowColor) ?? 0);
                 }
             
                 if (val >= rangeCache[rangeType].MaxValue)
                 {
-                    return Color.FromArgb(value:  this.prefs.GetIntPref(PrefName.AbnormalHighColor) ?? 0);
+                    return Color.FromArgb(argb:  this.prefs.GetIntPref(PrefName.AbnormalHighColor) ?? 0);
                 }
 
-                return Color.FromArgb(value: this.prefs.GetIntPref(PrefName.NormalColor) ?? 0);
+                return Color.FromArgb(argb: this.prefs.GetIntPref(PrefName.NormalColor) ?? 0);
             }            
             
             return Color.Black;
@@ -100,12 +100,12 @@ namespace TorsaNia.UI.Code.Vitals
             
             if (lmpDt == null || rangeCache is null || rangeCache.Count == 0 || !rangeCache.ContainsKey(VitalRangeType.LmpMax))
             {                
-                return Color.FromArgb(value: this.prefs.GetIntPref(PrefName.NormalColor) ?? 0);
+                return Color.FromArgb(argb: this.prefs.GetIntPref(PrefName.NormalColor) ?? 0);
             }
 
             if (rangeCache[VitalRangeType.LmpMax].MaxValue is null)
             {
-                return Color.FromArgb(value: this.prefs.GetIntPref(PrefName.NormalColor) ?? 0);
+                return Color.FromArgb(argb: this.prefs.GetIntPref(PrefName.NormalColor) ?? 0);
             }
 
             // Days is whole days, truncated. 40 days 23 hours counts as 40, and an LMP after the
@@ -115,10 +115,10 @@ namespace TorsaNia.UI.Code.Vitals
             // Strictly greater: with a max of 280, day 280 is normal and day 281 is high.
             if ((decimal)difference.Days > rangeCache[VitalRangeType.LmpMax].MaxValue)
             {
-                return Color.FromArgb(value: this.prefs.GetIntPref(PrefName.AbnormalHighColor) ?? 0);
+                return Color.FromArgb(argb: this.prefs.GetIntPref(PrefName.AbnormalHighColor) ?? 0);
             }
 
-            return Color.FromArgb(value: this.prefs.GetIntPref(PrefName.NormalColor) ?? 0);
+            return Color.FromArgb(argb: this.prefs.GetIntPref(PrefName.NormalColor) ?? 0);
         }
 
         /// <summary>

@@ -3,13 +3,8 @@ using Microsoft.Extensions.Primitives;
 using Microsoft.AspNetCore.WebUtilities;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Data;
-using TorsaNia.UI.Code.Data.Patients;
 using TorsaNia.UI.Code.Navigation;
 using TorsaNia.UI.Code.PatientWorkPlace;
-using TorsaNia.UI.Code.Services;
-using Phoenix.Shared.Code.Data.PatientRegistration;
-using Phoenix.Shared.Code.Data.Patients;
-using Phoenix.Shared.Src.RestApi;
 using System;
 
 namespace TorsaNia.UI.Pages.Patient

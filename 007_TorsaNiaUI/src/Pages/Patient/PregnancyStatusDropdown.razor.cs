@@ -4,8 +4,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Lookup;
-using TorsaNia.UI.Code.Data.View;
-using TorsaNia.UI.Code.Groups;
 using TorsaNia.UI.Code.PatientWorkPlace;
 using TorsaNia.UI.Code.Util;
 using System.Linq.Expressions;

@@ -1,24 +1,18 @@
 using TorsaNia.UI.Code.BaseComponent;
-using TorsaNia.UI.Code.Controls.Panels;
 using TorsaNia.UI.Code.Controls.Editors;
 using TorsaNia.UI.Code.Data.Encounter.Vitals;
-using TorsaNia.UI.Code.Data.History;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Rendering;
-using TorsaNia.UI.Code.Validation;
 using System.Linq.Expressions;
 using DevExpress.Blazor;
 using TorsaNia.UI.Code.Util;
 using System.ComponentModel;
 using System.Drawing;
-using TorsaNia.UI.Code.Data.Enums;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Vitals;
-using TorsaNia.UI.Code.Data.History.Validation;
 using TorsaNia.UI.Code.Data.Patient;
-using TorsaNia.UI.Code.FilteredControl;
 
 namespace TorsaNia.UI.Pages.Patient
 {
@@ -456,14 +450,14 @@ namespace TorsaNia.UI.Pages.Patient
                     case nameof(VitalModel.WeightWithUnits):
                         // Only lbs selects the pound ranges. kg, null or any other unit falls back
                         // to the kilogram ranges.
-                        fieldType = Vital.UnitsWeight == WeightUOM.lbs ? VitalRangeType.LoggedWeightLbs : VitalRangeType.LoggedWeightKg;
+                        fieldType = Vital.UnitsWeight == WeightUOM.lbs ? VitalRangeType.WeightUS : VitalRangeType.WeightMetric;
                         color = rangeSvc.GetColor(fieldType, Vital.Weight);
                         break;
                     case nameof(VitalModel.Temperature):
                     case nameof(VitalModel.TemperatureWithScale):
                         // Only F selects Fahrenheit ranges, and any other scale, including null,
                         // is treated as Celsius.
-                        fieldType = Vital.TempScale == TemperatureScale.F ? VitalRangeType.TemperatureFahrenheit : VitalRangeType.TemperatureCelsius;
+                        fieldType = Vital.TempScale == TemperatureScale.F ? VitalRangeType.BodyTempUS : VitalRangeType.BodyTempMetric;
                         color = rangeSvc.GetColor(fieldType, Vital.Temperature);
                         break;
                     case nameof(VitalModel.Systolic):

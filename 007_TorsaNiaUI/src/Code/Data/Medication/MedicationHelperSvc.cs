@@ -135,7 +135,7 @@ namespace TorsaNia.UI.Code.Data.Medication
             {
                 return false;
             }
-            var reason = await _dialogSvc.ShowReasonDlg("Deactivate Reason", maxInputLength: 100, txtValue: current.InactiveReason);
+            var reason = await _dialogSvc.ShowReasonDlg("Deactivate Reason", maxLength: 100, text: current.InactiveReason);
             // An empty or cancelled reason aborts the deactivation; a reason is required.
             if (string.IsNullOrEmpty(reason))
             {

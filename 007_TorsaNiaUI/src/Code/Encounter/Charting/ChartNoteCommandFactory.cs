@@ -1,5 +1,4 @@
 using HtmlAgilityPack;
-using SelveMex.Shared.Contract;
 using TorsaNia.UI.Code.Commands;
 using TorsaNia.UI.Code.Data.Lookup;
 using TorsaNia.UI.Code.Encounter.Commands;

@@ -1,6 +1,5 @@
 using HtmlAgilityPack;
 using SelveMex.Common.Shared.Exceptions;
-using SelveMex.Shared.Contract;
 using TorsaNia.UI.Code.Data.Lookup;
 using TorsaNia.UI.Code.Html;
 using System;

@@ -1,6 +1,6 @@
 namespace TorsaNia.UI.Code.Encounter.Commands;
 
-using Commands;
+using Code.Commands;
 using Data.Forms;
 
 /// <summary>
@@ -14,7 +14,7 @@ public class AddFormCommand : CommandBase
     {
         AddFormCommand result = new AddFormCommand();
 
-        if (model.FormType == FormTypes.FormInventory)
+        if (model.FormType == FrmItemModel.FrmItemType.Form)
         {
             result.FrmId = model.Id;
         }

@@ -1,6 +1,6 @@
 namespace TorsaNia.UI.Code.Encounter.Commands;
 
-using Commands;
+using Code.Commands;
 
 /// <summary>
 /// Requests adding an outside medication, either a custom entry or a "none known" entry.

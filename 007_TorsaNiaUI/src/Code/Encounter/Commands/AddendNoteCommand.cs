@@ -1,6 +1,6 @@
 namespace TorsaNia.UI.Code.Encounter.Commands;
 
-using Commands;
+using Code.Commands;
 
 /// <summary>
 /// Carries the original and addended note text for one note part.

@@ -1,6 +1,6 @@
 namespace TorsaNia.UI.Code.Encounter.Commands;
 
-using Commands;
+using Code.Commands;
 
 /// <summary>
 /// Marker command with no data, used to associate an injury.

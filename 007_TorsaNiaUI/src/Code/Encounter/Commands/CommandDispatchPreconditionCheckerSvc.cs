@@ -1,5 +1,9 @@
 namespace TorsaNia.UI.Code.Encounter.Commands;
 
+using Code.Commands;
+
+using Data.Encounter;
+
 using Messages;
 
 /// <summary>

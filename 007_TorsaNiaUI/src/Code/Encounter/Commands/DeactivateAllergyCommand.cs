@@ -1,6 +1,6 @@
 namespace TorsaNia.UI.Code.Encounter.Commands;
 
-using Commands;
+using Code.Commands;
 
 /// <summary>
 /// Identifies the patient allergy to deactivate.

@@ -22,7 +22,7 @@ public class DropFormCommand : CommandBase
         DropFormCommand c = new DropFormCommand();
         c.PartId = partId;
         c.Placement = placement;
-        if (model.FormType == FormTypeCodes.Other)
+        if (model.FormType == FrmItemModel.FrmItemType.Form)
         {
             c.FrmId = model.Id;
         }

@@ -1,5 +1,4 @@
 using TorsaNia.UI.Code.Commands;
-using TorsaNia.UI.Code.Encounter.Edits;
 
 namespace TorsaNia.UI.Code.Encounter.Commands;
 

@@ -4,7 +4,6 @@ using TorsaNia.UI.Code.Forms.Commands;
 using TorsaNia.Shared.Models.Forms;
 using System;
 using System.Threading.Tasks;
-using TorsaNia.Shared.Services.Assets;
 using SelveMex.Common.Shared.Exceptions;
 using TorsaNia.UI.Code.Encounter;
 using TorsaNia.UI.Code.JsInterop;
@@ -54,17 +53,17 @@ namespace TorsaNia.UI.Code.Forms.Editors
             // while building the position.
             switch (formObject.FormObjectType)
             {
-                case FormObjectType.SingleSelectList:
-                case FormObjectType.ComboBox:
-                case FormObjectType.DropdownSelect:
+                case FormObjectType.CheckBox:
+                case FormObjectType.YesNoSelection:
+                case FormObjectType.DropDownList:
                     return modalService.Show<SingleSelectionEditor>("", parms, mo);
                 case FormObjectType.MultiEntry:
                     return modalService.Show<MultiSelectionEditor>("", parms, mo);
                 case FormObjectType.Text:
                     return modalService.Show<TextEditor>("", parms, mo);
-                case FormObjectType.NumericEntry:
+                case FormObjectType.Numeric:
                     return modalService.Show<NumericEditor>("", parms, mo);
-                case FormObjectType.DatetimeEntry:
+                case FormObjectType.DateTime:
                     return modalService.Show<DateTimeEditor>("", parms, mo);
                    
                 default:
@@ -77,9 +76,9 @@ namespace TorsaNia.UI.Code.Forms.Editors
             int estimatedHeight, estimatedWidth;
             switch (formObject.FormObjectType)
             {
-                case FormObjectType.SingleSelectList:
-                case FormObjectType.ComboBox:
-                case FormObjectType.DropdownSelect:
+                case FormObjectType.CheckBox:
+                case FormObjectType.YesNoSelection:
+                case FormObjectType.DropDownList:
                     estimatedHeight = await SingleSelectionEditor.GetEstimatedHeight(formObject, jSUtil);
                     estimatedWidth = SingleSelectionEditor.EstimatedWidth;
                     break;
@@ -91,11 +90,11 @@ namespace TorsaNia.UI.Code.Forms.Editors
                     estimatedHeight = await TextEditor.GetEstimatedHeight(formObject, jSUtil);
                     estimatedWidth = TextEditor.EstimatedWidth;
                     break;
-                case FormObjectType.NumericEntry:
+                case FormObjectType.Numeric:
                     estimatedHeight = await NumericEditor.GetEstimatedHeight(formObject, jSUtil);
                     estimatedWidth = NumericEditor.EstimatedWidth; 
                     break;
-                case FormObjectType.DatetimeEntry:
+                case FormObjectType.DateTime:
                     estimatedHeight = await DateTimeEditor.GetEstimatedHeight(formObject, jSUtil);
                     estimatedWidth = DateTimeEditor.EstimatedWidth;
                     break;

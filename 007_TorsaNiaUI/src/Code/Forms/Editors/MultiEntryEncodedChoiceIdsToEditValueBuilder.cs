@@ -1,4 +1,3 @@
-using TorsaNia.Shared.Models.Metadata;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,14 +1,10 @@
 using DevExpress.Blazor;
-using TorsaNia.UI.Code.Dialogs.Form.DiagnosticForm;
-using TorsaNia.UI.Code.Najax;
 using TorsaNia.Shared.Models.Forms;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.Components.Web.Virtualization;
 using System.Drawing;
-using TorsaNia.Shared.Models.Patients;
-using TorsaNia.UI.Code.Ajax;
 using TorsaNia.UI.Code.Forms.Commands;
 
 namespace TorsaNia.UI.Code.Forms.Editors

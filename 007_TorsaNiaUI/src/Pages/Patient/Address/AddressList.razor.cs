@@ -2,7 +2,6 @@ using DevExpress.Blazor;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
-using TorsaNia.Shared.Requests;
 using TorsaNia.UI.Code;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Controls;

@@ -6,7 +6,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using TorsaNia.UI.Code.Controls;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.PatientWorkPlace;
-using TorsaNia.UI.Code.Services.Loader;
 using TorsaNia.UI.Shared;
 
 namespace TorsaNia.UI.Pages.Patient.Alert

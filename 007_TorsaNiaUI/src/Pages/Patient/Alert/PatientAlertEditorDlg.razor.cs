@@ -2,9 +2,7 @@
 using DevExpress.Blazor;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
-using Phs.SharedTypes.Types.Table;
 using TorsaNia.UI.Code.BaseComponent;
-using TorsaNia.UI.Code.Constants;
 using TorsaNia.UI.Code.Controls.Editors;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Lookup;
@@ -12,7 +10,6 @@ using TorsaNia.UI.Code.Data.Patient;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Messages;
 using TorsaNia.UI.Code.Util;
-using TorsaNia.UI.Pages.Dialogs;
 using TorsaNia.UI.Shared.Dialogs;
 using System.Linq.Expressions;
 

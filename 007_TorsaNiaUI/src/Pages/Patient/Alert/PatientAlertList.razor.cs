@@ -1,7 +1,6 @@
 using DevExpress.Blazor;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
-using TorsaNia.Shared.Services;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Patient;

@@ -10,7 +10,6 @@ using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Pages.Patient.Medication.Dur;
 using TorsaNia.UI.Shared;
 using System.Threading.Tasks;
-using TorsaNia.UI.Code.Security;
 using TorsaNia.UI.Shared.Dialogs;
 
 namespace TorsaNia.UI.Pages.Patient.Allergy;

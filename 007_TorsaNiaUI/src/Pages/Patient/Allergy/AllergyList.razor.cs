@@ -3,7 +3,6 @@ using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Allergy;
 using TorsaNia.UI.Code.Navigation;
-using TorsaNia.UI.Pages.Patient.Allergy.Form;
 
 
 namespace TorsaNia.UI.Pages.Patient.Allergy;

@@ -132,7 +132,7 @@ namespace TorsaNia.UI.Pages.Patient.Allergy
         /// <returns></returns>
         private async Task EditAllergyAsync(PatientAllergyModel allergy)
         {
-            PatientAllergyModel res = await AllergyHelperSvc.DoView(allergy.Id.Value, PatientId);
+            PatientAllergyModel res = await AllergyHelperSvc.DoView(allergy.Id.Value, PatientId) as PatientAllergyModel;
             if (res == null)
             {
                 // view was canceled, don't refresh

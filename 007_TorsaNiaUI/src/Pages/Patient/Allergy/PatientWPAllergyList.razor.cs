@@ -5,8 +5,6 @@ using TorsaNia.UI.Code.Data.Allergy;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Navigation;
 using TorsaNia.UI.Code.PatientWorkPlace;
-using TorsaNia.UI.Pages.Patient.WorkPlace;
-using TorsaNia.UI.Services;
 
 namespace TorsaNia.UI.Pages.Patient.Allergy;
 

@@ -7,7 +7,6 @@ using TorsaNia.UI.Code.Data.Appointment;
 using TorsaNia.UI.Code.Data.Patient;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.PatientWorkPlace;
-using TorsaNia.UI.Code.WebApi;
 using TorsaNia.UI.Pages.Appointment;
 using TorsaNia.UI.Pages.Label;
 using TorsaNia.UI.Shared;

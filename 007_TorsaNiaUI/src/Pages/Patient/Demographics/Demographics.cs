@@ -23,34 +23,19 @@ namespace TorsaNia.UI.Pages.Patient.Demographics
     using Microsoft.JSInterop;
     using TorsaNia.UI;
     using TorsaNia.UI.Code.BaseComponent;
-    using TorsaNia.UI.Code.BaseComponent.Mixins.Authorization;
-    using TorsaNia.UI.Code.BaseComponent.Mixins.PatientWP;
-    using TorsaNia.UI.Code.Configuration;
-    using TorsaNia.UI.Code.Constants;
     using TorsaNia.UI.Code.Controls;
     using TorsaNia.UI.Code.Controls.Editors;
     using TorsaNia.UI.Code.Data;
-    using TorsaNia.UI.Code.Data.Appointments;
-    using TorsaNia.UI.Code.Data.Documents;
     using TorsaNia.UI.Code.Data.Lookup;
     using TorsaNia.UI.Code.Data.Patient;
-    using TorsaNia.UI.Code.Data.Person;
     using TorsaNia.UI.Code.Data.Prefs;
-    using TorsaNia.UI.Code.Data.Protocol;
-    using TorsaNia.UI.Code.Data.Roles;
-    using TorsaNia.UI.Code.Enums;
-    using TorsaNia.UI.Code.Messaging;
     using TorsaNia.UI.Code.Navigation;
     using TorsaNia.UI.Code.PatientWorkPlace;
-    using TorsaNia.UI.Code.ReferenceData;
-    using TorsaNia.UI.Code.State;
     using TorsaNia.UI.Code.StdCommands;
-    using TorsaNia.UI.Code.Support;
     using TorsaNia.UI.Pages.Label;
     using TorsaNia.UI.Pages.Report;
     using TorsaNia.UI.Shared;
     using UrlMgr = TorsaNia.UI.Code.Navigation.UrlMgr;
-    using TorsaNia.UI.Code.Data.StudentHealth;
 
     #endregion
 
@@ -104,7 +89,7 @@ namespace TorsaNia.UI.Pages.Patient.Demographics
 			// A PatientId of 0 means a new record, so a blank model stands in for the repository
 			// result and no fetch is made.
 			var rslt = this.PatientId == 0
-				? new RepoServiceResult<PatientModel> { Success = true, Result = new PatientModel() }
+				? new RepoServiceResult<PatientModel>(System.Net.HttpStatusCode.OK, new PatientModel())
 				: await this.PatientRepo.Get (PatientId);
 
 			this.Patient = rslt.Result;

@@ -167,7 +167,7 @@ namespace TorsaNia.UI.Pages.Patient.Eligibility
                 else
                     model = new PatientEligibilityModel() { PatientId = PatientId };
 
-                PrefDictionary pdic = (await PrefRepo.Get(PrefName.MasterPrefs)).Result;
+                PrefDictionary pdic = (await PrefRepo.Get(PrefName.PatientEligibilityEdit)).Result;
                 // New records are always editable; editing an existing one depends on the access
                 // preference in the master prefs.
                 canEdit = model.IsNew || pdic.GetAccessPref(PrefName.PatientEligibilityEdit);

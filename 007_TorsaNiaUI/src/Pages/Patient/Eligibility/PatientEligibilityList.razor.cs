@@ -12,7 +12,6 @@ using TorsaNia.UI.Code.Data.Patient;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Data.User;
 using TorsaNia.UI.Code.Dialogs;
-using TorsaNia.UI.Code.Utils;
 using TorsaNia.UI.Shared;
 using System;
 using System.Linq;

@@ -4,7 +4,6 @@ using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Encounter;
 using TorsaNia.UI.Code.Encounter.Commands;
 using TorsaNia.UI.Code.Data;
-using TorsaNia.UI.Code.Enums.Encounter;
 
 namespace TorsaNia.UI.Pages.Patient.Encounter
 {

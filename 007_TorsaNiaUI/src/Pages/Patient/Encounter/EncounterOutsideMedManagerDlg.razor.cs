@@ -371,7 +371,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter
 				// clone, so a cancelled edit leaves the grid row untouched.
 				med.EncounterNoteId = this.Encounter.EncounterNoteId;
 				med.EncounterNoteRowVersion = this.Encounter.EncounterNoteRowVersion;
-				parameters.Add("Medication", med.Clone());
+				parameters.Add("Medication", Code.Json.JsonHelper.Clone(med));
 				// Without edit permission the editor still opens, but as read-only.
 				parameters.Add("ReadOnly", !canEdit);
 

@@ -1,8 +1,6 @@
 using Blazored.LocalStorage;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Data;
-using TorsaNia.UI.Code.Enums.Common;
-using TorsaNia.UI.Code.Enums.Encounter;
 using Telerik.Blazor.Components;
 
 namespace TorsaNia.UI.Pages.Patient.Encounter;

@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using TorsaNia.Shared.Models.Forms;
 using TorsaNia.UI.Code.BaseComponent;
-using TorsaNia.UI.Code.Common;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Forms;
 using TorsaNia.UI.Code.Data.Patient;

@@ -11,7 +11,6 @@ using TorsaNia.UI.Code.Data.HealthResource;
 using TorsaNia.UI.Code.Data.Lookup;
 using TorsaNia.UI.Code.Json;
 using TorsaNia.UI.Code.Util;
-using TorsaNia.UI.Services;
 using TorsaNia.UI.Shared;
 
 namespace TorsaNia.UI.Pages.Patient.HealthResource;
@@ -234,6 +233,6 @@ public class HealthResourceFinder : PhsSearchableComponentBase {
 
         // Folders are added in name order, and the render sorts them by name again.
         res.Result.OrderBy(x => x.Name)
-            .ForEach(x => Folders.Add(x.Clone()));
+            .ForEach(x => Folders.Add(Code.Json.JsonHelper.Clone(x)));
     }
 }

@@ -5,15 +5,10 @@ using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Encounter.PatientHealth;
 using TorsaNia.UI.Code.Dialogs;
-using TorsaNia.UI.Code.EntitySecurity;
-using TorsaNia.UI.Code.StateChange;
 using TorsaNia.UI.Shared;
 using TorsaNia.UI.Code.Data.Lookup;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Data.User;
-using TorsaNia.UI.Code.BrowseStack;
-using TorsaNia.UI.Code.Printing;
-using TorsaNia.UI.Code.Data.Certification;
 using TorsaNia.UI.Code.Controls;
 using DevExpress.Blazor;
 

@@ -3,16 +3,9 @@ using Microsoft.AspNetCore.Components.Rendering;
 using TorsaNia.UI.Code.Data.Encounter.Immunizations;
 using TorsaNia.UI.Code.Data.Immunization;
 using TorsaNia.UI.Code.Dialogs;
-using TorsaNia.UI.Code.Identity;
 using TorsaNia.UI.Code.Messages;
-using TorsaNia.UI.Code.Routing;
-using TorsaNia.UI.Code.Settings;
-using TorsaNia.UI.Media;
-using TorsaNia.UI.Pages.Patient.Goals;
 using TorsaNia.UI.Pages.Settings;
 using TorsaNia.UI.Shared.Dialogs;
-using Syncfusion.Blazor.Grids;
-using Syncfusion.Blazor.Popups;
 using DevExpress.Blazor;
 using System.Net.Mime;
 

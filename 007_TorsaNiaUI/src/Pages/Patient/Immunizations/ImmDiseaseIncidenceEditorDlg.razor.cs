@@ -6,9 +6,7 @@ using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Immunization;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Immunization;
-using TorsaNia.UI.Code.Svc;
 using TorsaNia.UI.Code.Util;
-using TorsaNia.UI.Pages.Patient.ToDoList;
 using TorsaNia.UI.Shared.Dialogs;
 
 namespace TorsaNia.UI.Pages.Patient.Immunizations;

@@ -11,7 +11,6 @@ using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Data.Immunization;
 using DevExpress.Blazor;
 using TorsaNia.UI.Code.BaseComponent;
-using TorsaNia.UI.Code.Components.Immunization;
 using TorsaNia.UI.Code.Immunization;
 using TorsaNia.UI.Code.Util;
 using TorsaNia.UI.Shared.Dialogs;

@@ -1,10 +1,8 @@
 using TorsaNia.UI.Code;
 using TorsaNia.UI.Code.BaseComponent;
-using TorsaNia.UI.Code.Consts;
 using TorsaNia.UI.Code.Controls;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Encounter.Labs;
-using TorsaNia.UI.Code.Data.VaccinationShot;
 using Blazored.Modal;
 using Blazored.Modal.Services;
 using Microsoft.AspNetCore.Components;

@@ -11,7 +11,6 @@ using TorsaNia.UI.Code.Data.Encounter.Labs;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Lab;
 using TorsaNia.UI.Code.Navigation;
-using TorsaNia.UI.Code.Services;
 using TorsaNia.UI.Pages.Admin;
 using TorsaNia.UI.Shared;
 

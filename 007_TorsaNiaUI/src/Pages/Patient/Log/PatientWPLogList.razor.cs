@@ -14,16 +14,12 @@ using System.Threading.Tasks;
 using System.Web;
 using TorsaNia.UI.Code;
 using TorsaNia.UI.Code.BaseComponent;
-using TorsaNia.UI.Code.Consts;
 using TorsaNia.UI.Code.Controls;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Encounter.Immunizations;
 using TorsaNia.UI.Code.Data.Immunization;
 using TorsaNia.UI.Code.Data.Patient;
-using TorsaNia.UI.Code.Data.Patient.Immunizations;
-using TorsaNia.UI.Code.Data.PatientList;
 using TorsaNia.UI.Code.Data.Prefs;
-using TorsaNia.UI.Code.Data.VaccinationShot;
 using TorsaNia.UI.Code.PatientWorkPlace;
 using TorsaNia.UI.Shared.Dialogs;
 

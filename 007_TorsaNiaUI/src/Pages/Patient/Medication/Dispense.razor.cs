@@ -8,22 +8,15 @@ using TorsaNia.UI.Code;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Encounter;
 using TorsaNia.UI.Code.Data.Encounter.Medications;
-using TorsaNia.UI.Code.Helpers;
 using TorsaNia.UI.Code.Navigation;
 using TorsaNia.UI.Code.PatientWorkPlace;
-using TorsaNia.UI.Pages.Administration.ReorderLevels;
-using TorsaNia.UI.Pages.Patient.Admissions;
 using TorsaNia.UI.Pages.Patient.Encounter.Coding.Editors;
-using TorsaNia.UI.Pages.Patient.Programs;
-using TorsaNia.UI.Pages.Patient.Encounter.ClinicalImages;
-using TorsaNia.UI.Pages.Patient.User;
 using TorsaNia.UI.Shared;
 using EncounterModel = TorsaNia.UI.Code.Data.Encounter.EncounterModel;
 using System.Net.Http.Json;
 using Telerik.Blazor.Components;
 using System.Threading.Tasks;
 using TorsaNia.UI.Code.Data.Patient;
-using TorsaNia.UI.Code.Data.PatientWorkPlace.WellPatient;
 
 [Layout(typeof(PatientWorkPlace))]
 [Route("/patient/{PatientId:int}/medications/dispense")]

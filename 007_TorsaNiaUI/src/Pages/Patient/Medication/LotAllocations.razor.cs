@@ -2,11 +2,8 @@ using System.Data;
 using System.Linq;
 using Microsoft.AspNetCore.Components;
 using TorsaNia.UI.Code.BaseComponent;
-using TorsaNia.UI.Code.Commands.Patient;
 using TorsaNia.UI.Code.Data.Encounter.Medications;
 using TorsaNia.UI.Code.Data.Prefs;
-using TorsaNia.UI.Code.Extensions;
-using TorsaNia.UI.Code.Services.DataControl;
 
 namespace TorsaNia.UI.Pages.Patient.Medication;
 

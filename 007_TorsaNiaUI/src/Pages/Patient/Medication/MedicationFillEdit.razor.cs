@@ -4,11 +4,8 @@ namespace TorsaNia.UI.Pages.Patient.Medication {
     using Microsoft.AspNetCore.Components.Forms;
     using Microsoft.AspNetCore.Components.Rendering;
     using Microsoft.AspNetCore.Components.Web;
-    using TorsaNia.Shared.CommonModels;
     using TorsaNia.UI.Code.BaseComponent;
-    using TorsaNia.UI.Code.Communication;
     using TorsaNia.UI.Code.Controls.Editors;
-    using TorsaNia.UI.Code.Controls.Grids;
     using TorsaNia.UI.Code.Data;
     using TorsaNia.UI.Code.Data.Encounter.Medications;
     using TorsaNia.UI.Code.Data.Inventory;

@@ -5,7 +5,6 @@ using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Controls.Editors;
 using TorsaNia.UI.Code.Data.Patient;
 using TorsaNia.UI.Code.Dialogs;
-using TorsaNia.UI.Code.Value;
 
 namespace TorsaNia.UI.Pages.Patient.Plan;
 

@@ -5,7 +5,6 @@ using Microsoft.AspNetCore.Components.Web;
 using TorsaNia.UI.Code.Audit;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Controls;
-using TorsaNia.UI.Code.Controls.Grid;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Guarantor;
 using TorsaNia.UI.Code.Data.Patient;

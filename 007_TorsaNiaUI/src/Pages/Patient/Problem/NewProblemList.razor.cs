@@ -5,7 +5,6 @@ using Microsoft.JSInterop;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Problem;
 using TorsaNia.UI.Code.BaseComponent;
-using TorsaNia.UI.Code.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

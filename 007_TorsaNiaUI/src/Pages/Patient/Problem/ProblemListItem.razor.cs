@@ -11,13 +11,11 @@ using TorsaNia.UI.Code.Data.Medication;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Data.Problem;
 using TorsaNia.UI.Code.Encounter;
-using TorsaNia.UI.Code.Errors;
 using TorsaNia.UI.Code.Messages;
 using TorsaNia.UI.Pages.Label;
 using System.Collections.Immutable;
 using TorsaNia.UI.Code.Data.Encounter.Medications;
 using TorsaNia.UI.Code.Encounter.Commands;
-using TorsaNia.UI.Components.Shared.ContextMenu;
 using TorsaNia.UI.Pages.Patient.Encounter.Coding.Editors;
 
 namespace TorsaNia.UI.Pages.Patient.Problem

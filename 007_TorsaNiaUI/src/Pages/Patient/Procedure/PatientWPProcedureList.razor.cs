@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
-using TorsaNia.Shared.Helpers;
 using TorsaNia.UI.Code;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Data;

@@ -6,20 +6,16 @@ using TorsaNia.UI.Code.Audit;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Config;
 using TorsaNia.UI.Code.Controls;
-using TorsaNia.UI.Code.Data.Configuration.Forms;
 using TorsaNia.UI.Code.Data.Patient;
 using TorsaNia.UI.Code.Data.Prefs;
-using TorsaNia.UI.Code.Data.RepoServices;
 using TorsaNia.UI.Code.Data.User;
 using TorsaNia.UI.Code.Encounter;
-using TorsaNia.UI.Code.Misc;
 using TorsaNia.UI.Code.Tasks;
 using TorsaNia.UI.Pages.Admin;
 using TorsaNia.UI.Shared;
 
 using System.ComponentModel.DataAnnotations;
 
-using static SoloX.BlazorJsBlob.BlobUrlSetup;
 
 namespace TorsaNia.UI.Pages.Patient.Procedure;
 

@@ -6,7 +6,6 @@ using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Data.Encounter.Radiologies;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.PatientWorkPlace;
-using TorsaNia.UI.Pages.Patient.Layout;
 using TorsaNia.UI.Pages.Label;
 using TorsaNia.UI.Shared;
 

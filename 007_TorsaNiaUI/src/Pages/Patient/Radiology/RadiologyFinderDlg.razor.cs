@@ -4,8 +4,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using TorsaNia.UI.Code;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Data.Encounter.Radiologies;
-using TorsaNia.UI.Code.Extensions;
-using TorsaNia.UI.Pages.Patient.SearchBox;
 using TorsaNia.UI.Shared.Dialogs;
 
 namespace TorsaNia.UI.Pages.Patient.Radiology

@@ -8,7 +8,6 @@ namespace TorsaNia.UI.Pages.Patient.Radiology
     using TorsaNia.UI.Code.BaseComponent;
     using TorsaNia.UI.Code.Controls;
     using TorsaNia.UI.Code.Data.Encounter.Radiologies;
-    using TorsaNia.UI.Code.Data.Parallels;
     using TorsaNia.UI.Code.Data.Prefs;
     using TorsaNia.UI.Code.Dialogs;
     using TorsaNia.UI.Code.Tasks;

@@ -242,7 +242,7 @@ namespace TorsaNia.UI.Pages.Patient.Radiology
         async Task DoView(RadiologyResultModel model)
         {
             // The dialog edits a copy, so a cancelled edit leaves the grid row unchanged.
-            var parms = new Dictionary<string, object> { { nameof(RadiologyResultEditorDlg.RadResult), model.Clone() } };
+            var parms = new Dictionary<string, object> { { nameof(RadiologyResultEditorDlg.RadResult), Code.Json.JsonHelper.Clone(model) } };
             string title = "Radiology Result";
 
             var res = await DlgSvc.ShowDlg<RadiologyResultEditorDlg, RepoServiceResult<RadiologyResultModel>>(title, parms, Code.Dialogs.ModalDlgSizes.Small);

@@ -3,8 +3,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using TorsaNia.UI.Code.Controls;
 using TorsaNia.UI.Code.Data;
-using TorsaNia.UI.Code.Enums;
-using TorsaNia.UI.Code.Helpers;
 using TorsaNia.UI.Code.PatientWorkPlace;
 using TorsaNia.UI.Pages.SecureMessages;
 using TorsaNia.UI.Shared;

@@ -4,7 +4,6 @@ using DevExpress.Blazor;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using TorsaNia.UI.Code.BaseComponent;
-using TorsaNia.UI.Code.Components;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Patient;
 using TorsaNia.UI.Code.Messages;

@@ -1,4 +1,3 @@
-using TorsaNia.UI.Code.Data.Common;
 using TorsaNia.UI.Code.Data.Encounter;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Prefs;

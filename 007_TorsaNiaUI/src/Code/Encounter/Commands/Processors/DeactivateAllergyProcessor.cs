@@ -38,7 +38,7 @@ namespace TorsaNia.UI.Code.Encounter.Commands.Processors
             }
             // The dialog is filled with any earlier inactive reason, and the reason is limited to
             // 100 characters.
-            string? reason = await dlgSvc.ShowReasonDlg("Deactivate Reason", maxLength: 100, reason: res.Result!.InactiveReason);
+            string? reason = await dlgSvc.ShowReasonDlg("Deactivate Reason", maxLength: 100, text: res.Result!.InactiveReason);
             // An empty or cancelled reason stops the command, because a deactivation always needs
             // a reason.
             if (string.IsNullOrEmpty(reason))

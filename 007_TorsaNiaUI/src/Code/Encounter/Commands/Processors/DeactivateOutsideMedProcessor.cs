@@ -39,7 +39,7 @@ namespace TorsaNia.UI.Code.Encounter.Commands.Processors
             }
             // The dialog starts with any earlier inactive reason and limits the reason to 100
             // characters.
-            string? reason = await dlgSvc.ShowReasonDlg("Deactivate Reason", maxLength: 100, reason: res.Result!.InactiveReason);
+            string? reason = await dlgSvc.ShowReasonDlg("Deactivate Reason", maxLength: 100, text: res.Result!.InactiveReason);
             // A null or empty reason, for example from a cancelled dialog, ends the command with
             // nothing saved.
             if (string.IsNullOrEmpty(reason))

@@ -34,7 +34,7 @@ namespace TorsaNia.UI.Code.Encounter.Commands.Processors
             // show confirm
             var conf = await dlgSvc.ShowConfirmation(question, false, ConfirmLabels.YesNo, "Confirm");
             // Only OK continues; No or closing the dialog returns a failure with nothing deleted.
-            if (conf != Shared.DialogResult.OK)
+            if (conf != DialogResult.Ok)
             {
                 return EncounterCommandResult.MakeFailure();
             }

@@ -34,14 +34,14 @@ namespace TorsaNia.UI.Code.Encounter.Commands.Processors
         public async Task<EncounterCommandResult> Process(EncounterModel encounter, DeletePpdCommand command)
         {
             // Check priv
-            if (!await prefUIHelperSvc.CheckPrefAccess(PrefName.PatientImmunizationDelete, actionNameSingular: "delete PPDs"))
+            if (!await prefUIHelperSvc.CheckPrefAccess(PrefName.PatientImmunizationDelete, actionText: "delete PPDs"))
             {
                 return EncounterCommandResult.MakeFailure();
             }
 
             // Confirm
             var conf = await dialogSvc.ShowConfirmation("Are you sure you want to delete this PPD?", false, ConfirmLabels.YesNo, "Confirm");
-            if (conf != Shared.DialogResult.OK)
+            if (conf != DialogResult.Ok)
             {
                 return EncounterCommandResult.MakeFailure();
             }

@@ -40,7 +40,7 @@ public class RemoveInjuryProcessor : ProcessorBase
                 ConfirmLabels.YesNo, "Confirm");
 
             // bail if not confirmed
-            if (confirm != DialogResult.Yes)
+            if (confirm != DialogResult.Ok)
                 return EncounterCommandResult.MakeFailure();
 
             // The command supplies the encounter injury id; the encounter travels with it so the

@@ -235,7 +235,7 @@ public class ChartNote : Code.BaseComponent.PhsComponentBase, IDisposable
 
         // Matching "before" ignores case. Any other value, including null, places the form after
         // the part.
-        AddFormPlacement addPlacement = placement?.ToLower() == "before" ? AddFormPlacement.PlaceBeforePart : AddFormPlacement.PlaceAfterPart;
+        AddFormPlacement addPlacement = placement?.ToLower() == "before" ? AddFormPlacement.Before : AddFormPlacement.After;
         DropFormCommand addFormCommand = DropFormCommand.Create(partId, addPlacement, currentDraggedFrm);
         await this.EncounterSvc.ProcessCommand(addFormCommand);
     }

@@ -3,7 +3,6 @@ using DevExpress.Blazor;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using TorsaNia.UI.Code.BaseComponent;
-using TorsaNia.UI.Code.Common;
 using TorsaNia.UI.Code.Controls.Editors;
 using TorsaNia.UI.Code.Data.Encounter;
 using TorsaNia.UI.Shared.Dialogs;

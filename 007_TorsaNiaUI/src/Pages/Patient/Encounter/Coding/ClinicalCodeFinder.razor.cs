@@ -17,10 +17,8 @@ using TorsaNia.UI.Code.Data.Lookup;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Data.Prefs.Enums;
 using TorsaNia.UI.Code.Encounter;
-using TorsaNia.UI.Code.Encounter.Rendering;
 using TorsaNia.UI.Code.Json;
 using TorsaNia.UI.Code.Processing;
-using TorsaNia.UI.Pages.Components;
 using TorsaNia.UI.Shared;
 
 namespace TorsaNia.UI.Pages.Patient.Encounter.Coding;
@@ -626,7 +624,7 @@ public class ClinicalCodeFinder : CyvirenSearchableComponentBase, IDisposable
             var folders = await this.CodeFolderRepo.GetClinicalCodeFolders(args);
             // Each folder is cloned before it is stored, so toggling IsOpen changes only this
             // component's copy. The result is not checked for Success before Result is read.
-            folders.Result.OrderBy(x => x.Name).ForEach(x => this.folders.Add(x.Clone()));
+            folders.Result.OrderBy(x => x.Name).ForEach(x => this.folders.Add(Code.Json.JsonHelper.Clone(x)));
         });
     }	
 

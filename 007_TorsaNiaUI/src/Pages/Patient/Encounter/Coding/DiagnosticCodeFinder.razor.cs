@@ -17,7 +17,6 @@ using TorsaNia.UI.Code.Json;
 using TorsaNia.UI.Code.Encounter;
 using TorsaNia.UI.Code.Controls;
 using TorsaNia.UI.Code.Controls.Editors;
-using TorsaNia.UI.Code.Guard;
 using TorsaNia.UI.Code.Data.Encounter.Diagnosis;
 
 namespace TorsaNia.UI.Pages.Patient.Encounter.Coding
@@ -581,7 +580,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding
 
             await ProcessingSvc.ShowAndInvoke(async () =>
             {
-                (await CodeFolderRepo.GetDiagCodeFolders(args)).Result.OrderBy(x => x.Name).ForEach(x => Folders.Add(x.Clone()));
+                (await CodeFolderRepo.GetDiagCodeFolders(args)).Result.OrderBy(x => x.Name).ForEach(x => Folders.Add(Code.Json.JsonHelper.Clone(x)));
             });
         }
 

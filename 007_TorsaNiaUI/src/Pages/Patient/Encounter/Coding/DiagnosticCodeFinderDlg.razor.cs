@@ -4,7 +4,6 @@ using DevExpress.Blazor;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
-using DevExpress.Blazor.Themes;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Controls;
 using TorsaNia.UI.Code.Data;

@@ -185,7 +185,7 @@ public class EncounterHealthResourceFinderDlg : DialogComponentBase
     /// </summary>
     private async void RemovePatientHealth(EncounterPatientHealthModel vm)
     {
-        if (await DlgSvc.DeleteObjectConfirmation("Health Resource", vm.Name) == DialogActionResult.Yes)
+        if (await DlgSvc.DeleteObjectConfirmation("Health Resource", vm.Name) == DialogResult.Ok)
         {
             var model = new DeletePatientHealthModel
             {

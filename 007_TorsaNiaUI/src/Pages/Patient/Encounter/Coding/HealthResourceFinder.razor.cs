@@ -303,7 +303,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding
             var res = await dlgSvc.DeleteObjectConfirmation("Health Resource", vm.Name);
             // Deletion goes ahead only when the dialog returns OK; any other result leaves the
             // record unchanged.
-            if (res == Code.Data.DialogResult.OK)
+            if (res == Code.Dialogs.DialogResult.Ok)
             {
                 DeletePatientHealthModel model = new()
                 {

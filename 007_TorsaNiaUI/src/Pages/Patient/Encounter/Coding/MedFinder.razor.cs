@@ -70,7 +70,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding
             set
             {
                 searchText = value;
-                this.debouncer.Trigger(() => DoSearch(), delayMs: 500);
+                this.debouncer.Trigger(() => DoSearch(), delay: 500);
             }
         }
 
@@ -485,14 +485,14 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding
         private async Task AddMed(MedicationFavoriteModel mfvm)
         {
             var updated = await this.medHelperSvc
-                .AddMedFavorite(mfvm.MedicationFavoriteId!.Value, this.Encounter!, selectedDiagnosis: null);
+                .AddMedFavorite(mfvm.MedicationFavoriteId!.Value, this.Encounter!);
             if (updated != null)
                 await this.EncounterChanged.InvokeAsync(updated);
         }
         
         private async Task AddMed(MedicationFinderViewModel mfvm)
         {
-            var updated = await this.medHelperSvc.AddMed(mfvm, encounter: this.Encounter!, selectedDiagnosis: null);
+            var updated = await this.medHelperSvc.AddMed(mfvm, encounter: this.Encounter!);
             if (updated != null) await this.EncounterChanged.InvokeAsync(updated);
         }
 
@@ -501,7 +501,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding
             if (!med.MedicationId.HasValue) return;
             Dictionary<string, object?> dict = new()
             {
-                { "Medication", med.Clone() },
+                { "Medication", Code.Json.JsonHelper.Clone(med) },
                 { "Encounter", this.Encounter! },
             };
 
@@ -518,7 +518,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding
 
         private async Task RemoveMedAsync(MedicationModel med)
         {
-            if (await this.dlgSvc.DeleteObjectConfirmation("Medication", med.Description!) != DlgResult.Yes)
+            if (await this.dlgSvc.DeleteObjectConfirmation("Medication", med.Description!) != DialogResult.Ok)
             {
                 return;
             }
@@ -563,7 +563,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding
             this.folders.Clear();
             serviceResult.OrderBy(x => x.Name).ForEach(x =>
                 {
-                    this.folders.Add(x.Clone());
+                    this.folders.Add(Code.Json.JsonHelper.Clone(x));
                 }
             );
         }

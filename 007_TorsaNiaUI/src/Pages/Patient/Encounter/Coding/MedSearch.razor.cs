@@ -157,7 +157,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding
 
 			// Favourites replace the folder and result views entirely, and the filter text is
 			// passed on to that list.
-			if (initialized && searchType == MedFinderSearchType.FavoritesAndRecent)
+			if (initialized && searchType == MedFinderSearchType.Favorites)
 			{
 				builder.OpenElement(5, "div");
 				builder.AddAttribute(6, "class", "mt-2");
@@ -448,7 +448,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding
 						SearchText = this.SearchText
 					};
 					return await MfRepo.FindLocalInventory(localInventorArgs);
-				// Any type without a case here, FavoritesAndRecent included, throws instead of
+				// Any type without a case here, Favorites included, throws instead of
 				// returning a result.
 				default:
 					throw new System.ArgumentException($"Unexpected SearchType : {SearchType}.");
@@ -481,7 +481,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding
 		private async System.Threading.Tasks.Task SetupCodeFolders()
 		{
 			// Favourites use their own list, so no folders are loaded for them.
-			if (this.searchType == TorsaNia.UI.Code.Data.Encounter.Medications.MedFinderSearchType.FavoritesAndRecent)
+			if (this.searchType == TorsaNia.UI.Code.Data.Encounter.Medications.MedFinderSearchType.Favorites)
 			{
 				return;
 			}

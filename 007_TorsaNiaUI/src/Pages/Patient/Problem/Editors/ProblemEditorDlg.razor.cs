@@ -6,7 +6,6 @@ using Microsoft.AspNetCore.Components.Web;
 using DevExpress.Blazor;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Data;
-using TorsaNia.UI.Code.Data.Api;
 using TorsaNia.UI.Code.Data.Problem;
 using TorsaNia.UI.Shared.Dialogs;
 using Blazored.Modal.Services;

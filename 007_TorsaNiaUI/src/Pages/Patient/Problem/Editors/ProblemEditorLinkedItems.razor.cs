@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using TorsaNia.UI.Code.BaseComponent;
-using TorsaNia.UI.Code.Controls.Dialogs;
 using TorsaNia.UI.Code.Controls.Editors;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Encounter;
@@ -420,7 +419,7 @@ public class ProblemEditorLinkedItems : CyvirenSelectableGridBase<ProblemLinkedI
         // The dialog works on a copy, so cancelling leaves the grid row untouched.
         var parameters = new Dictionary<string, object>
         {
-            { "LinkedItem", item.Clone() }
+            { "LinkedItem", Code.Json.JsonHelper.Clone(item) }
         };
 
         var result = await DlgSvc.ShowDlg<LinkedItemEditorDlg, ProblemLinkedItemViewModel>($"Patient Problem {item.FriendlyName} Editor", parameters, ModalDlgSizes.Small);

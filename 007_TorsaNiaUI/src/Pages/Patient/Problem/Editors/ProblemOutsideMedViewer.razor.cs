@@ -4,7 +4,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Medication;
-using TorsaNia.UI.Code.Services;
 using TorsaNia.UI.Pages.Patient.Medication.Outside;
 
 namespace TorsaNia.UI.Pages.Patient.Problem.Editors;

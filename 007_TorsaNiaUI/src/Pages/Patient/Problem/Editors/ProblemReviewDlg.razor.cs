@@ -9,8 +9,6 @@ using TorsaNia.UI.Code.Data.Encounter;
 using TorsaNia.UI.Code.Data.Patient;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Data.Problem;
-using TorsaNia.UI.Code.Extensions;
-using TorsaNia.UI.Code.Shared;
 using TorsaNia.UI.Shared.Dialogs;
 using System.ComponentModel.DataAnnotations;
 using System.Linq.Expressions;

@@ -1,13 +1,15 @@
 using DevExpress.Blazor;
+using Microsoft.AspNetCore.Components;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Data.Patient.AdditionalDemographics;
-using TorsaNia.UI.Code.Util.Extensions;
+using TorsaNia.UI.Code.Util;
 using System;
 using System.Collections.ObjectModel;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using TorsaNia.UI.Code.Dialogs;
 using TorsaNia.UI.Shared.Dialogs;
+using TorsaNia.UI.Pages.Patient.Demographics;
 using Telerik.DataSource.Extensions;
 
 #pragma warning disable 1591

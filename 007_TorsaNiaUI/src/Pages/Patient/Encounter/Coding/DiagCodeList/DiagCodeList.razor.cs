@@ -1,8 +1,6 @@
 using DevExpress.Blazor;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Logging;
-using TorsaNia.Shared.Data.Lookup;
-using TorsaNia.Shared.Data.Patients;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Commands;
 using TorsaNia.UI.Code.Data.Encounter;
@@ -10,11 +8,8 @@ using TorsaNia.UI.Code.Data.Encounter.Diagnosis;
 using TorsaNia.UI.Code.Data.Lookup;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Encounter;
-using TorsaNia.UI.Code.Encounter.ClinicalCodeRequirements;
 using TorsaNia.UI.Code.Encounter.Coding;
 using TorsaNia.UI.Code.Encounter.Commands;
-using TorsaNia.UI.Code.Handlers;
-using TorsaNia.UI.Pages.Patient.Encounter.Coding.DiagCodeList.Dialogs;
 using TorsaNia.UI.Pages.Patient.Lab;
 using System.Diagnostics.CodeAnalysis;
 

@@ -24,6 +24,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using TorsaNia.UI.Code.Controls.Editors;
 
 namespace TorsaNia.UI.Pages.Patient.Encounter.Coding.DiagCodeList;
 
@@ -283,7 +284,7 @@ public class DiagnosesList : PhsComponentBase
         }
         // A clone is edited so the listed model is not altered unless the edit command applies the
         // change.
-        DiagnosisModel clone = selectedDiagnosis.Clone<DiagnosisModel>();
+        DiagnosisModel clone = Code.Json.JsonHelper.Clone(selectedDiagnosis);
         await EncounterSvc.ProcessCommand(new EditDiagCommand { Diagnosis = clone });
     }
 

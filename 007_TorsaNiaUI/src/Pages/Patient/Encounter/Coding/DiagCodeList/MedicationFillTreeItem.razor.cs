@@ -1,15 +1,12 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
-using TorsaNia.Shared.Data.Medications;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Medication;
 using TorsaNia.UI.Code.Data.Encounter.Medications;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Dialogs;
-using TorsaNia.UI.Components.Common;
 using DevExpress.Blazor;
 using TorsaNia.UI.Pages.Label;
-using TorsaNia.UI.Code.Extensions;
 
 namespace TorsaNia.UI.Pages.Patient.Encounter.Coding.DiagCodeList
 {

@@ -21,11 +21,6 @@ using TorsaNia.UI.Code.Encounter;
 using TorsaNia.UI.Code.Encounter.Coding;
 using TorsaNia.UI.Code.Encounter.Commands;
 using TorsaNia.UI.Code.Util;
-using TorsaNia.UI.Pages.Patient.Encounter.Coding.DiagCodeList.Immunization;
-using TorsaNia.UI.Pages.Patient.Encounter.Coding.DiagCodeList.Lab;
-using TorsaNia.UI.Pages.Patient.Encounter.Coding.DiagCodeList.Medication;
-using TorsaNia.UI.Pages.Patient.Encounter.Coding.DiagCodeList.Radiology;
-using TorsaNia.UI.Pages.Patient.Encounter.Provider.HealthResource;
 
 namespace TorsaNia.UI.Pages.Patient.Encounter.Coding.DiagCodeList;
 

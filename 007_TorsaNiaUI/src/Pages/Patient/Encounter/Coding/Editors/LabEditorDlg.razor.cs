@@ -9,7 +9,6 @@ using TorsaNia.UI.Code.Controls.Editors;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Encounter;
 using TorsaNia.UI.Code.Data.Encounter.Labs;
-using TorsaNia.UI.Code.Data.Encounter.Orders;
 using TorsaNia.UI.Code.Data.Lookup;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Data.User;

@@ -5,17 +5,14 @@ using DevExpress.Blazor;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using TorsaNia.UI.Code.BaseComponent;
-using TorsaNia.UI.Code.Controls.Compound;
 using TorsaNia.UI.Code.Controls.Editors;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Encounter;
 using TorsaNia.UI.Code.Data.Encounter.Diagnosis;
-using TorsaNia.UI.Code.Data.Encounter.HealthHistory.SurgicalHistory;
 using TorsaNia.UI.Code.Data.Encounter.Medications;
 using TorsaNia.UI.Code.Data.Medication;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Dialogs;
-using TorsaNia.UI.Code.Enums;
 using TorsaNia.UI.Shared.Dialogs;
 
 namespace TorsaNia.UI.Pages.Patient.Encounter.Coding.Editors
@@ -90,7 +87,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding.Editors
             // requiring it.
             bool canSign = Medication?.MedicationId.HasValue == true;
             if (canSign)
-                canSign = (await MedRepo.RequiresSigning(Medication.MedicationId.Value))?.Result ?? false;
+                canSign = (await MedRepo.RequiresSigning(Medication.MedicationId.Value))?.Result?.Value ?? false;
 
             CanSign = canSign;
         }
@@ -99,12 +96,12 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding.Editors
         {
             var signRes = await MedHelper.SignMed(Medication);
 
-            if (!signRes.success)
+            if (!signRes.Item1)
                 return;
 
             // Signing returns a replaced model, which is taken before signability is checked
             // again.
-            Medication = signRes.medication;
+            Medication = signRes.Item2;
 
             await UpdateCanSign();
         }
