@@ -8,8 +8,6 @@ using SelveMex.Common.Shared;
 using SelveMex.Common.Shared.Util;
 using SelveMex.Common.Shared.Validation;
 using TorsaNia.Common.BLL.Scheduling;
-using TorsaNia.Common.Shared.WebApi.Data;
-using TorsaNia.Shared.MasterLists;
 using EvmeTra.WebAPI.Common.Data;
 using EvmeTra.WebAPI.Common.Models;
 
@@ -28,6 +26,7 @@ namespace TorsaNia.Web.Models.Appointment
             // This is a copy, so later edits to the model list do not touch the entity until
             // MapToEntity.
             this.DivisionAccessIds = bll.DivisionAccessIDs.ToList();
+            this.RowVersion = bll.RowVersion;
 
             // A reason with no id comes out as -1, so the list keeps one entry per reason.
             bll.Reasons.ForEach(r => this.ReasonForAppointmentIds.Add(r.ReasonForAppointmentId ?? -1));
@@ -57,21 +56,25 @@ namespace TorsaNia.Web.Models.Appointment
         [PropertyDescription(Label = "Schedule Exceptions Hash")]
         public int ScheduleExceptionsHash { get; set; }
 
+        /// <summary>The version of the appointment the client read, checked before a change is saved.</summary>
+        [PropertyDescription(Label = "Row Version")]
+        public string RowVersion { get; set; }
+
         [PropertyDescription(Label = "Division Access Ids")]
         public List<int> DivisionAccessIds { get; } = new List<int>();
 
-        [TypeScriptCodeGenReference("PatientAppt")]
+        [TypeScriptCodeGenReference("PatientAppt", "")]
         [PropertyDescription(Label = "Patient Appointments")]
         public List<PatientApptModel> PatientAppts { get; set; } = new List<PatientApptModel>();
 
-        [TypeScriptCodeGenReference("SchedulingException")]
+        [TypeScriptCodeGenReference("SchedulingException", "")]
         [PropertyDescription(Label = "Scheduling Exceptions")]
         public List<SchedulingExceptionModel> SchedulingExceptions { get; set; } = new List<SchedulingExceptionModel>();
 
         [PropertyDescription(Label = "Reason For Appointment Ids")]
         public List<int> ReasonForAppointmentIds { get; } = new List<int>();
 
-        [TypeScriptCodeGenReference("RecurrencePatternModel")]
+        [TypeScriptCodeGenReference("RecurrencePatternModel", "")]
         [PropertyDescription(Label = "Recurrence Pattern")]
         public RecurrencePattern RecurrencePattern { get; set; }
 
@@ -81,7 +84,7 @@ namespace TorsaNia.Web.Models.Appointment
         [PropertyDescription(Label = "Change Source", Required = true)]
         public AppointmentChangeSource? ChangeSource { get; set; }
 
-        protected override void InternalValidate()
+        protected override bool InternalValidate()
         {
             base.InternalValidate();
 
@@ -121,6 +124,7 @@ namespace TorsaNia.Web.Models.Appointment
             {
                 ValidationErrors.Add(new BaseValidationError("You must select at least one Provider or Other Resource."));
             }
+            return ValidationErrors.Count == 0;
         }
     }
 

@@ -4,10 +4,8 @@ using System.Web;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Task;
 using SelveMex.Common.Shared;
-using SelveMex.Common.Shared.Database;
 using SelveMex.Common.Shared.Util;
 using EvmeTra.WebAPI.Common.Data;
-using EvmeTra.WebAPI.Common.Data.Filters;
 using EvmeTra.WebAPI.Common.Models;
 
 namespace TorsaNia.Web.Models.Lookup
@@ -21,6 +19,12 @@ namespace TorsaNia.Web.Models.Lookup
 		/// </summary>
 		[PropertyDescription(Label = "Applicable Division")]
 		public List<int> DivisionIds { get; set; } = new List<int>();
+
+		/// <summary>
+		/// The row version is carried as text so it can be sent back unchanged with an update.
+		/// </summary>
+		[PropertyDescription(Label = "RowVersion")]
+		public string RowVersion { get; set; }
 
 		public TaskTagModel()
 			: base()

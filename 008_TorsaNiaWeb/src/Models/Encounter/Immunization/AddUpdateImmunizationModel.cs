@@ -90,7 +90,7 @@ namespace TorsaNia.Web.Models.Encounter.Immunization
         public List<string> Modifiers { get; set; } = new List<string>();
 
         [PropertyDescription(Label = "Lot Allocation")]
-        [TypeScriptCodeGenReference("LotAllocation")]
+        [TypeScriptCodeGenReference("LotAllocation", "")]
         public LotAllocationModel LotAllocation { get; set; } = new LotAllocationModel();
 
         [PropertyDescription(Label = "Allocate Later")]

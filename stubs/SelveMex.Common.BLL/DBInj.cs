@@ -1,5 +1,5 @@
-// Stand-in for the framework's plain table access: columns of rows by predicates, and a row deleted by its key.
-using System.Collections.Generic;
+// Stand-in for the framework's plain table access: selects chosen columns of a table by predicates and
+// deletes a row by its key, with the values as parameters.
 using System.Data;
 using System.Linq;
 using SelveMex.Common.DAL;
@@ -11,21 +11,27 @@ namespace SelveMex.Common.BLL
 {
     public interface IDB
     {
-        /// <summary>The named columns of the rows matching every predicate, ordered by sortExpression ("COL [DESC], ...").</summary>
+        /// <summary>The fields of the table's rows matching every predicate, ordered by sortExpression ("COL [DESC], ...").</summary>
         DataSet Search(string tableName, string[] fieldNames, string sortExpression, params Predicate[] predicates);
 
-        /// <summary>Deletes the row whose key column holds id, in the transaction.</summary>
+        /// <summary>Deletes the row whose keyField holds id, in the transaction.</summary>
         void Delete(TransBLL trans, string tableName, string keyField, int id);
+
+        /// <summary>Runs a query whose values are the parameters @p0, @p1, ... (an end-user report's own SQL).</summary>
+        DataSet Execute(string sql, System.Collections.Generic.IList<object> values);
     }
 
-    public class DBSvc : IDB
+    public class DBInj : IDB
     {
         private readonly string connectionString;
 
-        public DBSvc([ConnectionString] string connectionString)
+        public DBInj([ConnectionString] string connectionString)
         {
             this.connectionString = connectionString;
         }
+
+        public DataSet Execute(string sql, System.Collections.Generic.IList<object> values) =>
+            new BaseDAL(new DALConfig(connectionString)).AdHocSelect(sql, "QUERY", values);
 
         public DataSet Search(string tableName, string[] fieldNames, string sortExpression, params Predicate[] predicates)
         {
@@ -36,14 +42,14 @@ namespace SelveMex.Common.BLL
                          + dal.BuildWhereClause(predicates);
             if (!string.IsNullOrWhiteSpace(sortExpression))
                 sql += " ORDER BY " + string.Join(", ", sortExpression.Split(',').Select(s => s.Trim().Split(' '))
-                           .Select(w => BaseDAL.SqlName(w[0]) + (w.Length > 1 && w[1].ToUpperInvariant() == "DESC" ? " DESC" : "")));
+                    .Select(w => BaseDAL.SqlName(w[0]) + (w.Length > 1 && w[1].ToUpperInvariant() == "DESC" ? " DESC" : "")));
             return dal.AdHocSelect(sql, tableName, values.PredicateValues);
         }
 
         public void Delete(TransBLL trans, string tableName, string keyField, int id)
         {
             new BaseDAL().Execute(trans.TransDAL, "DELETE FROM " + BaseDAL.SqlName(tableName) + " WHERE " + BaseDAL.SqlName(keyField) + " = @p0",
-                new List<object> { id });
+                new object[] { id });
         }
     }
 }
