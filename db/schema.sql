@@ -3333,6 +3333,7 @@ CREATE VIEW appointment_finder_view AS
            NULL AS has_images,
            m.primary_provider_id,
            m.division_id,
+           m.whiteboard_note,
            m.create_user,
            m.create_date,
            m.update_user,

@@ -310,6 +310,7 @@ namespace SelveMex.Common.BLL.Encounter
             p.ShortDescription = code.ShortDescription;
             p.OrderUserId = user.DravivelUserId;
             p.Units = 1;
+            p.UnitsBilled = 0;
             p.Restricted = code.Restricted ?? false;
             p.ShowOnStatement = code.ShowOnStatement ?? false;
             p.IncludedInLocalInventory = (code as ProcedureCodeBLL)?.IncludeInLocalInventory ?? false;

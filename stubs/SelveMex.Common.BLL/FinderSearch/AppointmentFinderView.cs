@@ -57,6 +57,7 @@ namespace SelveMex.Common.BLL.FinderSearch
         [PropertyDescription(FieldName = "HAS_IMAGES", Label = "Images")] public string HasImages { get; set; }
         [PropertyDescription(FieldName = "PRIMARY_PROVIDER_ID", Label = "Primary Provider Id")] public int? PrimaryProviderId { get; set; }
         [PropertyDescription(FieldName = "DIVISION_ID", Label = "Division Id")] public int? DivisionId { get; set; }
+        [PropertyDescription(FieldName = "WHITEBOARD_NOTE", Label = "Whiteboard Note")] public string WhiteboardNote { get; set; }
 
         /// <summary>What a check-in notification tells: who checked in, when, for which appointment.</summary>
         public string AlertText => string.Format("{0} checked in at {1:h:mm tt} for the {2:h:mm tt} appointment{3}.",

@@ -1,0 +1,144 @@
+using System;
+using System.Linq;
+using System.Net;
+using Newtonsoft.Json.Linq;
+using SelveMex.Common.BLL;
+using SelveMex.Common.BLL.Encounter;
+using SelveMex.Common.BLL.Lookup;
+using SelveMex.Common.BLL.Patient;
+using SelveMex.Common.Shared;
+using Xunit;
+
+namespace TorsaNia.Web.Tests
+{
+    /// <summary>
+    /// Jobs 9 and 14 to 17 through the Web API as the kernel builds it: an encounter opened and its
+    /// chart, the procedures, radiology orders and vitals recorded in it, and a patient's allergies.
+    /// </summary>
+    public class EncounterChartTests
+    {
+        private readonly string tag = TestData.Tag();
+
+        /// <summary>An encounter opened for a new patient through the Web API, as the encounter screen answers it.</summary>
+        private JToken OpenEncounter(WebApiHost api, PatientBLL patient)
+        {
+            var (status, encounter) = api.Post("api/Encounter", new
+            {
+                PatientId = patient.PatientId,
+                ChartTemplateId = 1,
+                DivisionId = 1,
+                ProviderId = api.User.DravivelUserId,
+                EncounterType = EncounterType.Other,
+                EncounterDate = DateTime.Now,
+                Active = true,
+            });
+            Assert.Equal(HttpStatusCode.OK, status);
+            return encounter;
+        }
+
+        /// <summary>The request's values with the encounter's note and the version of it the client read.</summary>
+        private static JObject InNote(JToken encounter, object values)
+        {
+            JObject o = JObject.FromObject(values);
+            o["EncounterNoteId"] = encounter["encounterNoteId"];
+            o["EncounterNoteRowVersion"] = encounter["encounterNoteRowVersion"];
+            return o;
+        }
+
+        [Fact]
+        public void Encounter_Opened_IsListedForThePatientAndReadWithItsChartNote()
+        {
+            PatientBLL patient = TestData.Patient(tag);
+            using (var api = new WebApiHost())
+            {
+                int id = (int)OpenEncounter(api, patient)["encounterId"];
+
+                var listed = api.Get("api/EncounterFinderView?PatientId=" + patient.PatientId).Body.Single();
+                Assert.Equal(new object[] { id, "Not Signed" }, new object[] { (int)listed["encounterId"], (string)listed["signOffStatus"] });
+                var (status, encounter) = api.Get("api/Encounter/" + id);
+                Assert.Equal(HttpStatusCode.OK, status);
+                Assert.NotNull((int?)encounter["encounterNoteId"]);
+                Assert.False((bool)encounter["locked"]);
+            }
+        }
+
+        [Fact]
+        public void Procedure_AddedToAnEncounter_IsListedForThePatientAndDeleted()
+        {
+            PatientBLL patient = TestData.Patient(tag);
+            ProcedureCodeBLL code = TestData.ClinicalCode<ProcedureCodeBLL>(tag.Substring(0, 8), tag + " wound care", ClinicalCodeType.Procedure);
+            using (var api = new WebApiHost())
+            {
+                JToken encounter = OpenEncounter(api, patient);
+                var (status, after) = api.Post("api/procedure", InNote(encounter, new { ClinicalCodeId = code.ClinicalCodeId, Units = 1, BillStatus = default(BillStatus), ShowOnStatement = false }));
+                Assert.Equal(HttpStatusCode.OK, status);
+                JToken procedure = after["procedures"].Single();
+
+                var listed = api.Get("api/PatientProcedureView?PatientId=" + patient.PatientId).Body.Single();
+                Assert.Equal(new object[] { tag + " wound care", 1 }, new object[] { (string)listed["description"], (int)listed["units"] });
+
+                Assert.Equal(HttpStatusCode.OK, api.Delete("api/procedure?ProcedureId=" + procedure["procedureId"] + "&EncounterNoteId=" + after["encounterNoteId"]
+                    + "&EncounterNoteRowVersion=" + after["encounterNoteRowVersion"]).Status);
+                Assert.Empty(api.Get("api/PatientProcedureView?PatientId=" + patient.PatientId).Body);
+            }
+        }
+
+        [Fact]
+        public void RadiologyOrder_AddedToAnEncounter_IsFoundForThePatient()
+        {
+            PatientBLL patient = TestData.Patient(tag);
+            RadiologyCodeBLL code = TestData.ClinicalCode<RadiologyCodeBLL>(tag.Substring(0, 8), tag + " chest x-ray", ClinicalCodeType.Radiology);
+            using (var api = new WebApiHost())
+            {
+                JToken encounter = OpenEncounter(api, patient);
+                var (status, after) = api.Post("api/Radiology", InNote(encounter, new { EncounterId = encounter["encounterId"], ClinicalCodeId = code.ClinicalCodeId, RequestStatus = default(RadRequestStatus), TestDate = DateTime.Today, ShowOnStatement = false, Note = "left side" }));
+                Assert.Equal(HttpStatusCode.OK, status);
+                Assert.Equal(tag + " chest x-ray", (string)after["radiologyOrders"].Single()["description"]);
+
+                var found = api.Get("api/RadiologyFinderView?PatientId=" + patient.PatientId).Body.Single();
+                Assert.Equal(new object[] { tag + " chest x-ray", true }, new object[] { (string)found["description"], (bool)found["hasNotes"] });
+            }
+        }
+
+        [Fact]
+        public void Vitals_TakenInAnEncounter_AreReadAndDeleted()
+        {
+            PatientBLL patient = TestData.Patient(tag);
+            using (var api = new WebApiHost())
+            {
+                JToken encounter = OpenEncounter(api, patient);
+                var (status, after) = api.Post("api/Vital", InNote(encounter, new { TimeVitalAcquired = DateTime.Now, Systolic = 120, Diastolic = 80, Pulse = 64 }));
+                Assert.Equal(HttpStatusCode.OK, status);
+                VitalBLL vital = TestData.Finder.Search<VitalBLL>("", new Predicate("PATIENT_ID", Operator.Equal, patient.PatientId)).Single();
+
+                var read = api.Get("api/Vital/" + vital.VitalId).Body;
+                Assert.Equal(new[] { 120, 80, 64 }, new[] { (int)read["systolic"], (int)read["diastolic"], (int)read["pulse"] });
+
+                Assert.Equal(HttpStatusCode.OK, api.Delete("api/Vital?VitalId=" + vital.VitalId + "&EncounterNoteId=" + after["encounterNoteId"]
+                    + "&EncounterNoteRowVersion=" + after["encounterNoteRowVersion"]).Status);
+                Assert.Empty(TestData.Finder.Search<VitalBLL>("", new Predicate("PATIENT_ID", Operator.Equal, patient.PatientId)));
+            }
+        }
+
+        [Fact]
+        public void Allergy_Recorded_IsActiveUntilDeactivated_AndADeactivationOfAnOlderVersionIsAnEditConflict()
+        {
+            PatientBLL patient = TestData.Patient(tag);
+            using (var api = new WebApiHost())
+            {
+                var (status, allergy) = api.Post("api/PatientAllergy", new { PatientId = patient.PatientId, AllergyType = AllergyType.DrugName, Description = tag + " penicillin", ReactionType = ReactionType.Allergy, Active = true });
+                Assert.Equal(HttpStatusCode.OK, status);
+                Assert.True((bool)api.Get("api/patientallergy/" + patient.PatientId + "/PatientHasActiveAllergies").Body["value"]);
+
+                var deactivate = new { PatientAllergyId = (int)allergy["patientAllergyId"], DeactivateReason = "resolved", RowVersion = (string)allergy["rowVersion"], UpdateEncounterNote = false };
+                PatientAllergyBLL meanwhile = TestData.Finder.Load<PatientAllergyBLL>(deactivate.PatientAllergyId);
+                meanwhile.Reaction = "hives";
+                meanwhile.Save();
+                Assert.Equal(HttpStatusCode.Conflict, api.Put("api/patientAllergy/deactivate", deactivate).Status);
+
+                Assert.Equal(HttpStatusCode.OK, api.Put("api/patientAllergy/deactivate", new { deactivate.PatientAllergyId, deactivate.DeactivateReason, meanwhile.RowVersion, UpdateEncounterNote = false }).Status);
+                Assert.False((bool)api.Get("api/patientallergy/" + patient.PatientId + "/PatientHasActiveAllergies").Body["value"]);
+            }
+        }
+    }
+}

@@ -1,0 +1,95 @@
+using System;
+using System.Linq;
+using System.Net;
+using Newtonsoft.Json.Linq;
+using SelveMex.Common.BLL;
+using SelveMex.Common.BLL.Appointment;
+using SelveMex.Common.BLL.Encounter;
+using SelveMex.Common.BLL.Lookup;
+using SelveMex.Common.BLL.Patient;
+using Xunit;
+
+namespace TorsaNia.Web.Tests
+{
+    /// <summary>
+    /// Jobs 5, 11 and 23 through the Web API as the kernel builds it: a patient's demographic record,
+    /// the medications a patient takes, and the whiteboard of today's checked-in appointments.
+    /// </summary>
+    public class PatientChartTests
+    {
+        private readonly string tag = TestData.Tag();
+
+        [Fact]
+        public void Patient_IsRegisteredReadAndEdited()
+        {
+            using (var api = new WebApiHost())
+            {
+                var (status, patient) = api.Post("api/Patient", new { LastName = tag, FirstName = "Ann", DateOfBirth = new DateTime(1999, 4, 5) });
+                Assert.Equal(HttpStatusCode.OK, status);
+                int id = (int)patient["patientId"];
+                Assert.Equal(tag + ", Ann", (string)api.Get("api/Patient/" + id).Body["displayName"]);
+
+                patient["firstName"] = "Anne";
+                Assert.Equal(HttpStatusCode.OK, api.Put("api/Patient", patient).Status);
+                Assert.Equal("Anne", TestData.Finder.Load<PatientBLL>(id).FirstName);
+            }
+        }
+
+        [Fact]
+        public void OutsideMedication_Reported_IsAmongThePatientsCurrentMedications()
+        {
+            PatientBLL patient = TestData.Patient(tag);
+            using (var api = new WebApiHost())
+            {
+                var (status, _) = api.Post("api/PatientOutsideMedication", new
+                {
+                    PatientId = patient.PatientId, Description = tag + " ibuprofen", OutsideMedicationType = OutsideMedicationType.NameOnly,
+                    Sig = "1 tab daily", StartDate = DateTime.Today, Active = true, Restricted = false
+                });
+                Assert.Equal(HttpStatusCode.OK, status);
+
+                var med = api.Get("api/MedicationView?PatientId=" + patient.PatientId).Body.Single();
+                Assert.Equal(new object[] { tag + " ibuprofen", "1 tab daily", true }, new object[] { (string)med["description"], (string)med["sig"], (bool)med["isCurrent"] });
+            }
+        }
+
+        [Fact]
+        public void Whiteboard_ShowsACheckedInAppointmentWithTheOrdersOfItsEncounter()
+        {
+            PatientBLL patient = TestData.Patient(tag);
+            PatientApptBLL appt = TestData.Factory.Create<PatientApptBLL>();
+            appt.PatientId = patient.PatientId;
+            appt.PatientDisplayName = patient.LastName;
+            appt.DivisionId = 1;
+            appt.AppointmentTypeId = 1;
+            appt.StartDate = DateTime.Now;
+            appt.EndDate = DateTime.Now.AddMinutes(15);
+            appt.CheckIn = DateTime.Now;
+            appt.ApptStatus = AppointmentStatus.Active;
+            appt.SchedulingSource = SchedulingSource.MainApplication;
+            appt.WalkIn = false;
+            appt.RestrictedAccess = false;
+            appt.DivisionAccessIDs.Add(1);
+            appt.Save();
+            ProcedureCodeBLL code = TestData.ClinicalCode<ProcedureCodeBLL>(tag.Substring(0, 8), tag + " splint", ClinicalCodeType.Procedure);
+            using (var api = new WebApiHost())
+            {
+                JToken encounter = api.Post("api/Encounter", new
+                {
+                    PatientId = patient.PatientId, AppointmentId = appt.AppointmentId, ChartTemplateId = 1, DivisionId = 1,
+                    ProviderId = api.User.DravivelUserId, EncounterType = EncounterType.Other, EncounterDate = DateTime.Now, Active = true,
+                }).Body;
+                Assert.Equal(HttpStatusCode.OK, api.Post("api/procedure", new
+                {
+                    EncounterNoteId = (int)encounter["encounterNoteId"], EncounterNoteRowVersion = (string)encounter["encounterNoteRowVersion"],
+                    ClinicalCodeId = code.ClinicalCodeId, Units = 1, BillStatus = default(BillStatus), ShowOnStatement = false
+                }).Status);
+
+                var (status, board) = api.Get("api/Whiteboard?IncludeUnRoomed=true");
+                Assert.Equal(HttpStatusCode.OK, status);
+                JToken row = board.Single(r => (int)r["patientId"] == patient.PatientId);
+                Assert.Equal(tag + " splint", (string)row["orders"].Single()["description"]);
+            }
+        }
+    }
+}
