@@ -17,13 +17,18 @@ namespace EvmeTra.WebAPI.Common.Models
 
         protected EntityModelBase(T bllObj)
         {
+            RowVersion = bllObj?.RowVersion;
         }
+
+        /// <summary>The version of the record the model was read at; a save onto a record changed since is an edit conflict.</summary>
+        public string RowVersion { get; set; }
 
         /// <summary>The entity's key; null for a record not saved yet.</summary>
         public abstract int? UniqueNumber { get; }
 
         public void MapToEntity(T entity)
         {
+            entity.SetRowVersion(RowVersion);
             InternalMapToEntity(entity);
         }
 

@@ -19,23 +19,6 @@ namespace TorsaNia.Web.Tests
     {
         private readonly string tag = TestData.Tag();
 
-        /// <summary>An encounter opened for a new patient through the Web API, as the encounter screen answers it.</summary>
-        private JToken OpenEncounter(WebApiHost api, PatientBLL patient)
-        {
-            var (status, encounter) = api.Post("api/Encounter", new
-            {
-                PatientId = patient.PatientId,
-                ChartTemplateId = 1,
-                DivisionId = 1,
-                ProviderId = api.User.DravivelUserId,
-                EncounterType = EncounterType.Other,
-                EncounterDate = DateTime.Now,
-                Active = true,
-            });
-            Assert.Equal(HttpStatusCode.OK, status);
-            return encounter;
-        }
-
         /// <summary>The request's values with the encounter's note and the version of it the client read.</summary>
         private static JObject InNote(JToken encounter, object values)
         {
@@ -51,7 +34,7 @@ namespace TorsaNia.Web.Tests
             PatientBLL patient = TestData.Patient(tag);
             using (var api = new WebApiHost())
             {
-                int id = (int)OpenEncounter(api, patient)["encounterId"];
+                int id = (int)TestData.OpenEncounter(api, patient)["encounterId"];
 
                 var listed = api.Get("api/EncounterFinderView?PatientId=" + patient.PatientId).Body.Single();
                 Assert.Equal(new object[] { id, "Not Signed" }, new object[] { (int)listed["encounterId"], (string)listed["signOffStatus"] });
@@ -69,7 +52,7 @@ namespace TorsaNia.Web.Tests
             ProcedureCodeBLL code = TestData.ClinicalCode<ProcedureCodeBLL>(tag.Substring(0, 8), tag + " wound care", ClinicalCodeType.Procedure);
             using (var api = new WebApiHost())
             {
-                JToken encounter = OpenEncounter(api, patient);
+                JToken encounter = TestData.OpenEncounter(api, patient);
                 var (status, after) = api.Post("api/procedure", InNote(encounter, new { ClinicalCodeId = code.ClinicalCodeId, Units = 1, BillStatus = default(BillStatus), ShowOnStatement = false }));
                 Assert.Equal(HttpStatusCode.OK, status);
                 JToken procedure = after["procedures"].Single();
@@ -90,7 +73,7 @@ namespace TorsaNia.Web.Tests
             RadiologyCodeBLL code = TestData.ClinicalCode<RadiologyCodeBLL>(tag.Substring(0, 8), tag + " chest x-ray", ClinicalCodeType.Radiology);
             using (var api = new WebApiHost())
             {
-                JToken encounter = OpenEncounter(api, patient);
+                JToken encounter = TestData.OpenEncounter(api, patient);
                 var (status, after) = api.Post("api/Radiology", InNote(encounter, new { EncounterId = encounter["encounterId"], ClinicalCodeId = code.ClinicalCodeId, RequestStatus = default(RadRequestStatus), TestDate = DateTime.Today, ShowOnStatement = false, Note = "left side" }));
                 Assert.Equal(HttpStatusCode.OK, status);
                 Assert.Equal(tag + " chest x-ray", (string)after["radiologyOrders"].Single()["description"]);
@@ -106,7 +89,7 @@ namespace TorsaNia.Web.Tests
             PatientBLL patient = TestData.Patient(tag);
             using (var api = new WebApiHost())
             {
-                JToken encounter = OpenEncounter(api, patient);
+                JToken encounter = TestData.OpenEncounter(api, patient);
                 var (status, after) = api.Post("api/Vital", InNote(encounter, new { TimeVitalAcquired = DateTime.Now, Systolic = 120, Diastolic = 80, Pulse = 64 }));
                 Assert.Equal(HttpStatusCode.OK, status);
                 VitalBLL vital = TestData.Finder.Search<VitalBLL>("", new Predicate("PATIENT_ID", Operator.Equal, patient.PatientId)).Single();

@@ -54,6 +54,47 @@ namespace TorsaNia.Web.Tests
         }
 
         [Fact]
+        public void Medication_OrderedInAnEncounterFromTheDrugFinder_IsReadAndDiscontinued()
+        {
+            PatientBLL patient = TestData.Patient(tag);
+            var drug = TestData.Factory.Create<SelveMex.Common.BLL.Medication.MedicationFinderView>();
+            drug.Medid = new Random().Next(100000000, int.MaxValue);
+            drug.Description = tag + " cetirizine 10 mg tablet";
+            drug.Code = tag.Substring(0, 8);
+            drug.MedicationType = MedicationType.InHouse;
+            drug.Quantity = 30;
+            drug.Sig = "1 tablet daily";
+            drug.Save();
+            using (var api = new WebApiHost())
+            {
+                JToken encounter = TestData.OpenEncounter(api, patient);
+                var (status, draft) = api.Get("api/medication/newFromMedId/" + (int)MedicationType.InHouse + "/" + encounter["encounterId"] + "/" + drug.Medid);
+                Assert.Equal(HttpStatusCode.OK, status);
+                Assert.Equal("1 tablet daily", (string)draft["sig"]);
+                draft["refills"] = 0;
+                draft["dispenseAsWritten"] = false;
+                draft["billable"] = false;
+                draft["showOnStatement"] = false;
+
+                var (saved, after) = api.Post("api/medication", new
+                {
+                    EncounterNoteId = (int)encounter["encounterNoteId"], EncounterNoteRowVersion = (string)encounter["encounterNoteRowVersion"], Medication = draft
+                });
+                Assert.Equal(HttpStatusCode.OK, saved);
+                JToken med = after["medications"].Single();
+                Assert.Equal(tag + " cetirizine 10 mg tablet", (string)api.Get("api/medication/" + med["medicationId"]).Body["description"]);
+
+                Assert.Equal(HttpStatusCode.OK, api.Post("api/medication/discontinue", new
+                {
+                    EncounterNoteId = (int)after["encounterNoteId"], EncounterNoteRowVersion = (string)after["encounterNoteRowVersion"],
+                    MedicationId = (int)med["medicationId"], Description = (string)med["description"], RowVersion = (string)med["rowVersion"],
+                    DiscontinuedReason = "no longer needed", UpdateEncounterNote = true
+                }).Status);
+                Assert.True((bool)api.Get("api/medication/" + med["medicationId"]).Body["isDiscontinued"]);
+            }
+        }
+
+        [Fact]
         public void Whiteboard_ShowsACheckedInAppointmentWithTheOrdersOfItsEncounter()
         {
             PatientBLL patient = TestData.Patient(tag);
@@ -74,11 +115,7 @@ namespace TorsaNia.Web.Tests
             ProcedureCodeBLL code = TestData.ClinicalCode<ProcedureCodeBLL>(tag.Substring(0, 8), tag + " splint", ClinicalCodeType.Procedure);
             using (var api = new WebApiHost())
             {
-                JToken encounter = api.Post("api/Encounter", new
-                {
-                    PatientId = patient.PatientId, AppointmentId = appt.AppointmentId, ChartTemplateId = 1, DivisionId = 1,
-                    ProviderId = api.User.DravivelUserId, EncounterType = EncounterType.Other, EncounterDate = DateTime.Now, Active = true,
-                }).Body;
+                JToken encounter = TestData.OpenEncounter(api, patient, appt.AppointmentId);
                 Assert.Equal(HttpStatusCode.OK, api.Post("api/procedure", new
                 {
                     EncounterNoteId = (int)encounter["encounterNoteId"], EncounterNoteRowVersion = (string)encounter["encounterNoteRowVersion"],

@@ -60,6 +60,24 @@ namespace TorsaNia.Web.Tests
             return e;
         }
 
+        /// <summary>An encounter of the patient opened through the Web API (from the appointment given), as the encounter screen answers it.</summary>
+        public static Newtonsoft.Json.Linq.JToken OpenEncounter(WebApiHost api, PatientBLL patient, int? appointmentId = null)
+        {
+            var (status, encounter) = api.Post("api/Encounter", new
+            {
+                PatientId = patient.PatientId,
+                AppointmentId = appointmentId,
+                ChartTemplateId = 1,
+                DivisionId = 1,
+                ProviderId = api.User.DravivelUserId,
+                EncounterType = EncounterType.Other,
+                EncounterDate = DateTime.Now,
+                Active = true,
+            });
+            Xunit.Assert.Equal(System.Net.HttpStatusCode.OK, status);
+            return encounter;
+        }
+
         /// <summary>A user of the seeded division without global restricted access.</summary>
         public static DravivelUserBLL User(string userName)
         {

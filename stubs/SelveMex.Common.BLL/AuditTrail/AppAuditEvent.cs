@@ -371,5 +371,6 @@ namespace SelveMex.Common.BLL
         RenewalCreate = MedicationRenewal,
         DURConflict = DURAcknowledged,
         PATIENT_ACCESSED = DemographicsViewed,
+        AccessedInfoButton = InfobuttonViewed,
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the drug database's search arguments, search results and dosing instructions (sigs), as the models copy them.
+// Stand-in for the drug database's search arguments, search results and dosing instructions (sigs), as the models copy them, and its search (no drug database is reached: nothing is found).
 namespace SelveMex.Common.BLL.FDB
 {
     public class DrugSearchArgs
@@ -43,5 +43,19 @@ namespace SelveMex.Common.BLL.FDB
         public string IndicationDescription { get; set; }
         public string DoseLowUnitDescription { get; set; }
         public decimal? DoseLow { get; set; }
+    }
+}
+
+namespace SelveMex.Common.BLL.FDB
+{
+    using System.Collections.Generic;
+
+    /// <summary>The drug database's search: no drug database is reached here, so no drug is found.</summary>
+    public static class DrugSearch
+    {
+        public static List<DrugSearchResult> Search(DrugSearchArgs args) => new List<DrugSearchResult>();
+
+        /// <summary>The drug medId; null when the database does not have it.</summary>
+        public static DrugSearchResult SafeLoad(int? medId) => null;
     }
 }

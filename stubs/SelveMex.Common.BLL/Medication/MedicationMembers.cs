@@ -61,6 +61,13 @@ namespace SelveMex.Common.BLL.Medication
 
         public bool IsDiscontinued => Status == MedicationStatus.Discontinued;
 
+        /// <summary>The prescription has been signed.</summary>
+        public bool IsSigned => SignedDate.HasValue;
+
+        /// <summary>The prescription has been printed (the audit trail records it).</summary>
+        public bool WasPrinted() => !IsNew && new EntityFinder(ConnectionString).Search<AuditTrail.AppAuditBLL>("",
+            new Predicate("MEDICATION_ID", Operator.Equal, MedicationId), new Predicate("APP_AUDIT_EVENT", Operator.Equal, (int)AppAuditEvent.MedicationPrinted)).Any();
+
         /// <summary>A prescription sent to a pharmacy is signed first, unless it has been signed.</summary>
         public bool RequiresSigning => MedicationType == BLL.MedicationType.OutsidePharmacy && InterfaceId.HasValue && !SignedDate.HasValue;
 

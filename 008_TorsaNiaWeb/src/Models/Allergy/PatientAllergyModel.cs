@@ -9,7 +9,7 @@ namespace TorsaNia.Web.Models.Allergy
     public class PatientAllergyModel : PatientAllergyModelBase
     {
         public PatientAllergyModel() { }
-        public PatientAllergyModel(PatientAllergyBLL entity) : base(entity) { RowVersion = entity.RowVersion; }
+        public PatientAllergyModel(PatientAllergyBLL entity) : base(entity) { }
 
         protected override void InternalMapToEntity(PatientAllergyBLL entity)
         {
@@ -22,10 +22,6 @@ namespace TorsaNia.Web.Models.Allergy
         protected override bool InternalValidateAgainstEntity(PatientAllergyBLL entity)
             => PatientId == entity.PatientId && EncounterId == entity.EncounterId;
         
-        /// <summary>The version of the record the client read; a save of an older one is an edit conflict.</summary>
-        [PropertyDescription(Label = "Row Version")]
-        public string RowVersion { get; set; }
-
         [PropertyDescription(Label = "Encounter Note Id")]
         public int? EncounterNoteId { get; set; }
 

@@ -24,7 +24,7 @@ namespace TorsaNia.Web.Models.Medication
     {
         public PatientOutsideMedicationModel() { }
 
-        public PatientOutsideMedicationModel(PatientOutsideMedicationBLL entity) : base(entity) { RowVersion = entity.RowVersion; }
+        public PatientOutsideMedicationModel(PatientOutsideMedicationBLL entity) : base(entity) { }
 
         protected override void InternalMapToEntity(PatientOutsideMedicationBLL entity)
         {
@@ -41,10 +41,6 @@ namespace TorsaNia.Web.Models.Medication
         {
             return (PatientId == entity.PatientId);
         }
-
-        /// <summary>The version of the record the client read; a save of an older one is an edit conflict.</summary>
-        [PropertyDescription(Label = "Row Version")]
-        public string RowVersion { get; set; }
 
         [PropertyDescription(Label = "Encounter Note Id")]
         public int? EncounterNoteId { get; set; }

@@ -18,7 +18,7 @@ public class DrugSearchController : ApiController
 
     [CoverageExcludeAttribute]
     [HttpGet]
-    public HttpResponseMessage Get([FromUri]DrugSearchArgs drugSearch)
+    public HttpResponseMessage Get([FromUri]TorsaNia.Web.Models.Medication.DrugSearchArgs drugSearch)
     {
         var results = DrugSearch.Search(drugSearch.GetArgs())
             .Select(r => new TorsaNia.Web.Models.Medication.DrugSearchResult(r))

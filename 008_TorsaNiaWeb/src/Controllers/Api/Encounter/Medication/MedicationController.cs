@@ -21,6 +21,7 @@ using TorsaNia.Web.Util;
 using TorsaNia.Web.Util.Http;
 using TorsaNia.Web.Util.ResponseError;
 using EvmeTra.WebAPI.Common.Util.Http;
+using TorsaNia.Shared.Models.Common;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -1,0 +1,43 @@
+// Stand-in for the drug database's drug information link and DEA schedule (no drug database is reached here: no link is offered, and a drug's schedule is the one its last prescription recorded).
+using System.Collections.Generic;
+using System.Linq;
+using SelveMex.Common.BLL.Medication;
+using SelveMex.Common.Shared;
+
+namespace SelveMex.Common.BLL.FDB
+{
+    public class MedicationUrlResult
+    {
+        public string Url { get; set; }
+
+        public string Error { get; set; }
+    }
+
+    /// <summary>The address of the drug information page of a drug.</summary>
+    public class MedicationUrlBuilder
+    {
+        public MedicationUrlResult GetURLResult(int medId) =>
+            new MedicationUrlResult { Error = "No drug information source is available." };
+    }
+
+    /// <summary>The DEA schedule code of a drug (where the pharmacy given may differ, the same).</summary>
+    public class DEAClassCodeFetcher
+    {
+        private readonly IEntityFinder finder;
+
+        public DEAClassCodeFetcher(IEntityFinder finder)
+        {
+            this.finder = finder;
+        }
+
+        public string Fetch(int medId, int? outsidePharmacyId) =>
+            finder.Search<MedicationBLL>("MEDICATION_ID DESC", new Predicate("MEDID", Operator.Equal, medId), new Predicate("DEA_CODE", Operator.IsNotNull, null))
+                .Select(m => m.DeaCode).FirstOrDefault();
+    }
+
+    /// <summary>The DEA schedules of controlled substances.</summary>
+    public static class DEAControlledSubstances
+    {
+        public static readonly IReadOnlyList<string> Classes = new[] { "1", "2", "2N", "3", "3N", "4", "5" };
+    }
+}
