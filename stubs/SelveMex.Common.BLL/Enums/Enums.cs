@@ -3594,7 +3594,9 @@ namespace SelveMex.Common.BLL
         [Description("Female")]
         Female,
         [Description("Other")]
-        Other
+        Other,
+        // The other name callers give a male.
+        Males = Male,
     }
 
     public enum ImmDisease

@@ -1,4 +1,4 @@
-// Stand-in for the drug database's drug information link and DEA schedule (no drug database is reached here: no link is offered, and a drug's schedule is the one its last prescription recorded).
+// Stand-in for the drug database's drug information link, DEA schedule and dosing instructions (no drug database is reached here: no link is offered, a drug's schedule is the one its last prescription recorded, its sig the one the drug finder keeps).
 using System.Collections.Generic;
 using System.Linq;
 using SelveMex.Common.BLL.Medication;
@@ -39,5 +39,31 @@ namespace SelveMex.Common.BLL.FDB
     public static class DEAControlledSubstances
     {
         public static readonly IReadOnlyList<string> Classes = new[] { "1", "2", "2N", "3", "3N", "4", "5" };
+    }
+}
+
+namespace SelveMex.Common.BLL.FDB
+{
+    using System.Threading.Tasks;
+    using SelveMex.Common.BLL.Medication;
+
+    /// <summary>A drug's dosing instructions: here the one the drug finder keeps for it (common or not).</summary>
+    public class SigHelper
+    {
+        private readonly IEntityFinder finder;
+
+        public SigHelper(IEntityFinder finder)
+        {
+            this.finder = finder;
+        }
+
+        public Task<List<Sig>> GetSigs(int medId, bool onlyCommon)
+        {
+            MedicationFinderView drug = finder.SafeLoad<MedicationFinderView>(medId);
+            var sigs = new List<Sig>();
+            if (!string.IsNullOrEmpty(drug?.Sig))
+                sigs.Add(new Sig { FullOrderText = drug.Sig });
+            return Task.FromResult(sigs);
+        }
     }
 }

@@ -16,25 +16,71 @@ namespace SelveMex.Common.BLL.FDB
         int? Medid { get; }
 
         string Description { get; }
+
+        /// <summary>A drug entered by hand (none of the drug database's).</summary>
+        bool? Custom { get; }
+
+        /// <summary>The id the screening's findings name the drug by.</summary>
+        int InternalId { get; }
+
+        /// <summary>The drug database's id of the drug; empty for a drug named only.</summary>
+        string GetFDBDrugId();
     }
 
     /// <summary>A condition of the patient to screen drugs against.</summary>
     public interface IDURScreenCondition
     {
         string Description { get; }
+
+        /// <summary>Whether the condition comes from a diagnosis (only those have codes to screen).</summary>
+        bool IsDiagnosis { get; }
+
+        string Code { get; }
+    }
+
+    /// <summary>One finding of a screening: its kind, severity, the drugs (and allergen) it is about and its message.</summary>
+    public class DURResult
+    {
+        public string Allergen { get; set; }
+
+        public string Message { get; set; }
+
+        public List<int> DrugIds { get; set; } = new List<int>();
+
+        public DrugUtilizationResultType ResultType { get; set; }
+
+        public DrugUtilizationResultSeverity? Severity { get; set; }
+
+        public string SeverityText { get; set; }
+
+        public string SeverityCode { get; set; }
+
+        /// <summary>The drug database's text on the finding (none here).</summary>
+        public DURMonograph Monograph { get; set; }
+    }
+
+    public class DURMonograph
+    {
+        public string Summary { get; set; }
     }
 
     /// <summary>The findings of a screening; each needs the prescriber's confirmation.</summary>
-    public class DrugUtilizationReview
+    public class DrugUtilizationReview : IEnumerable<DURResult>
     {
-        public List<string> Findings { get; } = new List<string>();
+        public List<DURResult> Results { get; } = new List<DURResult>();
 
-        public bool RequiresConfirmation => Findings.Count > 0;
+        public List<string> Findings => Results.Select(r => r.Message).ToList();
+
+        public bool RequiresConfirmation => Results.Count > 0;
 
         /// <summary>The findings the institution's settings show (all of them).</summary>
         public DrugUtilizationReview FilterFromPrefs() => this;
 
         public override string ToString() => string.Join(Environment.NewLine, Findings);
+
+        public IEnumerator<DURResult> GetEnumerator() => Results.GetEnumerator();
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     /// <summary>What is screened for a patient: the current drugs and conditions.</summary>
@@ -85,10 +131,19 @@ namespace SelveMex.Common.BLL.FDB
             allergiesNotScreened = allergies.Where(a => a.Active != false && string.IsNullOrWhiteSpace(a.Description)).ToList();
             conditionsNotScreened = conditions.ToList();
             foreach (var group in list.Where(d => d.Medid.HasValue).GroupBy(d => d.Medid).Where(g => g.Count() > 1))
-                review.Findings.Add("Duplicate therapy: " + group.First().Description + " is given more than once.");
+                review.Results.Add(new DURResult
+                {
+                    ResultType = DrugUtilizationResultType.DuplicateTherapy, Severity = DrugUtilizationResultSeverity.DuplicateTherapy, SeverityText = "Duplicate Therapy",
+                    DrugIds = new List<int> { group.Key.Value }, Message = "Duplicate therapy: " + group.First().Description + " is given more than once.",
+                });
             foreach (PatientAllergyBLL allergy in allergies.Where(a => a.Active != false && !string.IsNullOrWhiteSpace(a.Description)))
                 foreach (IDURScreenDrug drug in list.Where(d => d.Description?.IndexOf(allergy.Description.Trim(), StringComparison.OrdinalIgnoreCase) >= 0))
-                    review.Findings.Add("Drug allergy: " + drug.Description + " matches the allergy " + allergy.Description + ".");
+                    review.Results.Add(new DURResult
+                    {
+                        ResultType = DrugUtilizationResultType.Allergy, Severity = DrugUtilizationResultSeverity.Allergy, SeverityText = "Allergy", Allergen = allergy.Description,
+                        DrugIds = drug.Medid.HasValue ? new List<int> { drug.Medid.Value } : new List<int>(),
+                        Message = "Drug allergy: " + drug.Description + " matches the allergy " + allergy.Description + ".",
+                    });
             return review;
         }
     }
@@ -100,10 +155,19 @@ namespace SelveMex.Common.BLL.Medication
 
     public partial class MedicationBLL : IDURScreenDrug
     {
+        public int InternalId => Medid.GetValueOrDefault();
+
+        public string GetFDBDrugId() => Medid?.ToString() ?? "";
     }
 
     public partial class PatientOutsideMedicationBLL : IDURScreenDrug
     {
+        /// <summary>An outside medication without a drug database id was entered by hand.</summary>
+        public bool? Custom => !Medid.HasValue;
+
+        public int InternalId => Medid.GetValueOrDefault();
+
+        public string GetFDBDrugId() => Medid?.ToString() ?? "";
     }
 }
 
@@ -113,5 +177,8 @@ namespace SelveMex.Common.BLL.Problem
 
     public partial class PatientProblemBLL : IDURScreenCondition
     {
+        public bool IsDiagnosis => SourceType == ProblemSource.Diagnosis;
+
+        public string Code => SourceCode;
     }
 }

@@ -36,6 +36,9 @@ namespace SelveMex.Common.BLL.Patient
         /// <summary>The allergies still active.</summary>
         public PatientAllergyBLL[] AllActiveAllergies => AllPatientAllergies.Where(a => a.Active == true).ToArray();
 
+        /// <summary>The patient is recorded as having no known allergies.</summary>
+        public bool NoKnownAllergies => AllPatientAllergies.Any(a => a.Active == true && a.AllergyType == AllergyType.NoKnownAllergies);
+
         public BindingListCachedDelete<SelveMex.Common.BLL.Encounter.ImmunizationBLL> AllImmunizations => Children<SelveMex.Common.BLL.Encounter.ImmunizationBLL>("PATIENT_ID");
     }
 

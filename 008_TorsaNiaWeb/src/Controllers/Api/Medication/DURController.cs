@@ -123,7 +123,7 @@ public class DURController : ApiController
     [NonAction]
     public HttpResponseMessage GetResult(DURRunnerResult durRunnerRunner)
     {
-        if (durRunnerRunner.ResultType == DURRunnerResultType.Error)
+        if (durRunnerRunner.ResultType == DURRunnerResultType.Failure)
         {
             return responseMaker.CreateBadRequestResponse(Request, durRunnerRunner.ErrorMessage);
         }
