@@ -363,7 +363,7 @@ namespace TorsaNia.UI.Code
 			//(not yet compiling) services.AddScoped<Vitals.IVitalRangeSvc, Vitals.VitalRangeSvc>();
 
 			// Lookups
-			//(not yet compiling) services.AddScoped<Data.Lookup.ILookupMgr, Lookup.LookupMgr>();
+			services.AddScoped<Data.Lookup.ILookupMgr, Lookup.LookupMgr>();
 
 			// Encounter Command precondition checker
 			//(not yet compiling) services.AddScoped<Encounter.Commands.ICommandDispatchPreconditionCheckerSvc, Encounter.Commands.CommandDispatchPreconditionCheckerSvc>();
@@ -444,7 +444,7 @@ namespace TorsaNia.UI.Code
 
 			// Registered as its own type on both sides, which is equivalent to the single-argument
 			// form. Consumers must inject TaskDispatcher itself.
-			services.AddScoped<Tasks.TaskDispatcher, Tasks.TaskDispatcher>();
+			//(needs what is not yet compiling) services.AddScoped<Tasks.TaskDispatcher, Tasks.TaskDispatcher>();
 
 			// EPCS
 			services.AddScoped<Medication.IEPCSSetupRepo, Medication.EPCSSetupRepo>();
@@ -453,7 +453,7 @@ namespace TorsaNia.UI.Code
 			// transient
 			//////////////////////////////////
 			// Encounter State
-			services.AddTransient<Encounter.IEncounterSvc, Encounter.EncounterSvc>();
+			//(needs what is not yet compiling) services.AddTransient<Encounter.IEncounterSvc, Encounter.EncounterSvc>();
 			// Transient, so each dispatcher holds its own processor instances and its own state.
 			// Two views of different encounters do not share a dispatcher.
 			//(not yet compiling) services.AddTransient<Encounter.Commands.IEncounterCommandDispatcher, Encounter.Commands.EncounterCommandDispatcher>();
