@@ -192,9 +192,9 @@ namespace TorsaNia.UI.Pages.User
             builder.AddComponentParameter(1, "Enabled", Mode != UserAccountListMode.UserMultiSelection
                 && Mode != UserAccountListMode.UserSingleSelection
                 && Mode != UserAccountListMode.EditProxy);
-            builder.AddComponentParameter(2, "Value", SearchArgsModel.Active);
-            builder.AddComponentParameter(3, "ValueChanged", EventCallback.Factory.Create<bool?>(this, new Action<bool?>(value => SearchArgsModel.Active = value)));
-            builder.AddComponentParameter(4, "ValueExpression", (Expression<Func<bool?>>)(() => SearchArgsModel.Active));
+            builder.AddComponentParameter(2, "Checked", SearchArgsModel.Active);
+            builder.AddComponentParameter(3, "CheckedChanged", EventCallback.Factory.Create<bool?>(this, new Action<bool?>(value => SearchArgsModel.Active = value)));
+            builder.AddComponentParameter(4, "CheckedExpression", (Expression<Func<bool?>>)(() => SearchArgsModel.Active));
             builder.CloseComponent();
         }
 
