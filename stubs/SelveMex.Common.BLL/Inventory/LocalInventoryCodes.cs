@@ -55,7 +55,7 @@ namespace SelveMex.Common.BLL.Lookup
             Code = view.Code ?? view.NDC;
             InputCode = view.InputCode;
             Labeler = view.Labeler;
-            PackageSize = view.PackageSize;
+            PackageSize = (decimal?)view.PackageSize;
             DefaultSig = view.Sig;
             DefaultRefills = view.Refills;
             DefaultDaysSupply = view.DaysSupply;
@@ -81,7 +81,7 @@ namespace SelveMex.Common.BLL.Lookup
     {
         [PropertyDescription(FieldName = "ON_HAND", Label = "On Hand")] public decimal? OnHand { get; set; }
 
-        public List<LILotBLL> AllLots => Children<LILotBLL>("CLINICAL_CODE_ID");
+        public ORMapping.BindingListCachedDelete<LILotBLL> AllLots => Children<LILotBLL>("CLINICAL_CODE_ID");
 
         public List<LILotBLL> GetDispensableLots() => DispensableLots.Of(AllLots);
     }
@@ -90,7 +90,7 @@ namespace SelveMex.Common.BLL.Lookup
     {
         [PropertyDescription(FieldName = "ON_HAND", Label = "On Hand")] public decimal? OnHand { get; set; }
 
-        public List<LILotBLL> AllLots => Children<LILotBLL>("CLINICAL_CODE_ID");
+        public ORMapping.BindingListCachedDelete<LILotBLL> AllLots => Children<LILotBLL>("CLINICAL_CODE_ID");
 
         public List<LILotBLL> GetDispensableLots() => DispensableLots.Of(AllLots);
     }

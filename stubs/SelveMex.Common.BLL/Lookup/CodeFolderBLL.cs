@@ -12,10 +12,10 @@ namespace SelveMex.Common.BLL.Lookup
         [PropertyDescription(FieldName = "NAME", Required = true, MaxLength = 60, Label = "Name")] public string Name { get; set; }
         [PropertyDescription(FieldName = "FOLDER_TYPE", Required = true, Label = "Code Folder Type")] public CodeFolderType? FolderType { get; set; }
         [PropertyDescription(FieldName = "DEFAULT_TO_OPEN", Required = true, Label = "Default To Open")] public bool? DefaultToOpen { get; set; }
-        public List<CodeFolderItemBLL> AllCodeFolderItems => Children<CodeFolderItemBLL>("CODE_FOLDER_ID");
+        public BindingListCachedDelete<CodeFolderItemBLL> AllCodeFolderItems => Children<CodeFolderItemBLL>("CODE_FOLDER_ID");
 
         /// <summary>The divisions the folder is kept for; none: every division.</summary>
-        public List<CodeFolderDivisionBLL> AllCodeFolderDivisions => Children<CodeFolderDivisionBLL>("CODE_FOLDER_ID");
+        public BindingListCachedDelete<CodeFolderDivisionBLL> AllCodeFolderDivisions => Children<CodeFolderDivisionBLL>("CODE_FOLDER_ID");
 
         public bool ShouldShow(int divisionId) =>
             AllCodeFolderDivisions.Count == 0 || AllCodeFolderDivisions.Exists(d => d.DivisionId == divisionId);

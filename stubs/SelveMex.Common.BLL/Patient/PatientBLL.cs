@@ -80,13 +80,13 @@ namespace SelveMex.Common.BLL.Patient
         [PropertyDescription(FieldName = "PICTURE")] public byte[] Picture { get; set; }
         public PatientAllergies AllPatientAllergies => Children<PatientAllergyBLL, PatientAllergies>("PATIENT_ID");
         public PatientOutsideMedications AllPatientOutsideMedications => Children<PatientOutsideMedicationBLL, PatientOutsideMedications>("PATIENT_ID");
-        public List<ImmTBInfoBLL> AllTBInfo => Children<ImmTBInfoBLL>("PATIENT_ID");
-        public List<PatientSportBLL> AllPatientSports => Children<PatientSportBLL>("PATIENT_ID");
-        public List<ImmTiterBLL> AllImmTiters => Children<ImmTiterBLL>("PATIENT_ID");
-        public List<ImmExposureBLL> AllImmExposurses => Children<ImmExposureBLL>("PATIENT_ID");
-        public List<ImmExemptionBLL> AllImmExemptions => Children<ImmExemptionBLL>("PATIENT_ID");
-        public List<ImmDiseaseIncidenceBLL> AllImmDiseaseIncidences => Children<ImmDiseaseIncidenceBLL>("PATIENT_ID");
-        public List<PatientEligibilityBLL> Eligibilities => Children<PatientEligibilityBLL>("PATIENT_ID");
+        public BindingListCachedDelete<ImmTBInfoBLL> AllTBInfo => Children<ImmTBInfoBLL>("PATIENT_ID");
+        public BindingListCachedDelete<PatientSportBLL> AllPatientSports => Children<PatientSportBLL>("PATIENT_ID");
+        public BindingListCachedDelete<ImmTiterBLL> AllImmTiters => Children<ImmTiterBLL>("PATIENT_ID");
+        public BindingListCachedDelete<ImmExposureBLL> AllImmExposurses => Children<ImmExposureBLL>("PATIENT_ID");
+        public BindingListCachedDelete<ImmExemptionBLL> AllImmExemptions => Children<ImmExemptionBLL>("PATIENT_ID");
+        public BindingListCachedDelete<ImmDiseaseIncidenceBLL> AllImmDiseaseIncidences => Children<ImmDiseaseIncidenceBLL>("PATIENT_ID");
+        public BindingListCachedDelete<PatientEligibilityBLL> Eligibilities => Children<PatientEligibilityBLL>("PATIENT_ID");
 
         /// <summary>The columns of the properties the callers name.</summary>
         public static class FieldNames

@@ -17,11 +17,11 @@ namespace SelveMex.Common.BLL.Encounter.Scenario
     public partial class ScenarioBLL
     {
         /// <summary>The codes the scenario adds (procedures, labs, radiology, immunizations, health resources).</summary>
-        public List<ScenarioCodeBLL> ScenarioCodes => Children<ScenarioCodeBLL>("SCENARIO_ID");
+        public BindingListCachedDelete<ScenarioCodeBLL> ScenarioCodes => Children<ScenarioCodeBLL>("SCENARIO_ID");
 
-        public List<ScenarioDiagnosisBLL> ScenarioDiags => Children<ScenarioDiagnosisBLL>("SCENARIO_ID");
+        public BindingListCachedDelete<ScenarioDiagnosisBLL> ScenarioDiags => Children<ScenarioDiagnosisBLL>("SCENARIO_ID");
 
-        public List<ScenarioPpdBLL> AllScenarioPpds => Children<ScenarioPpdBLL>("SCENARIO_ID");
+        public BindingListCachedDelete<ScenarioPpdBLL> AllScenarioPpds => Children<ScenarioPpdBLL>("SCENARIO_ID");
     }
 
     public partial class ScenarioFormBLL
@@ -58,16 +58,19 @@ namespace SelveMex.Common.BLL.Encounter.Scenario
     [ClassDescription(TableName = "SCENARIO_CODE", FriendlyName = "Scenario Lab", TypeDiscrim = "ScenarioLabBLL")]
     public class ScenarioLabBLL : ScenarioCodeBLL, ILabCodeAction
     {
+        public LabCodeBLL CodeBLL => new EntityFinder(ConnectionString).SafeLoad<LabCodeBLL>(CodeID);
     }
 
     [ClassDescription(TableName = "SCENARIO_CODE", FriendlyName = "Scenario Radiology", TypeDiscrim = "ScenarioRadiologyBLL")]
     public class ScenarioRadiologyBLL : ScenarioCodeBLL, IRadiologyCodeAction
     {
+        public RadiologyCodeBLL CodeBLL => new EntityFinder(ConnectionString).SafeLoad<RadiologyCodeBLL>(CodeID);
     }
 
     [ClassDescription(TableName = "SCENARIO_CODE", FriendlyName = "Scenario Immunization", TypeDiscrim = "ScenarioImmunizationBLL")]
     public class ScenarioImmunizationBLL : ScenarioCodeBLL, IImmunizationCodeAction
     {
+        public ImmunizationCodeBLL CodeBLL => new EntityFinder(ConnectionString).SafeLoad<ImmunizationCodeBLL>(CodeID);
     }
 
     [ClassDescription(TableName = "SCENARIO_CODE", FriendlyName = "Scenario Health Resource", TypeDiscrim = "ScenarioHealthResourceBLL")]
