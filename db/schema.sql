@@ -4680,3 +4680,19 @@ CREATE VIEW patient_medication_view AS
            o.create_user, o.create_date, o.update_user, o.update_date, o.delete_user, o.delete_date
     FROM patient_outside_medication o;
 
+
+-- A patient injury's notes with the name of the trainer who wrote each (PatientInjuryNoteView).
+CREATE VIEW patient_injury_note_view AS
+    SELECT n.patient_injury_note_id,
+           n.patient_injury_id,
+           n.note_type,
+           n.note,
+           n.athletic_trainer_id,
+           (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = n.athletic_trainer_id) AS athletic_trainer,
+           n.create_user,
+           n.create_date,
+           n.update_user,
+           n.update_date,
+           n.delete_user,
+           n.delete_date
+    FROM patient_injury_note n;

@@ -12,8 +12,8 @@ using Xunit;
 namespace TorsaNia.Web.Tests
 {
     /// <summary>
-    /// Jobs 5, 11 and 23 through the Web API as the kernel builds it: a patient's demographic record,
-    /// the medications a patient takes, and the whiteboard of today's checked-in appointments.
+    /// Jobs 5, 11, 23 and 27 through the Web API as the kernel builds it: a patient's demographic record,
+    /// the medications a patient takes, the whiteboard of today's checked-in appointments, a sports injury and its notes.
     /// </summary>
     public class PatientChartTests
     {
@@ -91,6 +91,39 @@ namespace TorsaNia.Web.Tests
                     DiscontinuedReason = "no longer needed", UpdateEncounterNote = true
                 }).Status);
                 Assert.True((bool)api.Get("api/medication/" + med["medicationId"]).Body["isDiscontinued"]);
+            }
+        }
+
+        [Fact]
+        public void Injury_OfABodyPartOfTheLookups_IsRecordedAndItsNotesListedWithTheirTrainer()
+        {
+            PatientBLL patient = TestData.Patient(tag);
+            BodyAreaBLL area = TestData.Factory.Create<BodyAreaBLL>();
+            area.Name = tag + " leg";
+            area.Active = true;
+            area.Save();
+            BodyPartBLL part = TestData.Factory.Create<BodyPartBLL>();
+            part.BodyAreaId = area.BodyAreaId;
+            part.Name = tag + " knee";
+            part.Preventive = false;
+            part.Active = true;
+            part.Save();
+            PatientInjuryEventBLL injuryEvent = TestData.Factory.Create<PatientInjuryEventBLL>();
+            injuryEvent.PatientId = patient.PatientId;
+            injuryEvent.SportId = 1;
+            injuryEvent.InjuryDate = DateTime.Today;
+            injuryEvent.Save();
+            using (var api = new WebApiHost())
+            {
+                Assert.Equal(tag + " knee", (string)api.Get("api/PatientInjury/BodyPartLookups/false/" + area.BodyAreaId).Body.Single()["description"]);
+
+                var (status, injury) = api.Post("api/PatientInjury", new { PatientId = patient.PatientId, PatientInjuryEventId = injuryEvent.PatientInjuryEventId, BodyAreaId = area.BodyAreaId, BodyPartId = part.BodyPartId });
+                Assert.Equal(HttpStatusCode.OK, status);
+                int id = (int)injury["patientInjuryId"];
+                Assert.Equal(HttpStatusCode.OK, api.Post("api/PatientInjuryNote", new { PatientInjuryId = id, NoteType = default(InjuryNoteType), Note = "Iced, rest two days", AthleticTrainerId = api.User.DravivelUserId }).Status);
+
+                var note = api.Get("api/PatientInjuryNoteView/patientInjury/" + id).Body.Single();
+                Assert.Equal(new[] { "Iced, rest two days", api.User.LastName + ", " + api.User.FirstName }, new[] { (string)note["note"], (string)note["athleticTrainer"] });
             }
         }
 

@@ -1,5 +1,6 @@
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Patient;
+using SelveMex.Common.BLL.Prefs;
 using SelveMex.Common.BLL.RestrictedAccess;
 using TorsaNia.Web.Models.Patient;
 using TorsaNia.Web.Util;
