@@ -4696,3 +4696,54 @@ CREATE VIEW patient_injury_note_view AS
            n.delete_user,
            n.delete_date
     FROM patient_injury_note n;
+
+-- The injury finder (PatientInjuryFinderView): each injury event of a patient with each of its injuries (an
+-- event without one gives a row without an injury), the athlete's sport and statuses, the trainer, the body
+-- area, part, side, site, the action taken, whether the injury has notes and its age in days.
+CREATE VIEW patient_injury_finder_view AS
+    SELECT e.patient_injury_event_id,
+           i.patient_injury_id,
+           e.patient_id,
+           e.sport_id,
+           ps.patient_sport_id,
+           ps.active AS active_in_sport,
+           (SELECT x.name FROM sport x WHERE x.sport_id = e.sport_id) AS sport_name,
+           (SELECT x.name FROM sport_status x WHERE x.sport_status_id = ps.game_status_id) AS game_status,
+           (SELECT x.name FROM sport_status x WHERE x.sport_status_id = ps.practice_status_id) AS practice_status,
+           p.last_name AS athlete_last_name,
+           p.first_name AS athlete_first_name,
+           p.last_name || ', ' || p.first_name AS athlete_display_name,
+           CASE WHEN i.patient_injury_id IS NULL THEN 'Event' ELSE 'Injury' END AS event_type_text,
+           e.injury_date,
+           e.trainer_id AS athletic_trainer_id,
+           t.first_name AS trainer_first_name,
+           t.last_name AS trainer_last_name,
+           t.last_name || ', ' || t.first_name AS trainer_display_name,
+           e.return_date,
+           COALESCE(i.note, e.note) AS note,
+           CASE WHEN i.concussion = 1 THEN 'Yes' WHEN i.concussion = 0 THEN 'No' END AS concussion,
+           i.closed_date,
+           (SELECT x.name FROM injury x WHERE x.injury_id = i.injury_id) AS injury_name,
+           (SELECT x.name FROM injury_action x WHERE x.injury_action_id = e.injury_action_id) AS injury_action_name,
+           CASE WHEN EXISTS (SELECT 1 FROM patient_injury_note n WHERE n.patient_injury_id = i.patient_injury_id) THEN 'Y' ELSE 'N' END AS has_note,
+           (SELECT x.name FROM body_part x WHERE x.body_part_id = i.body_part_id) AS body_part,
+           (SELECT x.name FROM body_area x WHERE x.body_area_id = i.body_area_id) AS body_area,
+           i.injury AS injury_info,
+           (SELECT x.name FROM injury_side x WHERE x.injury_side_id = i.injury_side_id) AS injury_side,
+           (SELECT x.name FROM injury_site x WHERE x.injury_site_id = i.injury_site_id) AS injury_site,
+           DATEDIFF(CURDATE(), e.injury_date) AS injury_age,
+           (SELECT x.preventive FROM body_part x WHERE x.body_part_id = i.body_part_id) AS preventive,
+           e.sport AS event_options_info,
+           i.severity AS injury_options_info,
+           p.restrict_access AS patient_restricted,
+           e.create_user,
+           e.create_date,
+           e.update_user,
+           e.update_date,
+           e.delete_user,
+           e.delete_date
+    FROM patient_injury_event e
+    JOIN patient p ON p.patient_id = e.patient_id
+    LEFT JOIN patient_injury i ON i.patient_injury_event_id = e.patient_injury_event_id
+    LEFT JOIN patient_sport ps ON ps.patient_id = e.patient_id AND ps.sport_id = e.sport_id
+    LEFT JOIN dravivel_user t ON t.dravivel_user_id = e.trainer_id;

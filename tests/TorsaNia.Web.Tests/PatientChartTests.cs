@@ -95,7 +95,7 @@ namespace TorsaNia.Web.Tests
         }
 
         [Fact]
-        public void Injury_OfABodyPartOfTheLookups_IsRecordedAndItsNotesListedWithTheirTrainer()
+        public void Injury_OfABodyPartOfTheLookups_IsRecordedFoundAndItsNotesListedWithTheirTrainer()
         {
             PatientBLL patient = TestData.Patient(tag);
             BodyAreaBLL area = TestData.Factory.Create<BodyAreaBLL>();
@@ -124,6 +124,11 @@ namespace TorsaNia.Web.Tests
 
                 var note = api.Get("api/PatientInjuryNoteView/patientInjury/" + id).Body.Single();
                 Assert.Equal(new[] { "Iced, rest two days", api.User.LastName + ", " + api.User.FirstName }, new[] { (string)note["note"], (string)note["athleticTrainer"] });
+
+                var (found, rows) = api.Get("api/PatientInjuryFinderView?PatientId=" + patient.PatientId + "&MustHavePatientInjury=true");
+                Assert.Equal(HttpStatusCode.OK, found);
+                JToken row = rows.Single();
+                Assert.Equal(new object[] { id, tag + " knee", tag + " leg", "Y" }, new object[] { (int)row["patientInjuryId"], (string)row["bodyPart"], (string)row["bodyArea"], (string)row["hasNote"] });
             }
         }
 
