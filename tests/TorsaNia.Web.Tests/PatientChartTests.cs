@@ -95,7 +95,7 @@ namespace TorsaNia.Web.Tests
         }
 
         [Fact]
-        public void Injury_OfABodyPartOfTheLookups_IsRecordedFoundAndItsNotesListedWithTheirTrainer()
+        public void InjuryEvent_WithAnInjuryOfABodyPartOfTheLookups_IsRecordedFoundAndItsNotesListedWithTheirTrainer()
         {
             PatientBLL patient = TestData.Patient(tag);
             BodyAreaBLL area = TestData.Factory.Create<BodyAreaBLL>();
@@ -108,16 +108,15 @@ namespace TorsaNia.Web.Tests
             part.Preventive = false;
             part.Active = true;
             part.Save();
-            PatientInjuryEventBLL injuryEvent = TestData.Factory.Create<PatientInjuryEventBLL>();
-            injuryEvent.PatientId = patient.PatientId;
-            injuryEvent.SportId = 1;
-            injuryEvent.InjuryDate = DateTime.Today;
-            injuryEvent.Save();
             using (var api = new WebApiHost())
             {
+                JToken injuryEvent = api.Get("api/PatientInjuryEvent/GetNew/" + patient.PatientId).Body;
+                injuryEvent["sportId"] = 1;
+                var (saved, savedEvent) = api.Post("api/PatientInjuryEvent", injuryEvent);
+                Assert.Equal(HttpStatusCode.OK, saved);
                 Assert.Equal(tag + " knee", (string)api.Get("api/PatientInjury/BodyPartLookups/false/" + area.BodyAreaId).Body.Single()["description"]);
 
-                var (status, injury) = api.Post("api/PatientInjury", new { PatientId = patient.PatientId, PatientInjuryEventId = injuryEvent.PatientInjuryEventId, BodyAreaId = area.BodyAreaId, BodyPartId = part.BodyPartId });
+                var (status, injury) = api.Post("api/PatientInjury", new { PatientId = patient.PatientId, PatientInjuryEventId = (int)savedEvent["patientInjuryEventId"], BodyAreaId = area.BodyAreaId, BodyPartId = part.BodyPartId });
                 Assert.Equal(HttpStatusCode.OK, status);
                 int id = (int)injury["patientInjuryId"];
                 Assert.Equal(HttpStatusCode.OK, api.Post("api/PatientInjuryNote", new { PatientInjuryId = id, NoteType = default(InjuryNoteType), Note = "Iced, rest two days", AthleticTrainerId = api.User.DravivelUserId }).Status);
