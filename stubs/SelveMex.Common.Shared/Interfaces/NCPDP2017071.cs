@@ -107,6 +107,13 @@ namespace SelveMex.Common.Shared.Interfaces.NCPDP2017071
     {
         public string ProductCode { get; set; }
         public StrengthType Strength { get; set; }
+        /// <summary>The drug's DEA schedule (its code; C38046 is none).</summary>
+        public DEAScheduleType DEASchedule { get; set; }
+    }
+
+    public class DEAScheduleType
+    {
+        public string Code { get; set; }
     }
 
     public enum SubstitutionCode
@@ -255,12 +262,16 @@ namespace SelveMex.Common.Shared.Interfaces.NCPDP2017071
         }
     }
 
-    /// <summary>Follow-ups: a renewal request the pharmacy sent again.</summary>
+    /// <summary>Follow-ups (a renewal request the pharmacy sent again) and controlled substances.</summary>
     public static class SurescriptMessageHelper
     {
         public static bool IsFollowUp(MessageBase msg) => msg.Header?.FollowUpRequest > 0;
 
         public static string FollowUp(MessageBase msg) => msg.Header?.FollowUpRequest?.ToString() ?? "";
+
+        /// <summary>A request for a controlled substance: a drug of it has a DEA schedule (other than none).</summary>
+        public static bool IsControlled(RxRenewalRequestMessage msg) =>
+            (msg?.MedicationPrescribed?.DrugCoded ?? new DrugCoded[0]).Any(d => !string.IsNullOrEmpty(d.DEASchedule?.Code) && d.DEASchedule.Code != "C38046");
     }
 
     /// <summary>The names of the quantity unit codes (NCPDP's potency units).</summary>

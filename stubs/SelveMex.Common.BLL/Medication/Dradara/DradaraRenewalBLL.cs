@@ -1,6 +1,9 @@
 // Stand-in for the framework's dradara renewal record (DRADARA_RENEWAL).
+using System.Collections.Generic;
+using System.Linq;
 using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.Shared;
+using SelveMex.Common.Shared.Interfaces.NCPDP2017071;
 
 namespace SelveMex.Common.BLL.Medication.Dradara
 {
@@ -27,5 +30,35 @@ namespace SelveMex.Common.BLL.Medication.Dradara
         [PropertyDescription(FieldName = "ENCOUNTER_ID", Label = "Encounter Id")] public int? EncounterId { get; set; }
         [PropertyDescription(FieldName = "MULTISTEP", Label = "MultiStep")] public bool? Multistep { get; set; }
         [PropertyDescription(FieldName = "LAST_COMPLETED_STEP", Label = "Last Completed Step")] public DradaraRenewalStep? LastCompletedStep { get; set; }
+
+        /// <summary>
+        /// The patient the request is for: the one of the prescription it renews, else the only patient
+        /// of the message's name and date of birth; null when none (or several) match.
+        /// </summary>
+        public Patient.PatientBLL FindPatientByOrder(RxRenewalRequestMessage message)
+        {
+            var finder = new EntityFinder(ConnectionString);
+            MedicationBLL original = MedicationId.HasValue ? finder.SafeLoad<MedicationBLL>(MedicationId.Value) : null;
+            if (original?.PatientId != null)
+                return finder.SafeLoad<Patient.PatientBLL>(original.PatientId.Value);
+            PatientFullAbstract patient = message?.Patient;
+            if (patient?.Name == null || patient.DateOfBirth == null)
+                return null;
+            List<Patient.PatientBLL> found = finder.Search<Patient.PatientBLL>("",
+                new Predicate("LAST_NAME", Operator.Equal, patient.Name.LastName), new Predicate("FIRST_NAME", Operator.Equal, patient.Name.FirstName),
+                new Predicate("DATE_OF_BIRTH", Operator.Equal, patient.DateOfBirth.Item.Date));
+            return found.Count == 1 ? found[0] : null;
+        }
+
+        /// <summary>Ties the request to the patient's latest prescription of the drug the message names (its patient set first).</summary>
+        public void Match(RxRenewalRequestMessage message)
+        {
+            string drug = message?.MedicationPrescribed?.DrugDescription;
+            if (!PatientId.HasValue || string.IsNullOrEmpty(drug))
+                return;
+            MedicationBLL original = new EntityFinder(ConnectionString).Search<MedicationBLL>("MEDICATION_ID DESC",
+                new Predicate("PATIENT_ID", Operator.Equal, PatientId), new Predicate("DESCRIPTION", Operator.Equal, drug)).FirstOrDefault();
+            MedicationId = original?.MedicationId ?? MedicationId;
+        }
     }
 }

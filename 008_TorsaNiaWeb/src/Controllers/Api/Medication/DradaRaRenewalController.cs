@@ -2,6 +2,8 @@ using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Locking;
 using SelveMex.Common.BLL.Task;
 using SelveMex.Common.Shared.DI;
+using SelveMex.Common.Shared.Interfaces.NCPDP2017071;
+using Microsoft.Extensions.Logging;
 using TorsaNia.Common.BLL.Encounter;
 using TorsaNia.Common.BLL.Encounter.Medication;
 using TorsaNia.Common.BLL.Medication.DradaRa;

@@ -1,5 +1,6 @@
 using SelveMex.Common.BLL.Medication.Dradara;
 using SelveMex.Common.Shared;
+using SelveMex.Common.Shared.Interfaces.NCPDP2017071;
 using EvmeTra.WebAPI.Common.Models;
 
 namespace TorsaNia.Web.Models.Medication.DradaRa
