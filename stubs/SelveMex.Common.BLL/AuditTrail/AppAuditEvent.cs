@@ -372,5 +372,6 @@ namespace SelveMex.Common.BLL
         DURConflict = DURAcknowledged,
         PATIENT_ACCESSED = DemographicsViewed,
         AccessedInfoButton = InfobuttonViewed,
+        EPCS_ADMINISTRATIVE_ACTION_PERFORMED = EPCSAuthDeAuth,
     }
 }

@@ -5928,6 +5928,8 @@ namespace SelveMex.Common.BLL.Medication.EPCS
         Denied = 2,
         [Description("Failed")]
         Failed = 3,
+        // The other name callers give an approved challenge.
+        Complete = Approved,
     }
 }
 

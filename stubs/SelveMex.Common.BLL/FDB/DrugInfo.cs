@@ -1,4 +1,4 @@
-// Stand-in for the drug database's drug information link, DEA schedule and dosing instructions (no drug database is reached here: no link is offered, a drug's schedule is the one its last prescription recorded, its sig the one the drug finder keeps).
+// Stand-in for the drug database's drug information link, DEA schedule, dosing instructions and monographs (no drug database is reached here: no link or monograph is offered, a drug's schedule is the one its last prescription recorded, its sig the one the drug finder keeps).
 using System.Collections.Generic;
 using System.Linq;
 using SelveMex.Common.BLL.Medication;
@@ -65,5 +65,40 @@ namespace SelveMex.Common.BLL.FDB
                 sigs.Add(new Sig { FullOrderText = drug.Sig });
             return Task.FromResult(sigs);
         }
+    }
+}
+
+namespace SelveMex.Common.BLL.FDB
+{
+    using System.Threading.Tasks;
+    using SelveMex.Common.BLL.Medication;
+    using SelveMex.Common.Shared;
+
+    public class ProviderMonographs
+    {
+        public List<MonographItem> Items { get; set; } = new List<MonographItem>();
+    }
+
+    public class PatientMonograph
+    {
+        public MonographItem Monograph { get; set; }
+    }
+
+    /// <summary>An answer of the drug database's monograph service.</summary>
+    public class MonographResponse<T>
+    {
+        public bool IsSuccessStatusCode { get; set; }
+
+        public T Response { get; set; }
+    }
+
+    /// <summary>The drug database's monographs of a drug, for providers and for patients: no drug database is reached here, so none is found.</summary>
+    public class MonographHelper
+    {
+        public Task<MonographResponse<ProviderMonographs>> GetProviderMonographsUrlsAsync(int? medid) =>
+            Task.FromResult(new MonographResponse<ProviderMonographs> { IsSuccessStatusCode = false });
+
+        public Task<MonographResponse<PatientMonograph>> GetPatientMonographUrlAsync(MedicationBLL medication) =>
+            Task.FromResult(new MonographResponse<PatientMonograph> { IsSuccessStatusCode = false });
     }
 }

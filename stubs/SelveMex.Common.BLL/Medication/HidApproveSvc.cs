@@ -63,3 +63,28 @@ namespace SelveMex.Common.BLL.Medication.EPCS
         }
     }
 }
+
+namespace SelveMex.Common.BLL.Medication.EPCS
+{
+    using System.Collections.Generic;
+    using System.Linq;
+    using SelveMex.Common.BLL.Prefs;
+    using SelveMex.Common.Shared;
+
+    /// <summary>Who may confirm that a provider be authorized for EPCS: the other active users the AuthorizeEPCS preference allows.</summary>
+    public class EPCSAuthSvc
+    {
+        private readonly IEntityFinder finder;
+        private readonly IPrefMgr prefMgr;
+
+        public EPCSAuthSvc(IEntityFinder finder, IPrefMgr prefMgr)
+        {
+            this.finder = finder;
+            this.prefMgr = prefMgr;
+        }
+
+        public List<DravivelUserBLL> GetAllEPCSConfirmers(int dravivelUserId) =>
+            finder.Search<DravivelUserBLL>("LAST_NAME, FIRST_NAME", new Predicate("ACTIVE", Operator.Equal, true))
+                .Where(u => u.DravivelUserId != dravivelUserId && prefMgr.Security.GetAuthorizeEPCSForUser(u.DravivelUserId.Value)).ToList();
+    }
+}
