@@ -54,7 +54,7 @@ namespace TorsaNia.UI.Tests.Layout
             Services.AddScoped(_ => NotCalled.Make<ILookupMgr>());
         }
 
-        private class FixedToken : ITokenProvider
+        protected class FixedToken : ITokenProvider
         {
             public void RefreshToken(object source, System.Timers.ElapsedEventArgs e) { }
 
