@@ -144,7 +144,7 @@ public class GridConfigControl : PhsComponentBase, IDisposable
             levelBuilder.AddContent(2, "Pref Level: ");
             levelBuilder.OpenComponent<PhsComboEnum<PrefLevel>>(3);
             levelBuilder.AddAttribute(4, "Data", prefLevels);
-            levelBuilder.AddAttribute(5, "AllowNull", false);
+            levelBuilder.AddAttribute(5, "ShowClearButton", false);
             levelBuilder.AddAttribute(6, "CssClass", "mx-1");
             levelBuilder.AddAttribute(7, "Value", selectedLevel);
             levelBuilder.AddAttribute(8, "ValueChanged", EventCallback.Factory.Create<PrefLevel>(this, async value =>
