@@ -11,6 +11,7 @@ using TorsaNia.UI.Code.Data.Guarantor;
 using TorsaNia.UI.Code.Data.Prefs;
 using TorsaNia.UI.Code.Data.User;
 using TorsaNia.UI.Code.Util;
+using TorsaNia.UI.Code.Dialogs;
 using TorsaNia.UI.Shared;
 
 namespace TorsaNia.UI.Pages.Patient.Guarantor

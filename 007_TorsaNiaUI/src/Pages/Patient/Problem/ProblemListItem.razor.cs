@@ -414,7 +414,7 @@ namespace TorsaNia.UI.Pages.Patient.Problem
         {
             if (EncounterSvc != null)
             {
-                await EncounterSvc.ProcessCommand(new AddAllergyCommand(true));
+                await EncounterSvc.ProcessCommand(new AddAllergyCommand(true, false));
             }
             else
             {
@@ -434,7 +434,7 @@ namespace TorsaNia.UI.Pages.Patient.Problem
         {
             if (EncounterSvc != null)
             {
-                await EncounterSvc.ProcessCommand(new AddOutsideMedCommand(true));
+                await EncounterSvc.ProcessCommand(new AddOutsideMedCommand(true, false));
             }
             else
             {

@@ -156,7 +156,7 @@ public class PatientInjuryEventEditDlg : DialogComponentBase
         // to it. Declining the prompt, or a failed save, ends the handler without adding anything.
         if (injury.IsNew)
         {
-            if (await DlgSvc.ShowConfirmation("You must save the Injury Event before adding Injuries. Would you like to save it now?") != ConfirmResult.Yes)
+            if (await DlgSvc.ShowConfirmation("You must save the Injury Event before adding Injuries. Would you like to save it now?") != DialogResult.Ok)
                 return;
 
             var result = await InjuryEventRepo.Save(injury);

@@ -328,7 +328,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.PrivateNote
         async Task Delete(PrivateNoteViewModel model)
         {
             // Any answer other than Yes cancels the delete.
-            if (await DlgSvc.ShowConfirmation("Are you sure you want to delete the Private Note?", false) != ConfirmResult.Yes)
+            if (await DlgSvc.ShowConfirmation("Are you sure you want to delete the Private Note?", false) != DialogResult.Ok)
                 return;
 
             await ProcessingSvc.ShowAndInvoke(async () =>

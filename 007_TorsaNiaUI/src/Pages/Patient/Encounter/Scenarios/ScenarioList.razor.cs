@@ -145,7 +145,7 @@ public class ScenarioList : PhsComponentBase
 
         var result = await DialogSvc.ShowConfirmation("Apply Scenario " + adatapter.Name + "?");
 
-        if (result != DialogResult.Yes)
+        if (result != DialogResult.Ok)
         {
             return;
         }
