@@ -94,7 +94,7 @@ namespace TorsaNia.UI.Pages.Patient.Sport
         {
             var finderModel = await dlgSvc.ShowDlg<ExposureFinderDlg, ExposureFinderViewModel>("Exposure Finder", 
                 new Dictionary<string, object> {{ nameof(ExposureFinderDlg.SportId), SportId } },
-                context: ModalDlgSizes.XL);
+                size: ModalDlgSizes.XL);
 
             // A null result means the finder was dismissed, so the current selection is kept.
             if (finderModel != null)

@@ -40,6 +40,7 @@ namespace TorsaNia.UI.Pages.Patient.Sport
         private Microsoft.AspNetCore.Components.Forms.EditContext? EditContext { get; set; }
         private DravivelUserModel currUser;
         private bool canEdit;
+        private Shared.Dialogs.OkCancelChrome okCancelChrome;
         #region dialog
 
         protected override async Task OnInitializedAsync()
