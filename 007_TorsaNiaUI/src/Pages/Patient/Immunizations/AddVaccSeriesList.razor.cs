@@ -141,7 +141,7 @@ namespace TorsaNia.UI.Pages.Patient.Immunizations
         private async Task Cancel()
         {
             var result = await DlgSvc.ShowConfirmation("Are you sure you want to Cancel?");
-            if (result == ConfirmAction.Yes)
+            if (result == DialogResult.Ok)
             {
                 await ClearAndClose();
             }

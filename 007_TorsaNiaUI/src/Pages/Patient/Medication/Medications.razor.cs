@@ -11,6 +11,7 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.JSInterop;
 using TorsaNia.UI.Code;
 using TorsaNia.UI.Code.Controls.Editors;
+using TorsaNia.UI.Pages.Patient.Encounter.Coding.Editors;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Encounter.Medications;
 using TorsaNia.UI.Code.Data.Medication;

@@ -296,7 +296,7 @@ namespace TorsaNia.UI.Pages.Patient.Problem
 
                 // A problem already linked to the current encounter cannot be associated again,
                 // and its row is shown bold instead.
-                canAssocProb = !linkedItems.Any(p => p.LinkedItemType == LinkedItemType.Encounter && p.LinkedItemId == EncounterId);
+                canAssocProb = !linkedItems.Any(p => p.LinkedItemType == ProblemLinkedItemType.Encounter && p.LinkedItemId == EncounterId);
 
                 if (!canAssocProb)
                 {
