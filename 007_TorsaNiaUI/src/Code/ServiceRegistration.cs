@@ -296,12 +296,12 @@ namespace TorsaNia.UI.Code
 
 			// patient workplace state
 			//(not yet compiling) services.AddScoped<PatientWorkPlace.PatientWorkPlaceStateSvc>();
-			//(not yet compiling) services.AddScoped<PatientWorkPlace.PatientNavItemSvc>();
+			services.AddScoped<PatientWorkPlace.PatientNavItemSvc>();
 
 			// processing
 			services.AddScoped<Processing.IProcessingSvc, Processing.ProcessingSvc>();
 
-			//(not yet compiling) services.AddScoped<Monograph.IMonographSvc, Monograph.MonographSvc>();
+			services.AddScoped<Monograph.IMonographSvc, Monograph.MonographSvc>();
 
 			// appointment
 			services.AddScoped<Appointments.AppointmentListStateSvc>();
@@ -331,23 +331,23 @@ namespace TorsaNia.UI.Code
 			services.AddScoped<Html.HtmlHelper>();
 
 			// Encounter dispatchers and processors
-			//(not yet compiling) services.AddScoped<Encounter.Charting.ChartNoteCommandFactory>();
+			services.AddScoped<Encounter.Charting.ChartNoteCommandFactory>();
 			// Types registered without an interface, like these factories and helpers, can only be
 			// injected by their concrete class name.
 			services.AddScoped<Forms.Commands.FormObjectCommandFactory>();
-			//(not yet compiling) services.AddScoped<Encounter.Charting.ChartNoteHelper>();
+			services.AddScoped<Encounter.Charting.ChartNoteHelper>();
 			services.AddScoped<JsInterop.IJSUtil, JsInterop.JSUtil>();
 			//(not yet compiling) services.AddScoped<Encounter.DiagCodeHelperSvc>();
 
 			// immunization
-			//(not yet compiling) services.AddScoped<Encounter.ImmunizationHelperSvc>();
+			services.AddScoped<Encounter.ImmunizationHelperSvc>();
 			//(not yet compiling) services.AddScoped<Immunization.ImmunizationListSvc>();
 
 			// lab
 			//(not yet compiling) services.AddScoped<Encounter.LabHelperSvc>();
 
 			// Procedures
-			//(not yet compiling) services.AddScoped<Encounter.ProcedureHelperSvc>();
+			services.AddScoped<Encounter.ProcedureHelperSvc>();
 
 			// Radiologies
 			//(not yet compiling) services.AddScoped<Encounter.RadiologyHelperSvc>();
@@ -360,13 +360,13 @@ namespace TorsaNia.UI.Code
 			services.AddScoped<Prefs.PrefUIHelperSvc>();
 
 			//Vital Range service
-			//(not yet compiling) services.AddScoped<Vitals.IVitalRangeSvc, Vitals.VitalRangeSvc>();
+			services.AddScoped<Vitals.IVitalRangeSvc, Vitals.VitalRangeSvc>();
 
 			// Lookups
 			services.AddScoped<Data.Lookup.ILookupMgr, Lookup.LookupMgr>();
 
 			// Encounter Command precondition checker
-			//(not yet compiling) services.AddScoped<Encounter.Commands.ICommandDispatchPreconditionCheckerSvc, Encounter.Commands.CommandDispatchPreconditionCheckerSvc>();
+			services.AddScoped<Encounter.Commands.ICommandDispatchPreconditionCheckerSvc, Encounter.Commands.CommandDispatchPreconditionCheckerSvc>();
 
 			// Tasks
 			//(not yet compiling) services.AddScoped<Tasks.TaskSvc>();
@@ -409,7 +409,7 @@ namespace TorsaNia.UI.Code
 			services.AddScoped<Appointments.AppointmentTagColorSvc>();
 
 			// Lab result action svc
-			//(not yet compiling) services.AddScoped<Lab.LabResultActionSvc>();
+			services.AddScoped<Lab.LabResultActionSvc>();
 			// Built in report svc
 			services.AddScoped<Report.IBuiltInReportSvc, Report.BuiltInReportSvc>();
 
@@ -437,7 +437,7 @@ namespace TorsaNia.UI.Code
 			services.AddScoped<Report.IEndUserReportSvc, Report.EndUserReportSvc>();
 
 			// MedSummary
-			//(not yet compiling) services.AddScoped<Medication.IMedSummarySvc, Medication.MedSummarySvc>();
+			services.AddScoped<Medication.IMedSummarySvc, Medication.MedSummarySvc>();
 
 			// DradaRaRenewalSvc
 			//(not yet compiling) services.AddScoped<Medication.DradaRa.IDradaRaRenewalSvc, Medication.DradaRa.DradaRaRenewalSvc>();
@@ -459,7 +459,7 @@ namespace TorsaNia.UI.Code
 			//(not yet compiling) services.AddTransient<Encounter.Commands.IEncounterCommandDispatcher, Encounter.Commands.EncounterCommandDispatcher>();
 
 			// Form Object Command Manager
-			//(not yet compiling) services.AddTransient<Forms.IFormObjectDispatcher, Forms.FormObjectDispatcher>();
+			//(needs what is not yet compiling) services.AddTransient<Forms.IFormObjectDispatcher, Forms.FormObjectDispatcher>();
 
 			// Encounter Object Command Processor
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.IFormObjectCmdProcessor, Encounter.Commands.Processors.FormObjectCmdProcessor>();
@@ -469,38 +469,38 @@ namespace TorsaNia.UI.Code
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageAllergiesProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddAllergyProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditAllergyProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeactivateAllergyProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.DeactivateAllergyProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageOutsideMedsProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddOutsideMedProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditOutsideMedProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeactivateOutsideMedProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.DeactivateOutsideMedProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageDiagsProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddSingleDiagProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditDiagProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeleteDiagProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.EditDiagProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.DeleteDiagProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageHealthResourcesProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeleteHealthResourceProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.DeleteHealthResourceProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageMedsProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditMedProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeleteMedProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DiscontinueMedProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.DeleteMedProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.DiscontinueMedProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.RenewToEncounterProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.ReorderDiagsDiagProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.RefreshProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditNoteProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.EditNoteProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddFormProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DropFormProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeleteFormProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.DeleteFormProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageProceduresProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditProcedureProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeleteProcedureProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.EditProcedureProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.DeleteProcedureProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageImmunizationsProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditImmunizationProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeleteImmunizationProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.EditImmunizationProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.DeleteImmunizationProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddPpdProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditPpdProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ResultPpdProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeletePpdProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.DeletePpdProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageLabsProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditLabProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeleteLabProcessor>();
@@ -508,25 +508,25 @@ namespace TorsaNia.UI.Code
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditRadiologyProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeleteRadiologyProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ChangeProviderProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.LockEncounterProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.LockEncounterProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.CreateTaskProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditTaskProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.SignOffEncounterProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddVitalProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditVitalProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeleteVitalProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.LockNotePartProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.AddVitalProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.EditVitalProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.DeleteVitalProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.LockNotePartProcessor>();
 			// A UI service placed among the processors. It is transient too, so each consumer gets
 			// a fresh instance.
 			services.AddTransient<Snippet.SnippetSvc>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddendEncounterProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddendNoteProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ReviewProblemProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.AddendEncounterProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.AddendNoteProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.ReviewProblemProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EncounterCodeActionProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageOutboundReferralsProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ApplyScenarioProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AssociateInjuryProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.RemoveInjuryProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.RemoveInjuryProcessor>();
 			// Unlike its neighbours this one is scoped, so one instance is shared across the scope
 			// even though it is registered in the transient block.
 			services.AddScoped<Lab.ILabResultPasteSvc, Lab.LabResultPasteSvc>();

@@ -234,7 +234,7 @@ namespace TorsaNia.UI.Code.Lookup
 
             LookupInfo planLookupInfo = AddSimple(typeof(PlanModel), LookupCategory.Financial, LookupName.Plan, "Plan");
             planLookupInfo.RelatedLookups.Add("FeeScheduleId", LookupName.FeeSchedule);
-            //(not yet compiling) planLookupInfo.CustomEditorControl = typeof(PlanEditor);
+            planLookupInfo.CustomEditorControl = typeof(PlanEditor);
             planLookupInfo.RelatedLookups.Add("StateId", LookupName.State);
             planLookupInfo.ListPropertiesToOmit.Add("Subcode");
             planLookupInfo.ListPropertiesToOmit.Add("PlanIdNumber");
