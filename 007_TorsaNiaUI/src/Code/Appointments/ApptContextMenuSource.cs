@@ -8,6 +8,8 @@ namespace TorsaNia.UI.Code.Appointments
     SchedulingWorkplace,
     AppointmentList,
     PatientWP,
-    ClientListWP
+    ClientListWP,
+    Unscheduled,
+    Bookmark
    }
 }

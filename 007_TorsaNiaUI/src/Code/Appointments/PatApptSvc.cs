@@ -287,7 +287,7 @@ public class PatApptSvc
         }
     }
 
-    public async Task<PatientApptModel> AddNew(DateTime start, UserResourceDivAccessViewModel divAccessView, int? apptTypeId, bool isSlotTypeScheduable)
+    public async Task<PatientApptModel> AddNew(DateTime start, UserResourceDivAccessViewModel divAccessView = null, int? apptTypeId = null, bool isSlotTypeScheduable = true)
     {
         if (!isSlotTypeScheduable)
         {

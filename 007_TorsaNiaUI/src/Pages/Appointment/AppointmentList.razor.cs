@@ -509,11 +509,11 @@ namespace TorsaNia.UI.Pages.Appointment
             // both menus.
             if (appt.IsPatAppt)
             {
-                await patApptMenu.Open(id, appt.AppointmentId.Value);
+                await patApptMenu.Open(id, appt.AppointmentId.Value, null, false);
             }
             if (appt.IsAdminAppt)
             {
-                await adminApptMenu.Open(id, null, appt.AppointmentId.Value);
+                await adminApptMenu.Open(id, null, appt.AppointmentId.Value, false, null);
             }
         }
 
@@ -585,9 +585,8 @@ namespace TorsaNia.UI.Pages.Appointment
                 return;
             }
 
-            // Check-in also saves the other stamp times and may ask whether to create procedures
-            // from the appointment template. A null result means nothing was checked in.
-            var checkedIn = await this.ApptSvc.CheckInAppointment(appt.AppointmentId.Value, saveOtherTimes: true, askToCreateProceduresFromApptTemplate: true);
+            // Check-in runs the past check-in and out-time rules. A null result means nothing was checked in.
+            var checkedIn = await this.ApptSvc.CheckInAppointment(appt.AppointmentId.Value, true, true);
             if (checkedIn == null)
             {
                 return;

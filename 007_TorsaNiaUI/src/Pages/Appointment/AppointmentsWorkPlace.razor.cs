@@ -100,7 +100,7 @@ public class AppointmentsWorkPlace : CyvirenComponentBase, ILabelDataProvider
     {
         // Prefs load on each search, so New Appointment stays disabled until the first search has
         // run.
-        prefs = (await PrefRepo.Get(PrefName.Appointments_AllowConflictBooking)).Result!;
+        prefs = (await PrefRepo.Get(PrefName.AppointmentAdd)).Result!;
         var searchArgs = new AppointmentFinderViewSearchArgsModel(searchModel)
         {
             Page = StateSvc.AppointmentListState.CurrentPage ?? 1

@@ -111,7 +111,7 @@ public class ApptContextMenuBase : PhsComponentBase
     protected async Task AddNewPatAppt(DateTime start, int? primaryProviderId, int? divisionId, bool isSlotTypeScheduable)
     {
         // From panel or list view, use current time instead (discard clicked-on time) to avoid being sent to the past:
-        if (this.Source != ApptContextMenuSource.Schedule)
+        if (this.Source != ApptContextMenuSource.SchedulingWorkplace)
             start = Code.Scheduling.SchedulingHelper.RoundUp(DateTime.Now);
 
         PatientApptModel newAppt;
@@ -125,7 +125,7 @@ public class ApptContextMenuBase : PhsComponentBase
         {
             // The clicked provider is passed only from the Schedule source; other sources have
             // already replaced the clicked time.
-            newAppt = await PatApptSvc.AddNewFromExisting(start, (this.Source == ApptContextMenuSource.Schedule) ? primaryProviderId : null, divisionId, isSlotTypeScheduable);
+            newAppt = await PatApptSvc.AddNewFromExisting(start, (this.Source == ApptContextMenuSource.SchedulingWorkplace) ? primaryProviderId : null, divisionId, isSlotTypeScheduable);
         }
 
         // A null result leads to neither a callback nor a refresh.
@@ -179,7 +179,7 @@ public class ApptContextMenuBase : PhsComponentBase
     protected async Task AddNewGroupAppt(DateTime start, int? primaryProviderId, int? divisionId, bool isSlotTypeScheduable, bool isCouples)
     {
         // From panel or list view, use current time instead (discard clicked-on time) to avoid being sent to the past:
-        if (this.Source != ApptContextMenuSource.Schedule)
+        if (this.Source != ApptContextMenuSource.SchedulingWorkplace)
             start = Code.Scheduling.SchedulingHelper.RoundUp(DateTime.Now);
 
         // Same branching as for patient appointments; nothing is returned here, so a refresh
@@ -190,7 +190,7 @@ public class ApptContextMenuBase : PhsComponentBase
         }
         else
         {
-            await GroupApptSvc.AddNewFromExisting(start, (this.Source == ApptContextMenuSource.Schedule) ? primaryProviderId : null,
+            await GroupApptSvc.AddNewFromExisting(start, (this.Source == ApptContextMenuSource.SchedulingWorkplace) ? primaryProviderId : null,
                 divisionId, isSlotTypeScheduable, isCouples);
         }
 

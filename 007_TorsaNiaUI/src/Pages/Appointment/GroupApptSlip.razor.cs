@@ -139,7 +139,7 @@ namespace TorsaNia.UI.Pages.Appointment
 
                 await GetApptReasons();
 
-                var aPORs = await ProviderViewRepo.Get();
+                var aPORs = await ProviderViewRepo.Get(active: null);
 
                 AllPORs = aPORs.Result;
                 DisplayedPORs = AllPORs.FindAll(x => x.Active!.Value || x.ProviderOfRecordId == ApptModel?.ProviderOfRecordId);
@@ -538,7 +538,7 @@ namespace TorsaNia.UI.Pages.Appointment
                 return;
             }
 
-            var result = await ApptSvc.CheckInAppointment(appt.AppointmentId.Value);
+            var result = await ApptSvc.CheckInAppointment(appt.AppointmentId.Value, true, true);
 
             if (result == null)
             {

@@ -209,7 +209,7 @@ public partial class GroupApptSlipPatientActionsMenu : PhsComponentBase
                 if(latestEncId == null)
                     return;
             
-                var url = UrlMgr.PatientWP.Encounters.View(apptModel.PatientId.Value, encId: latestEncId.Value);
+                var url = UrlMgr.PatientWP.Encounters.View(apptModel.PatientId.Value, encounterId: latestEncId.Value);
                 NavMgr.NavigateTo(url);
             }
             else

@@ -203,7 +203,7 @@ public class PatientApptContextMenu : ApptContextMenuBase
             menu.AddAttribute(70, "BeginGroup", true);
             menu.CloseComponent();
 
-            if (Source == ApptContextMenuSource.Scheduler)
+            if (Source == ApptContextMenuSource.SchedulingWorkplace)
             {
                 menu.OpenComponent<DxContextMenuItem>(71);
                 menu.AddAttribute(72, "Text", "Change Recurrence");
@@ -417,7 +417,7 @@ public class PatientApptContextMenu : ApptContextMenuBase
 
         // A null result means no check-in took place, so the local model and the view are left
         // unchanged.
-        var result = await AppointmentSvc.CheckInAppointment(apptModel.AppointmentId.Value, scoreApplication: true, evaluateScoring: true);
+        var result = await AppointmentSvc.CheckInAppointment(apptModel.AppointmentId.Value, true, true);
 
         if (result is null)
         {
@@ -523,7 +523,7 @@ public class PatientApptContextMenu : ApptContextMenuBase
         {
             // The request marks a no-show unless the appointment is already a no-show, in which
             // case it clears it.
-            await PatientApptRepo.ToggleNoShow(apptModel.AppointmentId.Value, markNoShow: apptModel.ApptStatus != AppointmentStatus.NoShow);
+            await PatientApptRepo.ToggleNoShow(apptModel.AppointmentId.Value, noShow: apptModel.ApptStatus != AppointmentStatus.NoShow);
         });
 
         // The refresh runs after ShowAndInvoke whatever the repo returned.

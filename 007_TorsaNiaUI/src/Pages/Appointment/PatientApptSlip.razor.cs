@@ -619,7 +619,7 @@ namespace TorsaNia.UI.Pages.Appointment
                 // Dispose.
                 ApptModel.PropertyChanged += PatApptSvc.PropertyChanged;
 
-                var porRequest = await ProviderViewRepo.Get();
+                var porRequest = await ProviderViewRepo.Get(active: null);
                 AllPORs = porRequest.Result; //filter to active and inactive current
                 // Active providers plus the provider of record already on the appointment, so an
                 // inactive current one is still listed.

@@ -12,6 +12,7 @@ using Microsoft.AspNetCore.Components;
 using TorsaNia.UI.Code.Data.Encounter.Medications;
 using TorsaNia.UI.Pages.Patient.Encounter.Coding;
 using TorsaNia.UI.Code.Data;
+using TorsaNia.UI.Code.Controls.Editors;
 using TorsaNia.UI.Pages.Patient.Medication.DradaRa;
 
 namespace TorsaNia.UI.Pages.Test
