@@ -509,11 +509,11 @@ namespace TorsaNia.UI.Pages.Appointment
             // both menus.
             if (appt.IsPatAppt)
             {
-                await patApptMenu.Open(id, appt.AppointmentId.Value, null, false);
+                await patApptMenu.Open(id, appt.AppointmentId.Value, null, true);
             }
             if (appt.IsAdminAppt)
             {
-                await adminApptMenu.Open(id, null, appt.AppointmentId.Value, false, null);
+                await adminApptMenu.Open(id, null, appt.AppointmentId.Value, true, null);
             }
         }
 

@@ -140,7 +140,7 @@ namespace TorsaNia.UI.Pages.Appointment
             if (appt.AppointmentId != null)
             {
                 SelectedId = appt.AppointmentId;
-                await patApptMenu.Open(id, appt.AppointmentId.Value, null, false);
+                await patApptMenu.Open(id, appt.AppointmentId.Value, null, true);
             }
         }
 
