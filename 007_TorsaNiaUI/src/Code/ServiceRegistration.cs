@@ -337,20 +337,20 @@ namespace TorsaNia.UI.Code
 			services.AddScoped<Forms.Commands.FormObjectCommandFactory>();
 			services.AddScoped<Encounter.Charting.ChartNoteHelper>();
 			services.AddScoped<JsInterop.IJSUtil, JsInterop.JSUtil>();
-			//(not yet compiling) services.AddScoped<Encounter.DiagCodeHelperSvc>();
+			services.AddScoped<Encounter.DiagCodeHelperSvc>();
 
 			// immunization
 			services.AddScoped<Encounter.ImmunizationHelperSvc>();
 			//(not yet compiling) services.AddScoped<Immunization.ImmunizationListSvc>();
 
 			// lab
-			//(not yet compiling) services.AddScoped<Encounter.LabHelperSvc>();
+			services.AddScoped<Encounter.LabHelperSvc>();
 
 			// Procedures
 			services.AddScoped<Encounter.ProcedureHelperSvc>();
 
 			// Radiologies
-			//(not yet compiling) services.AddScoped<Encounter.RadiologyHelperSvc>();
+			services.AddScoped<Encounter.RadiologyHelperSvc>();
 
 			// Medication
 			services.AddScoped<Medication.MedicationDataHelperSvc>();
@@ -372,7 +372,7 @@ namespace TorsaNia.UI.Code
 			//(not yet compiling) services.AddScoped<Tasks.TaskSvc>();
 
 			// form object editor svc
-			//(not yet compiling) services.AddScoped<Forms.Editors.IFormObjectEditorSvc, Forms.Editors.FormObjectEditorSvc>();
+			services.AddScoped<Forms.Editors.IFormObjectEditorSvc, Forms.Editors.FormObjectEditorSvc>();
 
 			// scheduling
 			services.AddScoped<Scheduling.ISchedulingCache<Data.Scheduling.AppointmentSchedulingModel>, Scheduling.AppointmentScheduleCache>();
@@ -471,14 +471,14 @@ namespace TorsaNia.UI.Code
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditAllergyProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DeactivateAllergyProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageOutsideMedsProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddOutsideMedProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditOutsideMedProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.AddOutsideMedProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.EditOutsideMedProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DeactivateOutsideMedProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageDiagsProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddSingleDiagProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.ManageDiagsProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.AddSingleDiagProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.EditDiagProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DeleteDiagProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageHealthResourcesProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.ManageHealthResourcesProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DeleteHealthResourceProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageMedsProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditMedProcessor>();
@@ -491,22 +491,22 @@ namespace TorsaNia.UI.Code
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddFormProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DropFormProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DeleteFormProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageProceduresProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.ManageProceduresProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.EditProcedureProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DeleteProcedureProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageImmunizationsProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.ManageImmunizationsProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.EditImmunizationProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DeleteImmunizationProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddPpdProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditPpdProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ResultPpdProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DeletePpdProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageLabsProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditLabProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeleteLabProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageRadiologiesProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditRadiologyProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DeleteRadiologyProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.ManageLabsProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.EditLabProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.DeleteLabProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.ManageRadiologiesProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.EditRadiologyProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.DeleteRadiologyProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ChangeProviderProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.LockEncounterProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.CreateTaskProcessor>();

@@ -80,7 +80,7 @@ public class TaskSvc
         // add in the encounter-sourced prefs for better speed, but this
         // uglifies the code considerably by putting it after the with-source
         // block.
-        prefs.AddRange((await prefRepo.GetMany(
+        foreach (var pref in (await prefRepo.GetMany(
             PrefName.CreateLabTask,
             PrefName.CreateMedicationTask,
             PrefName.CreateMedicationRefillTask,
@@ -88,7 +88,8 @@ public class TaskSvc
             PrefName.CreateReferralInboundTask,
             PrefName.CreateReferralOutboundTask,
             PrefName.CreatePatientFormTask
-        )).Result);
+        )).Result)
+            prefs[pref.Key] = pref.Value;
 
         // build creatable task list
         creatableTaskTypes = new();

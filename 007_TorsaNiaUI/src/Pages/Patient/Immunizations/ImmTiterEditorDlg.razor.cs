@@ -45,7 +45,7 @@ public partial class ImmTiterEditorDlg : DialogComponentBase
             // Resets change tracking right after loading, so the dialog starts with Dirty false
             // and CanSave depends only on user edits.
             immModel.AcceptChanges();
-            var userPrefs = (await PrefsRepo.Get(PrefName.UserPreferences)).Result;
+            var userPrefs = (await PrefsRepo.Get(PrefName.PatientImmunizationEdit)).Result;
             // New titers stay editable regardless of the permission; only existing ones honor
             // PatientImmunizationEdit.
             canEdit = userPrefs.GetBoolPref(PrefName.PatientImmunizationEdit) || immModel.IsNew;

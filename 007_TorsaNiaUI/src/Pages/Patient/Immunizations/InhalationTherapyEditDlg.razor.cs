@@ -40,7 +40,7 @@ public partial class InhalationTherapyEditDlg : DialogComponentBase
             // something.
             immModel.AcceptChanges();
 
-            PrefDictionary prefs = (await ((IPrefRepo)PrefsRepo).Get(PrefName.MedicationOpts)).Result;
+            PrefDictionary prefs = (await ((IPrefRepo)PrefsRepo).Get(PrefName.PatientImmunizationEdit)).Result;
             // A new record is always editable; an existing one only when the
             // PatientImmunizationEdit preference allows it.
             canEdit = prefs.GetBoolPref(PrefName.PatientImmunizationEdit) || immModel!.IsNew;

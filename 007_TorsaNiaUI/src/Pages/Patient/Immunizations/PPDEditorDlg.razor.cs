@@ -371,7 +371,7 @@ public class PPDEditorDlg : DialogComponentBase
     {
         await ProcessingSvc.ShowAndInvoke(async () =>
         {
-            var systemPrefs = (await PrefRepo.Get(Code.Data.Prefs.PrefName.SecurityCanEditImmunizations)).Result;
+            var systemPrefs = (await PrefRepo.Get(Code.Data.Prefs.PrefName.PatientImmunizationEdit)).Result;
             // A new record stays editable even without the immunization edit preference, so a user
             // who may not edit existing entries can still add one. This flag also drives the OK
             // button and every ReadOnly parameter.

@@ -31,9 +31,9 @@ public class PatientWPImmunizationList : PatientWorkPlaceComponentBase
         set
         {
             PatientWorkPlaceStateSvc.ImmunizationListState.SelectedItem = value;
-            // Only medical-history items carry a route id, so selecting any other type leaves
+            // Only vaccine items carry a route id, so selecting any other type leaves
             // ImmunizationId at its last value.
-            if (value?.ImmListType == ImmListType.MedicalHistory)
+            if (value?.ImmListType == ImmListType.Vaccine)
             {
                 ImmunizationId = value.ObjectId;
             }

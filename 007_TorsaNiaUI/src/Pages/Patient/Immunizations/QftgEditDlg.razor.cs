@@ -172,7 +172,7 @@ public class QftgEditDlg : DialogComponentBase
             // cancel confirmation.
             immModel.AcceptChanges();
 
-            var prefs = (await PrefsRepo.Get(PrefName.Immunization)).Result;
+            var prefs = (await PrefsRepo.Get(PrefName.PatientImmunizationEdit)).Result;
             // New records are always editable. Existing ones can be edited only when the
             // PatientImmunizationEdit preference is set.
             canEdit = prefs.GetBoolPref(PrefName.PatientImmunizationEdit) || immModel.IsNew;

@@ -47,7 +47,7 @@ public partial class TSpotEditDlg : DialogComponentBase
             // disabled and Cancel asks no confirmation until the user actually changes a field.
             immModel!.AcceptChanges();
 
-            var prefs = (await PrefsRepo.Get(PrefName.All, null)).Result; // caches the 'all' prefs so don't have to request multiple individual prefs
+            var prefs = (await PrefsRepo.Get(PrefName.PatientImmunizationEdit, null)).Result;
             // A new record is always editable; an existing one needs the immunization-edit
             // preference, otherwise every field is read-only and OK stays disabled.
             canEdit = prefs.GetBoolPref(PrefName.PatientImmunizationEdit) || immModel.IsNew;

@@ -28,7 +28,7 @@ public partial class TreatmentEditDlg: DialogComponentBase
              // Marks the freshly loaded or new model as unchanged, so Dirty starts false: Save
              // stays disabled and Cancel closes without confirmation until the user edits a field.
              immModel.AcceptChanges();
-             var prefs      = (await PrefsRepo.Get(PrefName.PATI_IMM_USERPERM)).Result;
+             var prefs      = (await PrefsRepo.Get(PrefName.PatientImmunizationEdit)).Result;
              // A new record is always editable; an existing one only with the
              // PatientImmunizationEdit preference.
              canEdit        = prefs.GetBoolPref(PrefName.PatientImmunizationEdit) || immModel.IsNew;

@@ -270,7 +270,7 @@ public class VaccinationEditorDlg : DialogComponentBase
             // relock or unlock the type and date editors. A null OnSite on an existing record
             // counts as not off-site here.
             isNewOrOffSite = immModel.IsNew || immModel.OnSite == false;
-            var prefs = (await PrefsRepo.Get(PrefName.Vaccination)).Result;
+            var prefs = (await PrefsRepo.Get(PrefName.PatientImmunizationEdit)).Result;
             // A new record is always editable; an existing one needs the user preference.
             canEdit = prefs.GetBoolPref(PrefName.PatientImmunizationEdit) || immModel.IsNew;
 

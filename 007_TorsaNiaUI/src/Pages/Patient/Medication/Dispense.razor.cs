@@ -90,7 +90,7 @@ public class Dispense : PatientWorkPlaceComponentBase
         else
         {
             // Every type other than Renew needs ClinicalCodeId; without it .Value throws.
-            result = await MedRepo.NewFromCode(MedicationType.Prescription, Params.ClinicalCodeId.Value);
+            result = await MedRepo.NewFromCode(MedicationType.LocalInventory, Params.ClinicalCodeId.Value);
             Medication = result.Result;
 
             // Only a scanned item gets quantity 1; other code-based entries keep the quantity

@@ -69,7 +69,7 @@ public class InterfaceDropdown : PhsComponentBase
 			{
 				// Outside pharmacies pick from the pharmacy list; every other type uses the
 				// interface list.
-				LookupName which = MedicationType == Code.Data.MedicationType.OutsidePharmacy ? LookupName.Pharmacies : LookupName.LexiInterfaces;
+				LookupName which = MedicationType == Code.Data.MedicationType.OutsidePharmacy ? LookupName.OutsidePharmacy : LookupName.InHouseMedInterface;
 				// The current InterfaceId is passed along, presumably so the lookup can still
 				// include the selected entry.
 				var arg = LookupArg.Make( which, InterfaceId );

@@ -90,7 +90,7 @@ public partial class MedicationFillList : CyvirenComponentBase
 
         await ProcessingSvc.ShowAndInvoke(async () =>
         {
-            RepoServiceResult<bool> resReturn = await MedFillRepo.ReturnToStock(fill.MedicationFillId.Value);
+            var resReturn = await MedFillRepo.ReturnToStock(fill.MedicationFillId.Value);
             // The medication, and with it the grid's fills, is reloaded only after a successful
             // return.
             if (resReturn.Success)

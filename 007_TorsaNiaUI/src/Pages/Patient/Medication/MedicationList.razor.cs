@@ -275,7 +275,7 @@ namespace TorsaNia.UI.Pages.Patient.Medication
         /// </summary>
         private bool CanShowFillHistory(MedicationViewModel med)
         {
-            return med.EntityType == MedicationEntityType.Medication && med.MedicationType != MedicationType.OutsidePharmacy;
+            return med.EntityType == MedicationEntityType.Ordered && med.MedicationType != MedicationType.OutsidePharmacy;
         }
 
         /// <summary>

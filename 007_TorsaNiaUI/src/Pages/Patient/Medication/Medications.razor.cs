@@ -512,10 +512,10 @@ public class Medications : PatientWorkPlaceComponentBase, IDisposable, ILabelDat
         switch (result.Result.Status)
         {
             case LotCheckResultStatus.Success:
-                await Dispense(DispenseType.NotProvidedByHospital, res.ClinicalCodeId.Value, res.RxNumber, res.LiLotId);
+                await Dispense(DispenseType.Scan, res.ClinicalCodeId.Value, res.RxNumber, res.LiLotId);
                 return;
             case LotCheckResultStatus.MustChooseLot:
-                await Dispense(DispenseType.NotProvidedByHospital, res.ClinicalCodeId.Value, res.RxNumber);
+                await Dispense(DispenseType.Scan, res.ClinicalCodeId.Value, res.RxNumber);
                 return;
             case LotCheckResultStatus.Error:
                 MsgSvc.ShowError(result.Result.ErrorMsg, "Error");

@@ -7,6 +7,7 @@ using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Patient;
 using TorsaNia.UI.Code.Messages;
+using TorsaNia.UI.Code.Controls.Editors;
 
 namespace TorsaNia.UI.Pages.Patient.Sport
 {

@@ -7,6 +7,7 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Patient;
+using TorsaNia.UI.Code.Controls.Editors;
 
 namespace TorsaNia.UI.Pages.Patient.Sport;
 

@@ -138,7 +138,7 @@ public class PatientInjuryEditDlg : DialogComponentBase
                 var patientInjuryEventResult = await InjuryEventRepo.IsDranelix(injury.PatientInjuryEventId.Value);
                 isDranelix = patientInjuryEventResult.Result.Value;
             }
-            var prefDictionaryResult = await PrefRepo.Get(PrefName.PatientInjuryAccessCode);
+            var prefDictionaryResult = await PrefRepo.Get(PrefName.SportInjuryEdit);
             // New records are always editable; existing ones need the sport injury edit access
             // preference.
             canEdit = injury.IsNew || prefDictionaryResult.Result.GetAccessPref(PrefName.SportInjuryEdit);

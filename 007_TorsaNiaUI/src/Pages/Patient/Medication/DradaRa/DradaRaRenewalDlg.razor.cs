@@ -469,8 +469,7 @@ public class DradaRaRenewalDlg : DialogComponentBase
     {
         var delEnc = await DialogSvc.ShowConfirmation(
             "Are you sure you want to delete the encounter?  This will allow you to change your response.",
-            showCancel: false,
-            confirmLabel: ConfirmLabels.YesNo
+            labels: ConfirmLabels.YesNo
         );
         if (delEnc == DialogResult.Cancel 
             || !(await RenewalRepo.DeleteEncounter(renewal.DradaraRenewalId!.Value)).Success)
@@ -502,8 +501,7 @@ public class DradaRaRenewalDlg : DialogComponentBase
                 $"Patient Name: {pat.LastName}, {pat.FirstName}  DOB: {(pat.DateOfBirth == null ? "" : pat.DateOfBirth.Value.ToString("MM/dd/yyyy"))}  " +
                 $"Gender: {(pat.Gender != null ? EnumHelper.GetEnumDescription(pat.Gender.Value) : "")} is related to the order number received on this refill request.<br>" +
                 "Click 'Yes' to use this patient or 'No' to perform a manual search for the patient.",
-                showCancel: true,
-                confirmLabel: ConfirmLabels.YesNo);
+                labels: ConfirmLabels.YesNo);
 
             if (confirm == DialogResult.Cancel)
             {

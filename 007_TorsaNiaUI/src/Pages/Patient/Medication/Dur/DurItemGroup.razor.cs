@@ -40,7 +40,7 @@ namespace TorsaNia.UI.Pages.Patient.Medication.Dur
         {
             get => NoResultsIcon switch
             {
-                NoResultsIcon.Check => "text-success oi oi-check",
+                NoResultsIcon.Ok => "text-success oi oi-check",
                 _ => "oi oi-question-mark"
             };
         }
@@ -174,9 +174,8 @@ namespace TorsaNia.UI.Pages.Patient.Medication.Dur
             // Guards against a null result or an empty monograph before opening the dialog.
             if (!string.IsNullOrEmpty(res?.Monograph))
             {
-                // Opens a large OK-only dialog titled "Summary" with reduced padding that shows
-                // the monograph text.
-                DialogSvc.ShowOkDlg(res.Monograph, "Summary", lessPadding: true, dlgSize: ModalDlgSizes.Large);
+                // Opens a large OK-only dialog titled "Summary" that shows the monograph text.
+                DialogSvc.ShowOkDlg(res.Monograph, "Summary", size: ModalDlgSizes.Large);
             }
         }
 

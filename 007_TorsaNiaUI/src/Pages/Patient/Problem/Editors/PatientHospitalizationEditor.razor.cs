@@ -39,9 +39,8 @@ public partial class PatientHospitalizationEditor : CyvirenComponentBase, IDispo
                 (await HospitalizationRepo.Get(HospitalizationId.Value)).Result :
                 new PatientHospitalizationModel();
             // Get Permission
-            var prefs = (await PrefRepo.Get(PrefName.ApplicationPhysician)).Result;
-            // A new entry is always editable; existing entries need the practice setting under the
-            // physician preferences.
+            var prefs = (await PrefRepo.Get(PrefName.PatientHospitalizationEdit)).Result;
+            // A new entry is always editable; existing entries need the hospitalization edit preference.
             canEdit = prefs.GetBoolPref(PrefName.PatientHospitalizationEdit) || Hospitalization.IsNew;
             // Get Description Autocomplete
             descriptions = (await HospitalizationRepo.GetDescriptions()).Result;

@@ -193,7 +193,7 @@ public class PatientObgynHistoryEditor : PhsComponentBase, IDisposable
       ObgynHistory = ObgynHistoryId != null ?
         (await ObgynHistoryRepo.Get((int)ObgynHistoryId)).Result :
         new PatientObgynHistoryModel();
-      var prefs = (await PrefRepo.Get(PrefName.PrefObstetricsGynecologyTemplateInPatient)).Result;
+      var prefs = (await PrefRepo.Get(PrefName.PatientOBGYNHistoryEdit)).Result;
       // Entries not yet saved are always editable; saved ones only when the preference allows it.
       canEdit = prefs.GetBoolPref(PrefName.PatientOBGYNHistoryEdit) || ObgynHistory.IsNew;
       descriptions = (await ObgynHistoryRepo.GetDescriptions()).Result;

@@ -166,7 +166,7 @@ public class PatientSocialHistoryEditor : CyvirenComponentBase, IDisposable
             // SocialHistoryId is given, otherwise a blank model is used. A value passed in through
             // the parameter is therefore not kept.
             SocialHistory = SocialHistoryId != null ? (await SocialHistoryRepo.Get(SocialHistoryId.Value)).Result : new PatientSocialHistoryModel();
-            PrefDictionary prefDictionary = (await PrefRepo.Get(PrefName.PatientSocialHistory, null)).Result;
+            PrefDictionary prefDictionary = (await PrefRepo.Get(PrefName.PatientSocialHistoryEdit, null)).Result;
             // A new entry is always editable; an existing one only when the preference grants edit
             // rights.
             canEdit = prefDictionary.GetBoolPref(PrefName.PatientSocialHistoryEdit) || SocialHistory.IsNew;

@@ -195,7 +195,7 @@ public class PatientTraumaEditor : PhsComponentBase, IDisposable
 				? (await TraumaRepo.Get((int)TraumaId)).Result
 				: new PatientTraumaModel();
 
-			var prefs = (await ((IPrefRepo)PrefRepo).Get(PrefName.PatientTrauma, null)).Result;
+			var prefs = (await ((IPrefRepo)PrefRepo).Get(PrefName.PatientTraumaEdit, null)).Result;
 			// Editing is allowed when the user preference grants it. A new entry is always
 			// editable, so something can be recorded even without that preference.
 			canEdit = prefs.GetBoolPref(PrefName.PatientTraumaEdit) || Trauma.IsNew;
