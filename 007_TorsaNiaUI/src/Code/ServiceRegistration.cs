@@ -478,7 +478,7 @@ namespace TorsaNia.UI.Code
 			services.AddTransient<Encounter.Commands.Processors.AddSingleDiagProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.EditDiagProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DeleteDiagProcessor>();
-			services.AddTransient<Encounter.Commands.Processors.ManageHealthResourcesProcessor>();
+			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageHealthResourcesProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DeleteHealthResourceProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageMedsProcessor>();
 			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditMedProcessor>();
