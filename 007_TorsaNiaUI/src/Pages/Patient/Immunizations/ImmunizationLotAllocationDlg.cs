@@ -102,7 +102,7 @@ namespace TorsaNia.UI.Pages.Patient.Immunizations
 
             await ProcessingSvc.ShowAndInvoke(async () =>
             {
-                RepositoryResult<bool> rslt = await ImmunizationRepo.FillImmunization(fillModel);
+                var rslt = await ImmunizationRepo.FillImmunization(fillModel);
                 if (rslt.Success)
                 {
                     await Close(ModalResult.Ok(true));

@@ -11,6 +11,8 @@ public partial class PPDResultListDlg : DialogComponentBase
     [Parameter] public List<PpdModel> PpdList { get; set; }
     
     [Inject] private IPpdRepo ppdRepo { set; get; }
+
+    private TorsaNia.UI.Shared.Dialogs.SelectChrome dlgRef;
     
     /// <summary>
     /// Type whose property captions the grid columns read through CaptionFor, so the column
