@@ -1,0 +1,40 @@
+using Bunit;
+using DevExpress.Blazor;
+using TorsaNia.UI.Pages.Admin.Lookups;
+using Xunit;
+
+namespace TorsaNia.UI.Tests.Screens
+{
+    /// <summary>
+    /// Job 26, lookups: /admin/lookups/State lists the states from the Web API; an edited state
+    /// is saved back, and one whose name is emptied is refused with the form's message.
+    /// </summary>
+    public class LookupListTests : EditScreenTestContext
+    {
+        [Fact]
+        public async Task EditsAStateAndRefusesAnEmptyName()
+        {
+            Api.Answer("pref/GetMany/LookupEditorView", """{ "lookupEditorView": true }""");
+            Api.Answer("pref/ForEntity/State", """{ "canView": true, "canEdit": true, "canAdd": true, "canDelete": true }""");
+            Api.Answer("lookup/State/fullmodel", """[ { "stateId": 4, "name": "Oregon", "abbreviation": "OR", "active": true } ]""");
+            Api.Answer("lookup/State", """{ "stateId": 4, "name": "Oregon State", "abbreviation": "OR", "active": true }""");
+
+            var page = Render<LookupList>(p => p.Add(l => l.LookupName, "State"));
+            page.WaitForAssertion(() => Assert.Contains("Oregon", page.Find("tbody").TextContent));
+            page.FindAll("tbody a").Single(a => a.TextContent == "Edit").Click();
+
+            var name = () => page.FindAll(".dxbl-fl-item").Single(i => i.QuerySelector("label")?.TextContent == "Name").QuerySelector("input");
+            name().Change("");
+            // The Save button submits the grid's edit form, which has the grid save.
+            var grid = page.FindComponent<DxGrid>().Instance;
+            await page.InvokeAsync(grid.SaveChangesAsync);
+            Assert.Contains("Name is required", page.Markup);
+            Assert.DoesNotContain(Sent, s => s.Method == "PUT");
+
+            name().Change("Oregon State");
+            await page.InvokeAsync(grid.SaveChangesAsync);
+            page.WaitForAssertion(() => Assert.Contains(Sent, s => s.Method == "PUT" && s.Path == "lookup/State" && s.Body.Contains("\"Oregon State\"")));
+            Assert.Equal("Lookup Saved.", Messages.All.Single().Text);
+        }
+    }
+}
