@@ -102,7 +102,7 @@ public class SnippetEditorDlg : DialogComponentBase {
                     // when the dialog is editable at all.
                     editor.AddComponentParameter(42, "Enabled", canManageInstitutional && canEdit);
                     // The flag is two-state in the UI even though it is bound as bool?.
-                    editor.AddComponentParameter(43, "AllowIndeterminateState", false);
+                    editor.AddComponentParameter(43, "AllowIndeterminate", false);
                     editor.AddComponentParameter(44, "Checked", snippet.Institutional);
                     editor.AddComponentParameter(45, "CheckedChanged", EventCallback.Factory.Create<bool?>(this, value => { snippet.Institutional = value; }));
                     editor.AddComponentParameter(46, "CheckedExpression", (Expression<Func<bool?>>)(() => snippet.Institutional));

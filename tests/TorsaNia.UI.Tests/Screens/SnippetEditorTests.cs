@@ -1,0 +1,45 @@
+using Blazored.Modal;
+using Bunit;
+using Microsoft.Extensions.DependencyInjection;
+using TorsaNia.UI.Code.Dialogs;
+using TorsaNia.UI.Pages.Snippets;
+using Xunit;
+
+namespace TorsaNia.UI.Tests.Screens
+{
+    /// <summary>Job 29, snippets: a snippet opened from the list is edited in its dialog and saved to the Web API.</summary>
+    public class SnippetEditorTests : EditScreenTestContext
+    {
+        [Fact]
+        public void SavesASnippetEditedInItsDialog()
+        {
+            Services.AddScoped<IDialogSvc, DialogSvc>();
+            Api.Answer("lookup/CurrentUser", """[ { "id": 3, "description": "admin" } ]""");
+            Api.Answer("pref/GetMany/SnippetAdd", """{ "defaultSnippetFoldersToOpen": true }""");
+            Api.Answer("pref/GetMany/SnippetEdit", """{ "snippetEdit": true }""");
+            Api.Answer("lookup/Division", "[]");
+            Api.Answer("Snippet/11", """{ "snippetId": 11, "name": "Greeting", "snippetText": "Hello there", "category": "General" }""");
+            Api.Answer("Snippet", """[ { "snippetId": 11, "name": "Greeting", "snippetText": "Hello there", "category": "General" } ]""");
+            Saved[("PUT", "Snippet")] = """{ "snippetId": 11, "name": "Greeting", "snippetText": "Hello, welcome", "category": "General" }""";
+
+            var page = Render(b =>
+            {
+                b.OpenComponent<CascadingBlazoredModal>(0);
+                b.AddAttribute(1, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)(c => { c.OpenComponent<SnippetList>(2); c.CloseComponent(); }));
+                b.CloseComponent();
+            });
+            page.WaitForAssertion(() => Assert.Contains("Greeting - Hello there", page.Markup));
+            page.Find("tbody tr [aria-label=menu-button]").Click();
+            page.FindAll(".dxbl-context-menu button").Single(b => b.TextContent.Trim() == "View").Click();
+
+            page.WaitForAssertion(() => Assert.Contains("Hello there", page.Find(".blazored-modal-container textarea").GetAttribute("value")));
+            page.Find(".blazored-modal-container textarea").Change("Hello, welcome");
+            page.FindAll(".blazored-modal-container button").Single(b => b.TextContent.Trim() == "Ok").Click();
+
+            page.WaitForAssertion(() => Assert.Contains(Sent, s => s.Method == "PUT" && s.Path == "Snippet" && s.Body.Contains("\"Hello, welcome\"")));
+            // The dialog closes and the list is asked for again.
+            page.WaitForAssertion(() => Assert.Empty(page.FindAll(".blazored-modal-container")));
+            Assert.Equal(2, Sent.Count(s => s.Method == "GET" && s.Path.StartsWith("Snippet?")));
+        }
+    }
+}
