@@ -250,7 +250,7 @@ public class WhiteboardMessageDispatcher : IWhiteboardMessageDispatcher
     private async Task PrintLabReqPA(WhiteboardOrderModel order) {
         // The lookup is by lab id. A NotFound status means the lab has no requisition. Any other
         // failure returns without a message here.
-        var result = await transformLabViewRepo.Get((int)order.Id!, isByLabId:true);
+        var result = await transformLabViewRepo.Get((int)order.Id!, suppressNotFoundMessage:true);
         if (!result.Success) {
             if (result.StatusCode == HttpStatusCode.NotFound) {
                 msgSvc.ShowInfo("The Lab is not associated with a requisition.", "Info");
@@ -261,9 +261,9 @@ public class WhiteboardMessageDispatcher : IWhiteboardMessageDispatcher
         bool printLabel = false;
         string reportDoc = "Lab Requisition";
 
-        // Only Lab and Quest requisitions offer a label. Every other type prints the requisition
+        // Only Standard and Quest requisitions offer a label. Every other type prints the requisition
         // directly.
-        if (result.Result.RequisitionType == Data.RequisitionType.Lab ||
+        if (result.Result.RequisitionType == Data.RequisitionType.Standard ||
             result.Result.RequisitionType == Data.RequisitionType.Quest) {
             List<string> Options = new List<string>()
             {

@@ -253,10 +253,10 @@ namespace TorsaNia.UI.Pages.ClientList
             // A copy is passed so later edits in the bound search area do not change the arguments
             // of the search already run.
             await listRef!.Search(CurrentState.SearchArgs!.CloneWithJson());
-            // When an appointment series id is present, the list runs in out-of-clinic appointment
-            // mode. Otherwise it uses the default mode.
-            searchMode = (CurrentState.SearchArgs!.AppointmentSeriesId.HasValue) ? ClientWPSearchMode.OutOfClinicAppts
-                                                                                 : ClientWPSearchMode.Default;
+            // When an appointment series (a group) id is present, the list runs in group view and
+            // shows each client's next group appointment. Otherwise it uses the client view.
+            searchMode = (CurrentState.SearchArgs!.AppointmentSeriesId.HasValue) ? ClientWPSearchMode.GroupView
+                                                                                 : ClientWPSearchMode.ClientView;
             Searched = true;
         }
 

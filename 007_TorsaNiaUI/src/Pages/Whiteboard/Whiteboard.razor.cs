@@ -17,6 +17,7 @@ using PAP5Interop;
 using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Config;
 using TorsaNia.UI.Code.Controls;
+using TorsaNia.UI.Code.Controls.Editors;
 using TorsaNia.UI.Code.Data;
 using TorsaNia.UI.Code.Data.Lookup;
 using TorsaNia.UI.Code.Data.Patient;
@@ -130,7 +131,7 @@ namespace TorsaNia.UI.Pages.Whiteboard
             {
                 item.OpenComponent<PhsDropDownList<LookupItemModel>>(21);
                 item.AddAttribute(22, "TextFieldName", "Description");
-                item.AddAttribute(23, "NullText", "Location");
+                item.AddAttribute(23, "ButtonItemName", "Location");
                 item.AddAttribute(24, "Data", Locations);
                 item.AddAttribute(25, "Values", SelectedLocations);
                 item.AddAttribute(26, "ValuesChanged", EventCallback.Factory.Create<IEnumerable<LookupItemModel>>(this, async values =>
@@ -150,7 +151,7 @@ namespace TorsaNia.UI.Pages.Whiteboard
                 item.AddAttribute(32, "class", "ms-1");
                 item.OpenComponent<PhsDropDownList<LookupItemModel>>(33);
                 item.AddAttribute(34, "TextFieldName", "Description");
-                item.AddAttribute(35, "NullText", "Provider");
+                item.AddAttribute(35, "ButtonItemName", "Provider");
                 item.AddAttribute(36, "Data", Providers);
                 item.AddAttribute(37, "Values", SelectedProviders);
                 item.AddAttribute(38, "ValuesChanged", EventCallback.Factory.Create<IEnumerable<LookupItemModel>>(this, async values =>

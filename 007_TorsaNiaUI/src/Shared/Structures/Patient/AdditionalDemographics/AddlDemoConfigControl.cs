@@ -302,7 +302,7 @@ if (selectedItem != null) {
 #line default
 #line hidden
 #nullable disable
-                __builder3.OpenComponent<TorsaNia.UI.Shared.Structures.Patient.AdditionalDemographics.AddlDemoConfigProperties>(51);
+                __builder3.OpenComponent<TorsaNia.UI.Pages.Patient.Demographics.AddlDemoConfigProperties>(51);
                 __builder3.AddComponentParameter(52, "LayoutItem", (System.Object)(Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<TorsaNia.UI.Code.Data.Patient.AdditionalDemographics.LayoutItemBase>(
 #nullable restore
 #line (43,37)-(43,49) 65 "C:\A2K\67\TorsaNia.UI\Shared\Structures\Patient\AdditionalDemographics\AddlDemoConfigControl.cs"
