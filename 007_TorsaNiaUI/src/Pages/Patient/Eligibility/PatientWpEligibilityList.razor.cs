@@ -97,6 +97,9 @@ namespace TorsaNia.UI.Pages.Patient.Eligibility
             builder.AddAttribute(22, "class", PatientWorkPlaceStateSvc.EligibilityListState.ActiveTab == 0 ? "" : "d-none");
             builder.OpenComponent<PatientEligiblityList>(23);
             builder.AddComponentParameter(24, "PatientId", (int?)PatientId);
+            // The rows also reach the list through its parameter, as the alert lists take theirs:
+            // SetItems alone leaves a list that has already rendered showing its old rows.
+            builder.AddComponentParameter(24, "Items", items?.Where(x => x.IsActive(DateTime.Now)).ToList());
             builder.AddComponentParameter(25, "ShowActiveEligibilities", true);
             builder.AddComponentParameter(26, "HideSelectLink", true);
             builder.AddComponentParameter(27, "EligibilitySaved", EventCallback.Factory.Create<PatientEligibilityModel>(this, EligibilitySaved));
@@ -112,6 +115,7 @@ namespace TorsaNia.UI.Pages.Patient.Eligibility
             builder.AddAttribute(33, "class", PatientWorkPlaceStateSvc.EligibilityListState.ActiveTab == 1 ? "" : "d-none");
             builder.OpenComponent<PatientEligiblityList>(34);
             builder.AddComponentParameter(35, "PatientId", (int?)PatientId);
+            builder.AddComponentParameter(35, "Items", items?.Where(x => !x.IsActive(DateTime.Now)).ToList());
             builder.AddComponentParameter(36, "ShowActiveEligibilities", false);
             builder.AddComponentParameter(37, "HideSelectLink", true);
             builder.AddComponentParameter(38, "EligibilitySaved", EventCallback.Factory.Create<PatientEligibilityModel>(this, EligibilitySaved));
