@@ -637,6 +637,8 @@ namespace DevExpress.Blazor
                 }
                 b.OpenElement(69, "td");
                 b.AddAttribute(70, "colspan", Math.Max(1, shown.Count));
+                b.OpenElement(90, "form");
+                b.AddAttribute(91, "onsubmit", EventCallback.Factory.Create(this, () => Save()));
                 if (EditFormTemplate != null)
                     b.AddContent(71, EditFormTemplate(new GridEditFormTemplateContext { Grid = this, DataItem = item, EditModel = editModel }));
                 else
@@ -672,6 +674,7 @@ namespace DevExpress.Blazor
                     b.CloseElement();
                     b.CloseElement();
                 }
+                b.CloseElement();
                 b.CloseElement();
             }));
             builder.CloseComponent();

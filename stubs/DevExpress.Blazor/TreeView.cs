@@ -85,6 +85,7 @@ namespace DevExpress.Blazor
         internal void SetMapping(DxTreeViewDataMapping m)
         {
             mapping = m;
+            BuildNodes();
             StateHasChanged();
         }
 

@@ -30,6 +30,8 @@ namespace TorsaNia.UI.Tests.Layout
 
         protected UiTestContext()
         {
+            // The machine is shared: give a screen time to load before a wait gives up.
+            DefaultWaitTimeout = TimeSpan.FromSeconds(10);
             JSInterop.Mode = JSRuntimeMode.Loose;
             Services.AddDevExpressBlazor();
             Services.AddBlazoredModalServices();

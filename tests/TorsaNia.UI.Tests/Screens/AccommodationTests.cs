@@ -26,7 +26,8 @@ namespace TorsaNia.UI.Tests.Screens
             list.WaitForAssertion(() => Assert.Equal(2, list.FindAll("tbody tr").Count));
             Assert.Contains(Sent, s => s.Path.StartsWith("AccommodationAppView?") && s.Path.Contains("PatientId=5"));
 
-            list.FindAll("tbody tr").Single(r => r.TextContent.Contains("Dr. Kim")).Click();
+            // A late render may replace the rows between finding and clicking: find them again then.
+            list.WaitForAssertion(() => list.FindAll("tbody tr").Single(r => r.TextContent.Contains("Dr. Kim")).Click());
 
             list.WaitForAssertion(() => Assert.Equal(22, picked?.AccommodationApplicationId));
         }

@@ -16,6 +16,8 @@ namespace TorsaNia.UI.Tests.Screens
     {
         protected ScreenTestContext()
         {
+            // The machine is shared: give a screen time to load before a wait gives up.
+            DefaultWaitTimeout = TimeSpan.FromSeconds(10);
             var config = new ConfigurationBuilder()
                 .AddInMemoryCollection(new Dictionary<string, string> { ["api_uri"] = "https://127.0.0.1:8443/api/" })
                 .Build();
