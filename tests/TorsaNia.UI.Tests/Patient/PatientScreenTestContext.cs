@@ -45,6 +45,22 @@ public abstract class PatientScreenTestContext : ScreenTestContext
             b.CloseComponent();
         }));
 
+    /// <summary>The editor in the form layout item captioned so.</summary>
+    protected static AngleSharp.Dom.IElement Field(IRenderedComponent<CascadingBlazoredModal> page, string caption) =>
+        page.FindAll(".dxbl-fl-item").Last(i => i.QuerySelector("label")?.TextContent.Trim() == caption)
+            .QuerySelector("input, textarea, select")!;
+
+    protected static void Click(IRenderedComponent<CascadingBlazoredModal> page, string text) =>
+        page.WaitForElements("button").First(b => b.TextContent.Trim() == text).Click();
+
+    /// <summary>Opens the Actions menu of the row showing rowText and picks an item.</summary>
+    protected static void RowMenu(IRenderedComponent<CascadingBlazoredModal> page, string rowText, string item)
+    {
+        page.FindAll("tbody tr").First(r => r.TextContent.Contains(rowText))
+            .QuerySelectorAll("button").First(b => b.TextContent.Trim() == "Actions").Click();
+        Click(page, item);
+    }
+
     private sealed class Recorder : DelegatingHandler
     {
         public List<(string Method, string Path, string Body)> Sent { get; } = new();
