@@ -25,10 +25,23 @@ public abstract class PatientScreenTestContext : ScreenTestContext
         Services.AddScoped(_ => new HttpClient(recorder) { BaseAddress = new Uri("https://127.0.0.1:8443/api/") });
         Services.AddScoped<IDialogSvc, DialogSvc>();
         Services.AddSingleton<MobileDeviceDetectionSvc>();
-        // Code/ServiceRegistration still has this line commented "(not yet compiling)".
+        // Code/ServiceRegistration still has these lines commented "(not yet compiling)".
         Services.AddScoped<PatientWorkPlaceStateSvc>();
+        Services.AddScoped<IPatientFinderSvc, PatientFinderSvc>();
+        Services.AddScoped<TorsaNia.UI.Code.Tasks.TaskSvc>();
+        Services.AddScoped<TorsaNia.UI.Code.Data.Allergy.PatientAllergyHelperSvc>();
+        Services.AddScoped<TorsaNia.UI.Code.Data.Problem.ProblemListGeneralSvc>();
+        Services.AddScoped<TorsaNia.UI.Code.Data.Problem.ProblemListProblemSvc>();
+        Services.AddScoped<TorsaNia.UI.Code.Data.Medication.MedicationHelperSvc>();
+        Services.AddScoped<TorsaNia.UI.Code.Data.Medication.MedFillHelperSvc>();
+        Services.AddScoped<TorsaNia.UI.Code.Immunization.ImmunizationListSvc>();
+        Services.AddScoped<TorsaNia.UI.Code.SportsMedicine.SportsInjuryHelperSvc>();
+        Services.AddScoped<FinderDialogSvc>();
         Api.Answer("currentuser", """{ "id": 3, "userName": "admin", "isAdministrator": true }""");
     }
+
+    /// <summary>Every preference the screen asks for answered true (a user allowed everything).</summary>
+    protected void AllowAll() => recorder.AllowAll = true;
 
     protected List<(string Method, string Path, string Body)> Sent => recorder.Sent;
 
@@ -64,13 +77,23 @@ public abstract class PatientScreenTestContext : ScreenTestContext
     private sealed class Recorder : DelegatingHandler
     {
         public List<(string Method, string Path, string Body)> Sent { get; } = new();
+        public bool AllowAll { get; set; }
 
         protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
         {
             var body = request.Content == null ? null : await request.Content.ReadAsStringAsync(cancellationToken);
-            Sent.Add((request.Method.Method, request.RequestUri!.AbsolutePath.Substring("/api/".Length), body));
+            var path = request.RequestUri!.AbsolutePath.Substring("/api/".Length);
+            Sent.Add((request.Method.Method, path, body));
             // A reply comes later than the request, as over the network: the screen renders meanwhile.
             await Task.Yield();
+            if (AllowAll && path.StartsWith("pref/", StringComparison.OrdinalIgnoreCase))
+            {
+                var names = path.StartsWith("pref/ForEntity/", StringComparison.OrdinalIgnoreCase)
+                    ? new[] { "canView", "canEdit", "canAdd", "canDelete", "canAudit" }
+                    : path.Split('/')[^1].Split(',');
+                var json = "{" + string.Join(",", names.Select(n => $"\"{char.ToLowerInvariant(n[0])}{n[1..]}\": true")) + "}";
+                return new HttpResponseMessage(System.Net.HttpStatusCode.OK) { Content = new StringContent(json, System.Text.Encoding.UTF8, "application/json") };
+            }
             return await base.SendAsync(request, cancellationToken);
         }
     }
