@@ -128,7 +128,7 @@ namespace TorsaNia.UI.Code
 			services.AddScoped<Data.Snippet.ISnippetRepo, Data.Snippet.SnippetRepo>();
 			services.AddScoped<Data.Snippet.ICachedSnippetRepo, Data.Snippet.CachedSnippetRepo>();
 
-			//(not yet compiling) services.AddScoped<Encounter.IEncountersSvc, Encounter.EncountersSvc>();
+			services.AddScoped<Encounter.IEncountersSvc, Encounter.EncountersSvc>();
 
 			// imms
 			services.AddScoped<Data.Immunization.IPpdRepo, Data.Immunization.PpdRepo>();
@@ -283,7 +283,7 @@ namespace TorsaNia.UI.Code
 			services.AddScoped<Dialogs.IDialogSvc, Dialogs.DialogSvc>();
 
 			// finder dialog service
-			//(not yet compiling) services.AddScoped<Dialogs.FinderDialogSvc>();
+			services.AddScoped<Dialogs.FinderDialogSvc>();
 
 			//page title service
 			services.AddScoped<Shared.IPageTitleSvc, Shared.PageTitleSvc>();
@@ -295,7 +295,7 @@ namespace TorsaNia.UI.Code
 			services.AddScoped<Docking.DockingSvc>();
 
 			// patient workplace state
-			//(not yet compiling) services.AddScoped<PatientWorkPlace.PatientWorkPlaceStateSvc>();
+			services.AddScoped<PatientWorkPlace.PatientWorkPlaceStateSvc>();
 			services.AddScoped<PatientWorkPlace.PatientNavItemSvc>();
 
 			// processing
@@ -319,13 +319,13 @@ namespace TorsaNia.UI.Code
 			services.AddScoped<Code.ClientList.AddToClientListSvc>();
 
 			// client list state
-			//(not yet compiling) services.AddScoped<Code.ClientList.ClientListStateSvc>();
+			services.AddScoped<Code.ClientList.ClientListStateSvc>();
 
 			// logout service
 			services.AddScoped<Logout.ILogoutSvc, Logout.LogoutSvc>();
 
 			// patient finder service
-			//(not yet compiling) services.AddScoped<PatientWorkPlace.IPatientFinderSvc, PatientWorkPlace.PatientFinderSvc>();
+			services.AddScoped<PatientWorkPlace.IPatientFinderSvc, PatientWorkPlace.PatientFinderSvc>();
 
 			// Html
 			services.AddScoped<Html.HtmlHelper>();
@@ -341,7 +341,7 @@ namespace TorsaNia.UI.Code
 
 			// immunization
 			services.AddScoped<Encounter.ImmunizationHelperSvc>();
-			//(not yet compiling) services.AddScoped<Immunization.ImmunizationListSvc>();
+			services.AddScoped<Immunization.ImmunizationListSvc>();
 
 			// lab
 			services.AddScoped<Encounter.LabHelperSvc>();
@@ -369,7 +369,7 @@ namespace TorsaNia.UI.Code
 			services.AddScoped<Encounter.Commands.ICommandDispatchPreconditionCheckerSvc, Encounter.Commands.CommandDispatchPreconditionCheckerSvc>();
 
 			// Tasks
-			//(not yet compiling) services.AddScoped<Tasks.TaskSvc>();
+			services.AddScoped<Tasks.TaskSvc>();
 
 			// form object editor svc
 			services.AddScoped<Forms.Editors.IFormObjectEditorSvc, Forms.Editors.FormObjectEditorSvc>();
@@ -380,9 +380,9 @@ namespace TorsaNia.UI.Code
 			// model type needs its own line, because an unregistered T does not resolve.
 			services.AddScoped<Data.Appointment.IAppointmentTagRepo, Data.Appointment.AppointmentTagRepo>();
 			services.AddScoped<Scheduling.ISchedulingCache<Data.Scheduling.ScheduleModel>, Scheduling.ScheduleCache>();
-			//(not yet compiling) services.AddScoped<Appointments.PatApptSvc>();
+			services.AddScoped<Appointments.PatApptSvc>();
 			services.AddScoped<Appointments.AdminApptSvc>();
-			//(not yet compiling) services.AddScoped<Appointments.GroupApptSvc>();
+			services.AddScoped<Appointments.GroupApptSvc>();
 			services.AddScoped<Scheduling.ISchedulingWPSvc, Scheduling.SchedulingWPSvc>();
 			services.AddScoped<Appointments.AppointmentSvc>();
 			services.AddScoped<Config.LayoutConfigSvc>();
@@ -393,17 +393,17 @@ namespace TorsaNia.UI.Code
 
 			// Problem list helper svc
 			services.AddScoped<Data.Problem.ProblemListHelperSvc>();
-			//(not yet compiling) services.AddScoped<Data.Allergy.PatientAllergyHelperSvc>();
-			//(not yet compiling) services.AddScoped<Data.Problem.ProblemListGeneralSvc>();
-			//(not yet compiling) services.AddScoped<Data.Medication.MedicationHelperSvc>();
-			//(not yet compiling) services.AddScoped<Data.Medication.MedFillHelperSvc>();
-			//(not yet compiling) services.AddScoped<Data.Problem.ProblemListProblemSvc>();
+			services.AddScoped<Data.Allergy.PatientAllergyHelperSvc>();
+			services.AddScoped<Data.Problem.ProblemListGeneralSvc>();
+			services.AddScoped<Data.Medication.MedicationHelperSvc>();
+			services.AddScoped<Data.Medication.MedFillHelperSvc>();
+			services.AddScoped<Data.Problem.ProblemListProblemSvc>();
 
 			// Diagnosis helper svc
 			services.AddScoped<Encounter.DiagCodeInfoUrlSvc>();
 
 			// whiteboard message dispatcher
-			//(not yet compiling) services.AddScoped<Whiteboard.IWhiteboardMessageDispatcher, Whiteboard.WhiteboardMessageDispatcher>();
+			services.AddScoped<Whiteboard.IWhiteboardMessageDispatcher, Whiteboard.WhiteboardMessageDispatcher>();
 
 			// appointment tag color svc
 			services.AddScoped<Appointments.AppointmentTagColorSvc>();
@@ -416,7 +416,7 @@ namespace TorsaNia.UI.Code
 			// Audit
 			services.AddScoped<Audit.IAuditSvc, Audit.AuditSvc>();
 
-			//(not yet compiling) services.AddScoped<Data.Referral.ReferralOutboundActionSvc>();
+			services.AddScoped<Data.Referral.ReferralOutboundActionSvc>();
 
 			// RepoErrorHandler
 			services.AddScoped<Data.IRepoErrorHandler, Error.RepoErrorHandler>();
@@ -425,7 +425,7 @@ namespace TorsaNia.UI.Code
 			services.AddScoped<Data.INotificationProcessor, Data.NotificationProcessor>();
 
 			// Patient injury helper service
-			//(not yet compiling) services.AddScoped<SportsMedicine.SportsInjuryHelperSvc>();
+			services.AddScoped<SportsMedicine.SportsInjuryHelperSvc>();
 
 			// PIN helper service
 			services.AddScoped<User.IPinHelperSvc, User.PinHelperSvc>();
@@ -440,11 +440,11 @@ namespace TorsaNia.UI.Code
 			services.AddScoped<Medication.IMedSummarySvc, Medication.MedSummarySvc>();
 
 			// DradaRaRenewalSvc
-			//(not yet compiling) services.AddScoped<Medication.DradaRa.IDradaRaRenewalSvc, Medication.DradaRa.DradaRaRenewalSvc>();
+			services.AddScoped<Medication.DradaRa.IDradaRaRenewalSvc, Medication.DradaRa.DradaRaRenewalSvc>();
 
 			// Registered as its own type on both sides, which is equivalent to the single-argument
 			// form. Consumers must inject TaskDispatcher itself.
-			//(needs what is not yet compiling) services.AddScoped<Tasks.TaskDispatcher, Tasks.TaskDispatcher>();
+			services.AddScoped<Tasks.TaskDispatcher, Tasks.TaskDispatcher>();
 
 			// EPCS
 			services.AddScoped<Medication.IEPCSSetupRepo, Medication.EPCSSetupRepo>();
@@ -453,24 +453,24 @@ namespace TorsaNia.UI.Code
 			// transient
 			//////////////////////////////////
 			// Encounter State
-			//(needs what is not yet compiling) services.AddTransient<Encounter.IEncounterSvc, Encounter.EncounterSvc>();
+			services.AddTransient<Encounter.IEncounterSvc, Encounter.EncounterSvc>();
 			// Transient, so each dispatcher holds its own processor instances and its own state.
 			// Two views of different encounters do not share a dispatcher.
-			//(not yet compiling) services.AddTransient<Encounter.Commands.IEncounterCommandDispatcher, Encounter.Commands.EncounterCommandDispatcher>();
+			services.AddTransient<Encounter.Commands.IEncounterCommandDispatcher, Encounter.Commands.EncounterCommandDispatcher>();
 
 			// Form Object Command Manager
-			//(needs what is not yet compiling) services.AddTransient<Forms.IFormObjectDispatcher, Forms.FormObjectDispatcher>();
+			services.AddTransient<Forms.IFormObjectDispatcher, Forms.FormObjectDispatcher>();
 
 			// Encounter Object Command Processor
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.IFormObjectCmdProcessor, Encounter.Commands.Processors.FormObjectCmdProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.IFormObjectCmdProcessor, Encounter.Commands.Processors.FormObjectCmdProcessor>();
 			// The processors are registered by concrete type with no common service type, so they
 			// cannot be fetched as one collection. A dispatcher has to ask for each class by name.
 			// Any new processor needs its own line here, or resolving it fails at run time.
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageAllergiesProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddAllergyProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditAllergyProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.ManageAllergiesProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.AddAllergyProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.EditAllergyProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DeactivateAllergyProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageOutsideMedsProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.ManageOutsideMedsProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.AddOutsideMedProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.EditOutsideMedProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DeactivateOutsideMedProcessor>();
@@ -478,18 +478,18 @@ namespace TorsaNia.UI.Code
 			services.AddTransient<Encounter.Commands.Processors.AddSingleDiagProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.EditDiagProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DeleteDiagProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageHealthResourcesProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.ManageHealthResourcesProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DeleteHealthResourceProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageMedsProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditMedProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.ManageMedsProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.EditMedProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DeleteMedProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DiscontinueMedProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.RenewToEncounterProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.RenewToEncounterProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.ReorderDiagsDiagProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.RefreshProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.EditNoteProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddFormProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.DropFormProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.AddFormProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.DropFormProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DeleteFormProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.ManageProceduresProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.EditProcedureProcessor>();
@@ -497,9 +497,9 @@ namespace TorsaNia.UI.Code
 			services.AddTransient<Encounter.Commands.Processors.ManageImmunizationsProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.EditImmunizationProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DeleteImmunizationProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AddPpdProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditPpdProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ResultPpdProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.AddPpdProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.EditPpdProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.ResultPpdProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DeletePpdProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.ManageLabsProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.EditLabProcessor>();
@@ -507,11 +507,11 @@ namespace TorsaNia.UI.Code
 			services.AddTransient<Encounter.Commands.Processors.ManageRadiologiesProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.EditRadiologyProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DeleteRadiologyProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ChangeProviderProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.ChangeProviderProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.LockEncounterProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.CreateTaskProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EditTaskProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.SignOffEncounterProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.CreateTaskProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.EditTaskProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.SignOffEncounterProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.AddVitalProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.EditVitalProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.DeleteVitalProcessor>();
@@ -522,10 +522,10 @@ namespace TorsaNia.UI.Code
 			services.AddTransient<Encounter.Commands.Processors.AddendEncounterProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.AddendNoteProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.ReviewProblemProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.EncounterCodeActionProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ManageOutboundReferralsProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.ApplyScenarioProcessor>();
-			//(not yet compiling) services.AddTransient<Encounter.Commands.Processors.AssociateInjuryProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.EncounterCodeActionProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.ManageOutboundReferralsProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.ApplyScenarioProcessor>();
+			services.AddTransient<Encounter.Commands.Processors.AssociateInjuryProcessor>();
 			services.AddTransient<Encounter.Commands.Processors.RemoveInjuryProcessor>();
 			// Unlike its neighbours this one is scoped, so one instance is shared across the scope
 			// even though it is registered in the transient block.
