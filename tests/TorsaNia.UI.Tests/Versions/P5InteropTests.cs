@@ -40,9 +40,15 @@ namespace TorsaNia.UI.Tests.Versions
                 .AddInMemoryCollection(new Dictionary<string, string> { ["api_uri"] = "https://127.0.0.1:8443/api/" }).Build());
             Services.AddScoped(_ => new HttpClient(api) { BaseAddress = new Uri("https://127.0.0.1:8443/api/") });
             Services.AddScoped<ITokenProvider>(_ => new FixedToken());
+            // Code/ServiceRegistration still has these lines commented "(not yet compiling)".
+            Services.AddScoped<TorsaNia.UI.Code.Whiteboard.IWhiteboardMessageDispatcher, TorsaNia.UI.Code.Whiteboard.WhiteboardMessageDispatcher>();
+            Services.AddScoped<TorsaNia.UI.Code.Appointments.PatApptSvc>();
+            Services.AddScoped<TorsaNia.UI.Code.PatientWorkPlace.IPatientFinderSvc, TorsaNia.UI.Code.PatientWorkPlace.PatientFinderSvc>();
+            Services.AddScoped<TorsaNia.UI.Code.Data.Medication.MedicationHelperSvc>();
+            Services.AddScoped<TorsaNia.UI.Code.Data.Medication.MedFillHelperSvc>();
 
             api.Answer("AppointmentTag", "[]");
-            api.Answer("lookup/GetMany/", """{ "Location": [ { "id": 3, "description": "Room 3", "active": true } ], "AccessibleProvider": [] }""");
+            api.Answer("lookup/GetMany/", """{ "location": [ { "id": 3, "description": "Room 3", "active": true } ], "accessibleProvider": [] }""");
             api.Answer("pref/", """{ "patientWorkplaceView": true, "patientDemoView": true, "encounterView": true }""");
             api.Answer("Whiteboard", """
                 [ { "appointmentId": 11, "patientId": 7, "patientName": "Pat Doe", "locationId": 3, "locationName": "Room 3",
