@@ -660,6 +660,8 @@ namespace TorsaNia.UI.Pages.Appointment
             }
             finally
             { this.searching = false; }
+            // The parent's re-render passes no changed parameter, so the list renders its result itself.
+            StateHasChanged();
         }
 
         private bool DisableGotoEncounter(AppointmentFinderViewModel appt)

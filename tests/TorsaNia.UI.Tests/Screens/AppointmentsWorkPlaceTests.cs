@@ -1,0 +1,49 @@
+using Blazored.LocalStorage;
+using Bunit;
+using Microsoft.Extensions.DependencyInjection;
+using TorsaNia.UI.Code.Appointments;
+using TorsaNia.UI.Code.PatientWorkPlace;
+using TorsaNia.UI.Pages.Appointment;
+using Xunit;
+
+namespace TorsaNia.UI.Tests.Screens
+{
+    /// <summary>
+    /// Job 20, /appointments: today's appointments searched from the Web API on opening; a patient
+    /// checked in from the list is sent to the Web API and the row shows the new time.
+    /// </summary>
+    public class AppointmentsWorkPlaceTests : EditScreenTestContext
+    {
+        [Fact]
+        public void ListsTodaysAppointmentsAndChecksOneIn()
+        {
+            // Code/ServiceRegistration still has these lines commented "(not yet compiling)".
+            Services.AddScoped<PatApptSvc>();
+            Services.AddScoped<GroupApptSvc>();
+            Services.AddScoped<IPatientFinderSvc, PatientFinderSvc>();
+            // Program.cs adds it beside ServiceRegistration.
+            Services.AddBlazoredLocalStorage();
+            Api.Answer("pref/GetMany/AppointmentAdd", """{ "appointmentAdd": true, "appointmentEdit": true }""");
+            Api.Answer("pref/GetMany/EncounterView", """{ "encounterView": true, "patientWorkplaceView": true }""");
+            Api.Answer("pref/", "{}");
+            Api.Answer("currentuser", """{ "dravivelUserId": 3, "userName": "admin" }""");
+            Api.Answer("AppointmentTag", "[]");
+            Api.Answer("appointmentFinderSearchCollection", """{ "searches": [] }""");
+            Api.Answer("AppointmentFinderView/41", """{ "appointmentId": 41, "patientId": 5, "patientName": "Ann Lee", "status": 0, "isPatAppt": true, "checkIn": "2026-12-13T09:05:00" }""");
+            Api.Answer("AppointmentFinderView", """[ { "appointmentId": 41, "patientId": 5, "patientName": "Ann Lee", "providerName": "Dr. Kim", "status": 0, "isPatAppt": true } ]""");
+            Api.Answer("PatientAppt/41/checkin", """{ "appointmentId": 41 }""");
+            Api.Answer("PatientAppt/41", """{ "appointmentId": 41, "patientId": 5, "apptStatus": 0, "startDate": "2026-12-13T09:00:00" }""");
+
+            var page = Render<AppointmentsWorkPlace>();
+            page.WaitForAssertion(() => Assert.Contains("Ann Lee", page.Find("tbody").TextContent));
+            Assert.Contains("Dr. Kim", page.Find("tbody").TextContent);
+            Assert.Contains(Sent, s => s.Path.StartsWith("AppointmentFinderView?") && s.Path.Contains("DynamicSearchDate="));
+
+            page.FindAll("tbody a").Single(a => a.TextContent == "Check In").Click();
+
+            page.WaitForAssertion(() => Assert.Contains(Sent, s => s.Method == "PUT" && s.Path == "PatientAppt/41/checkin" && s.Body == "41"));
+            page.WaitForAssertion(() => Assert.Contains("09:05 AM", page.Find("tbody").TextContent));
+            Assert.Equal("Appointment Checked In.", Messages.All.Single().Text);
+        }
+    }
+}
