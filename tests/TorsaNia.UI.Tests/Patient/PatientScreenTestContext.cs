@@ -6,6 +6,7 @@ using TorsaNia.UI.Code.Dialogs;
 using TorsaNia.UI.Code.PatientWorkPlace;
 using TorsaNia.UI.Code.Util;
 using TorsaNia.UI.Tests.Screens;
+using Xunit;
 
 namespace TorsaNia.UI.Tests.Patient;
 
@@ -57,6 +58,13 @@ public abstract class PatientScreenTestContext : ScreenTestContext
                 b.AddAttribute(1, name, value);
             b.CloseComponent();
         }));
+
+    /// <summary>Waits until the page shows text; else fails with what it shows and what it asked for.</summary>
+    protected void WaitForText(IRenderedComponent<CascadingBlazoredModal> page, string text)
+    {
+        try { page.WaitForAssertion(() => Assert.Contains(text, page.Markup)); }
+        catch (Exception) { Assert.Fail($"'{text}' not shown in:\n{page.Markup}\nafter:\n{string.Join("\n", Sent)}"); }
+    }
 
     /// <summary>The editor in the form layout item captioned so.</summary>
     protected static AngleSharp.Dom.IElement Field(IRenderedComponent<CascadingBlazoredModal> page, string caption) =>

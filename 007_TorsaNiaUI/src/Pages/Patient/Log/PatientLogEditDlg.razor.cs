@@ -121,7 +121,7 @@ namespace TorsaNia.UI.Pages.Patient.Log
             builder.AddComponentParameter(18, "Value", logModel.LogType);
             builder.AddComponentParameter(19, "ValueChanged", EventCallback.Factory.Create<PatientLogType?>(this, x => LogTypeChanged(x)));
             builder.AddComponentParameter(20, "ValueExpression", (Expression<Func<PatientLogType?>>)(() => logModel.LogType));
-            builder.AddComponentParameter(21, "IgnoreValues", logTypesToIgnore);
+            builder.AddComponentParameter(21, "ValuesToIgnore", logTypesToIgnore);
             builder.AddComponentParameter(22, "CssClass", "log-type");
             builder.AddComponentParameter(23, "ReadOnly", !canEdit);
             builder.CloseComponent();
