@@ -71,6 +71,13 @@ public abstract class PatientScreenTestContext : ScreenTestContext
         page.FindAll(".dxbl-fl-item").Last(i => i.QuerySelector("label")?.TextContent.Trim() == caption)
             .QuerySelector("input, textarea, select")!;
 
+    /// <summary>Enters text the way the editor takes it (on change, or as typed).</summary>
+    protected static void Type(AngleSharp.Dom.IElement editor, string text)
+    {
+        if (editor.HasAttribute("blazor:onchange")) editor.Change(text);
+        else editor.Input(text);
+    }
+
     protected static void Click(IRenderedComponent<CascadingBlazoredModal> page, string text) =>
         page.WaitForElements("button").First(b => b.TextContent.Trim() == text).Click();
 
