@@ -63,7 +63,7 @@ public abstract class PatientScreenTestContext : ScreenTestContext
     protected void WaitForText(IRenderedComponent<CascadingBlazoredModal> page, string text)
     {
         try { page.WaitForAssertion(() => Assert.Contains(text, page.Markup)); }
-        catch (Exception) { Assert.Fail($"'{text}' not shown in:\n{page.Markup}\nafter:\n{string.Join("\n", Sent)}"); }
+        catch (Exception e) { Assert.Fail($"'{text}' not shown ({e.InnerException ?? e}) in:\n{page.Markup}\nafter:\n{string.Join("\n", Sent)}"); }
     }
 
     /// <summary>The editor in the form layout item captioned so.</summary>
