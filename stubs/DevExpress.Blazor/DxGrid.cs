@@ -263,6 +263,7 @@ namespace DevExpress.Blazor
 
         public void ClearSelection() => InvokeAsync(async () =>
         {
+            if (selected.Count == 0) return;
             selected.Clear();
             await RaiseSelectionChanged();
         });

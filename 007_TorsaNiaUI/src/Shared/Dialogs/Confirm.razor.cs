@@ -62,7 +62,7 @@ namespace TorsaNia.UI.Shared.Dialogs
                 __builder2.AddAttribute(9, "Click", EventCallback.Factory.Create<MouseEventArgs>(this, () => ModalInstance.CloseAsync()));
                 __builder2.AddAttribute(10, "RenderStyle", DevExpress.Blazor.ButtonRenderStyle.Primary);
                 __builder2.AddAttribute(11, "CssClass", "confirm-focus");
-                __builder2.AddAttribute(12, "ChildContent", (RenderFragment<RenderFragment>)((context) =>  (__builder3) => {
+                __builder2.AddAttribute(12, "ChildContent", (RenderFragment)((__builder3) => {
                     __builder3.AddContent(13, YesButtonText);
                 }
                 ));
@@ -71,7 +71,7 @@ namespace TorsaNia.UI.Shared.Dialogs
                 __builder2.OpenComponent<DevExpress.Blazor.DxButton>(15);
                 __builder2.AddAttribute(16, "Click", EventCallback.Factory.Create<MouseEventArgs>(this, () => ModalInstance.CancelAsync()));
                 __builder2.AddAttribute(17, "RenderStyle", DevExpress.Blazor.ButtonRenderStyle.Secondary);
-                __builder2.AddAttribute(18, "ChildContent", (RenderFragment<RenderFragment>)((context) =>  (__builder3) => {
+                __builder2.AddAttribute(18, "ChildContent", (RenderFragment)((__builder3) => {
                     __builder3.AddContent(19, NoButtonText);
                 }
                 ));
