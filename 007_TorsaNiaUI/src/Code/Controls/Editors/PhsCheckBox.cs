@@ -25,6 +25,12 @@ namespace TorsaNia.UI.Code.Controls.Editors
 		[Parameter]
 		public bool AllowIndeterminate { get; set; } = true;
 
+		/// <summary>
+		/// The name most editors set AllowIndeterminate under.
+		/// </summary>
+		[Parameter]
+		public bool AllowIndeterminateStateByClick { get => AllowIndeterminate; set => AllowIndeterminate = value; }
+
 		[Parameter]
 		public CheckType CheckType { get; set; }
 

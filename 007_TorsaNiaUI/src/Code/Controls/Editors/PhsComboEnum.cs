@@ -55,6 +55,12 @@ public class PhsComboEnum<TValue> : ComponentBase
     [Parameter]
     public bool ShowClearButton { get; set; } = true;
 
+    /// <summary>
+    /// False when a value is required: the clear button, which would set the value to null, is not shown.
+    /// </summary>
+    [Parameter]
+    public bool AllowNull { get; set; } = true;
+
     [Parameter]
     public PhsComboEnumMode Mode { get; set; }
 
@@ -97,7 +103,7 @@ public class PhsComboEnum<TValue> : ComponentBase
             builder.AddComponentParameter(20, "DropDownTriggerMode", DropDownTriggerMode.Input);
             builder.AddComponentParameter(21, "SearchMode", ListSearchMode.AutoSearch);
             builder.AddComponentParameter(22, "SearchFilterCondition", ListSearchFilterCondition.Contains);
-            builder.AddComponentParameter(23, "ClearButtonDisplayMode", ShowClearButton ? DataEditorClearButtonDisplayMode.Auto : DataEditorClearButtonDisplayMode.Never);
+            builder.AddComponentParameter(23, "ClearButtonDisplayMode", ShowClearButton && AllowNull ? DataEditorClearButtonDisplayMode.Auto : DataEditorClearButtonDisplayMode.Never);
             builder.AddComponentParameter(24, "ReadOnly", ReadOnly);
             // A value the browser does not recognise for autocomplete, used to keep the browser's
             // own suggestions off the input.
