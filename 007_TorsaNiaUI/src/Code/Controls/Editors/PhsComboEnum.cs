@@ -46,6 +46,12 @@ public class PhsComboEnum<TValue> : ComponentBase
     [Parameter]
     public string? InputCssClass { get; set; }
 
+    /// <summary>
+    /// The element id the page focuses the combo by.
+    /// </summary>
+    [Parameter]
+    public string? Id { get; set; }
+
     [Parameter]
     public bool OrderAlphabetically { get; set; }
 
@@ -108,6 +114,7 @@ public class PhsComboEnum<TValue> : ComponentBase
             // A value the browser does not recognise for autocomplete, used to keep the browser's
             // own suggestions off the input.
             builder.AddAttribute(25, "autocomplete", "nope");
+            builder.AddAttribute(32, "id", Id);
             builder.AddComponentParameter(26, "ItemDisplayTemplate", (RenderFragment<ComboBoxItemDisplayTemplateContext<EnumData>>)(context => itemBuilder =>
             {
                 var item = context.DataItem;
