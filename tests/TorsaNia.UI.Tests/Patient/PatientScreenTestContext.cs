@@ -25,10 +25,23 @@ public abstract class PatientScreenTestContext : ScreenTestContext
         Services.AddScoped(_ => new HttpClient(recorder) { BaseAddress = new Uri("https://127.0.0.1:8443/api/") });
         Services.AddScoped<IDialogSvc, DialogSvc>();
         Services.AddSingleton<MobileDeviceDetectionSvc>();
-        // Code/ServiceRegistration still has this line commented "(not yet compiling)".
+        // Code/ServiceRegistration still has these lines commented "(not yet compiling)".
         Services.AddScoped<PatientWorkPlaceStateSvc>();
+        Services.AddScoped<IPatientFinderSvc, PatientFinderSvc>();
+        Services.AddScoped<TorsaNia.UI.Code.Tasks.TaskSvc>();
+        Services.AddScoped<TorsaNia.UI.Code.Data.Allergy.PatientAllergyHelperSvc>();
+        Services.AddScoped<TorsaNia.UI.Code.Data.Problem.ProblemListGeneralSvc>();
+        Services.AddScoped<TorsaNia.UI.Code.Data.Problem.ProblemListProblemSvc>();
+        Services.AddScoped<TorsaNia.UI.Code.Data.Medication.MedicationHelperSvc>();
+        Services.AddScoped<TorsaNia.UI.Code.Data.Medication.MedFillHelperSvc>();
+        Services.AddScoped<TorsaNia.UI.Code.Immunization.ImmunizationListSvc>();
+        Services.AddScoped<TorsaNia.UI.Code.SportsMedicine.SportsInjuryHelperSvc>();
+        Services.AddScoped<FinderDialogSvc>();
         Api.Answer("currentuser", """{ "id": 3, "userName": "admin", "isAdministrator": true }""");
     }
+
+    /// <summary>Every preference the screen asks for answered true (a user allowed everything).</summary>
+    protected void AllowAll() => recorder.AllowAll = true;
 
     protected List<(string Method, string Path, string Body)> Sent => recorder.Sent;
 
@@ -45,16 +58,42 @@ public abstract class PatientScreenTestContext : ScreenTestContext
             b.CloseComponent();
         }));
 
+    /// <summary>The editor in the form layout item captioned so.</summary>
+    protected static AngleSharp.Dom.IElement Field(IRenderedComponent<CascadingBlazoredModal> page, string caption) =>
+        page.FindAll(".dxbl-fl-item").Last(i => i.QuerySelector("label")?.TextContent.Trim() == caption)
+            .QuerySelector("input, textarea, select")!;
+
+    protected static void Click(IRenderedComponent<CascadingBlazoredModal> page, string text) =>
+        page.WaitForElements("button").First(b => b.TextContent.Trim() == text).Click();
+
+    /// <summary>Opens the Actions menu of the row showing rowText and picks an item.</summary>
+    protected static void RowMenu(IRenderedComponent<CascadingBlazoredModal> page, string rowText, string item)
+    {
+        page.FindAll("tbody tr").First(r => r.TextContent.Contains(rowText))
+            .QuerySelectorAll("button").First(b => b.TextContent.Trim() == "Actions").Click();
+        Click(page, item);
+    }
+
     private sealed class Recorder : DelegatingHandler
     {
         public List<(string Method, string Path, string Body)> Sent { get; } = new();
+        public bool AllowAll { get; set; }
 
         protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
         {
             var body = request.Content == null ? null : await request.Content.ReadAsStringAsync(cancellationToken);
-            Sent.Add((request.Method.Method, request.RequestUri!.AbsolutePath.Substring("/api/".Length), body));
+            var path = request.RequestUri!.AbsolutePath.Substring("/api/".Length);
+            Sent.Add((request.Method.Method, path, body));
             // A reply comes later than the request, as over the network: the screen renders meanwhile.
             await Task.Yield();
+            if (AllowAll && path.StartsWith("pref/", StringComparison.OrdinalIgnoreCase))
+            {
+                var names = path.StartsWith("pref/ForEntity/", StringComparison.OrdinalIgnoreCase)
+                    ? new[] { "canView", "canEdit", "canAdd", "canDelete", "canAudit" }
+                    : path.Split('/')[^1].Split(',');
+                var json = "{" + string.Join(",", names.Select(n => $"\"{char.ToLowerInvariant(n[0])}{n[1..]}\": true")) + "}";
+                return new HttpResponseMessage(System.Net.HttpStatusCode.OK) { Content = new StringContent(json, System.Text.Encoding.UTF8, "application/json") };
+            }
             return await base.SendAsync(request, cancellationToken);
         }
     }
