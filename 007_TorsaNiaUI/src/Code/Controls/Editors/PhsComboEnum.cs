@@ -46,6 +46,12 @@ public class PhsComboEnum<TValue> : ComponentBase
     [Parameter]
     public string? InputCssClass { get; set; }
 
+    /// <summary>
+    /// The element id the page focuses the combo by.
+    /// </summary>
+    [Parameter]
+    public string? Id { get; set; }
+
     [Parameter]
     public bool OrderAlphabetically { get; set; }
 
@@ -54,6 +60,12 @@ public class PhsComboEnum<TValue> : ComponentBase
 
     [Parameter]
     public bool ShowClearButton { get; set; } = true;
+
+    /// <summary>
+    /// False when a value is required: the clear button, which would set the value to null, is not shown.
+    /// </summary>
+    [Parameter]
+    public bool AllowNull { get; set; } = true;
 
     [Parameter]
     public PhsComboEnumMode Mode { get; set; }
@@ -97,11 +109,12 @@ public class PhsComboEnum<TValue> : ComponentBase
             builder.AddComponentParameter(20, "DropDownTriggerMode", DropDownTriggerMode.Input);
             builder.AddComponentParameter(21, "SearchMode", ListSearchMode.AutoSearch);
             builder.AddComponentParameter(22, "SearchFilterCondition", ListSearchFilterCondition.Contains);
-            builder.AddComponentParameter(23, "ClearButtonDisplayMode", ShowClearButton ? DataEditorClearButtonDisplayMode.Auto : DataEditorClearButtonDisplayMode.Never);
+            builder.AddComponentParameter(23, "ClearButtonDisplayMode", ShowClearButton && AllowNull ? DataEditorClearButtonDisplayMode.Auto : DataEditorClearButtonDisplayMode.Never);
             builder.AddComponentParameter(24, "ReadOnly", ReadOnly);
             // A value the browser does not recognise for autocomplete, used to keep the browser's
             // own suggestions off the input.
             builder.AddAttribute(25, "autocomplete", "nope");
+            builder.AddAttribute(32, "id", Id);
             builder.AddComponentParameter(26, "ItemDisplayTemplate", (RenderFragment<ComboBoxItemDisplayTemplateContext<EnumData>>)(context => itemBuilder =>
             {
                 var item = context.DataItem;
