@@ -17,6 +17,9 @@ using TorsaNia.UI.Code.Processing;
 using TorsaNia.UI.Code.User;
 using TorsaNia.UI.Shared;
 
+// Screens load through timed waits on a shared machine: the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace TorsaNia.UI.Tests.Layout
 {
     /// <summary>

@@ -1,24 +1,27 @@
 using Bunit;
 using TorsaNia.UI.Pages.Patient.HealthResource;
-using TorsaNia.UI.Tests.Screens;
 using Xunit;
 
 namespace TorsaNia.UI.Tests.Patient;
 
-/// <summary>Job 18, health resources: the resources given to the patient, from the Web API.</summary>
-public class HealthResourceListTests : ScreenTestContext
+/// <summary>Job 18, health resources: the resources given to the patient, from the Web API; one taken back once confirmed.</summary>
+public class HealthResourceListTests : PatientScreenTestContext
 {
     [Fact]
-    public void ListsTheResourcesGivenToThePatient()
+    public void ListsTheResourcesAndDeletesOneOnceConfirmed()
     {
-        Api.Answer("currentuser", """{ "id": 3, "userName": "admin", "isAdministrator": true }""");
-        Api.Answer("pref/ForEntity/", """{ "canView": true, "canEdit": true }""");
+        AllowAll();
         Api.Answer("EncounterPatientHealthView/list/5", """
-            [ { "encounterPatientHealthId": 51, "name": "Sleep Hygiene Handout", "description": "Printed copy" } ]
+            [ { "encounterPatientHealthId": 51, "healthResourceId": 7, "name": "Sleep Hygiene Handout", "description": "Printed copy" } ]
             """);
+        Api.Answer("PatientHealth/delete/51", "{}");
 
-        var list = Render<HealthResourceList>(p => p.Add(l => l.PatientId, 5));
+        var page = RenderInModalHost<PatientWPHealthResources>(("PatientId", 5));
+        WaitForText(page, "Sleep Hygiene Handout");
 
-        list.WaitForAssertion(() => Assert.Contains("Sleep Hygiene Handout", list.Markup));
+        RowMenu(page, "Sleep Hygiene Handout", "Delete");
+        Click(page, "Yes");
+
+        page.WaitForAssertion(() => Assert.Contains(Sent, s => s.Method == "DELETE" && s.Path == "PatientHealth/delete/51"));
     }
 }

@@ -24,6 +24,7 @@ namespace TorsaNia.UI.Tests.Screens
             page.FindAll("tbody a").Single(a => a.TextContent == "Edit").Click();
 
             var name = () => page.FindAll(".dxbl-fl-item").Single(i => i.QuerySelector("label")?.TextContent == "Name").QuerySelector("input");
+            page.WaitForAssertion(() => name());
             name().Change("");
             // The Save button submits the grid's edit form, which has the grid save.
             var grid = page.FindComponent<DxGrid>().Instance;

@@ -11,7 +11,7 @@ public class SecureMessageListTests : PatientScreenTestContext
     [Fact]
     public void ListsTheConversationsAndClosesOne()
     {
-        Api.Answer("pref/", """{ "patientSecureMessageNew": true, "patientSecureMessageReassign": true, "encounterView": true }""");
+        AllowAll();
         Api.Answer("lookup", "{}");
         Api.Answer("SecureMessageUtil/outofoffice", """{ "enabled": false }""");
         Api.Answer("MsgConversationView/81/CanDoRestrictedToOwner", """{ "value": true }""");

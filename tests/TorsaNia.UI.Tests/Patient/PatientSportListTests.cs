@@ -20,6 +20,8 @@ public class PatientSportListTests : PatientScreenTestContext
         var page = RenderInModalHost<PatientWPSportList>(("PatientId", 5));
         page.WaitForAssertion(() => Assert.Contains("Rowing", page.Markup));
 
+        // The rows show before the list has its permissions; it asks for the current user after them.
+        page.WaitForAssertion(() => Assert.Contains(Sent, s => s.Path == "currentuser"));
         RowMenu(page, "Rowing", "View/Edit");
         page.WaitForAssertion(() => Assert.NotEmpty(page.FindAll("textarea")));
         page.Find("textarea").Change("Cleared after shoulder check");
