@@ -14,6 +14,7 @@ public class PatientLabListTests : PatientScreenTestContext
     public void ListsTheLabsAndResultsAndSavesAnEditedResult()
     {
         AllowAll();
+        Api.Answer("LabelFinderView", "[]");
         Api.Answer("labfinderview", """[ { "labId": 12, "description": "Lipid panel", "code": "80061" } ]""");
         Api.Answer("LabResult/31", """{ "labResultId": 31, "labId": 12, "labResultStatus": "Final", "orderNote": "" }""");
         Api.Answer("LabResultDetail", "[]");

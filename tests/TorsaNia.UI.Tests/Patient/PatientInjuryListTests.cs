@@ -1,0 +1,48 @@
+using Bunit;
+using TorsaNia.UI.Pages.Patient.Sport;
+using Xunit;
+
+namespace TorsaNia.UI.Tests.Patient;
+
+/// <summary>
+/// Job 27, sports injuries: the patient's injuries from the Web API; an injury picked shows its
+/// notes, and a note emptied of its text is refused with the form's message, then saved once it
+/// has text again.
+/// </summary>
+public class PatientInjuryListTests : PatientScreenTestContext
+{
+    [Fact]
+    public void ListsTheInjuriesAndSavesAnEditedNoteOnlyWithText()
+    {
+        AllowAll();
+        Api.Answer("lookup/Provider/3", """{ "id": 3, "description": "Pat Trainer", "active": true }""");
+        Api.Answer("lookup", "[]");
+        Api.Answer("PatientInjuryFinderView", """
+            [ { "patientInjuryId": 23, "patientInjuryEventId": 17, "patientId": 5, "injuryName": "Sprained ankle", "sportName": "Rowing" } ]
+            """);
+        Api.Answer("PatientInjuryNoteView/patientInjury/23", """
+            [ { "patientInjuryNoteId": 88, "patientInjuryId": 23, "note": "Ice and rest" } ]
+            """);
+        Api.Answer("PatientInjuryNote", """
+            { "patientInjuryNoteId": 88, "patientInjuryId": 23, "noteType": 0, "athleticTrainerId": 3, "note": "Ice and rest" }
+            """);
+
+        var page = RenderInModalHost<PatientWPInjuryList>(("PatientId", 5));
+        WaitForText(page, "Sprained ankle");
+
+        // The list renders as its data comes in: find and click in one step on the renderer.
+        page.InvokeAsync(() => page.FindAll("tbody tr").First(r => r.TextContent.Contains("Sprained ankle")).Click()).Wait();
+        page.WaitForAssertion(() => Click(page, "Notes"));
+        WaitForText(page, "Ice and rest");
+        RowMenu(page, "Ice and rest", "View/Edit");
+        page.WaitForAssertion(() => Assert.NotEmpty(page.FindAll("textarea")));
+        page.Find("textarea").Change("");
+        Click(page, "Ok");
+        WaitForText(page, "Note is required");
+        Assert.DoesNotContain(Sent, s => s.Method == "PUT");
+
+        page.Find("textarea").Change("Ice and rest; back to light training");
+        Click(page, "Ok");
+        page.WaitForAssertion(() => Assert.Contains("light training", SentBody("PUT", "PatientInjuryNote")));
+    }
+}
