@@ -11,7 +11,11 @@ public class SecureMessageListTests : PatientScreenTestContext
     [Fact]
     public void ListsTheConversationsAndClosesOne()
     {
-        Api.Answer("pref/", """{ "patientSecureMessageNew": true, "patientSecureMessageReassign": true, "encounterView": true }""");
+        // Each preference call answers only the names it asks for, as the Web API does (the cache joins them).
+        Api.Answer("pref/PatientSecureMessageNew", """{ "patientSecureMessageNew": true }""");
+        Api.Answer("pref/GetMany/PatientSecureMessageNew", """{ "patientSecureMessageNew": true, "patientSecureMessageReassign": true, "encounterView": true }""");
+        Api.Answer("pref/GetMany/PatientSecureMessageReassign", """{ "patientSecureMessageReassign": true, "encounterView": true }""");
+        Api.Answer("pref/", "{}");
         Api.Answer("lookup", "{}");
         Api.Answer("SecureMessageUtil/outofoffice", """{ "enabled": false }""");
         Api.Answer("MsgConversationView/81/CanDoRestrictedToOwner", """{ "value": true }""");
