@@ -16,18 +16,7 @@ public class PatientAppointmentTests : PatientScreenTestContext
         Services.AddBlazoredLocalStorage();
         // The browser measures the Actions button the menu opens under.
         JSInterop.Setup<TorsaNia.UI.Code.JsInterop.DOMRect>("CYVIREN.getBoundingClientRect", _ => true).SetResult(new());
-        // Each preference call answers only the names it asks for, as the Web API does: the cache
-        // joins them, and which names it still asks for depends on which call answered first.
-        const string Add = "\"appointmentAdd\": true", List = "\"patientAppointmentView\": true, \"appointmentEdit\": true, \"appointmentDelete\": true",
-            Menu = "\"appointmentAdministrativeAdd\": true, \"patientWorkplaceView\": true, \"patientDemoView\": true, \"encounterView\": true";
-        Api.Answer("pref/AppointmentAdd", $"{{ {Add} }}");
-        Api.Answer("pref/GetMany/PatientAppointmentView,AppointmentAdd", $"{{ {Add}, {List} }}");
-        Api.Answer("pref/GetMany/PatientAppointmentView", $"{{ {List} }}");
-        Api.Answer("pref/GetMany/AppointmentAdd,AppointmentAdministrativeAdd,AppointmentEdit", $"{{ {Add}, {List}, {Menu} }}");
-        Api.Answer("pref/GetMany/AppointmentAdd", $"{{ {Add}, {Menu} }}");
-        Api.Answer("pref/GetMany/AppointmentAdministrativeAdd,AppointmentEdit", $"{{ {List}, {Menu} }}");
-        Api.Answer("pref/GetMany/AppointmentAdministrativeAdd", $"{{ {Menu} }}");
-        Api.Answer("pref/", "{}");
+        AllowAll();
         Api.Answer("lookup", "{}");
         Api.Answer("AppointmentTag", "[]");
         Api.Answer("AppointmentFinderView", """[ { "appointmentId": 41, "patientId": 5, "patientName": "Ann Lee", "providerName": "Dr. Kim", "reasonForApptText": "Sports physical", "status": 0, "isPatAppt": true, "checkIn": "2026-12-13T09:05:00" } ]""");

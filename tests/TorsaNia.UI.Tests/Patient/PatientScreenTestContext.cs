@@ -6,6 +6,7 @@ using TorsaNia.UI.Code.Dialogs;
 using TorsaNia.UI.Code.PatientWorkPlace;
 using TorsaNia.UI.Code.Util;
 using TorsaNia.UI.Tests.Screens;
+using Xunit;
 
 namespace TorsaNia.UI.Tests.Patient;
 
@@ -58,10 +59,24 @@ public abstract class PatientScreenTestContext : ScreenTestContext
             b.CloseComponent();
         }));
 
+    /// <summary>Waits until the page shows text; else fails with what it shows and what it asked for.</summary>
+    protected void WaitForText(IRenderedComponent<CascadingBlazoredModal> page, string text)
+    {
+        try { page.WaitForAssertion(() => Assert.Contains(text, page.Markup)); }
+        catch (Exception e) { Assert.Fail($"'{text}' not shown ({e.InnerException ?? e}) in:\n{page.Markup}\nafter:\n{string.Join("\n", Sent)}"); }
+    }
+
     /// <summary>The editor in the form layout item captioned so.</summary>
     protected static AngleSharp.Dom.IElement Field(IRenderedComponent<CascadingBlazoredModal> page, string caption) =>
         page.FindAll(".dxbl-fl-item").Last(i => i.QuerySelector("label")?.TextContent.Trim() == caption)
             .QuerySelector("input, textarea, select")!;
+
+    /// <summary>Enters text the way the editor takes it (on change, or as typed).</summary>
+    protected static void Type(AngleSharp.Dom.IElement editor, string text)
+    {
+        if (editor.HasAttribute("blazor:onchange")) editor.Change(text);
+        else editor.Input(text);
+    }
 
     protected static void Click(IRenderedComponent<CascadingBlazoredModal> page, string text) =>
         page.WaitForElements("button").First(b => b.TextContent.Trim() == text).Click();

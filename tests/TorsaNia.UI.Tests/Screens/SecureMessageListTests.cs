@@ -11,11 +11,7 @@ public class SecureMessageListTests : PatientScreenTestContext
     [Fact]
     public void ListsTheConversationsAndClosesOne()
     {
-        // Each preference call answers only the names it asks for, as the Web API does (the cache joins them).
-        Api.Answer("pref/PatientSecureMessageNew", """{ "patientSecureMessageNew": true }""");
-        Api.Answer("pref/GetMany/PatientSecureMessageNew", """{ "patientSecureMessageNew": true, "patientSecureMessageReassign": true, "encounterView": true }""");
-        Api.Answer("pref/GetMany/PatientSecureMessageReassign", """{ "patientSecureMessageReassign": true, "encounterView": true }""");
-        Api.Answer("pref/", "{}");
+        AllowAll();
         Api.Answer("lookup", "{}");
         Api.Answer("SecureMessageUtil/outofoffice", """{ "enabled": false }""");
         Api.Answer("MsgConversationView/81/CanDoRestrictedToOwner", """{ "value": true }""");
