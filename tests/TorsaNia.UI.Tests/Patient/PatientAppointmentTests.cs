@@ -19,6 +19,7 @@ public class PatientAppointmentTests : PatientScreenTestContext
         AllowAll();
         Api.Answer("lookup", "{}");
         Api.Answer("AppointmentTag", "[]");
+        Api.Answer("LabelFinderView", "[]");
         Api.Answer("AppointmentFinderView", """[ { "appointmentId": 41, "patientId": 5, "patientName": "Ann Lee", "providerName": "Dr. Kim", "reasonForApptText": "Sports physical", "status": 0, "isPatAppt": true, "checkIn": "2026-12-13T09:05:00" } ]""");
         Api.Answer("PatientAppt/41", """{ "appointmentId": 41, "patientId": 5, "apptStatus": 0, "startDate": "2026-12-13T09:00:00", "checkIn": "2026-12-13T09:05:00" }""");
 

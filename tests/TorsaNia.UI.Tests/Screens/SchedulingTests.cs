@@ -34,7 +34,8 @@ namespace TorsaNia.UI.Tests.Screens
                 """);
 
             var page = Render<SchedulingWorkplace>();
-            page.WaitForElements("tbody tr").First(r => r.TextContent.Contains("Lee, Ann")).Click();
+            // The list renders again while its data arrives: find the row again if it was replaced.
+            page.WaitForAssertion(() => page.FindAll("tbody tr").First(r => r.TextContent.Contains("Lee, Ann")).Click());
 
             // The provider's column shows the day's note and the appointment in its 9:00 row, in its slot type's colour.
             page.WaitForAssertion(() => Assert.Contains("Doe, Pat", page.Find(".schedule").TextContent));

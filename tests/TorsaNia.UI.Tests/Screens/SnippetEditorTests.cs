@@ -30,7 +30,7 @@ namespace TorsaNia.UI.Tests.Screens
             });
             page.WaitForAssertion(() => Assert.Contains("Greeting - Hello there", page.Markup));
             page.Find("tbody tr [aria-label=menu-button]").Click();
-            page.FindAll(".dxbl-context-menu button").Single(b => b.TextContent.Trim() == "View").Click();
+            page.WaitForAssertion(() => page.FindAll(".dxbl-context-menu button").Single(b => b.TextContent.Trim() == "View").Click());
 
             page.WaitForAssertion(() => Assert.Contains("Hello there", page.Find(".blazored-modal-container textarea").GetAttribute("value")));
             page.Find(".blazored-modal-container textarea").Change("Hello, welcome");
