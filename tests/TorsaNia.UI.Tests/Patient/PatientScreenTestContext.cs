@@ -78,14 +78,15 @@ public abstract class PatientScreenTestContext : ScreenTestContext
         else editor.Input(text);
     }
 
+    /// <summary>Clicks the button showing text, found again if a late render replaced it.</summary>
     protected static void Click(IRenderedComponent<CascadingBlazoredModal> page, string text) =>
-        page.WaitForElements("button").First(b => b.TextContent.Trim() == text).Click();
+        page.WaitForAssertion(() => page.FindAll("button").First(b => b.TextContent.Trim() == text).Click());
 
     /// <summary>Opens the Actions menu of the row showing rowText and picks an item.</summary>
     protected static void RowMenu(IRenderedComponent<CascadingBlazoredModal> page, string rowText, string item)
     {
-        page.FindAll("tbody tr").First(r => r.TextContent.Contains(rowText))
-            .QuerySelectorAll("button").First(b => b.TextContent.Trim() == "Actions").Click();
+        page.WaitForAssertion(() => page.FindAll("tbody tr").First(r => r.TextContent.Contains(rowText))
+            .QuerySelectorAll("button").First(b => b.TextContent.Trim() == "Actions").Click());
         Click(page, item);
     }
 

@@ -39,7 +39,7 @@ namespace TorsaNia.UI.Tests.Screens
 
             // The provider's column shows the day's note and the appointment in its 9:00 row, in its slot type's colour.
             page.WaitForAssertion(() => Assert.Contains("Doe, Pat", page.Find(".schedule").TextContent));
-            Assert.Contains("Clinic day", page.Find(".schedule thead").TextContent);
+            page.WaitForAssertion(() => Assert.Contains("Clinic day", page.Find(".schedule thead").TextContent));
             var appt = page.FindAll(".schedule .appt").Single();
             Assert.Contains("colorScheme_-16744448", appt.ParentElement!.ClassName);
             Assert.StartsWith(DateTime.Today.AddHours(9).ToShortTimeString(), appt.ParentElement.ParentElement!.TextContent.Trim());
