@@ -33,7 +33,8 @@ public class AllergyTests : PatientScreenTestContext
         page.WaitForAssertion(() => Type(Field(page, "Description"), ""));
         Click(page, "Save");
         WaitForText(page, "Description is required");
-        Assert.DoesNotContain(Sent, s => s.Method == "PUT");
+        // Sent is read while replies may still be recorded: a read that clashes is tried again.
+        page.WaitForAssertion(() => Assert.DoesNotContain(Sent, s => s.Method == "PUT"));
 
         Type(Field(page, "Description"), "Cat and dog dander");
         Click(page, "Save");

@@ -34,7 +34,8 @@ public class MedicationTests : PatientScreenTestContext
         page.WaitForAssertion(() => Type(Field(page, "Description"), ""));
         Click(page, "Save");
         WaitForText(page, "Description is required");
-        Assert.DoesNotContain(Sent, s => s.Method == "PUT");
+        // Sent is read while replies may still be recorded: a read that clashes is tried again.
+        page.WaitForAssertion(() => Assert.DoesNotContain(Sent, s => s.Method == "PUT"));
 
         Type(Field(page, "Description"), "Ibuprofen 400 mg");
         Click(page, "Save");

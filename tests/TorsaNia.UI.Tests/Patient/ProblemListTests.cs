@@ -30,7 +30,8 @@ public class ProblemListTests : PatientScreenTestContext
         page.WaitForAssertion(() => Assert.False(Field(page, "Physician").HasAttribute("readonly")));
         Type(Field(page, "Physician"), "Dr. Ek-Berg");
         page.WaitForAssertion(() => page.FindAll("button").First(b => b.TextContent.Trim() == "Ok" && !b.HasAttribute("disabled")).Click());
+        // The saved hospitalization is the one loaded, with the edit.
+        page.WaitForAssertion(() => Assert.Contains("Appendicitis stay", SentBody("PUT", "PatientHospitalization")));
         page.WaitForAssertion(() => Assert.Contains("Dr. Ek-Berg", SentBody("PUT", "PatientHospitalization")));
-        Assert.Contains("Appendicitis stay", SentBody("PUT", "PatientHospitalization"));
     }
 }
