@@ -44,7 +44,8 @@ public abstract class PatientScreenTestContext : ScreenTestContext
     /// <summary>Every preference the screen asks for answered true (a user allowed everything).</summary>
     protected void AllowAll() => recorder.AllowAll = true;
 
-    protected List<(string Method, string Path, string Body)> Sent => recorder.Sent;
+    /// <summary>A copy of the requests sent so far (replies still arriving add to the list).</summary>
+    protected List<(string Method, string Path, string Body)> Sent { get { lock (recorder.Sent) return recorder.Sent.ToList(); } }
 
     /// <summary>The body of the one request sent with this method to this path.</summary>
     protected string SentBody(string method, string path) =>
@@ -99,7 +100,7 @@ public abstract class PatientScreenTestContext : ScreenTestContext
         {
             var body = request.Content == null ? null : await request.Content.ReadAsStringAsync(cancellationToken);
             var path = request.RequestUri!.AbsolutePath.Substring("/api/".Length);
-            Sent.Add((request.Method.Method, path, body));
+            lock (Sent) Sent.Add((request.Method.Method, path, body));
             // A reply comes later than the request, as over the network: the screen renders meanwhile.
             await Task.Yield();
             if (AllowAll && path.StartsWith("pref/", StringComparison.OrdinalIgnoreCase))

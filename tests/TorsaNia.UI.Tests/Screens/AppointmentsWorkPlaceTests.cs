@@ -39,11 +39,11 @@ namespace TorsaNia.UI.Tests.Screens
             Assert.Contains("Dr. Kim", page.Find("tbody").TextContent);
             Assert.Contains(Sent, s => s.Path.StartsWith("AppointmentFinderView?") && s.Path.Contains("DynamicSearchDate="));
 
-            page.FindAll("tbody a").Single(a => a.TextContent == "Check In").Click();
+            page.WaitForAssertion(() => page.FindAll("tbody a").Single(a => a.TextContent == "Check In").Click());
 
             page.WaitForAssertion(() => Assert.Contains(Sent, s => s.Method == "PUT" && s.Path == "PatientAppt/41/checkin" && s.Body == "41"));
             page.WaitForAssertion(() => Assert.Contains("09:05 AM", page.Find("tbody").TextContent));
-            Assert.Equal("Appointment Checked In.", Messages.All.Single().Text);
+            page.WaitForAssertion(() => Assert.Equal("Appointment Checked In.", Messages.All.Single().Text));
         }
     }
 }

@@ -35,7 +35,7 @@ namespace TorsaNia.UI.Tests.Screens
             name().Change("Oregon State");
             await page.InvokeAsync(grid.SaveChangesAsync);
             page.WaitForAssertion(() => Assert.Contains(Sent, s => s.Method == "PUT" && s.Path == "lookup/State" && s.Body.Contains("\"Oregon State\"")));
-            Assert.Equal("Lookup Saved.", Messages.All.Single().Text);
+            page.WaitForAssertion(() => Assert.Equal("Lookup Saved.", Messages.All.Single().Text));
         }
     }
 }

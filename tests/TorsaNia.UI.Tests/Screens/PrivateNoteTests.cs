@@ -34,12 +34,12 @@ namespace TorsaNia.UI.Tests.Screens
                 .Add(v => v.Name, "PatientId").Add(v => v.Value, 5)
                 .AddChildContent<PrivateNoteList>()));
             page.WaitForAssertion(() => Assert.Contains("Progress", page.Find("tbody").TextContent));
-            Assert.Contains("North", page.Find("tbody").TextContent);
+            page.WaitForAssertion(() => Assert.Contains("North", page.Find("tbody").TextContent));
 
             page.Find("tbody button").Click();
             page.WaitForElements(".dxbl-context-menu button").Single(b => b.TextContent.Trim() == "View/Edit").Click();
             page.WaitForAssertion(() => Assert.Equal("Calm today", page.Find(".blazored-modal-container textarea").GetAttribute("value")));
-            Assert.Contains("Progress", page.Find(".blazored-modal-container").InnerHtml);
+            page.WaitForAssertion(() => Assert.Contains("Progress", page.Find(".blazored-modal-container").InnerHtml));
 
             page.Find(".blazored-modal-container textarea").Change("Calmer today");
             page.FindAll(".blazored-modal-container button").Single(b => b.TextContent.Trim() == "Ok").Click();
@@ -47,7 +47,7 @@ namespace TorsaNia.UI.Tests.Screens
             page.WaitForAssertion(() => Assert.Contains(Sent, s => s.Method == "PUT" && s.Path == "PrivateNote"
                 && s.Body.Contains("\"Calmer today\"") && s.Body.Contains("\"privateNoteTypeId\":2")));
             page.WaitForAssertion(() => Assert.Empty(page.FindAll(".blazored-modal-container")));
-            Assert.Equal(2, Sent.Count(s => s.Path == "PrivateNoteView/patient/5"));
+            page.WaitForAssertion(() => Assert.Equal(2, Sent.Count(s => s.Path == "PrivateNoteView/patient/5")));
         }
     }
 }

@@ -24,13 +24,13 @@ namespace TorsaNia.UI.Tests.Screens
             var page = Render<ReportWP>();
             page.WaitForAssertion(() => Assert.Contains("Inventory", page.Markup));
             page.Find(".dxbl-treeview button").Click();
-            page.FindAll("span[role=button]").Single(s => s.TextContent.Contains("Kit Expiration")).Click();
+            page.WaitForAssertion(() => page.FindAll("span[role=button]").Single(s => s.TextContent.Contains("Kit Expiration")).Click());
             page.WaitForAssertion(() => Assert.Contains("Division", page.Markup));
             Assert.Contains("Kits expiring soon", page.Markup);
 
             var run = () => page.FindAll("button").Single(b => b.TextContent.Trim() == "Run Report").Click();
             run();
-            Assert.Equal("Please fill in all parameters before running the report.", Messages.All.Single().Text);
+            page.WaitForAssertion(() => Assert.Equal("Please fill in all parameters before running the report.", Messages.All.Single().Text));
             Assert.DoesNotContain(Sent, s => s.Path.StartsWith("Report/5?"));
 
             page.Find(".dxbl-fl-ctrl input").Input("north");

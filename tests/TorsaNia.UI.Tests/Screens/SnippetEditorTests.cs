@@ -39,7 +39,7 @@ namespace TorsaNia.UI.Tests.Screens
             page.WaitForAssertion(() => Assert.Contains(Sent, s => s.Method == "PUT" && s.Path == "Snippet" && s.Body.Contains("\"Hello, welcome\"")));
             // The dialog closes and the list is asked for again.
             page.WaitForAssertion(() => Assert.Empty(page.FindAll(".blazored-modal-container")));
-            Assert.Equal(2, Sent.Count(s => s.Method == "GET" && s.Path.StartsWith("Snippet?")));
+            page.WaitForAssertion(() => Assert.Equal(2, Sent.Count(s => s.Method == "GET" && s.Path.StartsWith("Snippet?"))));
         }
     }
 }
