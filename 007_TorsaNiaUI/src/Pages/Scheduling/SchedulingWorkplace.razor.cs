@@ -119,7 +119,7 @@ public class SchedulingWorkplace : CyvirenComponentBase, IDisposable
                                     item.AddComponentParameter(57, "EnumType", typeof(SchedulingTimeScale));
                                     item.AddComponentParameter(58, "Value", SchedulingWPSvc.Settings.TimeScale);
                                     item.AddComponentParameter(59, "ValueChanged", EventCallback.Factory.Create<SchedulingTimeScale>(this, v => SchedulingWPSvc.SetTimeScale(v)));
-                                    item.AddComponentParameter(60, "ShowClearButton", false);
+                                    item.AddComponentParameter(60, "AllowNull", false);
                                     item.CloseComponent();
                                 }));
                                 items.CloseComponent();
