@@ -409,6 +409,7 @@ CREATE TABLE cms_claim_setup (
     cms_claim_setup_id INT AUTO_INCREMENT PRIMARY KEY,
     name VARCHAR(80) NOT NULL,
     claim_contents LONGBLOB NOT NULL,
+    active TINYINT(1) DEFAULT 1 NOT NULL,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -464,6 +465,7 @@ CREATE TABLE dental_claim_setup (
     dental_claim_setup_id INT AUTO_INCREMENT PRIMARY KEY,
     name VARCHAR(80) NOT NULL,
     dental_claim_contents LONGBLOB NOT NULL,
+    active TINYINT(1) DEFAULT 1 NOT NULL,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -594,6 +596,7 @@ CREATE TABLE dravivel_user_group (
     owner_dravivel_user_id INT NOT NULL,
     name VARCHAR(100) NOT NULL,
     shared TINYINT(1) NOT NULL,
+    active TINYINT(1) DEFAULT 1 NOT NULL,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -630,6 +633,7 @@ CREATE TABLE eclaim_setup (
     name VARCHAR(40) NOT NULL,
     script TEXT NOT NULL,
     provider_grouping INT NOT NULL,
+    active TINYINT(1) DEFAULT 1 NOT NULL,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
@@ -852,6 +856,7 @@ CREATE TABLE holiday (
     holiday_id INT AUTO_INCREMENT PRIMARY KEY,
     name VARCHAR(25) NOT NULL,
     holiday_date DATETIME NOT NULL,
+    active TINYINT(1) DEFAULT 1 NOT NULL,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME
 );
