@@ -7,6 +7,7 @@ using TorsaNia.UI.Code.BaseComponent;
 using TorsaNia.UI.Code.Controls;
 using TorsaNia.UI.Code.Controls.Editors;
 using TorsaNia.UI.Code.Data.Patient;
+using TorsaNia.UI.Code.Navigation;
 using TorsaNia.UI.Code.PatientWorkPlace;
 using TorsaNia.UI.Shared;
 
@@ -14,11 +15,14 @@ namespace TorsaNia.UI.Pages.Patient;
 
 /// <summary>
 /// Searches patients by name or institution id (the user's most recent patients until a search
-/// runs) and raises PatientSelected with the row whose name is clicked.
+/// runs) and raises PatientSelected with the row whose name is clicked; as the page (Default
+/// mode) it then opens that patient's demographics.
 /// </summary>
+[Route("/patient/finder")]
 public class PatientFinder : PhsSearchableComponentBase
 {
     [Inject] private IPatientFinderViewRepo FinderRepo { get; set; }
+    [Inject] private NavigationManager NavMgr { get; set; }
 
     [Parameter] public PatientFinderMode Mode { get; set; }
 
@@ -37,12 +41,21 @@ public class PatientFinder : PhsSearchableComponentBase
 
     private async Task DoSearch()
     {
+        // The Web API pages the search and needs the page asked for: a new search shows the first.
+        searchArgs.Page = 1;
         await DoSearch(async () =>
         {
             var result = await FinderRepo.Get(searchArgs);
             if (result.Success)
                 patients = result.Result;
         });
+    }
+
+    private async Task Pick(PatientFinderView pat)
+    {
+        await PatientSelected.InvokeAsync(pat);
+        if (Mode == PatientFinderMode.Default)
+            NavMgr.NavigateTo(UrlMgr.PatientWP.Demo.View(pat.PatientId));
     }
 
     private void ClearData()
@@ -109,7 +122,7 @@ public class PatientFinder : PhsSearchableComponentBase
                     var pat = c.DataItem as PatientFinderView;
                     cell.OpenComponent<PhsNavLink>(78);
                     cell.AddComponentParameter(79, "class", "d-block text-start");
-                    cell.AddComponentParameter(80, "DoClick", EventCallback.Factory.Create<MouseEventArgs>(this, _ => PatientSelected.InvokeAsync(pat)));
+                    cell.AddComponentParameter(80, "DoClick", EventCallback.Factory.Create<MouseEventArgs>(this, _ => Pick(pat)));
                     cell.AddComponentParameter(81, "ChildContent", (RenderFragment)(b => b.AddContent(82, pat?.DisplayName)));
                     cell.CloseComponent();
                 }));
@@ -125,6 +138,12 @@ public class PatientFinder : PhsSearchableComponentBase
             builder.CloseComponent();
         }
         builder.CloseElement();
+        if (Mode == PatientFinderMode.Default)
+        {
+            builder.OpenComponent<PhsPageTitle>(130);
+            builder.AddAttribute(131, "Title", "Patient Finder");
+            builder.CloseComponent();
+        }
     }
 
     private void AddTextItem(RenderTreeBuilder layout, int seq, string field, string value, Action<string> set)
