@@ -19,14 +19,15 @@ namespace TorsaNia.Web.Tests
         private readonly string tag = TestData.Tag();
 
         [Fact]
-        public void Demographics_AddressAndEmergencyContactAreSavedAndListed_AndTheTitleNamesThePatient()
+        public void Demographics_AddressAndEmergencyContactAreSavedAndListed_AndTheTitleNamesThePatient_AndAddlDemographicsSave()
         {
             PatientBLL patient = TestData.Patient(tag);
             using (var api = new WebApiHost())
             {
-                var (status, address) = api.Post("api/PatientAddress", new { PatientId = patient.PatientId, AddressType = AddressType.Primary, AddressLine1 = "1 Main St", City = "Springfield" });
+                var (status, address) = api.Post("api/PatientAddress", new { PatientId = patient.PatientId, AddressType = AddressType.Primary, AddressLine1 = "1 Main St", City = "Springfield", StateId = 1 });
                 Assert.Equal(HttpStatusCode.OK, status);
-                Assert.Equal("1 Main St", (string)api.Get("api/PatientAddress?PatientId=" + patient.PatientId + "&Page=1&PageSize=10").Body.Single()["addressLine1"]);
+                JToken listed = api.Get("api/PatientAddress?PatientId=" + patient.PatientId + "&Page=1&PageSize=10").Body.Single();
+                Assert.Equal(new[] { "1 Main St", "AL" }, new[] { (string)listed["addressLine1"], (string)listed["stateAbbreviation"] });
 
                 Assert.Equal(HttpStatusCode.OK, api.Post("api/PatientEmergencyContact", new { PatientId = patient.PatientId, LastName = "Kin", Relationship = 1 }).Status);
                 Assert.Equal("Kin", (string)api.Get("api/PatientEmergencyContact/list/" + patient.PatientId).Body.Single()["lastName"]);
@@ -36,6 +37,11 @@ namespace TorsaNia.Web.Tests
                 address["addressLine1"] = "2 Elm St";
                 Assert.Equal(HttpStatusCode.OK, api.Put("api/PatientAddress", address).Status);
                 Assert.Equal("2 Elm St", TestData.Finder.Load<PatientAddressBLL>((int)address["patientAddressId"]).AddressLine1);
+
+                JToken addlDemo = api.Get("api/PatientAddlDemo/" + patient.PatientId).Body;
+                addlDemo["text1"] = "Team captain";
+                Assert.Equal(HttpStatusCode.OK, api.Put("api/PatientAddlDemo", addlDemo).Status);
+                Assert.Equal("Team captain", (string)api.Get("api/PatientAddlDemo/" + patient.PatientId).Body["text1"]);
             }
         }
 

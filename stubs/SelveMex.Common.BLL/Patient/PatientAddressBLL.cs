@@ -6,7 +6,7 @@ using SelveMex.Common.Shared;
 namespace SelveMex.Common.BLL.Patient
 {
     [ClassDescription(TableName = "PATIENT_ADDRESS", FriendlyName = "Patient Address")]
-    public class PatientAddressBLL : EntityBase
+    public partial class PatientAddressBLL : EntityBase
     {
         [PropertyDescription(FieldName = "PATIENT_ADDRESS_ID", Label = "Patient Address ID")] public int? PatientAddressId { get; set; }
         [PropertyDescription(FieldName = "STATE_NAME", Label = "State")] public string StateName { get; set; }
