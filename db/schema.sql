@@ -3751,20 +3751,21 @@ CREATE VIEW patient_alert_finder_view AS
 CREATE VIEW patient_eligibility_view AS
     SELECT m.patient_eligibility_id,
            m.patient_id,
-           NULL AS elig_name,
+           e.name AS elig_name,
            m.effective_date,
            m.expiration_date,
            m.eligibility_id,
-           NULL AS elig_note,
-           NULL AS elig_active,
-           NULL AS plan_name,
+           m.note AS elig_note,
+           e.active AS elig_active,
+           (SELECT x.name FROM plan x WHERE x.plan_id = e.plan_id) AS plan_name,
            m.create_user,
            m.create_date,
            m.update_user,
            m.update_date,
            m.delete_user,
            m.delete_date
-    FROM patient_eligibility m;
+    FROM patient_eligibility m
+    LEFT JOIN eligibility e ON e.eligibility_id = m.eligibility_id;
 
 CREATE VIEW patient_finder_view AS
     SELECT m.patient_id,

@@ -77,7 +77,7 @@ namespace TorsaNia.Web.Tests
             using (var api = new WebApiHost())
             {
                 Assert.Equal(HttpStatusCode.OK, api.Post("api/PatientEligibility", new { PatientId = patient.PatientId, EligibilityId = eligibility.EligibilityId }).Status);
-                Assert.Single(api.Get("api/PatientEligibilityView/list?PatientId=" + patient.PatientId).Body);
+                Assert.Equal(tag, (string)api.Get("api/PatientEligibilityView/list?PatientId=" + patient.PatientId).Body.Single()["eligName"]);
 
                 var (status, saved) = api.Post("api/PatientPlan", new { PatientId = patient.PatientId, PlanId = plan.PlanId, GuarantorId = guarantor.GuarantorId, Priority = 1 });
                 Assert.Equal(HttpStatusCode.OK, status);
