@@ -114,6 +114,14 @@ INSERT INTO patient_log_tag (tag, log_type, active, create_user, create_date) VA
     ('Phone Call', 0, 1, 'seed', sysdate), ('Clinical Note', 1, 1, 'seed', sysdate);
 INSERT INTO patient_alert_tag (tag, alert_type, default_criticality, active, create_user, create_date) VALUES
     ('General', 0, 0, 1, 'seed', sysdate), ('Clinical', 1, 1, 1, 'seed', sysdate);
+INSERT INTO sport (name, active, create_user, create_date) VALUES
+    ('Soccer', 1, 'seed', sysdate), ('Basketball', 1, 'seed', sysdate);
+INSERT INTO sport_status (name, active, create_user, create_date) VALUES
+    ('Full', 1, 'seed', sysdate), ('Limited', 1, 'seed', sysdate), ('Out', 1, 'seed', sysdate);
+INSERT INTO body_area (name, active, create_user, create_date) VALUES
+    ('Lower Extremity', 1, 'seed', sysdate);
+INSERT INTO body_part (body_area_id, name, preventive, active, create_user, create_date) VALUES
+    (1, 'Knee', 0, 1, 'seed', sysdate), (1, 'Ankle', 0, 1, 'seed', sysdate);
 
 -- The settings 006's services read, at their defaults.
 INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES

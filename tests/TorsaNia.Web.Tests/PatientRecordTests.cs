@@ -115,6 +115,27 @@ namespace TorsaNia.Web.Tests
         }
 
         [Fact]
+        public void Sports_AreListedWithTheirGameAndPracticeStatus()
+        {
+            PatientBLL patient = TestData.Patient(tag);
+            SportBLL sport = TestData.Factory.Create<SportBLL>();
+            sport.Name = tag;
+            sport.Active = true;
+            sport.Save();
+            SportStatusBLL status = TestData.Factory.Create<SportStatusBLL>();
+            status.Name = tag;
+            status.Active = true;
+            status.Save();
+            using (var api = new WebApiHost())
+            {
+                Assert.Equal(HttpStatusCode.OK, api.Post("api/PatientSport", new { PatientId = patient.PatientId, SportId = sport.SportId, Active = true, DranelixOptOut = false,
+                    GameStatusId = status.SportStatusId, PracticeStatusId = status.SportStatusId }).Status);
+                JToken listed = api.Get("api/PatientSportFinderView/patient/" + patient.PatientId).Body.Single();
+                Assert.Equal(new[] { tag, tag, tag }, new[] { (string)listed["sportName"], (string)listed["gameStatus"], (string)listed["practiceStatus"] });
+            }
+        }
+
+        [Fact]
         public void ARestrictedPatientsRecords_AreRefused_ToAUserWithoutRestrictedAccess()
         {
             PatientBLL patient = TestData.Patient(tag, restricted: true);
