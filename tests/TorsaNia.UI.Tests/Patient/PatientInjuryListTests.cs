@@ -7,7 +7,7 @@ namespace TorsaNia.UI.Tests.Patient;
 /// <summary>
 /// Job 27, sports injuries: the patient's injuries from the Web API; an injury picked shows its
 /// notes, and a note emptied of its text is refused with the form's message, then saved once it
-/// has text again.
+/// has text again; an injury added to an event opens its editor, which asks for the body area.
 /// </summary>
 public class PatientInjuryListTests : PatientScreenTestContext
 {
@@ -44,5 +44,25 @@ public class PatientInjuryListTests : PatientScreenTestContext
         page.Find("textarea").Change("Ice and rest; back to light training");
         Click(page, "Ok");
         page.WaitForAssertion(() => Assert.Contains("light training", SentBody("PUT", "PatientInjuryNote")));
+    }
+
+    [Fact]
+    public void AnInjuryAddedToAnEventOpensItsEditor_WhichRefusesItWithoutABodyArea()
+    {
+        AllowAll();
+        Api.Answer("lookup", "[]");
+        Api.Answer("PatientInjuryEvent/IsDranelix/17", """{ "value": false }""");
+        Api.Answer("PatientInjury/BodyAreaLookups", """[ { "id": 1, "description": "Lower Extremity", "active": true } ]""");
+        Api.Answer("PatientInjuryFinderView", """
+            [ { "patientInjuryEventId": 17, "patientId": 5, "sportName": "Rowing" } ]
+            """);
+
+        var page = RenderInModalHost<PatientWPInjuryList>(("PatientId", 5));
+        RowMenu(page, "Rowing", "Add Injury");
+        WaitForText(page, "Lower Extremity");
+        page.Find("textarea").Change("Twisted at practice");
+        Click(page, "Ok");
+        WaitForText(page, "Body Area is required");
+        Assert.DoesNotContain(Sent, s => s.Method == "POST");
     }
 }

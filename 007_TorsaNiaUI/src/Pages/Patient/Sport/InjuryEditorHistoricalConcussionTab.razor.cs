@@ -78,11 +78,11 @@ public class InjuryEditorHistoricalConcussionTab : PhsComponentBase
         {
             combo.OpenComponent<PhsComboEnum<TEnum?>>(0);
             combo.AddComponentParameter(1, "EnumType", typeof(TEnum));
-            // The ExcludedValues parameter is left out entirely when no list is given, rather than
+            // The ValuesToIgnore parameter is left out entirely when no list is given, rather than
             // passed as null.
             if (excludedValues != null)
             {
-                combo.AddComponentParameter(2, "ExcludedValues", excludedValues);
+                combo.AddComponentParameter(2, "ValuesToIgnore", excludedValues);
             }
             // A null value is allowed so a symptom can stay unanswered and is not forced to yes or
             // no.
