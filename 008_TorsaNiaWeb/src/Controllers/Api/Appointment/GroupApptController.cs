@@ -206,6 +206,19 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
 
 
         /// <summary>
+        /// The group appointments of a series, by start date; apptId, when given, is left out.
+        /// </summary>
+        [HttpGet]
+        [Route("api/GroupAppt/ListFromSeries/{apptSeriesId:int}/{apptId:int?}")]
+        [PrefAccess(Pref.GRP_APPT_VIEW_PREF_ID)]
+        public HttpResponseMessage GetListFromSeries(int apptSeriesId, int? apptId = null)
+        {
+            var appts = groupApptSvc.GetListFromSeries(apptSeriesId, apptId);
+            appts.ForEach(BeforeReturnEntity);
+            return responseMaker.CreateOkResponse(Request, appts.Select(NewModel).ToList());
+        }
+
+        /// <summary>
         /// Checks whether or not the specified GroupAppt Series is in use by the Group Appointments
         /// </summary>
         /// <returns>True if the GroupAppt Series is in use, False if not in use</returns>

@@ -1,3 +1,6 @@
+using System.Linq;
+using System.Net.Http;
+using System.Web.Http;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Organization;
 using SelveMex.Common.BLL.User;
@@ -24,6 +27,20 @@ namespace TorsaNia.Web.Controllers.Api.Organization
             this.currentUser = currentUser;
             this.divFinder = divFinder;
         }
+        /// <summary>
+        /// The active divisions the provider (a user) has active access to, by name.
+        /// </summary>
+        [HttpGet]
+        [Route("api/Division/ForProvider/{providerId:int}")]
+        public HttpResponseMessage ForProvider(int providerId)
+        {
+            var divisionIds = finder.Search<DivisionAccessBLL>("", new Predicate("DRAVIVEL_USER_ID", Operator.Equal, providerId),
+                new Predicate("ACTIVE", Operator.Equal, true)).Select(a => a.DivisionId).Distinct().ToList();
+            var divisions = finder.Search<DivisionBLL>("NAME", new Predicate("DIVISION_ID", Operator.In, divisionIds),
+                new Predicate("ACTIVE", Operator.Equal, true));
+            return responseMaker.CreateOkResponse(Request, divisions.Select(NewModel));
+        }
+
         protected override Predicate[] GetPreds(DivisionSearchArgs args)
         {
             return new Predicate[] { };
