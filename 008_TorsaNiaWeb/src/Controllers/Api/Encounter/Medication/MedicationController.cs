@@ -377,8 +377,8 @@ namespace TorsaNia.Web.Controllers.Api.Encounter.Medication
         }
 
         [HttpGet]
-        [Route("api/medication/info/{medId:int}/{patientId:int}")]
-        public HttpResponseMessage Info(int medId, int? patientId)
+        [Route("api/medication/info/{medId:int}/{patientId:int?}")]
+        public HttpResponseMessage Info(int medId, int? patientId = null)
         {
             // The info URL is built first; a non-blank error gives 400 and nothing is audited.
             var r = medicationUrlBuilder.GetURLResult(medId);
