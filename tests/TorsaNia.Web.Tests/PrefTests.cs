@@ -1,0 +1,31 @@
+using System;
+using System.Linq;
+using System.Net;
+using Newtonsoft.Json.Linq;
+using TorsaNia.Web.Util.Prefs;
+using Xunit;
+
+namespace TorsaNia.Web.Tests
+{
+    /// <summary>The preferences the UI reads as it opens: the left navigation's sections, and the patient workplace's navigation order.</summary>
+    public class PrefTests
+    {
+        [Fact]
+        public void TheLeftNavigationsPrefs_AreGrantedBySeed_AndTheWorkplaceNavigationTakesItsItemsConverter()
+        {
+            string[] names = { "PatientDemoView", "PAEnableTasks", "PAEnableSecureMessages", "PAEnableAppointments", "LookupEditorView",
+                "ClientListView", "SchedulingWpView", "ImageIndexingWorkplaceView", "LockManagerView", "WhiteboardEnable", "ViewReportsWorkplace" };
+            using (var api = new WebApiHost())
+            {
+                var (status, body) = api.Get("api/pref/getmany/" + string.Join(",", names));
+
+                Assert.Equal(HttpStatusCode.OK, status);
+                var prefs = ((JObject)body).Properties().ToDictionary(p => p.Name, p => (bool?)p.Value, StringComparer.OrdinalIgnoreCase);
+                Assert.All(names, name => Assert.True(prefs[name]));
+            }
+
+            AllowablePref navigation = new AllowablePrefs().GetAllowablePref("PatientWPNav");
+            Assert.Equal(PrefValueConverters.ConvertPatientWPNavItemsForTransport, navigation.ConvertForTransport);
+        }
+    }
+}
