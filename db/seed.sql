@@ -100,6 +100,11 @@ INSERT INTO private_note_type (name, active, create_user, create_date) VALUES
     ('General', 1, 'seed', sysdate);
 INSERT INTO img_type (name, active, create_user, create_date) VALUES
     ('Insurance Card', 1, 'seed', sysdate), ('Outside Record', 1, 'seed', sysdate), ('Other', 1, 'seed', sysdate);
+-- The admin user indexes every image type through one image role.
+INSERT INTO img_role (name, active, create_user, create_date) VALUES ('All Images', 1, 'seed', sysdate);
+INSERT INTO img_role_user (dravivel_user_id, img_role_id, create_user, create_date) VALUES (1, 1, 'seed', sysdate);
+INSERT INTO img_access (img_role_id, img_type_id, add_image, edit_image, delete_image, print_image, create_user, create_date)
+    SELECT 1, img_type_id, 1, 1, 1, 1, 'seed', sysdate FROM img_type;
 INSERT INTO encounter_tag (name, active, create_user, create_date) VALUES
     ('Walk-in', 1, 'seed', sysdate);
 INSERT INTO referral_urgency (name, active, create_user, create_date) VALUES
