@@ -92,11 +92,14 @@ namespace TorsaNia.Web.Tests
             PatientBLL patient = TestData.Patient(tag);
             using (var api = new WebApiHost())
             {
-                Assert.Equal(HttpStatusCode.OK, api.Post("api/PatientAlert", new { PatientId = patient.PatientId, AlertType = 0, Criticality = 1, Alert = "Allergic to wasps" }).Status);
-                Assert.Equal("Allergic to wasps", (string)api.Get("api/PatientAlertFinderView/patient/" + patient.PatientId).Body.Single()["alert"]);
+                // The seeded tags: alert tag 1 is General, log tag 1 is Phone Call.
+                Assert.Equal(HttpStatusCode.OK, api.Post("api/PatientAlert", new { PatientId = patient.PatientId, AlertType = 0, Criticality = 1, Alert = "Allergic to wasps", PatientAlertTagId = 1 }).Status);
+                JToken alert = api.Get("api/PatientAlertFinderView/patient/" + patient.PatientId).Body.Single();
+                Assert.Equal(new[] { "Allergic to wasps", "General" }, new[] { (string)alert["alert"], (string)alert["tag"] });
 
-                Assert.Equal(HttpStatusCode.OK, api.Post("api/PatientLog", new { PatientId = patient.PatientId, LogType = 0, Log = "Called about results" }).Status);
-                Assert.Equal("Called about results", (string)api.Get("api/PatientLogFinderView/GetForPatient/" + patient.PatientId).Body.Single()["log"]);
+                Assert.Equal(HttpStatusCode.OK, api.Post("api/PatientLog", new { PatientId = patient.PatientId, LogType = 0, Log = "Called about results", PatientLogTagId = 1 }).Status);
+                JToken log = api.Get("api/PatientLogFinderView/GetForPatient/" + patient.PatientId).Body.Single();
+                Assert.Equal(new[] { "Called about results", "Phone Call" }, new[] { (string)log["log"], (string)log["tag"] });
             }
         }
 
