@@ -63,8 +63,10 @@ namespace TorsaNia.Web.Tests
             using (var api = new WebApiHost(tag))
             {
                 Assert.False((bool)api.Get("api/account/pinregistered").Body["value"]);
-                var (status, body) = api.Put("api/account/updatepin", new { Password = "not it", NewPin = "4321", ConfirmPin = "4321" });
+                var (status, body) = api.Put("api/account/updatepin", new { Password = "not it", NewPin = "3F9A", ConfirmPin = "3F9A" });
                 Assert.Equal(HttpStatusCode.BadRequest, status);
+                // Only the password is refused: a PIN of letters and digits, as the dialog advises, is taken.
+                Assert.Equal("password", (string)body["propertyErrors"].Single()["propertyName"]);
                 Assert.False((bool)api.Get("api/account/pinregistered").Body["value"]);
             }
             using (var api = new WebApiHost())

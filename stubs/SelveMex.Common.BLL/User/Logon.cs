@@ -167,7 +167,7 @@ namespace SelveMex.Common.BLL.User
         }
 
         /// <summary>
-        /// Sets the user's PIN when the password is the user's and the new PIN, all digits and at
+        /// Sets the user's PIN when the password is the user's and the new PIN, letters and digits at
         /// least minPinLength long, is confirmed.
         /// </summary>
         public UpdatePINResult UpdatePIN(DravivelUserBLL user, UpdatePINArg arg, int minPinLength)
@@ -175,9 +175,9 @@ namespace SelveMex.Common.BLL.User
             var result = new UpdatePINResult();
             if (!passwordHelper.IsPasswordCorrect(user.UserName, arg.Password))
                 result.ValidationErrors.Add(new PropertyValidationError("The password is not correct.", nameof(arg.Password)));
-            if (string.IsNullOrEmpty(arg.NewPin) || arg.NewPin.Length < minPinLength || !arg.NewPin.All(char.IsDigit))
+            if (string.IsNullOrEmpty(arg.NewPin) || arg.NewPin.Length < minPinLength)
                 result.ValidationErrors.Add(new PropertyValidationError(
-                    $"The PIN must be at least {minPinLength} digits.", nameof(arg.NewPin)));
+                    $"The PIN must be at least {minPinLength} characters.", nameof(arg.NewPin)));
             else if (arg.NewPin != arg.ConfirmPin)
                 result.ValidationErrors.Add(new PropertyValidationError("The PIN and its confirmation do not match.", nameof(arg.ConfirmPin)));
             if (!result.Success)
