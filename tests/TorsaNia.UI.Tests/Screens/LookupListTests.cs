@@ -37,5 +37,18 @@ namespace TorsaNia.UI.Tests.Screens
             page.WaitForAssertion(() => Assert.Contains(Sent, s => s.Method == "PUT" && s.Path == "lookup/State" && s.Body.Contains("\"Oregon State\"")));
             page.WaitForAssertion(() => Assert.Equal("Lookup Saved.", Messages.All.Single().Text));
         }
+
+        [Fact]
+        public void ListsALookupWithAnEnumColumn()
+        {
+            Api.Answer("pref/GetMany/LookupEditorView", """{ "lookupEditorView": true }""");
+            Api.Answer("pref/ForEntity/PatientLogTag", """{ "canView": true, "canEdit": true, "canAdd": true, "canDelete": true }""");
+            Api.Answer("lookup/PatientLogTag/fullmodel", """[ { "patientLogTagId": 1, "tag": "Phone Call", "logType": 0, "active": true } ]""");
+
+            var page = Render<LookupList>(p => p.Add(l => l.LookupName, "PatientLogTag"));
+            page.WaitForAssertion(() => Assert.Contains("Phone Call", page.Find("tbody").TextContent));
+            // The enum column (Log Type) filters through its combo with an empty choice.
+            Assert.NotEmpty(page.Find(".dxbl-grid-filter-row").Children[2].Children);
+        }
     }
 }

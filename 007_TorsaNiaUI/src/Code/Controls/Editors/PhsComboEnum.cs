@@ -67,6 +67,12 @@ public class PhsComboEnum<TValue> : ComponentBase
     [Parameter]
     public bool AllowNull { get; set; } = true;
 
+    /// <summary>
+    /// A filter's empty choice (a lookup grid's filter row sets it): the clear button, which sets the value to null, is shown.
+    /// </summary>
+    [Parameter]
+    public bool IncludeEmpty { get; set; }
+
     [Parameter]
     public PhsComboEnumMode Mode { get; set; }
 
@@ -109,7 +115,7 @@ public class PhsComboEnum<TValue> : ComponentBase
             builder.AddComponentParameter(20, "DropDownTriggerMode", DropDownTriggerMode.Input);
             builder.AddComponentParameter(21, "SearchMode", ListSearchMode.AutoSearch);
             builder.AddComponentParameter(22, "SearchFilterCondition", ListSearchFilterCondition.Contains);
-            builder.AddComponentParameter(23, "ClearButtonDisplayMode", ShowClearButton && AllowNull ? DataEditorClearButtonDisplayMode.Auto : DataEditorClearButtonDisplayMode.Never);
+            builder.AddComponentParameter(23, "ClearButtonDisplayMode", ShowClearButton && (AllowNull || IncludeEmpty) ? DataEditorClearButtonDisplayMode.Auto : DataEditorClearButtonDisplayMode.Never);
             builder.AddComponentParameter(24, "ReadOnly", ReadOnly);
             // A value the browser does not recognise for autocomplete, used to keep the browser's
             // own suggestions off the input.
