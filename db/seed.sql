@@ -100,6 +100,9 @@ INSERT INTO private_note_type (name, active, create_user, create_date) VALUES
     ('General', 1, 'seed', sysdate);
 INSERT INTO img_type (name, active, create_user, create_date) VALUES
     ('Insurance Card', 1, 'seed', sysdate), ('Outside Record', 1, 'seed', sysdate), ('Other', 1, 'seed', sysdate);
+-- A patient label (label type 5, Patient, which every label menu offers): the columns it prints.
+INSERT INTO label (name, label_type, label_definition, is_published, create_user, create_date) VALUES
+    ('Patient Label', 5, 'FIRST_NAME, LAST_NAME, DATE_OF_BIRTH', 1, 'seed', sysdate);
 -- The admin user indexes every image type through one image role.
 INSERT INTO img_role (name, active, create_user, create_date) VALUES ('All Images', 1, 'seed', sysdate);
 INSERT INTO img_role_user (dravivel_user_id, img_role_id, create_user, create_date) VALUES (1, 1, 'seed', sysdate);

@@ -36,6 +36,8 @@ namespace TorsaNia.Web.Tests
                 Assert.Equal(HttpStatusCode.OK, status);
                 var mine = body.Where(l => ((string)l["name"]).StartsWith(tag)).ToList();
                 Assert.Equal(new object[] { tag + " vial", (int)LabelType.Medication }, new object[] { (string)mine.Single()["name"], (int)mine.Single()["labelType"] });
+                // The seed's patient label, which every label menu offers.
+                Assert.Contains(body, l => (string)l["name"] == "Patient Label" && (int)l["labelType"] == (int)LabelType.Patient);
             }
         }
     
