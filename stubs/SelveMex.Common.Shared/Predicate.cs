@@ -136,9 +136,11 @@ namespace SelveMex.Common.Shared.Util
             Predicates.Add(predicate);
         }
 
+        /// <summary>The column compared with the value; a value left out (null) adds nothing, but IsNull and IsNotNull take none.</summary>
         public void AddPredicate(string fieldName, object value, Operator op)
         {
-            Predicates.Add(new Predicate(fieldName, op, value));
+            if (value != null || op == Operator.IsNull || op == Operator.IsNotNull)
+                Predicates.Add(new Predicate(fieldName, op, value));
         }
 
         /// <summary>The column equals the value; a value left out (null) adds nothing.</summary>

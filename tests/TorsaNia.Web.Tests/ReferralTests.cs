@@ -73,6 +73,9 @@ namespace TorsaNia.Web.Tests
             encounter.Save();
             using (var api = new WebApiHost())
             {
+                // The editor's outside provider finder, searched by last name only.
+                Assert.Equal(provider.OutsideProviderId, (int)api.Get("api/outsideprovider?LastName=" + tag + "&PreferredOnly=False").Body.Single()["outsideProviderId"]);
+
                 JToken fresh = api.Get("api/ReferralOutbound/newFromEncounter/" + encounter.EncounterId).Body;
                 Assert.Equal(patient.PatientId, (int)fresh["patientId"]);
 
