@@ -45,11 +45,18 @@ namespace DevExpress.Blazor
         protected TValue ValueOf(TData item)
         {
             if (item == null) return default;
-            if (string.IsNullOrEmpty(ValueFieldName)) return item is TValue v ? v : (TValue)DataAccess.ChangeType(item, typeof(TValue));
+            // An item of the value's own type is its value; ValueFieldName then only names its key.
+            if (string.IsNullOrEmpty(ValueFieldName) || typeof(TData) == typeof(TValue)) return item is TValue v ? v : (TValue)DataAccess.ChangeType(item, typeof(TValue));
             return (TValue)DataAccess.ChangeType(DataAccess.GetValue(item, ValueFieldName), typeof(TValue));
         }
 
-        protected TData ItemOf(TValue value) => DataItems.FirstOrDefault(i => Equals(ValueOf(i), value));
+        protected TData ItemOf(TValue value) => DataItems.FirstOrDefault(i => IsValue(i, value));
+
+        // An item of the value's own type matches a value with the same ValueFieldName key.
+        protected bool IsValue(TData item, TValue value) =>
+            typeof(TData) == typeof(TValue) && !string.IsNullOrEmpty(ValueFieldName) && item != null && value != null
+                ? Equals(DataAccess.GetValue(item, ValueFieldName), DataAccess.GetValue(value, ValueFieldName))
+                : Equals(ValueOf(item), value);
 
         protected void RenderColumnHost(RenderTreeBuilder builder, RenderFragment columns)
         {
@@ -126,7 +133,7 @@ namespace DevExpress.Blazor
             builder.AddAttribute(1, "class", Css("dxbl-combobox input-group", CssClass));
             if (AllowUserInput)
             {
-                var selected = items.FirstOrDefault(i => Equals(ValueOf(i), Value));
+                var selected = items.FirstOrDefault(i => IsValue(i, Value));
                 builder.OpenElement(2, "input");
                 builder.AddAttribute(3, "list", listId);
                 AddInputAttributes(builder, "text", Text ?? (selected != null ? TextOf(selected) : null));
@@ -145,7 +152,7 @@ namespace DevExpress.Blazor
             }
             else
             {
-                var index = items.FindIndex(i => Equals(ValueOf(i), Value));
+                var index = items.FindIndex(i => IsValue(i, Value));
                 builder.OpenElement(10, "select");
                 builder.AddAttribute(11, "class", Css("form-select", InputCssClass));
                 builder.AddAttribute(12, "disabled", !Enabled || ReadOnly);
@@ -345,7 +352,7 @@ namespace DevExpress.Blazor
                 builder.AddAttribute(7, "type", "radio");
                 builder.AddAttribute(8, "class", "form-check-input");
                 builder.AddAttribute(9, "name", name);
-                builder.AddAttribute(10, "checked", Equals(ValueOf(item), Value));
+                builder.AddAttribute(10, "checked", IsValue(item, Value));
                 builder.AddAttribute(11, "disabled", ReadOnly || !Enabled);
                 builder.AddAttribute(12, "onchange", EventCallback.Factory.Create<ChangeEventArgs>(this, _ => Choose(current)));
                 builder.CloseElement();

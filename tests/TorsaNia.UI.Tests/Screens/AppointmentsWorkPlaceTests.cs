@@ -28,7 +28,7 @@ namespace TorsaNia.UI.Tests.Screens
             Api.Answer("pref/", "{}");
             Api.Answer("currentuser", """{ "dravivelUserId": 3, "userName": "admin" }""");
             Api.Answer("AppointmentTag", "[]");
-            Api.Answer("appointmentFinderSearchCollection", """{ "searches": [] }""");
+            Api.Answer("appointmentFinderSearchCollection", """{ "searches": [ { "name": "My Appointments Today", "id": "0", "default": true, "dynamicSearchUsersType": 0, "dynamicSearchDate": 0 } ] }""");
             Api.Answer("AppointmentFinderView/41", """{ "appointmentId": 41, "patientId": 5, "patientName": "Ann Lee", "status": 0, "isPatAppt": true, "checkIn": "2026-12-13T09:05:00" }""");
             Api.Answer("AppointmentFinderView", """[ { "appointmentId": 41, "patientId": 5, "patientName": "Ann Lee", "providerName": "Dr. Kim", "status": 0, "isPatAppt": true } ]""");
             Api.Answer("PatientAppt/41/checkin", """{ "appointmentId": 41 }""");
@@ -37,7 +37,8 @@ namespace TorsaNia.UI.Tests.Screens
             var page = Render<AppointmentsWorkPlace>();
             page.WaitForAssertion(() => Assert.Contains("Ann Lee", page.Find("tbody").TextContent));
             Assert.Contains("Dr. Kim", page.Find("tbody").TextContent);
-            Assert.Contains(Sent, s => s.Path.StartsWith("AppointmentFinderView?") && s.Path.Contains("DynamicSearchDate="));
+            Assert.Contains(Sent, s => s.Path.StartsWith("AppointmentFinderView?Id=0&"));
+            Assert.Contains(page.FindAll("option"), o => o.HasAttribute("selected") && o.TextContent == "My Appointments Today");
 
             page.WaitForAssertion(() => page.FindAll("tbody a").Single(a => a.TextContent == "Check In").Click());
 
