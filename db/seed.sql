@@ -83,6 +83,9 @@ INSERT INTO place_of_service (code, name, active, create_user, create_date) VALU
     ('11', 'Office', 1, 'seed', sysdate);
 INSERT INTO appointment_type (name, display_code, default_length, place_of_service_id, active, create_user, create_date) VALUES
     ('New Visit', 'N', 30, 1, 1, 'seed', sysdate), ('Follow Up', 'F', 15, 1, 1, 'seed', sysdate);
+-- Both types are booked in the division, so the appointment slip offers them once a provider is chosen.
+INSERT INTO appt_type_division (appointment_type_id, division_id, chart_template_id, create_user, create_date) VALUES
+    (1, 1, 1, 'seed', sysdate), (2, 1, 1, 'seed', sysdate);
 INSERT INTO cancellation_reason (name, active, create_user, create_date) VALUES
     ('Cancelled by patient', 1, 'seed', sysdate), ('Cancelled by clinic', 1, 'seed', sysdate), ('No show', 1, 'seed', sysdate);
 INSERT INTO reason_for_appointment (description, active, create_user, create_date) VALUES
