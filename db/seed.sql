@@ -86,6 +86,9 @@ INSERT INTO appointment_type (name, display_code, default_length, place_of_servi
 -- Both types are booked in the division, so the appointment slip offers them once a provider is chosen.
 INSERT INTO appt_type_division (appointment_type_id, division_id, chart_template_id, create_user, create_date) VALUES
     (1, 1, 1, 'seed', sysdate), (2, 1, 1, 'seed', sysdate);
+-- The admin's own length for each type there, which the slip sets as the appointment's length.
+INSERT INTO user_appt_type (division_access_id, appointment_type_id, length, create_user, create_date) VALUES
+    (1, 1, 30, 'seed', sysdate), (1, 2, 15, 'seed', sysdate);
 INSERT INTO cancellation_reason (name, active, create_user, create_date) VALUES
     ('Cancelled by patient', 1, 'seed', sysdate), ('Cancelled by clinic', 1, 'seed', sysdate), ('No show', 1, 'seed', sysdate);
 INSERT INTO reason_for_appointment (description, active, create_user, create_date) VALUES

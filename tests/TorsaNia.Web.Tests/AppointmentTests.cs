@@ -63,6 +63,7 @@ namespace TorsaNia.Web.Tests
             {
                 // The slip's types for the admin in the division, once the provider is chosen.
                 Assert.Contains(api.Get("api/AppointmentType?DravivelUserId=1&DivisionId=1&IsNew=True").Body, t => (int)t["appointmentTypeId"] == 1);
+                Assert.Equal(30, (int)api.Get("api/AppointmentType/1/1/1/apptlength").Body["value"]);
                 var (status, booked) = api.Post("api/PatientAppt", Slip(patient.PatientId.Value, day.AddHours(9)));
                 Assert.Equal(HttpStatusCode.OK, status);
                 Assert.Equal((int)SchedulingResult.Success, (int)booked["schedulingResult"]);
