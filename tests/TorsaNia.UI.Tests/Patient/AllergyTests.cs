@@ -40,4 +40,14 @@ public class AllergyTests : PatientScreenTestContext
         Click(page, "Save");
         page.WaitForAssertion(() => Assert.Contains("Cat and dog dander", SentBody("PUT", "PatientAllergy")));
     }
+
+    [Fact]
+    public void TheNewAllergyPageOffersTheFinderByTypeAndDescription()
+    {
+        AllowAll();
+
+        var page = RenderInModalHost<AllergyAdd>(("PatientId", 5));
+        WaitForText(page, "Allergen Group");
+        Assert.NotNull(page.Find("input.description"));
+    }
 }
