@@ -41,4 +41,14 @@ public class MedicationTests : PatientScreenTestContext
         Click(page, "Save");
         page.WaitForAssertion(() => Assert.Contains("Ibuprofen 400 mg", SentBody("PUT", "PatientOutsideMedication")));
     }
+
+    [Fact]
+    public void TheNewOutsideMedicationPageOffersTheDrugSearch()
+    {
+        AllowAll();
+
+        var page = RenderInModalHost<OutsideMedAdd>(("PatientId", 5));
+        WaitForText(page, "Expanded Search");
+        Assert.Contains("Name and Form", page.Markup);
+    }
 }

@@ -107,7 +107,6 @@ namespace TorsaNia.UI.Pages.Patient.Medication.Monograph
                                     item.OpenComponent<PhsCombo<DrugMonographModel>>(26);
                                     item.AddAttribute(27, "TextFieldName", "Title");
                                     item.AddAttribute(28, "Data", MonographResult.DrugMonographs);
-                                    item.AddAttribute(29, "ShowValidationIcon", false);
                                     item.AddAttribute(30, "Value", CurrentDrugMonograph);
                                     // Changing the selection re-renders the iframe below with that
                                     // monograph's Url.

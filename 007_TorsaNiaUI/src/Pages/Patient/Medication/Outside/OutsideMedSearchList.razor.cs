@@ -57,7 +57,6 @@ namespace TorsaNia.UI.Pages.Patient.Medication.Outside
                 {
                     item.OpenComponent<PhsComboEnum<FDBDrugType>>(8);
                     item.AddAttribute(9, "Data", DrugTypes);
-                    item.AddAttribute(10, "ShowValidationIcon", false);
                     item.AddAttribute(11, "Value", SearchArgs.Type);
                     item.AddAttribute(12, "ValueChanged", EventCallback.Factory.Create<FDBDrugType>(this, value => SearchArgs.Type = value));
                     item.AddAttribute(13, "ValueExpression", (Expression<Func<FDBDrugType>>)(() => SearchArgs.Type));
@@ -88,7 +87,6 @@ namespace TorsaNia.UI.Pages.Patient.Medication.Outside
                 layout.AddAttribute(27, "ChildContent", (RenderFragment<object>)(context => item =>
                 {
                     item.OpenComponent<PhsCheckBox<bool>>(28);
-                    item.AddAttribute(29, "ShowValidationIcon", false);
                     item.AddAttribute(30, "CheckType", CheckType.Switch);
                     item.AddAttribute(31, "Tooltip", "If checked, the search will include non-packaged and obsolete medications.");
                     item.AddAttribute(32, "Checked", SearchArgs.ExpandedSearch);
