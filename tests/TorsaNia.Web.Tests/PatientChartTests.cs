@@ -72,7 +72,6 @@ namespace TorsaNia.Web.Tests
                 Assert.Equal(HttpStatusCode.OK, status);
                 Assert.Equal("1 tablet daily", (string)draft["sig"]);
                 draft["refills"] = 0;
-                draft["dispenseAsWritten"] = false;
                 draft["billable"] = false;
                 draft["showOnStatement"] = false;
 

@@ -167,6 +167,7 @@ namespace SelveMex.Common.BLL.Medication
             med.StartDate = DateTime.Today;
             med.Custom = true;
             med.Restricted = false;
+            med.DispenseAsWritten = false;
             return med;
         }
 
