@@ -20,9 +20,12 @@
             if (link && root.contains(link)) {
                 e.preventDefault();
                 if (note.readOnly) return;
+                // FormObjectCmdContextInfo holds whole pixels (Point, ElementRect of ints).
+                const rect = rectOf(link);
+                Object.keys(rect).forEach(k => rect[k] = Math.round(rect[k]));
                 const context = {
-                    mousePosition: { x: e.clientX, y: e.clientY },
-                    elementRect: rectOf(link),
+                    mousePosition: { x: Math.round(e.clientX), y: Math.round(e.clientY) },
+                    elementRect: rect,
                     windowInfo: { innerHeight: window.innerHeight, innerWidth: window.innerWidth }
                 };
                 const part = partOf(link);

@@ -205,7 +205,7 @@ namespace SelveMex.Common.BLL.Encounter.Charting.HTMLRenderer
         {
             var sb = new StringBuilder();
             sb.Append("<div class=\"Part\" id=\"").Append(part.Id).Append("\">");
-            sb.Append("<div class=\"PartTitle\">").Append(HTMLHelper.Encode(part.Title ?? Title(part.Id))).Append("</div>");
+            sb.Append("<div class=\"PartTitle\">").Append(HTMLHelper.Encode(part.Title ?? Title(part.Id))).Append(CommandLink(part.Id)).Append("</div>");
             sb.Append(EntryArea(part.Id, ChartAttributeValues.EntryAreaBeforeTag, part.EntryAreaBeforeLockOptions));
             if (part is ChiefComplaintPart cc)
                 sb.Append(EntryArea(part.Id, ChartAttributeValues.EntryAreaContentTag, cc.ComplaintLockOptions));
@@ -213,6 +213,32 @@ namespace SelveMex.Common.BLL.Encounter.Charting.HTMLRenderer
             sb.Append(EntryArea(part.Id, ChartAttributeValues.EntryAreaAfterTag, part.EntryAreaAfterLockOptions));
             sb.Append("</div>");
             return sb.ToString();
+        }
+
+        /// <summary>The link beside a part's title to the command that adds to it or manages it (none for parts without one).</summary>
+        private static string CommandLink(string partId)
+        {
+            var commands = new Dictionary<string, string[]>
+            {
+                { ChartElementIds.EncounterPartID, new[] { ChartAttributeValues.ChangeProvider, "Change Provider" } },
+                { ChartElementIds.VitalsPartID, new[] { ChartAttributeValues.NewVital, "New Vital" } },
+                { ChartElementIds.AllergiesPartID, new[] { ChartAttributeValues.ManageAllergies, "Manage" } },
+                { ChartElementIds.ProblemReviewPartID, new[] { ChartAttributeValues.ManageProblemHistory, "Review" } },
+                { ChartElementIds.DiagnosisPartID, new[] { ChartAttributeValues.ManageDiag, "Manage" } },
+                { ChartElementIds.ProceduresPartID, new[] { ChartAttributeValues.ManageProcedures, "Manage" } },
+                { ChartElementIds.LabsPartID, new[] { ChartAttributeValues.ManageLabs, "Manage" } },
+                { ChartElementIds.MedicationsPartID, new[] { ChartAttributeValues.ManageMedications, "Manage" } },
+                { ChartElementIds.CurrentMedicationsPartID, new[] { ChartAttributeValues.ManageCurrentMedications, "Manage" } },
+                { ChartElementIds.ImmunizationsPartID, new[] { ChartAttributeValues.ManageImmunizations, "Manage" } },
+                { ChartElementIds.RadOrdersPartID, new[] { ChartAttributeValues.ManageRadiology, "Manage" } },
+                { ChartElementIds.HealthResourcePartID, new[] { ChartAttributeValues.ManageHealthReource, "Manage" } },
+                { ChartElementIds.PPDPartID, new[] { ChartAttributeValues.AddPPD, "Add PPD" } },
+                { ChartElementIds.InjuryPartID, new[] { ChartAttributeValues.AssociateInjury, "Associate Injury" } },
+                { ChartElementIds.OutboundReferralsPartID, new[] { ChartAttributeValues.ManageOutboundReferrals, "Manage" } },
+            };
+            return commands.TryGetValue(partId, out string[] c)
+                ? " <a class=\"" + ChartAttributeValues.CommandLink + "\" cmd=\"" + c[0] + "\">" + c[1] + "</a>"
+                : "";
         }
 
         /// <summary>An area the user writes in, with its lock link and lock message.</summary>
