@@ -334,6 +334,8 @@ namespace SelveMex.Common.BLL.Encounter
             lab.OrderingUserId = user.DravivelUserId;
             lab.OrderingProviderId = encounter.ProviderId;
             lab.Active = true;
+            lab.StandingOrder = false;
+            lab.PscHold = false;
             lab.Restricted = code.Restricted ?? false;
             lab.ShowOnStatement = code.ShowOnStatement ?? false;
             lab.BillStatus = default(BillStatus);

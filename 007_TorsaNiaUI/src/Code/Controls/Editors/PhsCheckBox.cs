@@ -31,6 +31,12 @@ namespace TorsaNia.UI.Code.Controls.Editors
 		[Parameter]
 		public bool AllowIndeterminateStateByClick { get => AllowIndeterminate; set => AllowIndeterminate = value; }
 
+		/// <summary>
+		/// DevExpress's name of it, which the lab, procedure and immunization editors set.
+		/// </summary>
+		[Parameter]
+		public bool AllowIndeterminateState { get => AllowIndeterminate; set => AllowIndeterminate = value; }
+
 		[Parameter]
 		public CheckType CheckType { get; set; }
 
