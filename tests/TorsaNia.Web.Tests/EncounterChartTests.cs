@@ -92,6 +92,7 @@ namespace TorsaNia.Web.Tests
                 JToken encounter = TestData.OpenEncounter(api, patient);
                 var (status, after) = api.Post("api/Vital", InNote(encounter, new { TimeVitalAcquired = DateTime.Now, Systolic = 120, Diastolic = 80, Pulse = 64 }));
                 Assert.Equal(HttpStatusCode.OK, status);
+                Assert.Contains("BP 120/80", (string)after["encounterNote"]);
                 VitalBLL vital = TestData.Finder.Search<VitalBLL>("", new Predicate("PATIENT_ID", Operator.Equal, patient.PatientId)).Single();
 
                 var read = api.Get("api/Vital/" + vital.VitalId).Body;

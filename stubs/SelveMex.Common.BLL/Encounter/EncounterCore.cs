@@ -63,9 +63,13 @@ namespace SelveMex.Common.BLL.Encounter
             AllEncounterPatientHealthDocs, AllEncounterInjuries, AllPPDInfos, AllOutboundReferrals
         };
 
+        /// <summary>The transaction the coding was last saved in: the note's parts read the encounter's vitals in it before it commits.</summary>
+        internal TransBLL CodingTrans { get; private set; }
+
         /// <summary>Saves the encounter's codes: the new and changed ones, and deletes the ones taken out.</summary>
         public void SaveCoding(TransBLL trans)
         {
+            CodingTrans = trans;
             foreach (IChildCollection list in CodingCollections)
                 list.Save(trans);
         }

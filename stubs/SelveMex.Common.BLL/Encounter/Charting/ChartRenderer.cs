@@ -324,7 +324,10 @@ namespace SelveMex.Common.BLL.Encounter.Charting.HTMLRenderer
                     return Lines(enc.AllEncounterPatientHealthDocs.Select(h => h.HealthResourceId.HasValue
                         ? finder.SafeLoad<Lookup.HealthResourceBLL>(h.HealthResourceId.Value)?.Name : null));
                 case ChartElementIds.VitalsPartID:
-                    return Lines(finder.Search<VitalBLL>("TIME_VITAL_ACQUIRED", new Shared.Predicate("ENCOUNTER_ID", Shared.Operator.Equal, enc.EncounterId))
+                    var byEncounter = new Shared.Predicate("ENCOUNTER_ID", Shared.Operator.Equal, enc.EncounterId);
+                    return Lines((enc.CodingTrans?.InTransaction == true
+                            ? finder.Search<VitalBLL>(enc.CodingTrans, "TIME_VITAL_ACQUIRED", false, byEncounter)
+                            : finder.Search<VitalBLL>("TIME_VITAL_ACQUIRED", byEncounter))
                         .Select(v => string.Format("{0:MM/dd/yy hh:mm tt} BP {1}/{2}, temperature {3}, weight {4}, height {5}",
                             v.TimeVitalAcquired, v.Systolic, v.Diastolic, v.TemperatureWithScale, v.WeightWithUnits, v.HeightWithUnits)));
                 case ChartElementIds.AllergiesPartID:
