@@ -119,6 +119,29 @@ INSERT INTO patient_log_tag (tag, log_type, active, create_user, create_date) VA
     ('Phone Call', 0, 1, 'seed', sysdate), ('Clinical Note', 1, 1, 'seed', sysdate);
 INSERT INTO patient_alert_tag (tag, alert_type, default_criticality, active, create_user, create_date) VALUES
     ('General', 0, 0, 1, 'seed', sysdate), ('Clinical', 1, 1, 1, 'seed', sysdate);
+INSERT INTO result_status (result_status_type, name, active, create_user, create_date) VALUES
+    (0, 'Preliminary', 1, 'seed', sysdate), (0, 'Final', 1, 'seed', sysdate),
+    (1, 'Preliminary', 1, 'seed', sysdate), (1, 'Final', 1, 'seed', sysdate);
+-- The ranges a vital reading is coloured by (one record for the clinic).
+INSERT INTO vital_range (weight_min_us, weight_max_us, weight_min_metric, weight_max_metric, temp_min_us, temp_max_us,
+                         temp_min_metric, temp_max_metric, pulse_min, pulse_max, systolic_min, systolic_max, diastolic_min,
+                         diastolic_max, bmi_min, bmi_max, respiration_min, respiration_max, oximetry_min, oximetry_max,
+                         create_user, create_date)
+VALUES (90, 300, 40, 136, 97.0, 99.5, 36.1, 37.5, 60, 100, 90, 140, 60, 90, 18.5, 25.0, 12, 20, 95.0, 100.0, 'seed', sysdate);
+-- The codes the encounter's finders offer: a few diagnoses (ICD-10), labs, radiology orders and procedures; a health resource to give.
+INSERT INTO diagnostic_code (dsm_iv, diagnostic_code_type, code, description, create_problem, active, searchable, restricted, create_user, create_date) VALUES
+    (0, 2, 'J02.9', 'Acute pharyngitis, unspecified', 1, 1, 1, 0, 'seed', sysdate),
+    (0, 2, 'R05.9', 'Cough, unspecified', 1, 1, 1, 0, 'seed', sysdate),
+    (0, 2, 'I10', 'Essential (primary) hypertension', 1, 1, 1, 0, 'seed', sysdate);
+INSERT INTO clinical_code (type_discrim, code, code_type, code_source, description, show_on_statement, searchable, active, restricted, billable, create_user, create_date) VALUES
+    ('LabCodeBLL', '85025', 2, 0, 'Complete blood count with differential', 0, 1, 1, 0, 1, 'seed', sysdate),
+    ('LabCodeBLL', '87880', 2, 0, 'Rapid strep test', 0, 1, 1, 0, 1, 'seed', sysdate),
+    ('RadiologyCodeBLL', '71046', 3, 0, 'Chest x-ray, 2 views', 0, 1, 1, 0, 1, 'seed', sysdate),
+    ('ProcedureCodeBLL', '99213', 0, 0, 'Office visit, established patient, low complexity', 0, 1, 1, 0, 1, 'seed', sysdate),
+    ('ProcedureCodeBLL', '96372', 0, 0, 'Therapeutic injection', 0, 1, 1, 0, 1, 'seed', sysdate);
+INSERT INTO health_resource (name, description, contents, file_name, restricted, active, create_user, create_date) VALUES
+    ('Sore Throat Care', 'Caring for a sore throat at home', 'Rest, drink warm fluids and see the clinic again if the fever lasts more than three days.',
+     'sore-throat.txt', 0, 1, 'seed', sysdate);
 
 -- The settings 006's services read, at their defaults.
 INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
@@ -1051,14 +1074,14 @@ INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
     ('InventoryLocationDefault', 1, 'Inventory Location Default', NULL),
     ('ScheduleRefreshInterval', 1, 'Schedule Refresh Interval', '60');
 
--- The colours the screens read, as ARGB numbers; the lab values' unset, so the Web API's black, red and blue apply.
+-- The colours the screens read, as ARGB numbers: normal values black, high red, low blue.
 INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
-    ('AbnormalHighColor', 1, 'Abnormal High Color', NULL),
-    ('AbnormalLowColor', 1, 'Abnormal Low Color', NULL),
+    ('AbnormalHighColor', 1, 'Abnormal High Color', '-65536'),
+    ('AbnormalLowColor', 1, 'Abnormal Low Color', '-16776961'),
     ('AlertTextColor', 1, 'Alert Text Color', '-65536'),
     ('BumpedApptColor', 1, 'Bumped Appt Color', '-8355712'),
     ('InLineAddendumColor', 1, 'In Line Addendum Color', '-16776961'),
-    ('NormalColor', 1, 'Normal Color', NULL),
+    ('NormalColor', 1, 'Normal Color', '-16777216'),
     ('OverbookColor', 1, 'Overbook Color', '-65536');
 
 -- The choices the screens read, by their number in the UI's enums.

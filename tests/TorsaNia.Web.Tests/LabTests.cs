@@ -58,7 +58,7 @@ namespace TorsaNia.Web.Tests
                     new object[] { (int)body.Single()["labId"], (string)body.Single()["description"], (DateTime)body.Single()["orderDate"] });
 
                 var value = api.Get("api/LabResultDetailView/" + patient.PatientId).Body.Single();
-                Assert.Equal(new[] { "WBC", "12.5", "Red" }, new[] { (string)value["name"], (string)value["observationValue"], (string)value["abnormalColor"] });
+                Assert.Equal(new[] { "WBC", "12.5", "#FF0000" }, new[] { (string)value["name"], (string)value["observationValue"], (string)value["abnormalColor"] });
             }
         }
 

@@ -33,7 +33,7 @@ public class VitalEditorTests : PatientScreenTestContext
         var done = host.InvokeAsync(() => processor.Process(encounter, new EditVitalCommand(81)));
 
         // The pulse of 120 is past the range's 100: shown in the abnormal-high colour (#AA1122).
-        host.WaitForAssertion(() => Assert.Contains("#AA1122", host.Markup));
+        host.WaitForAssertion(() => Assert.Contains("." + Field(host, "Pulse").ClassList.First(c => c.StartsWith("spin-edit-")) + " {\r\n        color: #AA1122", host.Markup));
         Assert.Contains("After the run", host.Markup);
 
         host.WaitForAssertion(() => Assert.False(Field(host, "Pulse").HasAttribute("readonly")));

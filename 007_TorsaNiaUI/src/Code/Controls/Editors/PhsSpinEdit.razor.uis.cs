@@ -40,7 +40,7 @@ namespace TorsaNia.UI.Code.Controls.Editors
 
         [Parameter] public BindValueMode BindValueMode { get; set; }
 
-        string inputClass;
+        string inputClass = "spin-edit-" + Guid.NewGuid().ToString("N");
 
         int originalMaxLength = int.MaxValue;
         int maxLength = int.MaxValue;
