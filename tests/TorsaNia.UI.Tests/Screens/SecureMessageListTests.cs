@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Screens;
 
-/// <summary>Job 21, secure messages: the conversations from the Web API; one closed from its actions menu.</summary>
+/// <summary>Job 21, secure messages: the conversations from the Web API; one closed from its actions menu; a new one sent.</summary>
 public class SecureMessageListTests : PatientScreenTestContext
 {
     [Fact]
@@ -28,5 +28,24 @@ public class SecureMessageListTests : PatientScreenTestContext
         page.FindAll("button.dropdown-item").Single(b => b.TextContent.Trim() == "Close").Click();
 
         page.WaitForAssertion(() => Assert.Contains(Sent, s => s.Method == "POST" && s.Path == "MsgConversation/81/close"));
+    }
+
+    [Fact]
+    public void SendsANewMessageOfTheChosenType()
+    {
+        AllowAll();
+        Api.Answer("lookup/CurrentUser", """[ { "id": 3, "description": "Admin" } ]""");
+        Api.Answer("Snippet", "[]");
+        Api.Answer("proxy/meandmyProxies/SecureMessage", """[ { "id": 3, "description": "Admin" } ]""");
+        Api.Answer("MsgConversation/templates", "[]");
+        Api.Answer("MsgConversation/newconversation", """{ "msgConversationId": 82 }""");
+
+        var page = RenderInModalHost<NewMessage>();
+        page.WaitForAssertion(() => Assert.Contains(page.FindAll("option"), o => o.TextContent == "Clinical Message"));
+        var type = page.FindAll("select").First(s => s.QuerySelectorAll("option").Any(o => o.TextContent == "Clinical Message"));
+        type.Change(type.QuerySelectorAll("option").First(o => o.TextContent == "Clinical Message").GetAttribute("value"));
+        page.FindAll("button").Single(b => b.TextContent.Trim() == "Send").Click();
+
+        page.WaitForAssertion(() => Assert.Contains("\"conversationType\":1,", SentBody("POST", "MsgConversation/newconversation")));
     }
 }

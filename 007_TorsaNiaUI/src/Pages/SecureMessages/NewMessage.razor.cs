@@ -159,7 +159,7 @@ public class NewMessage : PhsComponentBase, IDockable, IDisposable
             // This follows the same DenyPortalAccess flag that hides the form, copied in
             // PatientChanged.
             builder.AddAttribute(178, "Enabled", !denyPortalAccess);
-            builder.AddAttribute(179, "ChildContent", (RenderFragment<RenderFragment>)(_ => content => content.AddContent(180, "Send")));
+            builder.AddAttribute(179, "ChildContent", (RenderFragment)(content => content.AddContent(180, "Send")));
             builder.CloseComponent();
             builder.CloseElement();
 
@@ -201,9 +201,8 @@ public class NewMessage : PhsComponentBase, IDockable, IDisposable
                 items.AddAttribute(23, "Template", (RenderFragment<object>)(_ => item =>
                 {
                     item.OpenComponent<PhsPatientFinderEditor>(24);
-                    // PatientIds comes from the query string. If it is present, First requires at
-                    // least one element; if it is absent, null is passed.
-                    item.AddAttribute(25, "PatientId", PatientIds?.First());
+                    // PatientIds comes from the query string; with none there, no patient is passed.
+                    item.AddAttribute(25, "PatientId", PatientIds?.FirstOrDefault());
                     item.AddAttribute(26, "PatientChanged", EventCallback.Factory.Create<PatientModel>(this, PatientChanged));
                     item.CloseComponent();
                 }));
@@ -280,7 +279,7 @@ public class NewMessage : PhsComponentBase, IDockable, IDisposable
             items.AddAttribute(65, "Template", (RenderFragment<object>)(_ => item =>
             {
                 item.OpenComponent<PhsComboEnum<MsgConversationType?>>(66);
-                item.AddAttribute(67, "ExcludedValues", new List<int> { 8 });
+                item.AddAttribute(67, "ValuesToIgnore", new List<int> { 8 });
                 // Suffixing the class with HashCode lets FocusByClassName reach this page's Type
                 // combo when several docked pages are open at once.
                 item.AddAttribute(68, "CssClass", $"cbConvType-{HashCode}");
@@ -359,7 +358,7 @@ public class NewMessage : PhsComponentBase, IDockable, IDisposable
                 items.AddAttribute(115, "Template", (RenderFragment<object>)(_ => item =>
                 {
                     item.OpenComponent<PhsCheckBox<bool?>>(116);
-                    item.AddAttribute(117, "AllowIndeterminateState", false);
+                    item.AddAttribute(117, "AllowIndeterminate", false);
                     item.AddAttribute(118, "Checked", Model.AutoClose);
                     item.AddAttribute(119, "CheckedChanged", EventCallback.Factory.Create<bool?>(this, value => { Model.AutoClose = value; }));
                     item.AddAttribute(120, "CheckedExpression", (Expression<Func<bool?>>)(() => Model.AutoClose));
