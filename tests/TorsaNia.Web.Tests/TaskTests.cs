@@ -21,8 +21,9 @@ namespace TorsaNia.Web.Tests
             {
                 var (status, made) = api.Post("api/task", new
                 {
-                    TaskType = TaskType.PatientAlerts, RequiresSignOff = false, SystemGenerated = false, Description = tag,
-                    PatientId = patient.PatientId, TaskAssignees = new[] { api.User.DravivelUserId },
+                    // A patient task as the task editor sends it: the patient is the record it is about.
+                    TaskType = TaskType.Patient, RequiresSignOff = false, SystemGenerated = false, Description = tag,
+                    PatientId = patient.PatientId, LinkedObjectId = patient.PatientId, TaskAssignees = new[] { api.User.DravivelUserId },
                 });
                 Assert.Equal(HttpStatusCode.OK, status);
                 int id = (int)made.Single()["taskId"];
@@ -63,6 +64,16 @@ namespace TorsaNia.Web.Tests
                 task.Status = TaskStatus.Complete;
                 task.Save();
                 Assert.Empty(api.Get("api/TaskFinderView/Search?SearchType=" + (int)TaskFinderSearchType.AssignedToMe + "&Page=1").Body);
+            }
+        }
+
+        [Fact]
+        public void AGeneralTask_IsMade()
+        {
+            using (var api = new WebApiHost())
+            {
+                var (status, _) = api.Post("api/task", new { TaskType = TaskType.General, RequiresSignOff = false, SystemGenerated = false, Description = tag, TaskAssignees = new[] { api.User.DravivelUserId } });
+                Assert.Equal(HttpStatusCode.OK, status);
             }
         }
 

@@ -5627,76 +5627,24 @@ namespace SelveMex.Common.BLL
         AcknowledgeMessage = 23,
         [Description("Address Demographic Updates")]
         AddressDemographicUpdates = 24,
-        [Description("Document Created Encounter")]
-        DocumentCreatedEncounter = 25,
-        [Description("Enc Immunization")]
-        EncImmunization = 26,
-        [Description("Enc Lab")]
-        EncLab = 27,
-        [Description("Enc Lab Result")]
-        EncLabResult = 28,
-        [Description("Enc Medication")]
-        EncMedication = 29,
         [Description("Enc Medication Order")]
         EncMedicationOrder = 30,
         [Description("Enc Medication Prescription")]
         EncMedicationPrescription = 31,
-        [Description("Enc Procedure")]
-        EncProcedure = 32,
-        [Description("Enc Radiology")]
-        EncRadiology = 33,
         [Description("Encounter Note Processing")]
         EncounterNoteProcessing = 34,
-        [Description("Form Individual Completion")]
-        FormIndividualCompletion = 35,
         [Description("Group Task")]
         GroupTask = 36,
-        [Description("Inbound Referral")]
-        InboundReferral = 37,
         [Description("Maintain Payer Information")]
         MaintainPayerInformation = 38,
         [Description("Notifications")]
         Notifications = 39,
-        [Description("Outbound Referral")]
-        OutboundReferral = 40,
-        [Description("Patient Add New Lab Form")]
-        PatientAddNewLabForm = 41,
         [Description("Patient Alerts")]
         PatientAlerts = 42,
         [Description("Patient Assessment")]
         PatientAssessment = 43,
-        [Description("Patient Case")]
-        PatientCase = 44,
-        [Description("Patient Demographics")]
-        PatientDemographics = 45,
-        [Description("Patient Encounter")]
-        PatientEncounter = 46,
-        [Description("Patient Forms")]
-        PatientForms = 47,
-        [Description("Patient Image")]
-        PatientImage = 48,
-        [Description("Patient Imaging Result")]
-        PatientImagingResult = 49,
-        [Description("Patient Immunizations")]
-        PatientImmunizations = 50,
         [Description("Patient Instruction")]
         PatientInstruction = 51,
-        [Description("Patient Labs")]
-        PatientLabs = 52,
-        [Description("Patient Medications Inpatient")]
-        PatientMedicationsInpatient = 53,
-        [Description("Patient Medications Outpatient")]
-        PatientMedicationsOutpatient = 54,
-        [Description("Patient Medications Outpatient Fill")]
-        PatientMedicationsOutpatientFill = 55,
-        [Description("Patient Procedures")]
-        PatientProcedures = 56,
-        [Description("Patient Radiology")]
-        PatientRadiology = 57,
-        [Description("Patient Referrals Incoming")]
-        PatientReferralsIncoming = 58,
-        [Description("Patient Referrals Outgoing")]
-        PatientReferralsOutgoing = 59,
         [Description("Prescribe Medication")]
         PrescribeMedication = 60,
         [Description("Review Allergy List")]
@@ -5724,6 +5672,34 @@ namespace SelveMex.Common.BLL
         SM_UPDATE_PROCEDURE = 25,
         SM_UPDATE_EXPOSURE = 26,
         SM_UPDATE_INJURY = 27,
+
+        // The server's names of the types above: a task about the same record.
+        PatientCase = Patient,
+        DocumentCreatedEncounter = Encounter,
+        PatientImagingResult = ImageIndexing,
+        EncProcedure = Procedure,
+        EncLab = Lab,
+        EncLabResult = LabResult,
+        EncImmunization = Immunization,
+        InboundReferral = ReferralInbound,
+        OutboundReferral = ReferralOutbound,
+        EncMedication = Medication,
+        FormIndividualCompletion = PatientForm,
+        EncRadiology = Radiology,
+        PatientDemographics = Patient,
+        PatientProcedures = Procedure,
+        PatientLabs = Lab,
+        PatientAddNewLabForm = LabResult,
+        PatientEncounter = Encounter,
+        PatientImage = ImageIndexing,
+        PatientImmunizations = Immunization,
+        PatientReferralsIncoming = ReferralInbound,
+        PatientReferralsOutgoing = ReferralOutbound,
+        PatientMedicationsInpatient = MedicationRenewal,
+        PatientMedicationsOutpatient = Medication,
+        PatientMedicationsOutpatientFill = MedicationRefill,
+        PatientForms = PatientForm,
+        PatientRadiology = Radiology,
     }
 
     public enum TemperatureScale

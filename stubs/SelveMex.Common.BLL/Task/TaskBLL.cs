@@ -54,31 +54,31 @@ namespace SelveMex.Common.BLL.Task
         {
             switch (taskType)
             {
-                case SelveMex.Common.BLL.TaskType.Encounter: case SelveMex.Common.BLL.TaskType.DocumentCreatedEncounter: case SelveMex.Common.BLL.TaskType.EncounterNoteProcessing: case SelveMex.Common.BLL.TaskType.PatientEncounter:
+                case SelveMex.Common.BLL.TaskType.Encounter: case SelveMex.Common.BLL.TaskType.EncounterNoteProcessing:
                     return "ENCOUNTER_ID";
-                case SelveMex.Common.BLL.TaskType.ImageIndexing: case SelveMex.Common.BLL.TaskType.PatientImagingResult: case SelveMex.Common.BLL.TaskType.PatientImage:
+                case SelveMex.Common.BLL.TaskType.ImageIndexing:
                     return "PATIENT_IMAGE_ID";
-                case SelveMex.Common.BLL.TaskType.Procedure: case SelveMex.Common.BLL.TaskType.EncProcedure: case SelveMex.Common.BLL.TaskType.PatientProcedures:
+                case SelveMex.Common.BLL.TaskType.Procedure:
                     return "PROCEDURE_ID";
-                case SelveMex.Common.BLL.TaskType.Lab: case SelveMex.Common.BLL.TaskType.EncLab: case SelveMex.Common.BLL.TaskType.PatientLabs:
+                case SelveMex.Common.BLL.TaskType.Lab:
                     return "LAB_ID";
-                case SelveMex.Common.BLL.TaskType.LabResult: case SelveMex.Common.BLL.TaskType.EncLabResult:
+                case SelveMex.Common.BLL.TaskType.LabResult:
                     return "LAB_RESULT_ID";
-                case SelveMex.Common.BLL.TaskType.Immunization: case SelveMex.Common.BLL.TaskType.EncImmunization: case SelveMex.Common.BLL.TaskType.PatientImmunizations:
+                case SelveMex.Common.BLL.TaskType.Immunization:
                     return "IMMUNIZATION_ID";
-                case SelveMex.Common.BLL.TaskType.ReferralInbound: case SelveMex.Common.BLL.TaskType.InboundReferral: case SelveMex.Common.BLL.TaskType.PatientReferralsIncoming:
+                case SelveMex.Common.BLL.TaskType.ReferralInbound:
                     return "REFERRAL_INBOUND_ID";
-                case SelveMex.Common.BLL.TaskType.ReferralOutbound: case SelveMex.Common.BLL.TaskType.OutboundReferral: case SelveMex.Common.BLL.TaskType.PatientReferralsOutgoing:
+                case SelveMex.Common.BLL.TaskType.ReferralOutbound:
                     return "REFERRAL_OUTBOUND_ID";
-                case SelveMex.Common.BLL.TaskType.Medication: case SelveMex.Common.BLL.TaskType.MedicationRenewal: case SelveMex.Common.BLL.TaskType.EncMedication: case SelveMex.Common.BLL.TaskType.EncMedicationOrder:
-                case SelveMex.Common.BLL.TaskType.EncMedicationPrescription: case SelveMex.Common.BLL.TaskType.PatientMedicationsInpatient: case SelveMex.Common.BLL.TaskType.PatientMedicationsOutpatient:
+                case SelveMex.Common.BLL.TaskType.Medication: case SelveMex.Common.BLL.TaskType.MedicationRenewal: case SelveMex.Common.BLL.TaskType.EncMedicationOrder:
+                case SelveMex.Common.BLL.TaskType.EncMedicationPrescription:
                 case SelveMex.Common.BLL.TaskType.PrescribeMedication:
                     return "MEDICATION_ID";
-                case SelveMex.Common.BLL.TaskType.MedicationRefill: case SelveMex.Common.BLL.TaskType.PatientMedicationsOutpatientFill:
+                case SelveMex.Common.BLL.TaskType.MedicationRefill:
                     return "MEDICATION_FILL_ID";
-                case SelveMex.Common.BLL.TaskType.PatientForm: case SelveMex.Common.BLL.TaskType.FormIndividualCompletion: case SelveMex.Common.BLL.TaskType.PatientForms:
+                case SelveMex.Common.BLL.TaskType.PatientForm:
                     return "PATIENT_FORM_ID";
-                case SelveMex.Common.BLL.TaskType.Radiology: case SelveMex.Common.BLL.TaskType.EncRadiology: case SelveMex.Common.BLL.TaskType.PatientRadiology:
+                case SelveMex.Common.BLL.TaskType.Radiology:
                     return "RADIOLOGY_ID";
                 case SelveMex.Common.BLL.TaskType.DradaraRenewal:
                     return "DRADARA_RENEWAL_ID";

@@ -102,6 +102,8 @@ namespace TorsaNia.Web.Util.Task
             {
                 switch (task.TaskType.Value)
                 {
+                    // A general task is about no record, so there is no source document to check.
+                    case TaskType.General:
                     case TaskType.PatientAlerts:
                         allowed = true;
                         break;
