@@ -581,7 +581,8 @@ namespace DevExpress.Blazor
                 var custom = new GridCustomizeElementEventArgs { Grid = this, ElementType = GridElementType.DataRow, VisibleIndex = visibleIndex, DataItem = row.Item };
                 CustomizeElement?.Invoke(custom);
                 builder.OpenElement(41, "tr");
-                builder.SetKey(KeyOf(row.Item) ?? visibleIndex);
+                // The key field need not be unique (a record's audits share its id), so the row's place keys it too.
+                builder.SetKey((KeyOf(row.Item), visibleIndex));
                 builder.AddAttribute(42, "class", Css("dxbl-grid-data-row", IsSelected(row.Item) ? "table-active dxbl-grid-selected-row" : null,
                     FocusedRowEnabled && SameItem(focused, row.Item) ? "dxbl-grid-focused-row table-primary" : null, custom.CssClass));
                 builder.AddAttribute(43, "style", custom.Style);

@@ -18,7 +18,8 @@ namespace TorsaNia.UI.Tests.Screens
         {
             Services.AddScoped<IDialogSvc, DialogSvc>();
             Api.Answer("Audit/Plan/4/app", """[ { "appAuditId": 9, "createUser": "nurse", "appAuditEventName": "Plan Viewed" } ]""");
-            Api.Answer("Audit/Plan/4/data", """[ { "recordId": 4, "fieldName": "Name", "oldValue": "Basic", "newValue": "Gold" } ]""");
+            // A saved, then edited record: its audits share its id, the grid's key field.
+            Api.Answer("Audit/Plan/4/data", """[ { "recordId": 4, "fieldName": "Name", "oldValue": "Basic", "newValue": "Gold" }, { "recordId": 4, "fieldName": "Name", "oldValue": "", "newValue": "Basic" } ]""");
 
             var host = Render<CascadingBlazoredModal>();
             _ = host.InvokeAsync(() => Services.GetRequiredService<IAuditSvc>().ShowEntityAudits("Plan", 4, "Plan"));
