@@ -1,4 +1,7 @@
+using Blazored.Modal;
 using Bunit;
+using Microsoft.Extensions.DependencyInjection;
+using TorsaNia.UI.Code.Dialogs;
 using TorsaNia.UI.Pages.Admin.Accounts;
 using Xunit;
 
@@ -30,6 +33,25 @@ namespace TorsaNia.UI.Tests.Screens
 
             page.WaitForAssertion(() => Assert.False(epcs().HasAttribute("disabled")));
             Assert.Contains("DravivelUser/5", Api.Asked);
+        }
+    }
+
+    /// <summary>Job 26, accounts: the EPCS dialog a picked provider opens offers the users who may confirm.</summary>
+    public class EpcsAuthDlgTests : EditScreenTestContext
+    {
+        [Fact]
+        public void OffersTheConfirmingUsers()
+        {
+            Services.AddScoped<IDialogSvc, DialogSvc>();
+            Api.Answer("currentuser", """{ "dravivelUserId": 1, "firstName": "Clinic", "lastName": "Administrator" }""");
+            Api.Answer("EPCSSetup/Confirmers", """[ { "dravivelUserId": 3, "displayName": "Nightingale, Flo" } ]""");
+
+            var host = Render<CascadingBlazoredModal>();
+            _ = host.InvokeAsync(() => Services.GetRequiredService<IDialogSvc>().ShowDlg<EPCSAuthDlg>("Authorize EPCS",
+                new Dictionary<string, object> { { nameof(EPCSAuthDlg.TargetUserId), 5 }, { nameof(EPCSAuthDlg.IsAuthorize), true } }, ModalDlgSizes.Large));
+
+            host.WaitForAssertion(() => Assert.Contains("Nightingale, Flo", host.Markup));
+            Assert.Contains("Clinic Administrator please verify your Identity", host.Markup);
         }
     }
 }
