@@ -63,9 +63,13 @@ namespace SelveMex.Common.BLL.Encounter
             AllEncounterPatientHealthDocs, AllEncounterInjuries, AllPPDInfos, AllOutboundReferrals
         };
 
+        /// <summary>The transaction the coding was last saved in: the note's parts read the encounter's vitals in it before it commits.</summary>
+        internal TransBLL CodingTrans { get; private set; }
+
         /// <summary>Saves the encounter's codes: the new and changed ones, and deletes the ones taken out.</summary>
         public void SaveCoding(TransBLL trans)
         {
+            CodingTrans = trans;
             foreach (IChildCollection list in CodingCollections)
                 list.Save(trans);
         }
@@ -334,6 +338,8 @@ namespace SelveMex.Common.BLL.Encounter
             lab.OrderingUserId = user.DravivelUserId;
             lab.OrderingProviderId = encounter.ProviderId;
             lab.Active = true;
+            lab.StandingOrder = false;
+            lab.PscHold = false;
             lab.Restricted = code.Restricted ?? false;
             lab.ShowOnStatement = code.ShowOnStatement ?? false;
             lab.BillStatus = default(BillStatus);
