@@ -3240,6 +3240,43 @@ CREATE TABLE web_appointment_form (
     delete_user VARCHAR(60), delete_date DATETIME
 );
 
+-- The diagnoses each code of an encounter is for.
+CREATE TABLE procedure_diagnosis (
+    procedure_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    procedure_id INT,
+    diagnosis_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+CREATE TABLE immunization_diagnosis (
+    immunization_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    immunization_id INT,
+    diagnosis_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+CREATE TABLE lab_diagnosis (
+    lab_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    lab_id INT,
+    diagnosis_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+CREATE TABLE radiology_diagnosis (
+    radiology_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    radiology_id INT,
+    diagnosis_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+CREATE TABLE medication_diagnosis (
+    medication_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
+    medication_id INT,
+    diagnosis_id INT NOT NULL,
+    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
+    delete_user VARCHAR(60), delete_date DATETIME
+);
+
 -- The finder views: a record of a table with the names and values the finders show beside it.
 
 CREATE VIEW accommodation_app_view AS
@@ -3309,10 +3346,11 @@ CREATE VIEW appointment_finder_view AS
            p.cell_phone AS patient_cell_phone,
            p.date_of_birth AS date_of_birth,
            m.end_date,
-           NULL AS privacy_form,
+           p.privacy_form,
            (SELECT x.name FROM appointment_series x WHERE x.appointment_series_id = m.appointment_series_id) AS appointment_series_name,
            NULL AS sign_off_status,
-           NULL AS sign_off_status_text,
+           (SELECT CASE WHEN MIN(e.finalized) = 1 THEN 'Signed' WHEN COUNT(*) > 0 THEN 'Not Signed' END FROM encounter e
+             WHERE e.appointment_id = m.appointment_id) AS sign_off_status_text,
            (SELECT x.name FROM location x WHERE x.location_id = m.location_id) AS location_name,
            m.location_id,
            m.subject,
@@ -3324,7 +3362,7 @@ CREATE VIEW appointment_finder_view AS
              JOIN reason_for_appointment r ON r.reason_for_appointment_id = ar.reason_for_appointment_id
              WHERE ar.appointment_id = m.appointment_id) AS reasons,
            (SELECT x.name FROM division x WHERE x.division_id = m.division_id) AS division_name,
-           NULL AS patient_phone,
+           (SELECT MAX(a.phone1) FROM patient_address a WHERE a.patient_id = m.patient_id AND a.address_type = 0) AS patient_phone,
            CASE WHEN m.type_discrim = 'AdminApptBLL' THEN 1 ELSE 0 END AS is_admin_appt,
            CASE WHEN m.type_discrim = 'PatientApptBLL' THEN 1 ELSE 0 END AS is_pat_appt,
            NULL AS can_goto_encounter,
@@ -3335,7 +3373,7 @@ CREATE VIEW appointment_finder_view AS
            NULL AS should_use_not_checked_in_color,
            p.restrict_access AS patient_restricted,
            NULL AS can_access,
-           NULL AS has_images,
+           CASE WHEN EXISTS (SELECT 1 FROM patient_image i WHERE i.appointment_id = m.appointment_id) THEN 'Yes' END AS has_images,
            m.primary_provider_id,
            m.division_id,
            m.whiteboard_note,
@@ -3360,16 +3398,19 @@ CREATE VIEW client_list_view AS
            p.email_address AS e_mail,
            m.active,
            (SELECT x.name FROM client_status x WHERE x.client_status_id = m.client_status_id) AS status,
-           NULL AS next_appt,
-           NULL AS next_appt_type,
-           NULL AS prev_appt,
-           NULL AS prev_appt_type,
-           NULL AS next_group_appt,
+           na.start_date AS next_appt,
+           (SELECT x.name FROM appointment_type x WHERE x.appointment_type_id = na.appointment_type_id) AS next_appt_type,
+           pa.start_date AS prev_appt,
+           (SELECT x.name FROM appointment_type x WHERE x.appointment_type_id = pa.appointment_type_id) AS prev_appt_type,
+           (SELECT MIN(a.start_date) FROM appointment a WHERE a.patient_id = m.patient_id AND a.group_appointment_id IS NOT NULL
+             AND a.appt_status = 0 AND a.start_date >= SYSDATE()) AS next_group_appt,
            m.note,
-           NULL AS active_groups,
-           NULL AS times_seen,
-           NULL AS times_seen_overall,
-           NULL AS diags,
+           (SELECT GROUP_CONCAT(s.name ORDER BY s.name SEPARATOR ', ') FROM patient_series ps
+             JOIN appointment_series s ON s.appointment_series_id = ps.appointment_series_id WHERE ps.patient_id = m.patient_id AND s.active = 1) AS active_groups,
+           (SELECT COUNT(*) FROM appointment a WHERE a.patient_id = m.patient_id AND a.primary_provider_id = m.dravivel_user_id AND a.check_in IS NOT NULL) AS times_seen,
+           (SELECT COUNT(*) FROM appointment a WHERE a.patient_id = m.patient_id AND a.check_in IS NOT NULL) AS times_seen_overall,
+           (SELECT GROUP_CONCAT(x.description ORDER BY x.description SEPARATOR ', ') FROM patient_problem x
+             WHERE x.patient_id = m.patient_id AND x.status IN (0, 1)) AS diags,
            p.restrict_access AS patient_restricted,
            NULL AS can_access,
            m.client_status_id,
@@ -3380,7 +3421,11 @@ CREATE VIEW client_list_view AS
            m.delete_user,
            m.delete_date
     FROM dravivel_user_patient m
-    LEFT JOIN patient p ON p.patient_id = m.patient_id;
+    LEFT JOIN patient p ON p.patient_id = m.patient_id
+    LEFT JOIN appointment na ON na.appointment_id = (SELECT x.appointment_id FROM appointment x WHERE x.patient_id = m.patient_id
+        AND x.primary_provider_id = m.dravivel_user_id AND x.appt_status = 0 AND x.start_date >= SYSDATE() ORDER BY x.start_date LIMIT 1)
+    LEFT JOIN appointment pa ON pa.appointment_id = (SELECT x.appointment_id FROM appointment x WHERE x.patient_id = m.patient_id
+        AND x.primary_provider_id = m.dravivel_user_id AND x.appt_status = 0 AND x.start_date < SYSDATE() ORDER BY x.start_date DESC LIMIT 1);
 
 CREATE VIEW dravivel_user_view AS
     SELECT m.dravivel_user_id,
@@ -3549,15 +3594,17 @@ CREATE VIEW lab_finder_view AS
            m.description,
            m.code,
            (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.ordering_provider_id) AS ordering_provider_display_name,
-           NULL AS diagnosis,
+           (SELECT GROUP_CONCAT(d.code ORDER BY d.encounter_seq SEPARATOR ', ') FROM lab_diagnosis x JOIN diagnosis d ON d.diagnosis_id = x.diagnosis_id
+             WHERE x.lab_id = m.lab_id) AS diagnosis,
            m.collect_date,
            m.collected_by,
            m.performed_date,
            m.result_status,
            CASE WHEN m.note IS NULL THEN 0 ELSE 1 END AS has_notes,
-           NULL AS has_images,
+           CASE WHEN EXISTS (SELECT 1 FROM patient_image i WHERE i.lab_id = m.lab_id) THEN 'Yes' END AS has_images,
            e.encounter_date AS encounter_date,
-           NULL AS sign_off_status,
+           (SELECT CASE WHEN COUNT(t.sign_off_date) < COUNT(*) THEN 'Not Signed' WHEN COUNT(*) > 0 THEN 'Signed' END FROM task t
+             WHERE t.lab_id = m.lab_id AND t.requires_sign_off = 1) AS sign_off_status,
            0 AS should_use_alt_text_color,
            m.encounter_id,
            e.patient_id,
@@ -3594,7 +3641,7 @@ CREATE VIEW lab_result_detail_view AS
            m.abnormal_flag,
            m.observation_result_status,
            m.observation_date,
-           NULL AS value_as_double,
+           CASE WHEN m.observation_value REGEXP '^ *-?[0-9]+([.][0-9]+)? *$' THEN CAST(m.observation_value AS DOUBLE) END AS value_as_double,
            NULL AS abnormal_color,
            e.patient_id,
            m.create_user,
@@ -3813,16 +3860,17 @@ CREATE VIEW patient_form_view AS
     SELECT m.patient_form_id,
            m.patient_id,
            m.appointment_id,
-           NULL AS form_type,
+           (SELECT x.form_type FROM frm x WHERE x.frm_id = m.frm_id) AS form_type,
            NULL AS form_type_desc,
            m.published_to_portal,
            m.submitted_by_patient,
            m.name,
            p.last_name || ', ' || p.first_name AS display_name,
-           NULL AS combined_name,
+           m.name || ' - ' || DATE_FORMAT(m.create_date, '%m/%d/%Y') AS combined_name,
            m.note,
-           CASE WHEN m.note IS NULL THEN 0 ELSE 1 END AS has_note,
-           NULL AS sign_off_status,
+           CASE WHEN m.note IS NULL OR m.note = '' THEN 'N' ELSE 'Y' END AS has_note,
+           (SELECT CASE WHEN COUNT(t.sign_off_date) < COUNT(*) THEN 'Not Signed' WHEN COUNT(*) > 0 THEN 'Signed' END FROM task t
+             WHERE t.patient_form_id = m.patient_form_id AND t.requires_sign_off = 1) AS sign_off_status,
            NULL AS appointment_date,
            NULL AS instructions,
            NULL AS submit_message,
@@ -3834,7 +3882,7 @@ CREATE VIEW patient_form_view AS
            m.division_id,
            (SELECT x.name FROM division x WHERE x.division_id = m.division_id) AS division_name,
            NULL AS primary_provider_display_name,
-           NULL AS appointment,
+           (SELECT DATE_FORMAT(a.start_date, '%m/%d/%Y %h:%i %p') FROM appointment a WHERE a.appointment_id = m.appointment_id) AS appointment,
            NULL AS patient_form_status_id,
            NULL AS patient_form_status_name,
            NULL AS patient_form_status_color,
@@ -3850,8 +3898,19 @@ CREATE VIEW patient_form_view AS
 CREATE VIEW patient_image_view AS
     SELECT m.patient_image_id,
            m.patient_id,
-           NULL AS assigned,
-           NULL AS assignment_details,
+           CASE WHEN m.appointment_id IS NOT NULL THEN 'Appointment' WHEN m.encounter_id IS NOT NULL THEN 'Encounter'
+                WHEN m.lab_id IS NOT NULL THEN 'Lab' WHEN m.radiology_id IS NOT NULL THEN 'Radiology'
+                WHEN m.referral_outbound_id IS NOT NULL THEN 'Outbound Referral' WHEN m.referral_inbound_id IS NOT NULL THEN 'Inbound Referral'
+                WHEN m.accommodation_application_id IS NOT NULL THEN 'Accommodation Application'
+                WHEN m.patient_injury_id IS NOT NULL THEN 'Injury' ELSE 'Patient' END AS assigned,
+           COALESCE((SELECT DATE_FORMAT(x.start_date, '%m/%d/%Y %h:%i %p') FROM appointment x WHERE x.appointment_id = m.appointment_id),
+                    (SELECT DATE_FORMAT(x.encounter_date, '%m/%d/%Y') FROM encounter x WHERE x.encounter_id = m.encounter_id),
+                    (SELECT x.description FROM lab x WHERE x.lab_id = m.lab_id),
+                    (SELECT x.description FROM radiology x WHERE x.radiology_id = m.radiology_id),
+                    (SELECT DATE_FORMAT(x.date_issued, '%m/%d/%Y') FROM referral_outbound x WHERE x.referral_outbound_id = m.referral_outbound_id),
+                    (SELECT DATE_FORMAT(x.referral_date, '%m/%d/%Y') FROM referral_inbound x WHERE x.referral_inbound_id = m.referral_inbound_id),
+                    (SELECT DATE_FORMAT(x.create_date, '%m/%d/%Y') FROM accommodation_application x WHERE x.accommodation_application_id = m.accommodation_application_id),
+                    (SELECT x.injury FROM patient_injury x WHERE x.patient_injury_id = m.patient_injury_id)) AS assignment_details,
            (SELECT x.name FROM img_type x WHERE x.img_type_id = m.img_type_id) AS image_type_name,
            m.img_type_id,
            (SELECT x.name FROM img_tag x WHERE x.img_tag_id = m.img_tag_id) AS tag_name,
@@ -3864,10 +3923,11 @@ CREATE VIEW patient_image_view AS
            m.accommodation_application_id,
            m.patient_injury_id,
            m.published_to_portal,
-           NULL AS sign_off_status,
+           (SELECT CASE WHEN COUNT(t.sign_off_date) < COUNT(*) THEN 'Not Signed' WHEN COUNT(*) > 0 THEN 'Signed' END FROM task t
+             WHERE t.patient_image_id = m.patient_image_id AND t.requires_sign_off = 1) AS sign_off_status,
            m.review_note,
            m.indexing_note,
-           NULL AS chart_note_association_details,
+           CASE m.encounter_note_association WHEN 0 THEN 'Linked To Chart Note' WHEN 1 THEN 'Created From Chart Note' END AS chart_note_association_details,
            NULL AS can_edit,
            NULL AS can_print,
            NULL AS can_delete,
@@ -3903,14 +3963,14 @@ CREATE VIEW patient_plan_view AS
            m.effective_date,
            m.expiration_date,
            m.priority,
-           NULL AS coverage_type,
+           pl.coverage_type,
            m.group_number,
            g.last_name || ', ' || g.first_name AS guarantor_name,
            m.patient_insid,
            m.insured_insid,
            pl.name || CASE WHEN m.group_number IS NULL THEN '' ELSE ' (' || m.group_number || ')' END AS summary_plan_info,
            g.relationship AS guarantor_relationship,
-           CASE WHEN m.note IS NULL THEN 0 ELSE 1 END AS has_note,
+           CASE WHEN m.note IS NULL OR m.note = '' THEN 'N' ELSE 'Y' END AS has_note,
            m.priority AS actual_priority,
            NULL AS processing_order,
            m.create_user,
@@ -4062,7 +4122,8 @@ CREATE VIEW radiology_finder_view AS
            p.first_name AS patient_first_name,
            p.last_name || ', ' || p.first_name AS patient_display_name,
            (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.ordering_provider_id) AS ordering_provider_display_name,
-           NULL AS diagnosis,
+           (SELECT GROUP_CONCAT(d.code ORDER BY d.encounter_seq SEPARATOR ', ') FROM radiology_diagnosis x JOIN diagnosis d ON d.diagnosis_id = x.diagnosis_id
+             WHERE x.radiology_id = m.radiology_id) AS diagnosis,
            m.completed_by,
            m.completed_date,
            m.request_status,
@@ -4072,8 +4133,9 @@ CREATE VIEW radiology_finder_view AS
            e.encounter_date AS encounter_date,
            m.bill_status,
            m.short_description,
-           NULL AS has_images,
-           NULL AS sign_off_status,
+           CASE WHEN EXISTS (SELECT 1 FROM patient_image i WHERE i.radiology_id = m.radiology_id) THEN 'Y' ELSE 'N' END AS has_images,
+           (SELECT CASE WHEN COUNT(t.sign_off_date) < COUNT(*) THEN 'Not Signed' WHEN COUNT(*) > 0 THEN 'Signed' END FROM task t
+             WHERE t.radiology_id = m.radiology_id AND t.requires_sign_off = 1) AS sign_off_status,
            NULL AS rad_result_status,
            p.date_of_birth AS date_of_birth,
            p.institutionid AS institutionid,
@@ -4093,7 +4155,8 @@ CREATE VIEW radiology_finder_view AS
 
 CREATE VIEW referral_inbound_view AS
     SELECT m.referral_inbound_id,
-           NULL AS sign_off_status,
+           (SELECT CASE WHEN COUNT(t.sign_off_date) < COUNT(*) THEN 'Not Signed' WHEN COUNT(*) > 0 THEN 'Signed' END FROM task t
+             WHERE t.referral_inbound_id = m.referral_inbound_id AND t.requires_sign_off = 1) AS sign_off_status,
            o.last_name || ', ' || o.first_name AS outside_provider_friendly_name,
            o.last_name AS outside_provider_last_name,
            o.first_name AS outside_provider_first_name,
@@ -4106,7 +4169,7 @@ CREATE VIEW referral_inbound_view AS
            m.authorization,
            m.authorization_required,
            m.note,
-           CASE WHEN m.note IS NULL THEN 0 ELSE 1 END AS has_note,
+           CASE WHEN m.note IS NULL OR m.note = '' THEN 'N' ELSE 'Y' END AS has_note,
            m.referral_date,
            o.specialty_text,
            (SELECT u.last_name || ', ' || u.first_name FROM appointment a JOIN dravivel_user u ON u.dravivel_user_id = a.primary_provider_id
@@ -4127,7 +4190,8 @@ CREATE VIEW referral_inbound_view AS
 CREATE VIEW referral_outbound_view AS
     SELECT m.referral_outbound_id,
            p.mrn AS mrn,
-           NULL AS sign_off_status,
+           (SELECT CASE WHEN COUNT(t.sign_off_date) < COUNT(*) THEN 'Not Signed' WHEN COUNT(*) > 0 THEN 'Signed' END FROM task t
+             WHERE t.referral_outbound_id = m.referral_outbound_id AND t.requires_sign_off = 1) AS sign_off_status,
            o.last_name || ', ' || o.first_name AS to_provider_display_name,
            (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.referred_by_provider) AS by_provider_display_name,
            o.specialty_text AS specialty,
@@ -4230,14 +4294,15 @@ CREATE VIEW task_finder_view AS
            (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.in_progress_by_user_id) AS in_progress_by_user_display_name,
            (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.created_by_user_id) AS create_user_display_name,
            (SELECT x.tag FROM task_tag x WHERE x.task_tag_id = m.task_tag_id) AS task_tag,
-           NULL AS assigned_users,
+           (SELECT GROUP_CONCAT(u.last_name || ', ' || u.first_name ORDER BY u.last_name SEPARATOR '; ') FROM task_dravivel_user a
+             JOIN dravivel_user u ON u.dravivel_user_id = a.dravivel_user_id WHERE a.task_id = m.task_id) AS assigned_users,
            m.requires_sign_off,
            m.system_generated,
            m.created_by_user_id,
            NULL AS can_delete,
-           NULL AS has_follow_ups,
+           CASE WHEN EXISTS (SELECT 1 FROM task f WHERE f.parent_task_id = m.task_id) THEN 1 ELSE 0 END AS has_follow_ups,
            NULL AS img_type_id,
-           NULL AS sign_off_status,
+           CASE WHEN m.requires_sign_off = 0 THEN NULL WHEN m.sign_off_date IS NULL THEN 'Not Signed' ELSE 'Signed' END AS sign_off_status,
            m.sign_off_date,
            m.sign_off_type,
            m.patient_id,
@@ -4365,43 +4430,6 @@ CREATE VIEW app_audit_view AS
 ALTER TABLE frm ADD COLUMN definition TEXT;
 ALTER TABLE encounter_form ADD COLUMN form_data MEDIUMTEXT;
 ALTER TABLE patient_form ADD COLUMN form_data MEDIUMTEXT;
-
--- The diagnoses each code of an encounter is for.
-CREATE TABLE procedure_diagnosis (
-    procedure_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
-    procedure_id INT,
-    diagnosis_id INT NOT NULL,
-    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
-    delete_user VARCHAR(60), delete_date DATETIME
-);
-CREATE TABLE immunization_diagnosis (
-    immunization_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
-    immunization_id INT,
-    diagnosis_id INT NOT NULL,
-    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
-    delete_user VARCHAR(60), delete_date DATETIME
-);
-CREATE TABLE lab_diagnosis (
-    lab_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
-    lab_id INT,
-    diagnosis_id INT NOT NULL,
-    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
-    delete_user VARCHAR(60), delete_date DATETIME
-);
-CREATE TABLE radiology_diagnosis (
-    radiology_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
-    radiology_id INT,
-    diagnosis_id INT NOT NULL,
-    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
-    delete_user VARCHAR(60), delete_date DATETIME
-);
-CREATE TABLE medication_diagnosis (
-    medication_diagnosis_id INT AUTO_INCREMENT PRIMARY KEY,
-    medication_id INT,
-    diagnosis_id INT NOT NULL,
-    create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
-    delete_user VARCHAR(60), delete_date DATETIME
-);
 
 -- The logical locks held, for the lock manager.
 CREATE VIEW lock_view AS
