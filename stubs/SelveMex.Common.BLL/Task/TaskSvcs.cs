@@ -111,6 +111,14 @@ namespace SelveMex.Common.BLL.Task
         {
             return systemGenerated != true && createdByUserId == currentUser.DravivelUserId;
         }
+
+        /// <summary>The rows of the view, each telling whether the current user may delete its task (CanDelete).</summary>
+        private new List<TaskFinderView> Search(string sortExpression, SearchHelper preds, PagingArg paging = null)
+        {
+            List<TaskFinderView> rows = base.Search(sortExpression, preds, paging);
+            rows.ForEach(r => r.CanDelete = CanDelete(r.SystemGenerated, r.CreatedByUserId));
+            return rows;
+        }
     }
 
     public class TaskFinderSvc : ViewSvcBase<TaskTagBLL>
