@@ -56,7 +56,7 @@ namespace SelveMex.Common.BLL.ORMapping
             Clear();
         }
 
-        /// <summary>Deletes the children taken out (or marked for deletion), then saves the new and changed ones under the owner.</summary>
+        /// <summary>Deletes the children taken out (or marked for deletion), then saves the new and changed ones (and the children of the others) under the owner.</summary>
         public void Save(TransBLL trans)
         {
             this.Where(c => c.IsMarkedForDeletion).ToList().ForEach(c => Remove(c));
@@ -72,6 +72,8 @@ namespace SelveMex.Common.BLL.ORMapping
                 child.CommonFieldsSetter = owner.CommonFieldsSetter;
                 if (child.Dirty)
                     child.Save(trans);
+                else
+                    child.SaveChildren(trans);
             }
         }
 

@@ -419,9 +419,15 @@ namespace SelveMex.Common.BLL.ORMapping
                 WriteDataAudit(trans, DataAuditType.Update, fields.Where(f => !IsCommonField(f)));
             }
             AcceptChanges();
+            SaveChildren(trans);
+            OnSaved(trans);
+        }
+
+        /// <summary>Saves the loaded child collections (of a record saved, or of one unchanged whose children changed).</summary>
+        internal void SaveChildren(TransBLL trans)
+        {
             foreach (ChildList list in children.Values)
                 ((IChildCollection)list.Items).Save(trans);
-            OnSaved(trans);
         }
 
         public void Delete()
