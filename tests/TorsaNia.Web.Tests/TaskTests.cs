@@ -47,7 +47,7 @@ namespace TorsaNia.Web.Tests
             using (var api = new WebApiHost(tag))
             {
                 TaskBLL task = TestData.Factory.Create<TaskBLL>();
-                task.TaskType = TaskType.ReviewPatientSummary;
+                task.TaskType = TaskType.General;
                 task.Status = TaskStatus.New;
                 task.Description = tag;
                 task.RequiresSignOff = false;

@@ -92,7 +92,12 @@ namespace TorsaNia.Web.Controllers.Api.Task
                 TaskType.ReviewVitalsRecord,
                 TaskType.MaintainPayerInformation,
                 TaskType.AddressDemographicUpdates,
-                TaskType.ReviewPatientSummary
+                TaskType.ReviewPatientSummary,
+                // The types the task editor makes.
+                TaskType.General, TaskType.Patient, TaskType.Lab, TaskType.LabResult, TaskType.Medication,
+                TaskType.MedicationRefill, TaskType.MedicationRenewal, TaskType.Radiology, TaskType.ReferralOutbound,
+                TaskType.ReferralInbound, TaskType.ImageIndexing, TaskType.Encounter, TaskType.Procedure,
+                TaskType.Immunization, TaskType.PatientForm, TaskType.TreatmentPlan
             };
         }
 
