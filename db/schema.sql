@@ -3737,7 +3737,7 @@ CREATE VIEW patient_alert_finder_view AS
            m.end_date,
            m.criticality,
            NULL AS is_calculated,
-           NULL AS tag,
+           (SELECT x.tag FROM patient_alert_tag x WHERE x.patient_alert_tag_id = m.patient_alert_tag_id) AS tag,
            p.email_address AS email_address,
            m.create_user,
            m.create_date,
@@ -3751,20 +3751,21 @@ CREATE VIEW patient_alert_finder_view AS
 CREATE VIEW patient_eligibility_view AS
     SELECT m.patient_eligibility_id,
            m.patient_id,
-           NULL AS elig_name,
+           e.name AS elig_name,
            m.effective_date,
            m.expiration_date,
            m.eligibility_id,
-           NULL AS elig_note,
-           NULL AS elig_active,
-           NULL AS plan_name,
+           m.note AS elig_note,
+           e.active AS elig_active,
+           (SELECT x.name FROM plan x WHERE x.plan_id = e.plan_id) AS plan_name,
            m.create_user,
            m.create_date,
            m.update_user,
            m.update_date,
            m.delete_user,
            m.delete_date
-    FROM patient_eligibility m;
+    FROM patient_eligibility m
+    LEFT JOIN eligibility e ON e.eligibility_id = m.eligibility_id;
 
 CREATE VIEW patient_finder_view AS
     SELECT m.patient_id,
@@ -3884,7 +3885,7 @@ CREATE VIEW patient_log_finder_view AS
            m.log_type,
            m.log,
            m.patient_log_tag_id,
-           NULL AS tag,
+           (SELECT x.tag FROM patient_log_tag x WHERE x.patient_log_tag_id = m.patient_log_tag_id) AS tag,
            m.create_user,
            m.create_date,
            m.update_user,
@@ -3932,10 +3933,10 @@ CREATE VIEW patient_sport_finder_view AS
            p.last_name || ', ' || p.first_name AS display_name,
            m.note,
            (SELECT x.name FROM sport x WHERE x.sport_id = m.sport_id) AS sport_name,
-           NULL AS practice_status,
+           (SELECT x.name FROM sport_status x WHERE x.sport_status_id = m.practice_status_id) AS practice_status,
            m.game_status_id,
            m.practice_status_id,
-           NULL AS game_status,
+           (SELECT x.name FROM sport_status x WHERE x.sport_status_id = m.game_status_id) AS game_status,
            p.institutionid AS institutionid,
            p.restrict_access AS patient_restricted,
            m.create_user,
