@@ -358,7 +358,7 @@ public class NewMessage : PhsComponentBase, IDockable, IDisposable
                 items.AddAttribute(115, "Template", (RenderFragment<object>)(_ => item =>
                 {
                     item.OpenComponent<PhsCheckBox<bool?>>(116);
-                    item.AddAttribute(117, "AllowIndeterminate", false);
+                    item.AddAttribute(117, "AllowIndeterminateState", false);
                     item.AddAttribute(118, "Checked", Model.AutoClose);
                     item.AddAttribute(119, "CheckedChanged", EventCallback.Factory.Create<bool?>(this, value => { Model.AutoClose = value; }));
                     item.AddAttribute(120, "CheckedExpression", (Expression<Func<bool?>>)(() => Model.AutoClose));
