@@ -73,8 +73,8 @@ namespace DevExpress.Blazor
     {
         [Parameter] public string Id { get; set; }
         [Parameter] public bool Password { get; set; }
-        // Optional: the UI's editors hand on an int? (maxlength="@MaxLength" binds here).
-        [Parameter] public int? MaxLength { get; set; }
+        // Optional: the UI's editors hand on an int? (maxlength="@MaxLength" binds here), or text as an input's own attribute ("20").
+        [Parameter] public object MaxLength { get; set; }
         [Parameter] public int? InputDelay { get; set; }
         [Parameter] public RenderFragment Buttons { get; set; }
 
@@ -84,7 +84,7 @@ namespace DevExpress.Blazor
             builder.AddAttribute(1, "class", Css("dxbl-text-edit input-group", CssClass));
             builder.OpenElement(2, "input");
             builder.AddAttribute(3, "id", Id);
-            if (MaxLength > 0) builder.AddAttribute(4, "maxlength", MaxLength);
+            if (MaxLength is int n ? n > 0 : MaxLength != null) builder.AddAttribute(4, "maxlength", MaxLength);
             AddInputAttributes(builder, Password ? "password" : "text", Text);
             builder.AddAttribute(5, ChangeEvent, EventCallback.Factory.Create<ChangeEventArgs>(this, e => SetText(e.Value?.ToString())));
             builder.AddElementReferenceCapture(6, r => Input = r);

@@ -31,4 +31,16 @@ public class PatientImmunizationListTests : PatientScreenTestContext
 
         page.WaitForAssertion(() => Assert.Contains("tested negative", SentBody("PUT", "ImmExposure")));
     }
+
+    [Fact]
+    public void TheTbTestEditorOpensWithItsDoseCappedAtTwentyCharacters()
+    {
+        AllowAll();
+        Api.Answer("lookup/GetMany", "{}");
+        Api.Answer("lookup", "[]");
+
+        var page = RenderInModalHost<PPDEditorDlg>(("PatientId", 5));
+        WaitForText(page, "Lot Number");
+        Assert.NotNull(page.Find("input[maxlength='20']"));
+    }
 }
