@@ -73,6 +73,8 @@ INSERT INTO reaction_severity (name, active, create_user, create_date) VALUES
     ('Mild', 1, 'seed', sysdate), ('Moderate', 1, 'seed', sysdate), ('Severe', 1, 'seed', sysdate);
 INSERT INTO allergic_reaction (name, active, create_user, create_date) VALUES
     ('Rash', 1, 'seed', sysdate), ('Hives', 1, 'seed', sysdate), ('Anaphylaxis', 1, 'seed', sysdate), ('Nausea', 1, 'seed', sysdate);
+INSERT INTO imm_exemption_reason (name, active, create_user, create_date) VALUES
+    ('Medical', 1, 'seed', sysdate), ('Religious', 1, 'seed', sysdate), ('Personal Belief', 1, 'seed', sysdate);
 INSERT INTO problem_severity (description, active, create_user, create_date) VALUES
     ('Mild', 1, 'seed', sysdate), ('Moderate', 1, 'seed', sysdate), ('Severe', 1, 'seed', sysdate);
 INSERT INTO problem_activity (description, active, create_user, create_date) VALUES

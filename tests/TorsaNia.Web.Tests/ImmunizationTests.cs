@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Patient;
@@ -28,6 +29,18 @@ namespace TorsaNia.Web.Tests
 
                 Assert.Equal(HttpStatusCode.OK, api.Delete("api/Qftg/" + id).Status);
                 Assert.Equal(HttpStatusCode.NotFound, api.Get("api/Qftg/" + id).Status);
+            }
+        }
+
+        [Fact]
+        public void Exemption_ForAReasonTheLookupOffers_IsSaved()
+        {
+            PatientBLL patient = TestData.Patient(tag);
+            using (var api = new WebApiHost())
+            {
+                int reasonId = (int)api.Get("api/lookup/ImmExemptionReason/False").Body.First()["id"];
+                var (status, _) = api.Post("api/ImmExemption", new { PatientId = patient.PatientId, Global = true, ImmExemptionReasonId = reasonId, StartDate = new DateTime(2024, 1, 9) });
+                Assert.Equal(HttpStatusCode.OK, status);
             }
         }
 
