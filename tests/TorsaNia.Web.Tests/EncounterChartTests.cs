@@ -84,6 +84,24 @@ namespace TorsaNia.Web.Tests
         }
 
         [Fact]
+        public void ADiagnosisLinkedToARadiologyOrder_IsListedWithTheOrder()
+        {
+            PatientBLL patient = TestData.Patient(tag);
+            RadiologyCodeBLL code = TestData.ClinicalCode<RadiologyCodeBLL>(tag.Substring(0, 8), tag + " knee x-ray", ClinicalCodeType.Radiology);
+            using (var api = new WebApiHost())
+            {
+                JToken encounter = TestData.OpenEncounter(api, patient);
+                JToken after = api.Post("api/Radiology", InNote(encounter, new { EncounterId = encounter["encounterId"], ClinicalCodeId = code.ClinicalCodeId, RequestStatus = default(RadRequestStatus), TestDate = DateTime.Today, ShowOnStatement = false })).Body;
+                // The seeded diagnostic code 1 is J02.9.
+                after = api.Post("api/Diagnosis", InNote(after, new { DiagnosticCodeId = 1 })).Body;
+
+                var link = new { EncounterId = encounter["encounterId"], DiagnosisId = after["diagnoses"].Single()["diagnosisId"], ClinicalCodeId = after["radiologyOrders"].Single()["radiologyId"], CodeType = ClinicalCodeType.Radiology, Add = true };
+                Assert.Equal(HttpStatusCode.OK, api.Post("api/Diagnosis/LinkDiag", link).Status);
+                Assert.Equal("J02.9", (string)api.Get("api/RadiologyFinderView?PatientId=" + patient.PatientId).Body.Single()["diagnosis"]);
+            }
+        }
+
+        [Fact]
         public void Vitals_TakenInAnEncounter_AreReadAndDeleted()
         {
             PatientBLL patient = TestData.Patient(tag);

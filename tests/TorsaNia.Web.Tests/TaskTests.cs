@@ -60,6 +60,8 @@ namespace TorsaNia.Web.Tests
 
                 JToken listed = api.Get("api/TaskFinderView/Search?SearchType=" + (int)TaskFinderSearchType.AssignedToMe + "&Page=1").Body;
                 Assert.Equal(task.TaskId, (int)listed.Single()["taskId"]);
+                // The list's Delete: enabled for the user's own task, asking first only about sign-off and follow-ups.
+                Assert.Equal(new[] { true, false }, new[] { (bool)listed.Single()["canDelete"], (bool)listed.Single()["hasFollowUps"] });
 
                 task.Status = TaskStatus.Complete;
                 task.Save();
