@@ -4,6 +4,7 @@ using Newtonsoft.Json.Linq;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Patient;
 using SelveMex.Common.BLL.Task;
+using SelveMex.Common.Shared;
 using Xunit;
 
 namespace TorsaNia.Web.Tests
@@ -38,6 +39,53 @@ namespace TorsaNia.Web.Tests
                 Assert.Equal(HttpStatusCode.OK, api.Delete("api/task/delete/" + id).Status);
                 Assert.Null(TestData.Finder.SafeLoad<TaskBLL>(id));
             }
+        }
+
+        [Fact]
+        public void CompletingATaggedTask_MakesItsTagsFollowUps_ButNotOneLeftOut()
+        {
+            TaskTagBLL parentTag = Tag(tag), call = Tag(tag + "c"), letter = Tag(tag + "l");
+            foreach (var (spawned, required) in new[] { (call, true), (letter, false) })
+            {
+                TaskTagCompletionTagBLL followUp = TestData.Factory.Create<TaskTagCompletionTagBLL>();
+                followUp.TaskTagId = parentTag.TaskTagId;
+                followUp.SpawnedTaskTagId = spawned.TaskTagId;
+                followUp.Required = required;
+                followUp.Save();
+            }
+            using (var api = new WebApiHost())
+            {
+                int id = (int)api.Post("api/task", new
+                {
+                    TaskType = TaskType.General, TaskTagId = parentTag.TaskTagId, RequiresSignOff = false, SystemGenerated = false,
+                    Description = tag, TaskAssignees = new[] { api.User.DravivelUserId },
+                }).Body.Single()["taskId"];
+
+                // The follow-ups the sign-off dialog walks through: one per follow-up tag, the optional one left out there.
+                var followUps = (JArray)api.Get("api/task/followuptasks/" + id).Body;
+                Assert.Equal(new[] { true, false }, followUps.Select(f => (bool)f["required"]));
+                foreach (JToken f in followUps)
+                    f["taskAssignees"] = new JArray(new JObject { ["dravivelUserId"] = api.User.DravivelUserId });
+                followUps[1]["doNotCreate"] = true;
+
+                JToken task = api.Get("api/task/" + id).Body;
+                task["status"] = (int)TaskStatus.Complete;
+                Assert.Equal(HttpStatusCode.OK, api.Put("api/task", new { CurrentTask = task, FollowUpTasks = followUps }).Status);
+
+                TaskBLL made = TestData.Finder.Search<TaskBLL>("", new Predicate("PARENT_TASK_ID", Operator.Equal, id)).Single();
+                Assert.Equal(call.TaskTagId, made.TaskTagId);
+            }
+        }
+
+        private static TaskTagBLL Tag(string name)
+        {
+            TaskTagBLL taskTag = TestData.Factory.Create<TaskTagBLL>();
+            taskTag.Tag = name;
+            taskTag.TaskType = TaskType.General;
+            taskTag.RequiresSignOff = false;
+            taskTag.Active = true;
+            taskTag.Save();
+            return taskTag;
         }
 
         [Fact]

@@ -155,13 +155,32 @@ namespace SelveMex.Common.BLL.Task
                 return Search<DravivelUserBLL>(trans, "", new[] { new Predicate("USER_NAME", Operator.Equal, CommonFieldsSetter?.UserName) }).FirstOrDefault();
         }
 
-        /// <summary>The follow-up tasks made when this one was completed.</summary>
+        /// <summary>The follow-up tasks (not yet saved) that completing this one makes: one per completion tag of its tag, with that tag's defaults, its patient, and its record when of its type.</summary>
         public List<TaskBLL> GetSpawnedTasks()
         {
-            if (IsNew)
+            if (IsNew || TaskTagId == null)
                 return new List<TaskBLL>();
             using (var trans = new TransBLL(ConnectionString))
-                return Search<TaskBLL>(trans, "TASK_ID", new[] { new Predicate("PARENT_TASK_ID", Operator.Equal, TaskId) });
+                return Search<TaskTagCompletionTagBLL>(trans, "TASK_TAG_COMPLETION_TAG_ID", new[] { new Predicate("TASK_TAG_ID", Operator.Equal, TaskTagId) })
+                    .Select(c => Search<TaskTagBLL>(trans, "", new[] { new Predicate("TASK_TAG_ID", Operator.Equal, c.SpawnedTaskTagId) }).Single())
+                    .Select(tag =>
+                    {
+                        TaskBLL task = New<TaskBLL>(ConnectionString);
+                        task.CommonFieldsSetter = CommonFieldsSetter;
+                        task.ParentTaskId = TaskId;
+                        task.TaskTagId = tag.TaskTagId;
+                        task.TaskType = tag.TaskType;
+                        task.Status = TaskStatus.Created;
+                        task.RequiresSignOff = tag.RequiresSignOff;
+                        task.SignOffType = tag.SignOffType;
+                        task.Criticality = tag.DefaultCriticality;
+                        task.Description = tag.DefaultDescription;
+                        task.SystemGenerated = false;
+                        task.PatientId = PatientId;
+                        if (tag.TaskType == TaskType)
+                            task.LinkedObjectId = LinkedObjectId;
+                        return task;
+                    }).ToList();
         }
 
         /// <summary>A task whose tag is kept to divisions is open to the users who may work in one of them.</summary>
