@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Screens;
 
-/// <summary>Job 22, tasks: the task list from the Web API; a task opened in its editor, its log comment written and saved.</summary>
+/// <summary>Job 22, tasks: the task list from the Web API; a task opened in its editor, its log comment written and saved; a task completed with an optional follow-up left out.</summary>
 public class TaskListTests : PatientScreenTestContext
 {
     [Fact]
@@ -33,5 +33,37 @@ public class TaskListTests : PatientScreenTestContext
         page.FindAll("button").Single(b => b.TextContent.Trim() == "Ok").Click();
 
         page.WaitForAssertion(() => Assert.Contains("\"logComment\":\"Lab called, results faxed\"", SentBody("PUT", "Task")));
+    }
+    [Fact]
+    public void CompletesATaskAndLeavesOutItsOptionalFollowup()
+    {
+        Api.Answer("pref/", """{ "canView": true, "canEdit": true }""");
+        Api.Answer("lookup", "{}");
+        Api.Answer("TaskFinderView/search", """
+            [ { "taskId": 71, "taskType": 2, "description": "Call the lab back", "currentUserCanAccess": true } ]
+            """);
+        Api.Answer("task/validatetask", """{ "isValid": true }""");
+        Api.Answer("task/followuptasks/71", """
+            [ { "taskType": 2, "taskTagId": 9, "parentTaskId": 71, "status": 0, "required": false, "taskAssignees": [] } ]
+            """);
+        Api.Answer("account/pinregistered", """{ "value": false }""");
+        Api.Answer("tasktag/followup", "[]");
+        Api.Answer("tasktag", """[ { "taskTagId": 9, "taskType": 2, "tag": "Send Letter", "requiresSignOff": false } ]""");
+        Api.Answer("task/71", """{ "taskId": 71, "uniqueNumber": 71, "taskType": 2, "status": 0, "description": "Call the lab back", "taskAssignees": [] }""");
+        Api.Answer("task", """{ "taskId": 71, "taskType": 2, "status": 3, "taskAssignees": [] }""");
+
+        var page = RenderInModalHost<TaskList>();
+        page.WaitForAssertion(() => Assert.Contains("Call the lab back", page.Markup));
+        page.FindAll("a").First(a => a.TextContent.Trim() == "Open").Click();
+        page.WaitForAssertion(() => Assert.NotEmpty(page.FindAll("textarea")));
+        var status = Field(page, "Status");
+        status.Change(status.QuerySelectorAll("option").First(o => o.TextContent == "Complete").GetAttribute("value"));
+        page.FindAll("button").Single(b => b.TextContent.Trim() == "Ok").Click();
+
+        WaitForText(page, "The creation of this Task is optional.");
+        page.Find(".followup-do-not-create input").Change(true);
+        page.FindAll("button").Single(b => b.TextContent.Trim() == "Finish").Click();
+
+        page.WaitForAssertion(() => Assert.Contains("\"doNotCreate\":true", SentBody("PUT", "Task")));
     }
 }
