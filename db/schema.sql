@@ -3389,7 +3389,7 @@ CREATE VIEW dravivel_user_view AS
            m.last_name || ', ' || m.first_name AS display_name,
            m.user_name,
            (SELECT x.name FROM division x WHERE x.division_id = m.division_id) AS division,
-           NULL AS site,
+           (SELECT s.name FROM division d JOIN site s ON s.site_id = d.site_id WHERE d.division_id = m.division_id) AS site,
            (SELECT x.name FROM dravivel_role x WHERE x.dravivel_role_id = m.dravivel_role_id) AS role,
            m.active,
            m.is_provider,

@@ -21,7 +21,9 @@ namespace TorsaNia.Web.Tests
             DravivelUserBLL member = TestData.User(tag);
             using (var api = new WebApiHost())
             {
-                Assert.Equal(member.DravivelUserId, (int)api.Get("api/DravivelUserView?UserName=" + tag + "&Page=1&PageSize=20").Body.Single()["dravivelUserId"]);
+                JToken listed = api.Get("api/DravivelUserView?UserName=" + tag + "&Page=1&PageSize=20").Body.Single();
+                Assert.Equal(member.DravivelUserId, (int)listed["dravivelUserId"]);
+                Assert.Equal("Main Campus", (string)listed["site"]);
                 Assert.Equal(tag + ", Staff", (string)api.Get("api/DravivelUser/" + member.DravivelUserId).Body["displayName"]);
 
                 DravivelUserGroupBLL group = TestData.Factory.Create<DravivelUserGroupBLL>();
