@@ -2,6 +2,9 @@ using Blazored.Modal;
 using Bunit;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.DependencyInjection;
+using System.Reflection;
+using TorsaNia.UI.Code.Encounter;
+using TorsaNia.UI.Pages.Patient.Encounter;
 using TorsaNia.UI.Code.Dialogs;
 using TorsaNia.UI.Pages.Patient.Encounter.PrivateNote;
 using Xunit;
@@ -48,6 +51,31 @@ namespace TorsaNia.UI.Tests.Screens
                 && s.Body.Contains("\"Calmer today\"") && s.Body.Contains("\"privateNoteTypeId\":2")));
             page.WaitForAssertion(() => Assert.Empty(page.FindAll(".blazored-modal-container")));
             page.WaitForAssertion(() => Assert.Equal(2, Sent.Count(s => s.Path == "PrivateNoteView/patient/5")));
+        }
+
+        [Fact]
+        public void TheEncountersSideToolsOfferThePatientsNotes()
+        {
+            Services.AddScoped<IDialogSvc, DialogSvc>();
+            Services.AddScoped<FinderDialogSvc>();
+            Api.Answer("pref/GetMany/EnableEncounterPrivateNotes", """{ "enableEncounterPrivateNotes": true }""");
+            Api.Answer("pref/GetMany", "{}");
+            Api.Answer("currentuser", """{ "dravivelUserId": 3, "userName": "admin" }""");
+            Api.Answer("PrivateNoteView/patient/5", """[ { "privateNoteId": 31, "patientId": 5, "noteType": "Progress", "division": "North", "note": "Calm today" } ]""");
+
+            var page = Render<CascadingBlazoredModal>(p => p.AddChildContent<CascadingValue<IEncounterSvc>>(e => e
+                .Add(v => v.Value, DispatchProxy.Create<IEncounterSvc, NoEncounterYet>())
+                .AddChildContent<CascadingValue<int>>(c => c.Add(v => v.Name, "PatientId").Add(v => v.Value, 5).AddChildContent<EncounterSideTools>())));
+            page.FindAll("button, a").First(b => b.TextContent.Trim() == "Private Notes").Click();
+
+            page.WaitForAssertion(() => Assert.Contains("Progress", page.Find("tbody").TextContent));
+        }
+
+        /// <summary>An encounter service whose encounter is still loading.</summary>
+        public class NoEncounterYet : DispatchProxy
+        {
+            protected override object Invoke(MethodInfo targetMethod, object[] args) =>
+                targetMethod.ReturnType == typeof(Task) ? Task.CompletedTask : null;
         }
     }
 }
