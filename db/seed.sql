@@ -134,6 +134,8 @@ INSERT INTO sport (name, active, create_user, create_date) VALUES
     ('Soccer', 1, 'seed', sysdate), ('Basketball', 1, 'seed', sysdate);
 INSERT INTO sport_status (name, active, create_user, create_date) VALUES
     ('Full', 1, 'seed', sysdate), ('Limited', 1, 'seed', sysdate), ('Out', 1, 'seed', sysdate);
+INSERT INTO sport_season (name, active, create_user, create_date) VALUES
+    ('Fall', 1, 'seed', sysdate), ('Spring', 1, 'seed', sysdate);
 INSERT INTO body_area (name, active, create_user, create_date) VALUES
     ('Lower Extremity', 1, 'seed', sysdate);
 INSERT INTO body_part (body_area_id, name, preventive, active, create_user, create_date) VALUES
