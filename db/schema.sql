@@ -3840,7 +3840,7 @@ CREATE VIEW patient_finder_view AS
            m.academic_status,
            m.academic_level,
            m.full_time_indicator,
-           m.gender,
+           CASE m.gender WHEN 0 THEN 'Male' WHEN 1 THEN 'Female' WHEN 2 THEN 'Other' END AS gender,
            m.international_patient,
            m.email_address,
            a.address_line1 || ' ' || a.city AS address_display,

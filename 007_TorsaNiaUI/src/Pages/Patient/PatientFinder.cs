@@ -132,6 +132,7 @@ public class PatientFinder : PhsSearchableComponentBase
                     cols.OpenComponent<DxGridDataColumn>(seq);
                     cols.AddComponentParameter(seq + 1, "FieldName", field);
                     cols.AddComponentParameter(seq + 2, "Caption", CaptionFor(ModelType, field));
+                    if (field == "DateOfBirth") cols.AddComponentParameter(seq + 3, "DisplayFormat", "d");
                     cols.CloseComponent();
                 }
             }));
