@@ -186,7 +186,7 @@ public class ClinicalCodeFinder : CyvirenSearchableComponentBase, IDisposable
         }
         builder.CloseElement();
 
-        if (Encounter[SearchType]?.Any() == true)
+        if (Encounter?[SearchType]?.Any() == true)
         {
             builder.OpenElement(121, "h4");
             builder.AddContent(123, GetOrderedTitle(SearchType));
