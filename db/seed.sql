@@ -73,6 +73,8 @@ INSERT INTO reaction_severity (name, active, create_user, create_date) VALUES
     ('Mild', 1, 'seed', sysdate), ('Moderate', 1, 'seed', sysdate), ('Severe', 1, 'seed', sysdate);
 INSERT INTO allergic_reaction (name, active, create_user, create_date) VALUES
     ('Rash', 1, 'seed', sysdate), ('Hives', 1, 'seed', sysdate), ('Anaphylaxis', 1, 'seed', sysdate), ('Nausea', 1, 'seed', sysdate);
+INSERT INTO imm_exemption_reason (name, active, create_user, create_date) VALUES
+    ('Medical', 1, 'seed', sysdate), ('Religious', 1, 'seed', sysdate), ('Personal Belief', 1, 'seed', sysdate);
 INSERT INTO problem_severity (description, active, create_user, create_date) VALUES
     ('Mild', 1, 'seed', sysdate), ('Moderate', 1, 'seed', sysdate), ('Severe', 1, 'seed', sysdate);
 INSERT INTO problem_activity (description, active, create_user, create_date) VALUES
@@ -83,6 +85,12 @@ INSERT INTO place_of_service (code, name, active, create_user, create_date) VALU
     ('11', 'Office', 1, 'seed', sysdate);
 INSERT INTO appointment_type (name, display_code, default_length, place_of_service_id, active, create_user, create_date) VALUES
     ('New Visit', 'N', 30, 1, 1, 'seed', sysdate), ('Follow Up', 'F', 15, 1, 1, 'seed', sysdate);
+-- Both types are booked in the division, so the appointment slip offers them once a provider is chosen.
+INSERT INTO appt_type_division (appointment_type_id, division_id, chart_template_id, create_user, create_date) VALUES
+    (1, 1, 1, 'seed', sysdate), (2, 1, 1, 'seed', sysdate);
+-- The admin's own length for each type there, which the slip sets as the appointment's length.
+INSERT INTO user_appt_type (division_access_id, appointment_type_id, length, create_user, create_date) VALUES
+    (1, 1, 30, 'seed', sysdate), (1, 2, 15, 'seed', sysdate);
 INSERT INTO cancellation_reason (name, active, create_user, create_date) VALUES
     ('Cancelled by patient', 1, 'seed', sysdate), ('Cancelled by clinic', 1, 'seed', sysdate), ('No show', 1, 'seed', sysdate);
 INSERT INTO reason_for_appointment (description, active, create_user, create_date) VALUES
@@ -100,6 +108,9 @@ INSERT INTO private_note_type (name, active, create_user, create_date) VALUES
     ('General', 1, 'seed', sysdate);
 INSERT INTO img_type (name, active, create_user, create_date) VALUES
     ('Insurance Card', 1, 'seed', sysdate), ('Outside Record', 1, 'seed', sysdate), ('Other', 1, 'seed', sysdate);
+-- A patient label (label type 5, Patient, which every label menu offers): the columns it prints.
+INSERT INTO label (name, label_type, label_definition, is_published, create_user, create_date) VALUES
+    ('Patient Label', 5, 'FIRST_NAME, LAST_NAME, DATE_OF_BIRTH', 1, 'seed', sysdate);
 -- The admin user indexes every image type through one image role.
 INSERT INTO img_role (name, active, create_user, create_date) VALUES ('All Images', 1, 'seed', sysdate);
 INSERT INTO img_role_user (dravivel_user_id, img_role_id, create_user, create_date) VALUES (1, 1, 'seed', sysdate);
@@ -119,6 +130,14 @@ INSERT INTO patient_log_tag (tag, log_type, active, create_user, create_date) VA
     ('Phone Call', 0, 1, 'seed', sysdate), ('Clinical Note', 1, 1, 'seed', sysdate);
 INSERT INTO patient_alert_tag (tag, alert_type, default_criticality, active, create_user, create_date) VALUES
     ('General', 0, 0, 1, 'seed', sysdate), ('Clinical', 1, 1, 1, 'seed', sysdate);
+INSERT INTO sport (name, active, create_user, create_date) VALUES
+    ('Soccer', 1, 'seed', sysdate), ('Basketball', 1, 'seed', sysdate);
+INSERT INTO sport_status (name, active, create_user, create_date) VALUES
+    ('Full', 1, 'seed', sysdate), ('Limited', 1, 'seed', sysdate), ('Out', 1, 'seed', sysdate);
+INSERT INTO body_area (name, active, create_user, create_date) VALUES
+    ('Lower Extremity', 1, 'seed', sysdate);
+INSERT INTO body_part (body_area_id, name, preventive, active, create_user, create_date) VALUES
+    (1, 'Knee', 0, 1, 'seed', sysdate), (1, 'Ankle', 0, 1, 'seed', sysdate);
 INSERT INTO result_status (result_status_type, name, active, create_user, create_date) VALUES
     (0, 'Preliminary', 1, 'seed', sysdate), (0, 'Final', 1, 'seed', sysdate),
     (1, 'Preliminary', 1, 'seed', sysdate), (1, 'Final', 1, 'seed', sysdate);
