@@ -124,8 +124,9 @@ INSERT INTO referral_scope (name, active, create_user, create_date) VALUES
     ('Evaluate', 1, 'seed', sysdate), ('Evaluate and Treat', 1, 'seed', sysdate);
 INSERT INTO referral_contact_type (name, active, create_user, create_date) VALUES
     ('Phone', 1, 'seed', sysdate), ('Letter', 1, 'seed', sysdate);
-INSERT INTO task_tag (tag, task_type, requires_sign_off, active, default_criticality, create_user, create_date) VALUES
-    ('General', 2, 0, 1, 2, 'seed', sysdate), ('Review Lab Result', 4, 1, 1, 1, 'seed', sysdate);
+INSERT INTO task_tag (tag, task_type, requires_sign_off, active, default_criticality, sign_off_type, create_user, create_date) VALUES
+    ('General', 2, 0, 1, 2, NULL, 'seed', sysdate), ('Review Lab Result', 4, 1, 1, 1, 0, 'seed', sysdate),
+    ('Sign Off Encounter', 12, 1, 1, 1, 0, 'seed', sysdate);
 INSERT INTO patient_log_tag (tag, log_type, active, create_user, create_date) VALUES
     ('Phone Call', 0, 1, 'seed', sysdate), ('Clinical Note', 1, 1, 'seed', sysdate);
 INSERT INTO patient_alert_tag (tag, alert_type, default_criticality, active, create_user, create_date) VALUES

@@ -105,6 +105,32 @@ namespace TorsaNia.Web.Tests
         }
 
         [Fact]
+        public void SignOffTask_OfAnEncounter_Completed_SignsItsNote()
+        {
+            PatientBLL patient = TestData.Patient(tag);
+            using (var api = new WebApiHost())
+            {
+                JToken encounter = TestData.OpenEncounter(api, patient);
+                // As the encounter page's Create Task sends it, with a tag that requires sign-off.
+                Assert.Equal(HttpStatusCode.OK, api.Post("api/task", new
+                {
+                    TaskType = TaskType.Encounter, RequiresSignOff = true, SignOffType = SignOffType.SignOff, SystemGenerated = false, Description = tag,
+                    PatientId = patient.PatientId, LinkedObjectId = encounter["encounterId"], TaskAssignees = new[] { api.User.DravivelUserId },
+                }).Status);
+                JToken task = api.Get("api/task/nextsigncosign/" + (int)TaskType.Encounter + "/" + encounter["encounterId"]).Body;
+                task["status"] = (int)TaskStatus.Complete;
+
+                var (status, _) = api.Put("api/task", new
+                {
+                    CurrentTask = task, FollowUpTasks = new object[0], Credential = "TorsaNia1",
+                    EncounterNoteId = encounter["encounterNoteId"], EncounterNoteRowVersion = encounter["encounterNoteRowVersion"],
+                });
+                Assert.Equal(HttpStatusCode.OK, status);
+                Assert.Contains("Signed off by", (string)api.Get("api/Encounter/" + encounter["encounterId"]).Body["encounterNote"]);
+            }
+        }
+
+        [Fact]
         public void Allergy_Recorded_IsActiveUntilDeactivated_AndADeactivationOfAnOlderVersionIsAnEditConflict()
         {
             PatientBLL patient = TestData.Patient(tag);

@@ -5631,8 +5631,6 @@ namespace SelveMex.Common.BLL
         EncMedicationOrder = 30,
         [Description("Enc Medication Prescription")]
         EncMedicationPrescription = 31,
-        [Description("Encounter Note Processing")]
-        EncounterNoteProcessing = 34,
         [Description("Group Task")]
         GroupTask = 36,
         [Description("Maintain Payer Information")]
@@ -5676,6 +5674,7 @@ namespace SelveMex.Common.BLL
         // The server's names of the types above: a task about the same record.
         PatientCase = Patient,
         DocumentCreatedEncounter = Encounter,
+        EncounterNoteProcessing = Encounter,
         PatientImagingResult = ImageIndexing,
         EncProcedure = Procedure,
         EncLab = Lab,

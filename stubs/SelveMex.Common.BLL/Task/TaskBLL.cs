@@ -54,7 +54,7 @@ namespace SelveMex.Common.BLL.Task
         {
             switch (taskType)
             {
-                case SelveMex.Common.BLL.TaskType.Encounter: case SelveMex.Common.BLL.TaskType.EncounterNoteProcessing:
+                case SelveMex.Common.BLL.TaskType.Encounter:
                     return "ENCOUNTER_ID";
                 case SelveMex.Common.BLL.TaskType.ImageIndexing:
                     return "PATIENT_IMAGE_ID";

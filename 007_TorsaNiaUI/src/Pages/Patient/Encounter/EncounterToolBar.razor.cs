@@ -7,7 +7,8 @@ using TorsaNia.UI.Code.Encounter;
 namespace TorsaNia.UI.Pages.Patient.Encounter;
 
 /// <summary>
-/// The open encounter's commands above its chart note: lock or unlock the note, sign it off.
+/// The open encounter's commands above its chart note: lock or unlock the note, sign it off, give it a
+/// task (the sign-off waits for one that requires it).
 /// </summary>
 public partial class EncounterToolBar : CyvirenComponentBase, IDisposable
 {
