@@ -162,6 +162,16 @@ INSERT INTO clinical_code (type_discrim, code, code_type, code_source, descripti
 INSERT INTO health_resource (name, description, contents, file_name, restricted, active, create_user, create_date) VALUES
     ('Sore Throat Care', 'Caring for a sore throat at home', 'Rest, drink warm fluids and see the clinic again if the fever lasts more than three days.',
      'sore-throat.txt', 0, 1, 'seed', sysdate);
+-- A form to fill in an encounter, in its folder (its objects as the forms engine's XML), and a scenario that codes a
+-- diagnosis and orders a lab.
+INSERT INTO frm_group (name, create_user, create_date) VALUES ('Exams', 'seed', sysdate);
+INSERT INTO frm (frm_group_id, name, form_type, active, definition, create_user, create_date) VALUES
+    (1, 'Throat Exam', 0, 1, '<Form><CheckBox Id="fever" Text="Fever"><Selection SelectionID="1" SelectionValue="true" /><Selection SelectionID="2" SelectionValue="false" /></CheckBox><Text Id="tonsils" Text="Tonsils" /></Form>',
+     'seed', sysdate);
+INSERT INTO scenario (name, category, description, is_divisional, temporary, active, create_user, create_date) VALUES
+    ('Strep Throat', 'ENT', 'Pharyngitis with a rapid strep test', 1, 0, 1, 'seed', sysdate);
+INSERT INTO scenario_diagnosis (scenario_id, diagnostic_code_id, scenario_seq, create_user, create_date) VALUES (1, 1, 1, 'seed', sysdate);
+INSERT INTO scenario_code (scenario_id, code_id, units, type_discrim, create_user, create_date) VALUES (1, 2, 1, 'ScenarioLabBLL', 'seed', sysdate);
 
 -- The settings 006's services read, at their defaults.
 INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES

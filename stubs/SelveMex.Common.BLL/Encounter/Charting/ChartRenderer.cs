@@ -205,7 +205,7 @@ namespace SelveMex.Common.BLL.Encounter.Charting.HTMLRenderer
         {
             var sb = new StringBuilder();
             sb.Append("<div class=\"Part\" id=\"").Append(part.Id).Append("\">");
-            sb.Append("<div class=\"PartTitle\">").Append(HTMLHelper.Encode(part.Title ?? Title(part.Id))).Append(CommandLink(part.Id)).Append("</div>");
+            sb.Append("<div class=\"PartTitle\">").Append(HTMLHelper.Encode(part.Title ?? Title(part.Id))).Append("</div>").Append(CommandLink(part.Id));
             sb.Append(EntryArea(part.Id, ChartAttributeValues.EntryAreaBeforeTag, part.EntryAreaBeforeLockOptions));
             if (part is ChiefComplaintPart cc)
                 sb.Append(EntryArea(part.Id, ChartAttributeValues.EntryAreaContentTag, cc.ComplaintLockOptions));
@@ -215,7 +215,7 @@ namespace SelveMex.Common.BLL.Encounter.Charting.HTMLRenderer
             return sb.ToString();
         }
 
-        /// <summary>The link beside a part's title to the command that adds to it or manages it (none for parts without one).</summary>
+        /// <summary>The link under a part's title to the command that adds to it or manages it (none for parts without one).</summary>
         private static string CommandLink(string partId)
         {
             var commands = new Dictionary<string, string[]>
@@ -237,7 +237,7 @@ namespace SelveMex.Common.BLL.Encounter.Charting.HTMLRenderer
                 { ChartElementIds.OutboundReferralsPartID, new[] { ChartAttributeValues.ManageOutboundReferrals, "Manage" } },
             };
             return commands.TryGetValue(partId, out string[] c)
-                ? " <a class=\"" + ChartAttributeValues.CommandLink + "\" cmd=\"" + c[0] + "\">" + c[1] + "</a>"
+                ? "<a class=\"" + ChartAttributeValues.CommandLink + "\" cmd=\"" + c[0] + "\">" + c[1] + "</a>"
                 : "";
         }
 
@@ -252,7 +252,7 @@ namespace SelveMex.Common.BLL.Encounter.Charting.HTMLRenderer
                    + "<div canEdit=\"true\" associatetag=\"" + tag + "\" locked=\"false\"></div></div>";
         }
 
-        /// <summary>The part of a form: its objects, each with its command link.</summary>
+        /// <summary>The part of a form: its objects, each with its command link (a check box's names the selection it turns to).</summary>
         public static string GenerateForm(Form form, EncounterBLL encounter, IPrefMgr prefMgr, IEntityFinder finder)
         {
             var content = new StringBuilder("<div class=\"" + ChartAttributeValues.SubForm + "\">");
@@ -260,7 +260,7 @@ namespace SelveMex.Common.BLL.Encounter.Charting.HTMLRenderer
             {
                 if (o.IsCheckbox)
                     content.Append("<div><a class=\"").Append(ChartAttributeValues.FormObjectCheckbox).Append("\" cmd=\"").Append(ChartAttributeValues.SetFormObjectValue)
-                        .Append("\" arg=\"").Append(o.ContextString).Append("\" arg2=\"").Append(o.EditValue == "true" ? "false" : "true").Append("\">")
+                        .Append("\" arg=\"").Append(o.ContextString).Append("\" arg2=\"").Append((o as SelectionFormObjectBase)?.Selections.FirstOrDefault(c => c.SelectionValue == (o.EditValue == "true" ? "false" : "true"))?.SelectionID).Append("\">")
                         .Append(o.EditValue == "true" ? "[x] " : "[ ] ").Append(HTMLHelper.Encode(o.Text)).Append("</a></div>");
                 else
                     content.Append("<div><span class=\"").Append(ChartAttributeValues.FormObject).Append("\" cmd=\"").Append(ChartAttributeValues.EditFormObject)
