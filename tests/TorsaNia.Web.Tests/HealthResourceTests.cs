@@ -5,12 +5,12 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 18, the health resource finder: resources by active flag, and by name or description.</summary>
+    /// <summary>Job 18, the health resource finder: resources by active flag, and by name or description; a resource given to a patient.</summary>
     public class HealthResourceTests
     {
         private readonly string tag = TestData.Tag();
 
-        private void Resource(string name, string description, bool active)
+        private HealthResourceBLL Resource(string name, string description, bool active)
         {
             HealthResourceBLL r = TestData.Factory.Create<HealthResourceBLL>();
             r.Name = name;
@@ -20,6 +20,7 @@ namespace TorsaNia.Web.Tests
             r.Restricted = false;
             r.Active = active;
             r.Save();
+            return r;
         }
 
         [Fact]
@@ -37,6 +38,19 @@ namespace TorsaNia.Web.Tests
                 Assert.Equal(new[] { "sleep", tag + " both", tag + " diet" }, body.Select(r => (string)r["name"]));
                 Assert.Contains(api.Get("api/HealthResourceView/false").Body, r => (string)r["name"] == tag + " old");
                 Assert.DoesNotContain(api.Get("api/HealthResourceView/true").Body, r => (string)r["name"] == tag + " old");
+            }
+        }
+
+        [Fact]
+        public void Resource_GivenToThePatientOnTheHealthResourcesTab_IsListed()
+        {
+            var patient = TestData.Patient(tag);
+            HealthResourceBLL resource = Resource(tag + " handout", "given", true);
+            using (var api = new WebApiHost())
+            {
+                Assert.Equal(HttpStatusCode.OK, api.Post("api/PatientHealth/add/" + patient.PatientId + "/" + resource.HealthResourceId, new { }).Status);
+
+                Assert.Equal(tag + " handout", (string)api.Get("api/EncounterPatientHealthView/list/" + patient.PatientId).Body.Single()["name"]);
             }
         }
     }

@@ -14,7 +14,7 @@ namespace SelveMex.Common.BLL.Encounter
         [PropertyDescription(FieldName = "ENCOUNTER_ID", Label = "Encounter ID")] public int? EncounterId { get; set; }
         [PropertyDescription(FieldName = "HEALTH_RESOURCE_ID", Required = true, Label = "Health Resource ID")] public int? HealthResourceId { get; set; }
         [PropertyDescription(FieldName = "WHO_PROVIDED", Required = true, Label = "Given By")] public int? WhoProvided { get; set; }
-        [PropertyDescription(FieldName = "RESTRICTED", Required = true, Label = "Restricted")] public bool? Restricted { get; set; }
+        [PropertyDescription(FieldName = "RESTRICTED", Required = true, Label = "Restricted")] public bool? Restricted { get; set; } = false;
         [PropertyDescription(FieldName = "ACTION_GUID", MaxLength = 128, Label = "Action GUID")] public string ActionGuid { get; set; }
     }
 }
