@@ -7,7 +7,8 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>The preferences the UI reads as it opens: the left navigation's sections, and the patient workplace's navigation order.</summary>
+    /// <summary>The preferences the UI reads as it opens: the left navigation's sections, and the patient workplace's navigation order;
+    /// the one the encounter editor reads for its division.</summary>
     public class PrefTests
     {
         [Fact]
@@ -26,6 +27,18 @@ namespace TorsaNia.Web.Tests
 
             AllowablePref navigation = new AllowablePrefs().GetAllowablePref("PatientWPNav");
             Assert.Equal(PrefValueConverters.ConvertPatientWPNavItemsForTransport, navigation.ConvertForTransport);
+        }
+
+        [Fact]
+        public void TheEncounterSummaryWebReport_IsReadForTheDivisionTheEncounterEditorAsksAbout()
+        {
+            using (var api = new WebApiHost())
+            {
+                var (status, body) = api.Get("api/pref/EnableWebEncounterSummaryReport?SourceObjectId=1");
+
+                Assert.Equal(HttpStatusCode.OK, status);
+                Assert.False((bool)body["enableWebEncounterSummaryReport"]);
+            }
         }
     }
 }

@@ -54,8 +54,9 @@ namespace SelveMex.Common.BLL.Prefs
 
         public PrefLevel MaxLevel { get; set; } = PrefLevel.Institution;
 
-        /// <summary>Whether the value is read at the division of the record asked about (none is).</summary>
-        public bool UsesDivisionOfSourceObject { get; set; }
+        /// <summary>Whether the value is read at the division of the record asked about (the encounter summary's web report, whose
+        /// value the division does not change here: its value is the one a user or the institution sets).</summary>
+        public bool UsesDivisionOfSourceObject => Name == "EnableWebEncounterSummaryReport";
     }
 
     /// <summary>The preference definitions, read once from PREF_DEF.</summary>
