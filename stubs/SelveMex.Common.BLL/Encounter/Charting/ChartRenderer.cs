@@ -328,8 +328,8 @@ namespace SelveMex.Common.BLL.Encounter.Charting.HTMLRenderer
                     return Lines((enc.CodingTrans?.InTransaction == true
                             ? finder.Search<VitalBLL>(enc.CodingTrans, "TIME_VITAL_ACQUIRED", false, byEncounter)
                             : finder.Search<VitalBLL>("TIME_VITAL_ACQUIRED", byEncounter))
-                        .Select(v => string.Format("{0:MM/dd/yy hh:mm tt} BP {1}/{2}, temperature {3}, weight {4}, height {5}",
-                            v.TimeVitalAcquired, v.Systolic, v.Diastolic, v.TemperatureWithScale, v.WeightWithUnits, v.HeightWithUnits)));
+                        .Select(v => string.Format("{0:MM/dd/yy hh:mm tt} BP {1}/{2}, pulse {3}, temperature {4} {5}, weight {6} {7}, height {8} {9}",
+                            v.TimeVitalAcquired, v.Systolic, v.Diastolic, v.Pulse, v.Temperature, v.TempScale, v.Weight, v.UnitsWeight, v.Height, v.UnitsHeight)));
                 case ChartElementIds.AllergiesPartID:
                     return Lines(finder.Search<PatientAllergyBLL>("", new Shared.Predicate("PATIENT_ID", Shared.Operator.Equal, enc.PatientId))
                         .Where(a => a.Active != false).Select(a => a.Description + (string.IsNullOrEmpty(a.Reaction) ? "" : " (" + a.Reaction + ")")));
