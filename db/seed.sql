@@ -27,6 +27,8 @@ VALUES ('General Note', '<p></p>', 1, 'seed', sysdate);
 INSERT INTO division (site_id, name, active, counseling, chart_template_id, create_user, create_date)
 VALUES (1, 'Medical Clinic', 1, 0, 1, 'seed', sysdate);
 UPDATE dravivel_user SET division_id = 1 WHERE user_name = 'admin';
+-- The admin user, a provider, may finalize the encounters he signs off (no screen sets it).
+UPDATE dravivel_user SET can_finalize = 1 WHERE user_name = 'admin';
 INSERT INTO division_access (dravivel_user_id, division_id, schedulable, web_schedulable, active, create_user, create_date)
 VALUES (1, 1, 1, 0, 1, 'seed', sysdate);
 
