@@ -325,11 +325,13 @@ namespace SelveMex.Common.BLL.Encounter.Charting.HTMLRenderer
                         ? finder.SafeLoad<Lookup.HealthResourceBLL>(h.HealthResourceId.Value)?.Name : null));
                 case ChartElementIds.VitalsPartID:
                     var byEncounter = new Shared.Predicate("ENCOUNTER_ID", Shared.Operator.Equal, enc.EncounterId);
-                    return Lines((enc.CodingTrans?.InTransaction == true
+                    // Each reading with its link to the vital's editor.
+                    return string.Concat((enc.CodingTrans?.InTransaction == true
                             ? finder.Search<VitalBLL>(enc.CodingTrans, "TIME_VITAL_ACQUIRED", false, byEncounter)
                             : finder.Search<VitalBLL>("TIME_VITAL_ACQUIRED", byEncounter))
-                        .Select(v => string.Format("{0:MM/dd/yy hh:mm tt} BP {1}/{2}, pulse {3}, temperature {4} {5}, weight {6} {7}, height {8} {9}",
-                            v.TimeVitalAcquired, v.Systolic, v.Diastolic, v.Pulse, v.Temperature, v.TempScale, v.Weight, v.UnitsWeight, v.Height, v.UnitsHeight)));
+                        .Select(v => Line(string.Format("{0:MM/dd/yy hh:mm tt} BP {1}/{2}, pulse {3}, temperature {4} {5}, weight {6} {7}, height {8} {9}",
+                            v.TimeVitalAcquired, v.Systolic, v.Diastolic, v.Pulse, v.Temperature, v.TempScale, v.Weight, v.UnitsWeight, v.Height, v.UnitsHeight))
+                            .Replace("</div>", " <a class=\"" + ChartAttributeValues.CommandLink + "\" cmd=\"" + ChartAttributeValues.EditVital + "\" arg=\"" + v.VitalId + "\">Edit</a></div>")));
                 case ChartElementIds.AllergiesPartID:
                     return Lines(finder.Search<PatientAllergyBLL>("", new Shared.Predicate("PATIENT_ID", Shared.Operator.Equal, enc.PatientId))
                         .Where(a => a.Active != false).Select(a => a.Description + (string.IsNullOrEmpty(a.Reaction) ? "" : " (" + a.Reaction + ")")));
