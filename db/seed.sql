@@ -27,6 +27,8 @@ VALUES ('General Note', '<p></p>', 1, 'seed', sysdate);
 INSERT INTO division (site_id, name, active, counseling, chart_template_id, create_user, create_date)
 VALUES (1, 'Medical Clinic', 1, 0, 1, 'seed', sysdate);
 UPDATE dravivel_user SET division_id = 1 WHERE user_name = 'admin';
+-- The admin user, a provider, may finalize the encounters he signs off (no screen sets it).
+UPDATE dravivel_user SET can_finalize = 1 WHERE user_name = 'admin';
 INSERT INTO division_access (dravivel_user_id, division_id, schedulable, web_schedulable, active, create_user, create_date)
 VALUES (1, 1, 1, 0, 1, 'seed', sysdate);
 
@@ -124,8 +126,9 @@ INSERT INTO referral_scope (name, active, create_user, create_date) VALUES
     ('Evaluate', 1, 'seed', sysdate), ('Evaluate and Treat', 1, 'seed', sysdate);
 INSERT INTO referral_contact_type (name, active, create_user, create_date) VALUES
     ('Phone', 1, 'seed', sysdate), ('Letter', 1, 'seed', sysdate);
-INSERT INTO task_tag (tag, task_type, requires_sign_off, active, default_criticality, create_user, create_date) VALUES
-    ('General', 2, 0, 1, 2, 'seed', sysdate), ('Review Lab Result', 4, 1, 1, 1, 'seed', sysdate);
+INSERT INTO task_tag (tag, task_type, requires_sign_off, active, default_criticality, sign_off_type, create_user, create_date) VALUES
+    ('General', 2, 0, 1, 2, NULL, 'seed', sysdate), ('Review Lab Result', 4, 1, 1, 1, 0, 'seed', sysdate),
+    ('Sign Off Encounter', 12, 1, 1, 1, 0, 'seed', sysdate);
 INSERT INTO patient_log_tag (tag, log_type, active, create_user, create_date) VALUES
     ('Phone Call', 0, 1, 'seed', sysdate), ('Clinical Note', 1, 1, 'seed', sysdate);
 INSERT INTO patient_alert_tag (tag, alert_type, default_criticality, active, create_user, create_date) VALUES
@@ -163,6 +166,16 @@ INSERT INTO clinical_code (type_discrim, code, code_type, code_source, descripti
 INSERT INTO health_resource (name, description, contents, file_name, restricted, active, create_user, create_date) VALUES
     ('Sore Throat Care', 'Caring for a sore throat at home', 'Rest, drink warm fluids and see the clinic again if the fever lasts more than three days.',
      'sore-throat.txt', 0, 1, 'seed', sysdate);
+-- A form to fill in an encounter, in its folder (its objects as the forms engine's XML), and a scenario that codes a
+-- diagnosis and orders a lab.
+INSERT INTO frm_group (name, create_user, create_date) VALUES ('Exams', 'seed', sysdate);
+INSERT INTO frm (frm_group_id, name, form_type, active, definition, create_user, create_date) VALUES
+    (1, 'Throat Exam', 0, 1, '<Form><CheckBox Id="fever" Text="Fever"><Selection SelectionID="1" SelectionValue="true" /><Selection SelectionID="2" SelectionValue="false" /></CheckBox><Text Id="tonsils" Text="Tonsils" /></Form>',
+     'seed', sysdate);
+INSERT INTO scenario (name, category, description, is_divisional, temporary, active, create_user, create_date) VALUES
+    ('Strep Throat', 'ENT', 'Pharyngitis with a rapid strep test', 1, 0, 1, 'seed', sysdate);
+INSERT INTO scenario_diagnosis (scenario_id, diagnostic_code_id, scenario_seq, create_user, create_date) VALUES (1, 1, 1, 'seed', sysdate);
+INSERT INTO scenario_code (scenario_id, code_id, units, type_discrim, create_user, create_date) VALUES (1, 2, 1, 'ScenarioLabBLL', 'seed', sysdate);
 
 -- The settings 006's services read, at their defaults.
 INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
