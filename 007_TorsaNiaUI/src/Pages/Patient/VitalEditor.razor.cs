@@ -365,8 +365,6 @@ namespace TorsaNia.UI.Pages.Patient
             {
                 ColorDict.Add(prop.Name, "black");
             }
-            // On its own route (/vital) no host supplies a Vital, and the editor shows nothing.
-            if (Vital is null) return;
             prefs = (await prefRepo.GetMany([PrefName.VitalEdit, PrefName.DefaultTemperatureSite])).Result;
             // New records are always editable, while existing ones need the VitalEdit access
             // preference. canEdit stays false until this line, so any render during the preference
@@ -584,7 +582,7 @@ namespace TorsaNia.UI.Pages.Patient
         }
         public void Dispose()
         {
-            if (Vital is not null) Vital.PropertyChanged -= PropertyChanged;
+            Vital.PropertyChanged -= PropertyChanged;
         }
     }
 }
