@@ -121,7 +121,8 @@ CREATE TABLE pref_def (
     name VARCHAR(100) PRIMARY KEY,
     pref_storage_type INT NOT NULL,
     label VARCHAR(200),
-    default_value VARCHAR(4000)
+    default_value VARCHAR(4000),
+    uses_division_of_source_object TINYINT(1) NOT NULL DEFAULT 0
 );
 
 CREATE TABLE preference (

@@ -192,6 +192,8 @@ INSERT INTO pref_def (name, pref_storage_type, label, default_value) VALUES
     ('EnableEncounterSummaryWebPortal', 2, 'Enable Encounter Summary Web Portal', 'false'),
     ('EnableWebEncounterSummaryReport', 2, 'Enable Web Encounter Summary Report', 'false'),
     ('OutboundReferralRequireDiagnosis', 2, 'Outbound Referral Requires Diagnosis', 'false');
+-- The encounter editor reads the web report's setting for the encounter it opens.
+UPDATE pref_def SET uses_division_of_source_object = 1 WHERE name = 'EnableWebEncounterSummaryReport';
 
 -- The general note's parts (the chart renderer's template XML).
 UPDATE chart_template SET template = '<ChartTemplate><Part id="Demographics" /><Part id="EncounterInfo" /><ChiefComplaintPart id="ChiefComplaint" /><Part id="Vitals" /><Part id="Allergies" /><Part id="Diagnosis" /><Part id="Procedures" /><Part id="Medications" /><Part id="Immunizations" /><Part id="Labs" /><Part id="Radiology" /><Part id="HealthResource" /></ChartTemplate>'

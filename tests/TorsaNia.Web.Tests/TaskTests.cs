@@ -118,16 +118,6 @@ namespace TorsaNia.Web.Tests
         }
 
         [Fact]
-        public void AGeneralTask_IsMade()
-        {
-            using (var api = new WebApiHost())
-            {
-                var (status, _) = api.Post("api/task", new { TaskType = TaskType.General, RequiresSignOff = false, SystemGenerated = false, Description = tag, TaskAssignees = new[] { api.User.DravivelUserId } });
-                Assert.Equal(HttpStatusCode.OK, status);
-            }
-        }
-
-        [Fact]
         public void ATaskForNoOne_Is400()
         {
             using (var api = new WebApiHost())

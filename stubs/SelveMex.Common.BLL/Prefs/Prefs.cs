@@ -54,9 +54,9 @@ namespace SelveMex.Common.BLL.Prefs
 
         public PrefLevel MaxLevel { get; set; } = PrefLevel.Institution;
 
-        /// <summary>Whether the value is read at the division of the record asked about (the encounter summary's web report, whose
-        /// value the division does not change here: its value is the one a user or the institution sets).</summary>
-        public bool UsesDivisionOfSourceObject => Name == "EnableWebEncounterSummaryReport";
+        /// <summary>Whether the value is read at the division of the record asked about (PREF_DEF says; the division does not
+        /// change the value here: it is the one a user or the institution sets).</summary>
+        public bool UsesDivisionOfSourceObject { get; set; }
     }
 
     /// <summary>The preference definitions, read once from PREF_DEF.</summary>
@@ -78,7 +78,7 @@ namespace SelveMex.Common.BLL.Prefs
         private static Dictionary<string, PrefDef> Read(string connectionString)
         {
             DataTable table = new BaseDAL(new DALConfig(connectionString))
-                .AdHocSelect("SELECT NAME, PREF_STORAGE_TYPE, LABEL, DEFAULT_VALUE FROM PREF_DEF", "PREF_DEF").Tables[0];
+                .AdHocSelect("SELECT NAME, PREF_STORAGE_TYPE, LABEL, DEFAULT_VALUE, USES_DIVISION_OF_SOURCE_OBJECT FROM PREF_DEF", "PREF_DEF").Tables[0];
             var result = new Dictionary<string, PrefDef>(StringComparer.OrdinalIgnoreCase);
             foreach (DataRow row in table.Rows)
             {
@@ -90,6 +90,7 @@ namespace SelveMex.Common.BLL.Prefs
                     PrefStorageType = type,
                     Label = row["LABEL"] as string,
                     DefaultValue = text == null ? null : Parse(type, text),
+                    UsesDivisionOfSourceObject = Convert.ToBoolean(row["USES_DIVISION_OF_SOURCE_OBJECT"]),
                 };
             }
             return result;
