@@ -4290,7 +4290,7 @@ CREATE VIEW task_finder_view AS
            m.description,
            m.due_date,
            m.task_type,
-           p.last_name || ', ' || p.first_name AS patient_display_name,
+           CASE WHEN p.patient_id IS NOT NULL THEN p.last_name || ', ' || p.first_name END AS patient_display_name,
            p.aka AS patient_aka,
            (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.in_progress_by_user_id) AS in_progress_by_user_display_name,
            (SELECT u.last_name || ', ' || u.first_name FROM dravivel_user u WHERE u.dravivel_user_id = m.created_by_user_id) AS create_user_display_name,

@@ -145,8 +145,29 @@ namespace SelveMex.Common.BLL.Task
             DravivelUserBLL user = CurrentUser();
             SignOffUserId = user?.DravivelUserId;
             SignOffDate = DateTime.Now;
+            AddToLog(user, comment);
+        }
+
+        private void AddToLog(DravivelUserBLL user, string comment)
+        {
             if (!string.IsNullOrEmpty(comment))
                 Log = (string.IsNullOrEmpty(Log) ? "" : Log + Environment.NewLine) + (user?.DisplayName ?? CommonFieldsSetter?.UserName) + ": " + comment;
+        }
+
+        /// <summary>The note added goes into the task's history (LOG); a task set in progress or complete records by whom, and when completed.</summary>
+        protected override void OnSaving(TransBLL trans)
+        {
+            base.OnSaving(trans);
+            DravivelUserBLL user = CurrentUser();
+            AddToLog(user, LogComment);
+            LogComment = null;
+            if (Status == TaskStatus.InProgress && (IsNew || IsModified(nameof(Status))))
+                InProgressByUserId = user?.DravivelUserId;
+            if (Status == TaskStatus.Complete && CompletedDate == null)
+            {
+                CompletedDate = DateTime.Now;
+                CompletedByUserId = user?.DravivelUserId;
+            }
         }
 
         private DravivelUserBLL CurrentUser()
