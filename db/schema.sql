@@ -121,6 +121,7 @@ CREATE TABLE pref_def (
     name VARCHAR(100) PRIMARY KEY,
     pref_storage_type INT NOT NULL,
     label VARCHAR(200),
+    category INT NOT NULL DEFAULT 0,
     default_value VARCHAR(4000),
     uses_division_of_source_object TINYINT(1) NOT NULL DEFAULT 0
 );
@@ -133,6 +134,7 @@ CREATE TABLE preference (
     int_value INT,
     string_value VARCHAR(4000),
     date_value DATETIME,
+    clob_value LONGTEXT,
     create_user VARCHAR(60), create_date DATETIME(6), update_user VARCHAR(60), update_date DATETIME(6),
     delete_user VARCHAR(60), delete_date DATETIME,
     CONSTRAINT uk_preference UNIQUE (name, pref_level, level_id)

@@ -40,5 +40,23 @@ namespace TorsaNia.Web.Tests
                 Assert.False((bool)body["enableWebEncounterSummaryReport"]);
             }
         }
+
+        [Fact]
+        public void AGridsLayoutControl_ReadsTheLayoutsDefinition_AndSavesALayoutPastFourThousandCharacters()
+        {
+            var layout = new JObject { ["Columns"] = new JArray(Enumerable.Range(0, 100).Select(i => new JObject { ["FieldName"] = "Column" + i, ["Width"] = "120px", ["Visible"] = true })) };
+            using (var api = new WebApiHost())
+            {
+                var (defStatus, def) = api.Get("api/pref/PatientApptListLayoutPA/def");
+                var (saveStatus, _) = api.Post("api/pref", new { PrefName = "PatientApptListLayoutPA", PrefLevel = 6, RecordId1 = 1, Value = layout });
+                var (status, body) = api.Get("api/pref?PrefName=PatientApptListLayoutPA&PrefLevel=6&RecordId1=1");
+
+                Assert.Equal(HttpStatusCode.OK, defStatus);
+                Assert.Equal("PatientApptListLayoutPA", (string)def["name"]);
+                Assert.Equal(HttpStatusCode.OK, saveStatus);
+                Assert.True(layout.ToString().Length > 4000);
+                Assert.Equal(layout.ToString(), (string)body["patientApptListLayoutPA"]);
+            }
+        }
     }
 }

@@ -24,6 +24,8 @@ namespace SelveMex.Common.BLL.Prefs
         [PropertyDescription(FieldName = "INT_VALUE")] public int? IntValue { get; set; }
         [PropertyDescription(FieldName = "STRING_VALUE", MaxLength = 4000)] public string StringValue { get; set; }
         [PropertyDescription(FieldName = "DATE_VALUE")] public DateTime? DateValue { get; set; }
+        /// <summary>The value of a Clob preference (a saved layout and the like), past the 4000 characters of STRING_VALUE.</summary>
+        [PropertyDescription(FieldName = "CLOB_VALUE")] public string ClobValue { get; set; }
 
         /// <summary>The value in the form the definition's storage type gives it (a bool is kept in IntValue).</summary>
         public object GetValue(PrefStorageType type)
@@ -33,6 +35,7 @@ namespace SelveMex.Common.BLL.Prefs
                 case PrefStorageType.Int: return IntValue;
                 case PrefStorageType.Bool: return IntValue.HasValue ? IntValue != 0 : (bool?)null;
                 case PrefStorageType.Date: return DateValue;
+                case PrefStorageType.Clob: return ClobValue;
                 default: return StringValue;
             }
         }
@@ -45,6 +48,19 @@ namespace SelveMex.Common.BLL.Prefs
         public PrefStorageType PrefStorageType { get; set; }
 
         public string Label { get; set; }
+
+        /// <summary>The group the preference screen shows it in (PREF_DEF's CATEGORY).</summary>
+        public PrefCategory Category { get; set; }
+
+        public string SubCategory { get; set; }
+
+        public string Hint { get; set; }
+
+        public bool ExternalStorage { get; set; }
+
+        public bool MustHaveValue { get; set; }
+
+        public bool HideFromPrefsScreen { get; set; }
 
         /// <summary>The default in the storage type's form (int, bool, DateTime or string).</summary>
         public object DefaultValue { get; set; }
@@ -78,7 +94,7 @@ namespace SelveMex.Common.BLL.Prefs
         private static Dictionary<string, PrefDef> Read(string connectionString)
         {
             DataTable table = new BaseDAL(new DALConfig(connectionString))
-                .AdHocSelect("SELECT NAME, PREF_STORAGE_TYPE, LABEL, DEFAULT_VALUE, USES_DIVISION_OF_SOURCE_OBJECT FROM PREF_DEF", "PREF_DEF").Tables[0];
+                .AdHocSelect("SELECT NAME, PREF_STORAGE_TYPE, LABEL, CATEGORY, DEFAULT_VALUE, USES_DIVISION_OF_SOURCE_OBJECT FROM PREF_DEF", "PREF_DEF").Tables[0];
             var result = new Dictionary<string, PrefDef>(StringComparer.OrdinalIgnoreCase);
             foreach (DataRow row in table.Rows)
             {
@@ -89,6 +105,7 @@ namespace SelveMex.Common.BLL.Prefs
                     Name = (string)row["NAME"],
                     PrefStorageType = type,
                     Label = row["LABEL"] as string,
+                    Category = (PrefCategory)Convert.ToInt32(row["CATEGORY"]),
                     DefaultValue = text == null ? null : Parse(type, text),
                     UsesDivisionOfSourceObject = Convert.ToBoolean(row["USES_DIVISION_OF_SOURCE_OBJECT"]),
                 };
@@ -284,6 +301,7 @@ namespace SelveMex.Common.BLL.Prefs
                 case PrefStorageType.Int: pref.IntValue = Convert.ToInt32(value, CultureInfo.InvariantCulture); break;
                 case PrefStorageType.Bool: pref.IntValue = Convert.ToBoolean(value, CultureInfo.InvariantCulture) ? 1 : 0; break;
                 case PrefStorageType.Date: pref.DateValue = Convert.ToDateTime(value, CultureInfo.InvariantCulture); break;
+                case PrefStorageType.Clob: pref.ClobValue = Convert.ToString(value, CultureInfo.InvariantCulture); break;
                 default: pref.StringValue = Convert.ToString(value, CultureInfo.InvariantCulture); break;
             }
             pref.Save();
