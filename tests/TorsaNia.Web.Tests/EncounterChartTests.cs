@@ -84,20 +84,25 @@ namespace TorsaNia.Web.Tests
         }
 
         [Fact]
-        public void ADiagnosisLinkedToARadiologyOrder_IsListedWithTheOrder()
+        public void ARadiologyOrderNewFromItsCode_SavedAsGiven_IsListedRoutineWithItsLinkedDiagnosis()
         {
             PatientBLL patient = TestData.Patient(tag);
             RadiologyCodeBLL code = TestData.ClinicalCode<RadiologyCodeBLL>(tag.Substring(0, 8), tag + " knee x-ray", ClinicalCodeType.Radiology);
             using (var api = new WebApiHost())
             {
                 JToken encounter = TestData.OpenEncounter(api, patient);
-                JToken after = api.Post("api/Radiology", InNote(encounter, new { EncounterId = encounter["encounterId"], ClinicalCodeId = code.ClinicalCodeId, RequestStatus = default(RadRequestStatus), TestDate = DateTime.Today, ShowOnStatement = false })).Body;
+                // The new order as the editor gets it from the code, sent back with the test date entered.
+                JToken order = api.Get("api/Radiology/newFromCode/" + code.ClinicalCodeId + "/" + encounter["encounterId"]).Body;
+                order["testDate"] = DateTime.Today;
+                var (status, after) = api.Post("api/Radiology", InNote(encounter, order));
+                Assert.Equal(HttpStatusCode.OK, status);
                 // The seeded diagnostic code 1 is J02.9.
                 after = api.Post("api/Diagnosis", InNote(after, new { DiagnosticCodeId = 1 })).Body;
 
                 var link = new { EncounterId = encounter["encounterId"], DiagnosisId = after["diagnoses"].Single()["diagnosisId"], ClinicalCodeId = after["radiologyOrders"].Single()["radiologyId"], CodeType = ClinicalCodeType.Radiology, Add = true };
                 Assert.Equal(HttpStatusCode.OK, api.Post("api/Diagnosis/LinkDiag", link).Status);
-                Assert.Equal("J02.9", (string)api.Get("api/RadiologyFinderView?PatientId=" + patient.PatientId).Body.Single()["diagnosis"]);
+                var found = api.Get("api/RadiologyFinderView?PatientId=" + patient.PatientId).Body.Single();
+                Assert.Equal(new object[] { "J02.9", (int)RadRequestStatus.Routine }, new object[] { (string)found["diagnosis"], (int?)found["requestStatus"] });
             }
         }
 

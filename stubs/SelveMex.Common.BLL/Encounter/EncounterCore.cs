@@ -365,6 +365,7 @@ namespace SelveMex.Common.BLL.Encounter
             rad.Restricted = code.Restricted ?? false;
             rad.ShowOnStatement = code.ShowOnStatement ?? false;
             rad.BillStatus = default(BillStatus);
+            rad.RequestStatus = default(RadRequestStatus);
             return rad;
         }
     }
