@@ -1,5 +1,9 @@
 using Bunit;
+using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.DependencyInjection;
+using TorsaNia.UI.Code.Encounter;
 using TorsaNia.UI.Pages.Patient.Encounter;
+using TorsaNia.UI.Pages.Patient.Encounter.Coding.DiagCodeList;
 using Xunit;
 
 namespace TorsaNia.UI.Tests.Patient;
@@ -32,5 +36,30 @@ public class PatientEncounterTests : PatientScreenTestContext
         page.FindAll("button").Single(b => b.TextContent.Trim() == "Ok").Click();
 
         page.WaitForAssertion(() => Assert.Contains("cleared to play", SentBody("PUT", "Encounter")));
+    }
+
+    [Fact]
+    public async Task AnOrderPickedInServicesAndOrders_LinksTheDiagnosisCheckedToIt()
+    {
+        AllowAll();
+        Api.Answer("Encounter/91", """
+            { "encounterId": 91, "patientId": 5, "diagnoses": [ { "diagnosisId": 7, "code": "J02.9", "description": "Acute pharyngitis, unspecified", "encounterSeq": 1 } ],
+              "radiologyOrders": [ { "radiologyId": 44, "encounterId": 91, "code": "71046", "description": "Chest x-ray, 2 views" } ] }
+            """);
+        Api.Answer("Diagnosis/GetLinkedDiags", "[]");
+        Api.Answer("Diagnosis/LinkDiag", "{}");
+        var encounterSvc = Services.GetRequiredService<IEncounterSvc>();
+        await encounterSvc.Load(91);
+
+        var page = RenderInModalHost<CascadingValue<IEncounterSvc>>(("Value", encounterSvc),
+            ("ChildContent", (RenderFragment)(b => { b.OpenComponent<DiagCodeList>(0); b.CloseComponent(); })));
+        WaitForText(page, "71046");
+        Assert.True(page.Find("input[type=checkbox]").HasAttribute("disabled"));
+
+        // The x-ray picked in the tree: its diagnoses can be checked, and the one checked is linked to it.
+        await page.InvokeAsync(() => page.FindAll("span[role=button]").First(s => s.TextContent.Contains("71046")).Click());
+        page.WaitForAssertion(() => Assert.False(page.Find("input[type=checkbox]").HasAttribute("disabled")));
+        page.Find("input[type=checkbox]").Change(true);
+        page.WaitForAssertion(() => Assert.Contains("\"clinicalCodeId\":44", SentBody("POST", "Diagnosis/LinkDiag")));
     }
 }
