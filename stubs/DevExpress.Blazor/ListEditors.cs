@@ -153,6 +153,8 @@ namespace DevExpress.Blazor
             else
             {
                 var index = items.FindIndex(i => IsValue(i, Value));
+                // No item of the value: the one whose text is the bound Text (a lookup bound by its text).
+                if (index < 0 && Text != null) index = items.FindIndex(i => TextOf(i) == Text);
                 builder.OpenElement(10, "select");
                 builder.AddAttribute(11, "class", Css("form-select", InputCssClass));
                 builder.AddAttribute(12, "disabled", !Enabled || ReadOnly);
