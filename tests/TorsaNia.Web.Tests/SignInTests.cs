@@ -12,6 +12,7 @@ using Newtonsoft.Json;
 using Ninject;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.AuditTrail;
+using SelveMex.Common.BLL.PAInterop;
 using SelveMex.Common.Shared;
 using TorsaNia.Common.BLL.Logon;
 using TorsaNia.Shared.Models.Error;
@@ -41,14 +42,19 @@ namespace TorsaNia.Web.Tests
             return (IKernel)typeof(NinjectWebCommon).GetMethod("CreateKernel", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
         }
 
-        private HttpResponseMessage Login(string password)
+        private LoginController Controller(string path)
         {
             LoginController controller = kernel.Get<LoginController>();
-            controller.Request = new HttpRequestMessage(HttpMethod.Post, "https://127.0.0.1:8443/api/login");
+            controller.Request = new HttpRequestMessage(HttpMethod.Post, "https://127.0.0.1:8443/" + path);
             controller.Request.SetConfiguration(new HttpConfiguration());
             // Behind nginx every request reaches the application from this machine.
             controller.Request.Properties[HttpPropertyKeys.IsLocalKey] = new Lazy<bool>(() => true);
-            return controller.Login(new LoginModel
+            return controller;
+        }
+
+        private HttpResponseMessage Login(string password)
+        {
+            return Controller("api/login").Login(new LoginModel
             {
                 UserName = "admin",
                 Password = password,
@@ -95,6 +101,35 @@ namespace TorsaNia.Web.Tests
             Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
             Assert.Equal(new[] { "Invalid User Name or Password" }, Body<ErrorsModel>(response).OtherErrors);
             Assert.Equal(before + 1, failures());
+        }
+
+        /// <summary>POST api/login/p5 with the password and the nonce the P5 host wrote for the user.</summary>
+        private HttpResponseMessage LoginP5(string nonce) =>
+            Controller("api/login/p5").Login(new P5LoginModel
+            {
+                UserName = "admin",
+                Password = "TorsaNia1",
+                Nonce = nonce,
+                ClientId = config.ServerUIClientId,
+                ClientSecret = config.ServerUISecret
+            });
+
+        [Fact]
+        public void LoginP5_WithTheNonceWrittenForTheUser_GivesAToken_AndRefusesAWrongOne()
+        {
+            NonceBLL nonce = TestData.Factory.Create<NonceBLL>();
+            nonce.NonceValue = Guid.NewGuid().ToString("N");
+            nonce.UserName = "admin";
+            nonce.ExpirationDate = DateTime.Now.AddMinutes(5);
+            nonce.Save();
+
+            HttpResponseMessage wrong = LoginP5(nonce.NonceValue + "x");
+            HttpResponseMessage right = LoginP5(nonce.NonceValue);
+
+            Assert.Equal(HttpStatusCode.BadRequest, wrong.StatusCode);
+            Assert.Equal(new[] { "Invalid Nonce" }, Body<ErrorsModel>(wrong).OtherErrors);
+            Assert.Equal(HttpStatusCode.OK, right.StatusCode);
+            Assert.Equal("admin", Body<LoginSuccessResult>(right).UserName);
         }
     }
 }
