@@ -166,6 +166,42 @@ INSERT INTO clinical_code (type_discrim, code, code_type, code_source, descripti
 INSERT INTO health_resource (name, description, contents, file_name, restricted, active, create_user, create_date) VALUES
     ('Sore Throat Care', 'Caring for a sore throat at home', 'Rest, drink warm fluids and see the clinic again if the fever lasts more than three days.',
      'sore-throat.txt', 0, 1, 'seed', sysdate);
+-- Drugs and local inventory. The drug finder's drugs (MEDICATION_FINDER_VIEW; its TYPE is the drug database's
+-- level, FDBDrugType: 0 name, 1 name and form, 2 name, form and strength, 3 package; its MEDICATION_TYPE the
+-- finder that offers it: 0 in-house, 1 outside pharmacy, 2 local inventory), which the drug database stand-in
+-- searches too: amoxicillin at each level for outside pharmacies, ibuprofen from the in-house pharmacy, and
+-- cephalexin kept in local inventory by its code (the same MEDID), with a lot of 100 capsules on hand.
+INSERT INTO clinical_code (type_discrim, code, code_type, code_source, description, short_description, fee, show_on_statement,
+                           searchable, active, restricted, billable, units, package_size, on_hand, default_days_supply,
+                           default_refills, default_sig, default_quantity, medid, pmid, labeler, custom_medication,
+                           include_in_local_inventory, create_user, create_date) VALUES
+    ('LocalInventoryMedCodeBLL', '00093-3147-01', 4, 0, 'Cephalexin 500 mg capsule, bottle of 100', 'Cephalexin 500 mg capsule', 12.00, 1,
+     1, 1, 0, 1, 'capsule', 100, 100, 10, 1, 'Take 1 capsule by mouth 4 times a day for 10 days', 40, 30001, '93314701', 'Teva', 0,
+     1, 'seed', sysdate);
+INSERT INTO li_lot (starting_units, clinical_code_id, remaining_units, date_received, expiration_date, supplier, lot_number, cost, active,
+                    create_user, create_date)
+    SELECT 100, clinical_code_id, 100, sysdate, DATE '2030-12-31', 'Teva', 'CX2401', 0.20, 1, 'seed', sysdate
+    FROM clinical_code WHERE type_discrim = 'LocalInventoryMedCodeBLL' AND medid = 30001;
+INSERT INTO medication_finder_view (medid, description, sig, refills, days_supply, quantity, quantity_units, pmid, type, ndc, form,
+                                    strength, route, package_description, labeler, package_size, fee, on_hand, clinical_code_id,
+                                    code, input_code, medication_type, dispensable_description, billable, show_on_statement, custom) VALUES
+    (10001, 'Amoxicillin', NULL, NULL, NULL, NULL, NULL, NULL, 0, NULL, NULL,
+     NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1, NULL, 0, 0, 0),
+    (10002, 'Amoxicillin oral capsule', NULL, NULL, NULL, NULL, NULL, NULL, 1, NULL, 'capsule',
+     NULL, 'oral', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1, NULL, 0, 0, 0),
+    (10003, 'Amoxicillin 500 mg capsule', 'Take 1 capsule by mouth 3 times a day for 10 days', 0, 10, 30, 'capsule', NULL, 2, NULL, 'capsule',
+     '500 mg', 'oral', NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL, 1, 'Amoxicillin 500 mg capsule', 0, 0, 0),
+    (10004, 'Amoxicillin 500 mg capsule, bottle of 30', 'Take 1 capsule by mouth 3 times a day for 10 days', 0, 10, 30, 'capsule', '93310905', 3, '00093-3109-05', 'capsule',
+     '500 mg', 'oral', 'bottle, 30', 'Teva', 30, NULL, NULL, NULL, '00093-3109-05', NULL, 1, 'Amoxicillin 500 mg capsule', 0, 0, 0),
+    (20001, 'Ibuprofen 400 mg tablet', 'Take 1 tablet by mouth every 6 hours as needed for pain', 0, 5, 20, 'tablet', NULL, 2, NULL, 'tablet',
+     '400 mg', 'oral', NULL, NULL, NULL, 6.00, NULL, NULL, NULL, NULL, 0, 'Ibuprofen 400 mg tablet', 1, 1, 0);
+INSERT INTO medication_finder_view (medid, description, sig, refills, days_supply, quantity, quantity_units, pmid, type, ndc, form,
+                                    strength, route, package_description, labeler, package_size, fee, on_hand, clinical_code_id,
+                                    code, input_code, medication_type, dispensable_description, billable, show_on_statement, custom)
+    SELECT medid, description, default_sig, default_refills, default_days_supply, default_quantity, units, pmid, 3, code, 'capsule',
+           '500 mg', 'oral', 'bottle, 100', labeler, package_size, fee, on_hand, clinical_code_id,
+           code, NULL, 2, short_description, billable, show_on_statement, custom_medication
+    FROM clinical_code WHERE type_discrim = 'LocalInventoryMedCodeBLL' AND medid = 30001;
 -- A form to fill in an encounter, in its folder (its objects as the forms engine's XML), and a scenario that codes a
 -- diagnosis and orders a lab.
 INSERT INTO frm_group (name, create_user, create_date) VALUES ('Exams', 'seed', sysdate);

@@ -39,6 +39,8 @@ namespace SelveMex.Common.Reg
             Bind<IDradaraFollowUpProcessor>().To<DradaraFollowUpProcessorV2>();
             // Its answers hold for one user, so it lives for one request.
             Bind<IRestrictedAccessCache>().To<RestrictedAccessCache>().InRequestScope();
+            // The drug database's search (static) reads the drug finder's drugs with a finder of the kernel.
+            BLL.FDB.DrugSearch.Finder = () => Kernel.Get<IEntityFinder>();
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the drug database's search arguments, search results and dosing instructions (sigs), as the models copy them, and its search (no drug database is reached: nothing is found).
+// Stand-in for the drug database's search arguments, search results and dosing instructions (sigs), as the models copy them, and its search (no drug database is reached: it searches the drugs of the drug finder, MEDICATION_FINDER_VIEW, at the level asked).
 namespace SelveMex.Common.BLL.FDB
 {
     public class DrugSearchArgs
@@ -48,14 +48,60 @@ namespace SelveMex.Common.BLL.FDB
 
 namespace SelveMex.Common.BLL.FDB
 {
+    using System;
     using System.Collections.Generic;
+    using System.Linq;
+    using SelveMex.Common.BLL.Medication;
+    using SelveMex.Common.Shared;
 
-    /// <summary>The drug database's search: no drug database is reached here, so no drug is found.</summary>
+    /// <summary>
+    /// The drug database's search: no drug database is reached here, so it answers from the drugs of the
+    /// drug finder (MEDICATION_FINDER_VIEW), whose TYPE is the level of each; a drug's MEDID stands for its id
+    /// at that level (MnId for a name, RdfmId for a name and form, MedId for a strength or package).
+    /// </summary>
     public static class DrugSearch
     {
-        public static List<DrugSearchResult> Search(DrugSearchArgs args) => new List<DrugSearchResult>();
+        /// <summary>The finder the search reads with; set by the framework's registration module.</summary>
+        public static Func<IEntityFinder> Finder { get; set; }
+
+        /// <summary>The drugs of the level asked whose name begins with the text (holds it anywhere, or whose NDC begins with it, in an expanded search).</summary>
+        public static List<DrugSearchResult> Search(DrugSearchArgs args)
+        {
+            var text = new Predicate(true);
+            if (args.ExpandedSearch)
+            {
+                text.Predicates.Add(new Predicate("DESCRIPTION", Operator.Like, "%" + args.SearchText + "%"));
+                text.Predicates.Add(new Predicate("NDC", Operator.BeginsWith, args.SearchText, Connector.Or));
+            }
+            else
+                text.Predicates.Add(new Predicate("DESCRIPTION", Operator.BeginsWith, args.SearchText));
+            return Finder().Search<MedicationFinderView>("DESCRIPTION", new Predicate("TYPE", Operator.Equal, args.Type), text)
+                .Select(ResultOf).ToList();
+        }
 
         /// <summary>The drug medId; null when the database does not have it.</summary>
-        public static DrugSearchResult SafeLoad(int? medId) => null;
+        public static DrugSearchResult SafeLoad(int? medId)
+        {
+            MedicationFinderView view = medId.HasValue ? Finder().SafeLoad<MedicationFinderView>(medId.Value) : null;
+            return view == null ? null : ResultOf(view);
+        }
+
+        private static DrugSearchResult ResultOf(MedicationFinderView v) => new DrugSearchResult
+        {
+            Description = v.Description,
+            DispensableDescription = v.DispensableDescription,
+            MnId = v.Type == FDBDrugType.DrugName ? v.Medid : null,
+            RdfmId = v.Type == FDBDrugType.RoutedDoseFormDrug ? v.Medid : null,
+            MedId = v.Type >= FDBDrugType.DispensableDrug ? v.Medid : null,
+            PmId = v.Pmid,
+            Type = v.Type,
+            NDC = v.NDC,
+            Form = v.Form,
+            Strength = v.Strength,
+            Route = v.Route,
+            PackageDescription = v.PackageDescription,
+            PackageSize = v.PackageSize,
+            LabelerName = v.Labeler,
+        };
     }
 }
