@@ -152,18 +152,21 @@ namespace SelveMex.Common.BLL.Medication
     public class MedicationFactory
     {
         private readonly IEntityFactory entityFactory;
+        private readonly User.DravivelUserBLL currentUser;
 
-        public MedicationFactory(IEntityFactory entityFactory)
+        public MedicationFactory(IEntityFactory entityFactory, [Shared.DI.CurrentUser] User.DravivelUserBLL currentUser)
         {
             this.entityFactory = entityFactory;
+            this.currentUser = currentUser;
         }
 
-        /// <summary>A custom medication ordered today.</summary>
+        /// <summary>A custom medication ordered today by the current user.</summary>
         public MedicationBLL CreateDefault()
         {
             var med = entityFactory.Create<MedicationBLL>();
             med.Status = MedicationStatus.Active;
             med.OrderDate = DateTime.Now;
+            med.OrderingUserId = currentUser?.DravivelUserId;
             med.StartDate = DateTime.Today;
             med.Custom = true;
             med.Restricted = false;
