@@ -3602,7 +3602,8 @@ CREATE VIEW lab_finder_view AS
            m.collect_date,
            m.collected_by,
            m.performed_date,
-           m.result_status,
+           COALESCE(m.result_status, (SELECT r.lab_result_status FROM lab_result r WHERE r.lab_id = m.lab_id AND r.delete_date IS NULL
+             ORDER BY r.result_date DESC, r.lab_result_id DESC LIMIT 1)) AS result_status,
            CASE WHEN m.note IS NULL THEN 0 ELSE 1 END AS has_notes,
            CASE WHEN EXISTS (SELECT 1 FROM patient_image i WHERE i.lab_id = m.lab_id) THEN 'Yes' END AS has_images,
            e.encounter_date AS encounter_date,

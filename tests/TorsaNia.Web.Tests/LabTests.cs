@@ -63,6 +63,20 @@ namespace TorsaNia.Web.Tests
         }
 
         [Fact]
+        public void Labs_ShowTheStatusOfTheirSavedResult()
+        {
+            PatientBLL patient = TestData.Patient(tag);
+            using (var api = new WebApiHost())
+            {
+                LabBLL lab = Lab(patient, api.User.DravivelUserId.Value);
+
+                Assert.Equal(HttpStatusCode.OK, api.Post("api/LabResult", new { LabId = lab.LabId, LabResultStatus = "Final", ResultDate = new DateTime(2024, 2, 4) }).Status);
+
+                Assert.Equal("Final", (string)api.Get("api/LabFinderView?PatientId=" + patient.PatientId).Body.Single()["resultStatus"]);
+            }
+        }
+
+        [Fact]
         public void Labs_OfARestrictedPatient_AreRefusedToAUserWithoutRestrictedAccess()
         {
             PatientBLL patient = TestData.Patient(tag, restricted: true);
