@@ -118,7 +118,7 @@ namespace SelveMex.Common.UI.Report.Referrals
         public void PrintToStream(Stream stream, int referralOutboundId)
         {
             ReferralOutboundBLL referral = Finder.Load<ReferralOutboundBLL>(referralOutboundId);
-            PatientPdf("Outbound Referral", referral.PatientId).Record(referral).Save(stream);
+            PatientPdf("Outbound Referral", referral.PatientId).Record(Finder.Load<ReferralOutboundView>(referralOutboundId)).Save(stream);
         }
     }
 }
