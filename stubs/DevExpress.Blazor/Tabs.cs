@@ -93,6 +93,10 @@ namespace DevExpress.Blazor
 
         [Parameter] public string Text { get; set; }
         [Parameter] public bool Visible { get; set; } = true;
+        [Parameter] public RenderFragment ChildContent { get; set; }
+
+        // A tab's content is its header, drawn in place of Text and carrying its own clicks; a tab page's content is its page.
+        protected virtual RenderFragment Header => ChildContent;
 
         protected override void OnInitialized() => Tabs?.Register(this);
 
@@ -104,6 +108,12 @@ namespace DevExpress.Blazor
             var active = Tabs.IndexOf(this) == Tabs.ActiveTabIndex;
             builder.OpenElement(0, "li");
             builder.AddAttribute(1, "class", "nav-item");
+            if (Header != null)
+            {
+                builder.AddContent(9, Header);
+                builder.CloseElement();
+                return;
+            }
             builder.OpenElement(2, "button");
             builder.AddAttribute(3, "type", "button");
             builder.AddAttribute(4, "role", "tab");
@@ -120,6 +130,6 @@ namespace DevExpress.Blazor
 
     public class DxTabPage : DxTab
     {
-        [Parameter] public RenderFragment ChildContent { get; set; }
+        protected override RenderFragment Header => null;
     }
 }
