@@ -32,6 +32,8 @@ namespace TorsaNia.Web.Tests
         public void Encounter_Opened_IsListedForThePatientAndReadWithItsChartNote()
         {
             PatientBLL patient = TestData.Patient(tag);
+            patient.Gender = Gender.Male;
+            patient.Save();
             using (var api = new WebApiHost())
             {
                 int id = (int)TestData.OpenEncounter(api, patient)["encounterId"];
@@ -42,6 +44,7 @@ namespace TorsaNia.Web.Tests
                 Assert.Equal(HttpStatusCode.OK, status);
                 Assert.NotNull((int?)encounter["encounterNoteId"]);
                 Assert.False((bool)encounter["locked"]);
+                Assert.Contains(", Male</div>", (string)encounter["encounterNote"]);
             }
         }
 

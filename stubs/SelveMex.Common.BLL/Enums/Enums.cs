@@ -3596,6 +3596,7 @@ namespace SelveMex.Common.BLL
         [Description("Other")]
         Other,
         // The other name callers give a male.
+        [Description("Male")]
         Males = Male,
     }
 

@@ -17,6 +17,7 @@ using SelveMex.Common.BLL.Patient;
 using SelveMex.Common.BLL.Prefs;
 using SelveMex.Common.BLL.User;
 using SelveMex.Common.Shared.Exceptions;
+using SelveMex.Common.Shared.Util;
 
 namespace SelveMex.Common.BLL.Encounter.Charting
 {
@@ -300,7 +301,7 @@ namespace SelveMex.Common.BLL.Encounter.Charting.HTMLRenderer
                 case ChartElementIds.DemographicPartID:
                     PatientBLL pat = enc.PatientId.HasValue ? finder.SafeLoad<PatientBLL>(enc.PatientId.Value) : null;
                     return pat == null ? "" : Line(pat.DisplayName + (pat.DateOfBirth.HasValue ? ", born " + pat.DateOfBirth.Value.ToString("MM/dd/yyyy") : "")
-                                                   + (pat.Gender.HasValue ? ", " + pat.Gender : ""));
+                                                   + (pat.Gender.HasValue ? ", " + pat.Gender.Value.GetEnumDescription() : ""));
                 case ChartElementIds.EncounterPartID:
                     DravivelUserBLL provider = enc.ProviderId.HasValue ? finder.SafeLoad<DravivelUserBLL>(enc.ProviderId.Value) : null;
                     return Line(string.Format("{0:MM/dd/yyyy hh:mm tt} {1}", enc.EncounterDate, enc.EncounterType))
