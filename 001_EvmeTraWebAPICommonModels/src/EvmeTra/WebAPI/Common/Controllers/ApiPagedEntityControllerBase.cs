@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Net;
 using System.Net.Http;
 using System.Web.Http;
 using SelveMex.Common.BLL;
@@ -37,6 +38,8 @@ namespace EvmeTra.WebAPI.Common.Controllers
         [HttpGet]
         public virtual HttpResponseMessage Get([FromUri] TPagedSearchArg searchArgs)
         {
+            if (searchArgs == null)
+                return Request.CreateResponse(HttpStatusCode.BadRequest);
             if (!searchArgs.Validate())
                 return responseMaker.CreateBadRequestResponse(Request, searchArgs);
 
