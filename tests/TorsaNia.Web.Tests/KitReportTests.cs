@@ -74,6 +74,23 @@ namespace TorsaNia.Web.Tests
         }
 
         [Fact]
+        public void KitExpiration_LeavesOutALotExpiringOnTheDayAfterTheLastDay()
+        {
+            var start = new DateTime(2031, 4, 1);
+            var stop = new DateTime(2031, 4, 30);
+            using (TransBLL t = new TransFactory(TestDb.ConnectionString).CreateTrans())
+            {
+                // Lot expiration dates are days: the lot of the day after the stop is stored at its midnight.
+                string last = Kit(t, "last", null, Lot(t, tag + "L", stop), start);
+                Kit(t, "nextday", null, Lot(t, tag + "N", stop.AddDays(1)), start);
+
+                DataSet ds = new KitExpirationDAL(new DALConfig(TestDb.ConnectionString)).GetKits(t.TransDAL, start, stop);
+
+                Assert.Equal(new[] { last }, OwnRows(ds).Select(r => (string)r["kit_name"]));
+            }
+        }
+
+        [Fact]
         public void KitRecall_ListsTheLotsFillsFromTheFirstDayThroughTheWholeLastDay()
         {
             var from = new DateTime(2031, 5, 1);

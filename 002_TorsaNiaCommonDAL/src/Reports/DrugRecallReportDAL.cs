@@ -74,7 +74,7 @@ namespace TorsaNia.Common.DAL.Reports
                 // the next.
                 sh.AddPredicate(
                     new Predicate(
-                        "TRANSACTION_DATE", Operator.LessThanEqual, toDate.Value.AddDays(1).Date));
+                        "TRANSACTION_DATE", Operator.LessThan, toDate.Value.AddDays(1).Date));
             }
 
             

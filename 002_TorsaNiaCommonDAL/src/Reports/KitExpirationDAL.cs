@@ -62,7 +62,7 @@ namespace TorsaNia.Common.DAL.Reports
                 // 00:00 on the next.
                 sh.AddPredicate(
                     new Predicate(
-                        "EXPIRATION_DATE", Operator.LessThanEqual, expirationStop.Value.AddDays(1).Date));
+                        "EXPIRATION_DATE", Operator.LessThan, expirationStop.Value.AddDays(1).Date));
             }
 
             
