@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using HtmlAgilityPack;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Encounter;
@@ -100,7 +101,9 @@ namespace TorsaNia.Common.BLL.Encounter.Charting
                 throw new DravivelException("Could not find lock message for " + associateTag + " within part with id " + partId + ".");
 
             // Validate if the lock message has been changed since the client did the original GET
-            if (lockMsgNode.InnerHtml?.ToLower() != originalLockMsg?.ToLower())
+            // Compared as text: the client sends the message as the browser writes it, which
+            // may spell the encoded display name differently.
+            if (WebUtility.HtmlDecode(lockMsgNode.InnerHtml)?.ToLower() != WebUtility.HtmlDecode(originalLockMsg)?.ToLower())
                 return new LockPartNoteResult() { Status = LockPartNoteResultStatus.PartModifiedByAnotherUser };
 
             // Validate if the note area is locked
@@ -126,7 +129,7 @@ namespace TorsaNia.Common.BLL.Encounter.Charting
                 // LockMessage is a format string. Slot {0} gets the user's display name and {1}
                 // gets the supplied time, so a template that uses other slots would throw a
                 // FormatException.
-                lockMsgNode.InnerHtml = string.Format(lockOpts.LockMessage, user.FullDisplayName, now);
+                lockMsgNode.InnerHtml = string.Format(lockOpts.LockMessage, WebUtility.HtmlEncode(user.FullDisplayName), now);
                 lockCmdNode.SetAttributeValue(ChartAttributeNames.LockedBy, user.UserName);
             }
             // when unlock the note, we need to check whether the note is locked by the current user.
@@ -252,7 +255,7 @@ namespace TorsaNia.Common.BLL.Encounter.Charting
             signOffStr += " by ";
             // The timestamp uses the service clock, not the task. For example, 14:05 on 3 Jan 2024
             // is shown as "01/03/24 02:05 PM".
-            signOffStr += string.Format("{0} on {1:MM/dd/yy hh:mm tt}", currentUser.FullDisplayName, timeSvc.Now);
+            signOffStr += string.Format("{0} on {1:MM/dd/yy hh:mm tt}", WebUtility.HtmlEncode(currentUser.FullDisplayName), timeSvc.Now);
             newNode.InnerHtml = signOffStr;
             signOffSectionNode.AppendChild(newNode);
 
