@@ -146,11 +146,17 @@ namespace TorsaNia.Common.BLL.Encounter
 
             // Check Providers
             if (!CheckProviders(res, arg, currentUser))
+            {
+                res.EncounterNote?.ReleaseLock();
                 return res;
+            }
 
             // Check patient plan
             if (arg.PatientPlanId.HasValue && finder.SafeLoad<_PatientPlan>(arg.PatientPlanId.Value)?.PatientId != res.Encounter.PatientId)
+            {
+                res.EncounterNote?.ReleaseLock();
                 return res.SetError(new ValidationErrors("Invalid Patient Plan"));
+            }
 
             return res;
         }
