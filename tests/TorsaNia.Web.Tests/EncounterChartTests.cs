@@ -49,6 +49,28 @@ namespace TorsaNia.Web.Tests
         }
 
         [Fact]
+        public void Encounter_Restricted_StaysRestrictedWhenItsDetailsAreSaved()
+        {
+            PatientBLL patient = TestData.Patient(tag);
+            using (var api = new WebApiHost())
+            {
+                JToken encounter = TestData.OpenEncounter(api, patient);
+                EncounterBLL stored = TestData.Finder.Load<EncounterBLL>((int)encounter["encounterId"]);
+                stored.Restricted = true;
+                stored.Save();
+
+                var (status, _) = api.Put("api/Encounter", InNote(encounter, new
+                {
+                    EncounterType = EncounterType.Other, EncounterDate = DateTime.Today, Active = true, ReasonForEncounter = "follow-up",
+                }));
+
+                Assert.Equal(HttpStatusCode.OK, status);
+                EncounterBLL saved = TestData.Finder.Load<EncounterBLL>((int)encounter["encounterId"]);
+                Assert.Equal(new object[] { "follow-up", true }, new object[] { saved.ReasonForEncounter, saved.Restricted });
+            }
+        }
+
+        [Fact]
         public void Procedure_AddedToAnEncounter_IsListedForThePatientAndDeleted()
         {
             PatientBLL patient = TestData.Patient(tag);

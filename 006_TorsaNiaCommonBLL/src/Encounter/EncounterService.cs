@@ -376,8 +376,11 @@ namespace TorsaNia.Common.BLL.Encounter
             enc.ProviderOfRecordId = arg.ProviderOfRecordId;
             enc.ReasonForEncounter = arg.ReasonForEncounter;
             enc.PatientPlanId = arg.PatientPlanId;
-            // Restricted is always reset to false, whatever the stored value was.
-            enc.Restricted = false;
+            // Restricted is reset to false only when adding. An update keeps the stored value.
+            if (arg is IAddEncounterArg)
+            {
+                enc.Restricted = false;
+            }
             enc.Active = arg.Active;
             enc.EncounterTagId = arg.EncounterTagId;
 
