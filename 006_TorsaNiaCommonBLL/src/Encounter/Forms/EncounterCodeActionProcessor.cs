@@ -21,8 +21,8 @@ namespace TorsaNia.Common.BLL.Encounter.Forms
         private readonly List<string> chartNotePartsToRefresh = new List<string>();        
         private readonly List<string> messages = new List<string>();
         /// <summary>
-        /// Never cleared in ProcessActions, so deferred actions from earlier calls on the same
-        /// instance are returned again with later results.
+        /// Cleared at the start of each ProcessActions call, so only deferred actions from that
+        /// call are returned.
         /// </summary>
         private readonly List<ICodeAction> deferredActions = new List<ICodeAction>();
 
@@ -46,6 +46,7 @@ namespace TorsaNia.Common.BLL.Encounter.Forms
             encounter = curEncounter;
             chartNotePartsToRefresh.Clear();
             messages.Clear();
+            deferredActions.Clear();
 
             // Each Process call removes the holders it handles from actionsToProcess, so whatever
             // remains after the last call has not been handled by this class.
