@@ -91,16 +91,15 @@ namespace TorsaNia.Common.BLL.Encounter.Medication
         private string GetPharmacy(RxRenewalRequestMessage msg)
         {
             OptionalPharmacy pharm = msg.Pharmacy;
-            // Only the name is guarded against a missing pharmacy; the address and numbers below
-            // still read from pharm.
+            // A missing pharmacy leaves the name, address and numbers below empty.
             string pharmName = pharm != null ? pharm.BusinessName : "";
             return "<div class='mt-2 fw-bold'>Pharmacy Info.</div>" +
                 "<div class='ms-2'>Name: " + 
                 Esc(pharmName) +
                 "&nbsp;&nbsp;Address: " + 
-                GetAddress(pharm.Address)
+                GetAddress(pharm?.Address)
                  + "&nbsp;&nbsp;Communication Numbers:&nbsp;&nbsp;" + 
-                GetCommNumbers(pharm.CommunicationNumbers) + "</div>";
+                GetCommNumbers(pharm?.CommunicationNumbers) + "</div>";
         }
 
         /// <summary>
