@@ -98,7 +98,10 @@ namespace TorsaNia.Common.BLL.Encounter.Medication
             var fill = medicationFillFactory.Create(medication);
             fill.PrescriptionNumber = addMedArg.RxNumber;
 
-            fill.PendingTransactions = CreateLocalInventoryTransactions(addMedArg.Transactions);
+            if (medication.MedicationType == MedicationType.Local)
+            {
+                fill.PendingTransactions = CreateLocalInventoryTransactions(addMedArg.Transactions);
+            }
 
             if (addMedArg.MarkAsDispensed)
             {
