@@ -11,7 +11,9 @@ namespace TorsaNia.Common.BLL.Encounter.Medication
 {
     public class MedicationSummaryMsgBuilder2017071
     {
+        [System.ThreadStatic]
         private static bool addressExceedsLength;
+        [System.ThreadStatic]
         private static bool invalidQuantityUnits;
 
         private const string TitleStart = "<div class='mt-2 fw-bold'>";

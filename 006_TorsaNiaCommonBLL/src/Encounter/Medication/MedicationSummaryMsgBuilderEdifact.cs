@@ -13,8 +13,8 @@ using SelveMex.Common.Shared.Interfaces.NCPDP.Segments;
 namespace TorsaNia.Common.BLL.Encounter.Medication
 {
     /// <summary>
-    /// Builds the HTML review summary for an EDIFACT NCPDP message. The warning flags are static,
-    /// so concurrent calls on any instance share and can overwrite each other's warnings.
+    /// Builds the HTML review summary for an EDIFACT NCPDP message. The warning flags are kept
+    /// per thread, so concurrent calls do not see each other's warnings.
     /// </summary>
     public class MedicationSummaryMsgBuilderEdifact
     {
@@ -24,7 +24,9 @@ namespace TorsaNia.Common.BLL.Encounter.Medication
         private const string ContentEnd = "</div>";
         private const string GreenSpanStart = "<span style='color:green'>";
         private const string GreenSpanEnd = "</span>";
+        [System.ThreadStatic]
         private static bool addressExceedsLength;
+        [System.ThreadStatic]
         private static bool invalidQuantityUnits;
 
         public string BuildMsg(NCPDPMessage payload, MedicationBLL med)
