@@ -76,8 +76,9 @@ namespace TorsaNia.Common.BLL.Encounter.Scenario
             // Add any encounter forms attached to the scenario.
             foreach (ScenarioFormBLL frm in scenario.AllScenarioForms)
             {
-                // The scenario's forms are always added, even when the encounter already has an
-                // equal form, and no check is made for duplicates.
+                // Outside batch charting, a form the encounter already has is not added again.
+                if (!performingBatchChart && encounter.AllEncounterForms.Any(f => f.Form?.FrmId == frm.FrmId))
+                    continue;
                 EncounterFormBLL ef = entityFactory.Create<EncounterFormBLL>();
                 ef.Form = frm.Form;
                 encounter.AllEncounterForms.Add(ef);
