@@ -40,8 +40,8 @@ namespace TorsaNia.Common.BLL.Immunization
         {
             using (var trans = transFactory.CreateTrans())
             {
-                // Access is checked before anything is loaded or locked, so a forbidden caller
-                // never takes a lock on the record.
+                // Access to the supplied patient is checked before anything is loaded or locked,
+                // so a caller forbidden that patient never takes a lock on the record.
                 if (!restrictedAccessCache.CurrentUserCanAccess2(arg.PatientId))
                 {
                     return new PpdResponse(new ForbiddenError("You do not have access to this patient."));
@@ -67,6 +67,11 @@ namespace TorsaNia.Common.BLL.Immunization
                     // Registering the locked entity with the transaction ties the lock to the
                     // transaction's lifetime.
                     trans.LockedObjects.Add(ppd);
+
+                    if (!restrictedAccessCache.CurrentUserCanAccess2(ppd.PatientId))
+                    {
+                        return new PpdResponse(new ForbiddenError("You do not have access to this patient."));
+                    }
                 }
 
                 // Properties are set before validation, so validation sees the values from the
@@ -161,7 +166,7 @@ namespace TorsaNia.Common.BLL.Immunization
                     // if this is for adding a new encounter ppd info,
                     // or update a result prior to the encounter being finalized
                     // then save the encounter ppd info
-                    if (isNew || isResult)
+                    if (isNew || (isResult && !enc.AllPPDInfos.Any(p => p?.ImmTbInfoId == ppd.ImmTbInfoId)))
                     {
                         var enounterPpdInfo = entityFactory.Create<EncounterPpdInfoBLL>();
                         enounterPpdInfo.ImmTbInfoId = ppd.ImmTbInfoId;
@@ -260,8 +265,17 @@ namespace TorsaNia.Common.BLL.Immunization
                     var ppd = getRes.Entity;
                     trans.LockedObjects.Add(ppd);
 
+                    if (!restrictedAccessCache.CurrentUserCanAccess2(ppd.PatientId))
+                    {
+                        return new EncounterResponse(new ForbiddenError("You do not have access to this patient."));
+                    }
+
                     // remove from the list
                     var ppdInfo = enc.AllPPDInfos.FirstOrDefault(p => p.ImmTbInfoId == ppd.ImmTbInfoId);
+                    if (ppdInfo == null)
+                    {
+                        return new EncounterResponse(new NotFoundError(typeof(PpdBLL), arg.ImmTbInfoId.Value));
+                    }
                     if (ppdInfo != null)
                     {
                         enc.AllPPDInfos.Remove(ppdInfo);
