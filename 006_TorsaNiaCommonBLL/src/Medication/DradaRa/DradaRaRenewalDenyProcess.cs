@@ -65,10 +65,9 @@ namespace TorsaNia.Common.BLL.Medication.DradaRa
                 }
                 dradaRaTask.Refresh(false);
                 denyTrans.LockedObjects.Add(dradaRaTask);
-                if (!this.followUpProcessor.CanProcess(denyTrans, this, renewalArgs) &&
-                    this.denyError != null)
+                if (!this.followUpProcessor.CanProcess(denyTrans, this, renewalArgs))
                 {
-                    return new DradaRaRenewalResponse(new ValidationErrors(this.denyError));
+                    return new DradaRaRenewalResponse(new ValidationErrors(this.denyError ?? "Renewal cannot be denied at this time."));
                 }
 
                 renewal.Status = DradaraRenewalStatus.Denied;
