@@ -112,10 +112,11 @@ namespace TorsaNia.Common.BLL.Referral
             
             using (var trans = transFactory.CreateTrans())
             {
+                var isNew = referral.IsNew;
                 referral.Save(trans);
-                // Only a referral that is new after its save is added to the encounter's
+                // Only a referral that was new before its save is added to the encounter's
                 // collection, so an update never adds a second entry.
-                if (referral.IsNew) enc.AllOutboundReferrals.Add(referral);
+                if (isNew) enc.AllOutboundReferrals.Add(referral);
                 // Coding changes are accepted after the referral is attached, so the chart note
                 // save below sees the current list of referrals.
                 enc.AcceptCodingChanges();
