@@ -73,7 +73,7 @@ namespace TorsaNia.Common.BLL.Scheduling
                     new NotFoundError(typeof(GroupApptBLL), groupApptId));
             }
 
-            if (!currentUser.CanAccessDivision(appt.DivisionId.Value))
+            if (!currentUser.CanAccessDivision(appt.DivisionId.GetValueOrDefault(-1)))
             {
                 return new SchedulingOutcome(
                     new ForbiddenError(appt, groupApptId));
@@ -151,7 +151,7 @@ namespace TorsaNia.Common.BLL.Scheduling
                     new NotFoundError(typeof(GroupApptBLL), groupApptId));
             }
 
-            if (!currentUser.CanAccessDivision(appt.DivisionId.Value))
+            if (!currentUser.CanAccessDivision(appt.DivisionId.GetValueOrDefault(-1)))
             {
                 return new SchedulingOutcome(
                     new ForbiddenError(appt, groupApptId));
@@ -238,7 +238,7 @@ namespace TorsaNia.Common.BLL.Scheduling
                 return new NotFoundError(typeof(GroupApptBLL), groupApptId);
             }
 
-            if (!currentUser.CanAccessDivision(appt.DivisionId.Value))
+            if (!currentUser.CanAccessDivision(appt.DivisionId.GetValueOrDefault(-1)))
             {
                 return new ForbiddenError(appt, groupApptId);
             }
