@@ -768,7 +768,7 @@ namespace TorsaNia.Common.BLL.Scheduling
             }
 
             //No more group appts exist. Should be cleanup and free table entry
-            if (this.finder.Search<GroupApptBLL>("", new Predicate("APPOINTMENT_SERIES_ID", Operator.Equals, appt.AppointmentSeriesId.Value), new Predicate("START_DATE", Operator.LessThanOrEqual, appt.StartDate.Value)).Count == 0)
+            if (this.finder.Search<GroupApptBLL>("", new Predicate("APPOINTMENT_SERIES_ID", Operator.Equals, appt.AppointmentSeriesId.Value)).Count == 0)
             {
                 AppointmentSeriesBLL apptSeries = this.finder.Load<AppointmentSeriesBLL>(appt.AppointmentSeriesId.Value);
                 apptSeries.RecurrencePatternStorage = null;
