@@ -39,9 +39,9 @@ public class AdminApptSvc(
         if (a.StartDate == null || a.EndDate == null || a.StartDate == args.StartTime)
             return;
 
-        // Length is taken from time of day only; an appointment crossing midnight gives a negative
-        // length. Example: 09:00–09:30 dropped at 14:00 becomes 14:00–14:30.
-        var diff = a.EndDate.Value.TimeOfDay - a.StartDate.Value.TimeOfDay;
+        // Length is taken from the full start and end dates, so days and midnight crossings are kept.
+        // Example: 09:00–09:30 dropped at 14:00 becomes 14:00–14:30.
+        var diff = a.EndDate.Value - a.StartDate.Value;
         a.StartDate = args.StartTime.ToUtcKind();
         a.EndDate = a.StartDate.Value.AddMinutes(diff.TotalMinutes);
         var appt = await apptSvc.DoSave(a, Data.AppointmentChangeSource.SchedulingWorkplace, 1);
