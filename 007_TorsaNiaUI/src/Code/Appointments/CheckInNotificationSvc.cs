@@ -71,10 +71,12 @@ namespace TorsaNia.UI.Code.Appointments
 
             // Get pref to determine if we need to poll.
             var prefResult = await prefRepo.Get(PrefName.DashboardRefreshInterval);
-            // On failure isRunning stays true with no timer, so later Start calls return early and
-            // Stop dereferences a null timer.
+            // On failure clear the running flag so a later Start can try again.
             if (!prefResult.Success)
+            {
+                isRunning = false;
                 return;
+            }
             var pref = prefResult.Result;
 
             // Create our timer. Currently the interval is the same as the 
