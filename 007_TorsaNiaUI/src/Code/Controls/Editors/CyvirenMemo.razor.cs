@@ -95,8 +95,8 @@ public class CyvirenMemo : ComponentBase
 
     private void OnTextChanged(string value)
     {
-        // Each CR or LF character becomes CRLF, so "a\nb" is stored as "a\r\nb".
-        value = Regex.Replace(value, @"\r|\n", "\r\n");  // cleanup LF/CR
+        // Each CRLF, lone CR or lone LF becomes CRLF, so "a\nb" is stored as "a\r\nb".
+        value = Regex.Replace(value, @"\r\n|\r|\n", "\r\n");  // cleanup LF/CR
                         
         // Text is kept locally before notifying, so the next render shows the normalised value
         // even without a bound parent.
