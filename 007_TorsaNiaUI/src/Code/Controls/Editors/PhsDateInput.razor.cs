@@ -43,8 +43,9 @@ public class PhsDateInput : PhsComponentBase
         builder.AddComponentParameter(4, "TextChanged", EventCallback.Factory.Create<string>(this, TextChanged));
         builder.AddComponentParameter(5, "CssClass", InputCssClass);
         builder.AddComponentParameter(6, "ReadOnly", ReadOnly);
-        // A MaxLength left at 0 still writes maxlength="0" to the input.
-        builder.AddAttribute(7, "maxlength", MaxLength);
+        // A MaxLength left at 0 writes no maxlength to the input.
+        if (MaxLength > 0)
+            builder.AddAttribute(7, "maxlength", MaxLength);
         // The parent gets each keystroke straight away; typed text is not parsed or checked as a
         // date here.
         builder.AddComponentParameter(8, "BindValueMode", BindValueMode.OnInput);
