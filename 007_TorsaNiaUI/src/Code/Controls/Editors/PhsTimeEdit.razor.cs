@@ -35,7 +35,7 @@ public partial class PhsTimeEdit
     {
         date = date?.ToUtcKind();
         if (date != null && Time != null)
-            date = new DateTime(Time.Value.Year, Time.Value.Month, Time.Value.Day, date.Value.Hour, date.Value.Minute, date.Value.Second);
+            date = new DateTime(Time.Value.Year, Time.Value.Month, Time.Value.Day, date.Value.Hour, date.Value.Minute, date.Value.Second, DateTimeKind.Utc);
 
         if (Time != date)
         {
