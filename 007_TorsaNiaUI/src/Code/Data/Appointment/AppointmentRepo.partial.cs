@@ -76,14 +76,13 @@ namespace TorsaNia.UI.Code.Data.Appointment
         }
 
         /// <summary>
-        /// Reads Result.Value without checking Success, so a failed call reaches a null or default
-        /// result.
+        /// Reads Result.Value only after a successful call with a body; otherwise returns false.
         /// </summary>
         public async Task<bool> HasRecurrencePatternStorage(int appointmentId)
         {
             var endpoint = $"{ServiceEndpoint}/{appointmentId}/HasRecurrencePatternStorage";
             var response = await repoUtil.Get<SingleValueResponse<bool>>(endpoint);
-            return response.Result.Value;
+            return response.Success && response.Result != null && response.Result.Value;
         }
 
         /// <summary>
