@@ -49,5 +49,19 @@ namespace TorsaNia.UI.Tests.Screens
             page.WaitForAssertion(() => Assert.Contains(JSInterop.Invocations["localStorage.setItem"],
                 i => i.Arguments[1]!.ToString()!.Contains("\"groupByDate\":true", StringComparison.OrdinalIgnoreCase)));
         }
+
+        [Fact]
+        public void DailySeriesEndingByADateIncludesThatDate()
+        {
+            // Daily at 09:00 from Monday, ending by Friday as the date picker gives it: five appointments.
+            var pattern = new TorsaNia.UI.Code.Data.Appointment.RecurrencePatternModel(new DateTime(2026, 12, 14, 9, 0, 0))
+            {
+                RecurrenceType = TorsaNia.UI.Code.Data.Appointment.RecurrenceType.Daily,
+                EndType = TorsaNia.UI.Code.Data.Appointment.EndType.Date,
+                EndByDate = new DateTime(2026, 12, 18),
+            };
+
+            Assert.Equal(Enumerable.Range(14, 5).Select(d => new DateTime(2026, 12, d, 9, 0, 0)), pattern.GetDates());
+        }
     }
 }

@@ -455,7 +455,7 @@ namespace TorsaNia.UI.Code.Data.Appointment
         {
             // EndByDate is inclusive. A null EndByDate makes the comparison false, so nothing is
             // added beyond any seeded date.
-            while (dateStart <= EndByDate)
+            while (dateStart.Date <= EndByDate?.Date)
             {
                 if (shouldIncludeDate(dateStart)) res.Add(dateStart);
                 dateStart = dateStart.AddDays(1);
@@ -471,6 +471,8 @@ namespace TorsaNia.UI.Code.Data.Appointment
         public bool Validate()
         {
             ValidationErrors.Clear();
+
+            if (!StartDate.HasValue) ValidationErrors.Add("Start Date is required.");
 
             //Date validations - End By
             if(EndType == EndType.Date)
