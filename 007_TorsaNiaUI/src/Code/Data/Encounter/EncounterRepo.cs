@@ -30,9 +30,9 @@ public class EncounterRepo : RepoBase, IEncounterRepo
     public Task<RepoServiceResult<EnsureLatestResultModel>> EnsureLatestEncounterNote(int encounterId,
                                                                                       string encounterNoteRowVersion)
     {
-        // The row version goes into the path unescaped, so characters such as a slash or a plus
-        // sign in it change the url.
-        string url = $"{ServiceEndpoint}/EnsureLatestEncounterNote/{encounterId}/{encounterNoteRowVersion}";
+        // The row version is escaped for the path, so characters such as a slash or a plus
+        // sign in it do not change the url.
+        string url = $"{ServiceEndpoint}/EnsureLatestEncounterNote/{encounterId}/{Uri.EscapeDataString(encounterNoteRowVersion)}";
 
         return repoUtil.Get<EnsureLatestResultModel>(url);
     }
