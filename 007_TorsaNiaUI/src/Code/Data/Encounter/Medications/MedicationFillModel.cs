@@ -46,7 +46,7 @@ public class MedicationFillModel : MedicationFillModelBase, IServicesOrdersTreeI
         out_toolTip += Environment.NewLine;
         out_toolTip += "Internal Note: " + InternalNote + Environment.NewLine;
         out_toolTip += "Filled By: " + FillUser + Environment.NewLine;
-        out_toolTip += "Date Filled: " + FillDate.Value.ToShortDateString() + Environment.NewLine;
+        out_toolTip += "Date Filled: " + (FillDate.HasValue ? FillDate.Value.ToShortDateString() : "") + Environment.NewLine;
         out_toolTip += "Dispensed By: " + DispenseUser + Environment.NewLine;
         out_toolTip += "Date Dispensed: " + (DispenseDate.HasValue ? DispenseDate.Value.ToShortDateString() : "") +  Environment.NewLine;
         return out_toolTip;
