@@ -33,7 +33,7 @@ namespace TorsaNia.UI.Code.Data.Encounter.Medications
         [System.Text.Json.Serialization.JsonIgnore]
         public string ItemId => $"{CodeType}_{Id}";
         [System.Text.Json.Serialization.JsonIgnore]
-        public bool HasChildren => Children.Any();
+        public bool HasChildren => Children?.Any() ?? false;
         /// <summary>
         /// Not serialized, so fills travel only through Fills; the tree view sees them newest
         /// first.
@@ -181,7 +181,7 @@ namespace TorsaNia.UI.Code.Data.Encounter.Medications
                         return (IsNew || !InterfaceId.HasValue) && !IsSigned;
 
                     case Data.MedicationType.LocalInventory:
-                        return !UniqueNumber.HasValue || Fills.Count == 0;
+                        return !UniqueNumber.HasValue || (Fills?.Count ?? 0) == 0;
 
                     default:
                         // Any new MedicationType value must get a case here, or reading CanEdit
@@ -198,6 +198,6 @@ namespace TorsaNia.UI.Code.Data.Encounter.Medications
         /// <summary>
         /// Only local inventory orders with at least one fill count as allocated.
         /// </summary>
-        public bool IsAllocated => MedicationType == Data.MedicationType.LocalInventory && this.Fills.Count > 0;
+        public bool IsAllocated => MedicationType == Data.MedicationType.LocalInventory && (this.Fills?.Count ?? 0) > 0;
     }
 }
