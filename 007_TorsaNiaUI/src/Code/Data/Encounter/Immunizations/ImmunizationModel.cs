@@ -50,5 +50,5 @@ public sealed class ImmunizationModel : ImmunizationModelBase, IAppliedClinicalC
     /// </summary>
     [JsonIgnore] public List<IServicesOrdersTreeItem>? Children { get; set; }
 
-    public override int GetHashCode() => base.GetHashCode();
+    public override int GetHashCode() => CodeType.GetHashCode();
 }

@@ -83,5 +83,5 @@ public sealed class LabModel : LabModelBase, IAppliedClinicalCode, IServicesOrde
     /// </summary>
     public override bool Equals(object? obj) => this.CodesAreEqual(obj as IAppliedClinicalCode);
 
-    public override int GetHashCode() => base.GetHashCode();
+    public override int GetHashCode() => CodeType.GetHashCode();
 }

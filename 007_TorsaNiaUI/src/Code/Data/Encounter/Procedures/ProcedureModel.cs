@@ -56,7 +56,7 @@ namespace TorsaNia.UI.Code.Data.Encounter.Procedures
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return CodeType.GetHashCode();
         }
     }
 }

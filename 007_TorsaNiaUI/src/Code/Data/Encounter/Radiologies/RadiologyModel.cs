@@ -61,7 +61,7 @@ namespace TorsaNia.UI.Code.Data.Encounter.Radiologies
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return CodeType.GetHashCode();
         }
     }
 }
