@@ -83,11 +83,12 @@ public sealed class AddVitalModel : AddVitalModelBase
     /// </summary>
     public VitalModel ToVitalModel()
     {
-        // EncounterNoteId is copied in by the constructor but not set here, so the returned
-        // VitalModel keeps the default EncounterId and callers must link the encounter themselves.
+        // EncounterNoteId is copied in by the constructor and mapped back here to EncounterId, so
+        // the returned VitalModel stays linked to the same encounter.
         return new VitalModel
         {
             Height = this.Height,
+            EncounterId = this.EncounterNoteId,
             Bmi = this.Bmi,
             CheckBox1 = this.CheckBox1,
             CheckBox2 = this.CheckBox2,
