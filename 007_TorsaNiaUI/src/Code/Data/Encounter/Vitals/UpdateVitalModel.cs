@@ -22,8 +22,8 @@ namespace TorsaNia.UI.Code.Data.Encounter.Vitals
         {
             VitalId = from.VitalId;
             Height = from.Height;
-            // The vital's EncounterId is stored here as EncounterNoteId. ToVitalModel does not
-            // copy it back, so the model it returns leaves EncounterId at its default.
+            // The vital's EncounterId is stored here as EncounterNoteId. ToVitalModel copies it
+            // back into EncounterId.
             EncounterNoteId = from.EncounterId;
             Bmi = from.Bmi;
             CheckBox1 = from.CheckBox1;
@@ -87,6 +87,7 @@ namespace TorsaNia.UI.Code.Data.Encounter.Vitals
             {
                 VitalId = VitalId,
                 Height = Height,
+                EncounterId = EncounterNoteId,
                 Bmi = Bmi,
                 CheckBox1 = CheckBox1,
                 CheckBox2 = CheckBox2,
