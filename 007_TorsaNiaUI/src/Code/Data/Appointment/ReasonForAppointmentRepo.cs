@@ -20,9 +20,9 @@ namespace TorsaNia.UI.Code.Data.Appointment
 
         public Task<RepoServiceResult<List<ReasonForAppointmentModel>>> Search(string searchText)
         {
-            // searchText is appended unencoded, so characters such as "/" or "?" change the route;
+            // searchText is escaped for the path, so characters such as "/" or "?" stay part of it;
             // an empty string leaves a trailing "/".
-            string resource = ServiceEndpoint + "/Search/" + searchText;
+            string resource = ServiceEndpoint + "/Search/" + Uri.EscapeDataString(searchText ?? string.Empty);
             return repoUtil.Get<List<ReasonForAppointmentModel>>(resource);
         }
 

@@ -13,9 +13,9 @@ public class HealthResourceViewRepo : RepoBase, IHealthResourceViewRepo
 
     public Task<RepoServiceResult<List<HealthResourceViewModel>>> Get(string nameOrDescription)
     {
-        // The text goes into the path unescaped, so a slash or question mark in it changes the
-        // route.
-        string url = ServiceEndpoint + "/" + nameOrDescription;
+        // The text is escaped before it goes into the path, so a slash or question mark in it
+        // stays part of the name.
+        string url = ServiceEndpoint + "/" + Uri.EscapeDataString(nameOrDescription ?? string.Empty);
 
         return repoUtil.Get<List<HealthResourceViewModel>>(url);
     }
