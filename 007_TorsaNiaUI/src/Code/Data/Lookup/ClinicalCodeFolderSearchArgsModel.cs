@@ -19,8 +19,8 @@ namespace TorsaNia.UI.Code.Data.Lookup
                 StringBuilder sb = new StringBuilder();
                 sb.Append($"clincode_{SearchType}");
                 
-                // Ids are sorted so order doesn't change the key, but joined with no separator.
-                DivisionIds.OrderBy(d => d).ForEach(d => sb.Append(d.ToString()));
+                // Ids are sorted so order doesn't change the key, each id followed by a separator.
+                DivisionIds.OrderBy(d => d).ForEach(d => sb.Append(d.ToString()).Append(','));
                 return sb.ToString();
             }
         }

@@ -9,7 +9,7 @@ namespace TorsaNia.UI.Code.Data.Lookup
     public class DiagCodeFolderSearchArgsModel : DiagCodeFolderSearchArgsModelBase
     {
         /// <summary>
-        /// Only division ids make the key, for example divisions 2,10 give "diag_210".
+        /// Only division ids make the key, for example divisions 2,10 give "diag_2,10,".
         /// </summary>
         public string Key
         {
@@ -18,8 +18,8 @@ namespace TorsaNia.UI.Code.Data.Lookup
                 StringBuilder sb = new StringBuilder();
                 sb.Append("diag_");
 
-                // Sorted so order doesn't matter, but with no separator.
-                DivisionIds.OrderBy(d => d).ForEach(d => sb.Append(d.ToString()));
+                // Sorted so order doesn't matter, each id followed by a separator.
+                DivisionIds.OrderBy(d => d).ForEach(d => sb.Append(d.ToString()).Append(','));
                 return sb.ToString();
             }
         }

@@ -28,7 +28,7 @@ namespace TorsaNia.UI.Code.Data.Medication
             {
                 System.Text.StringBuilder sb = new();
                 sb.Append($"medcode_{this.MedicationType}");
-                this.DivisionIds.OrderBy(d => d).ForEach(d => sb.Append(d));
+                this.DivisionIds.OrderBy(d => d).ForEach(d => sb.Append(d).Append(','));
                 return sb.ToString();
             }
         }
