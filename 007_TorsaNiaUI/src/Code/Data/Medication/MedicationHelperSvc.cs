@@ -97,7 +97,7 @@ namespace TorsaNia.UI.Code.Data.Medication
             var encounter = await _dialogSvc.ShowDlg<MedEditorDlg, EncounterModel>("Medication Editor", args, ModalDlgSizes.XL);
             // Pulls the viewed medication out of the encounter that the editor returns; null if
             // the dialog was cancelled or the medication is no longer listed.
-            var matched = encounter?.Medications?.FirstOrDefault(m => m.Medid == medId);
+            var matched = encounter?.Medications?.FirstOrDefault(m => m.MedicationId == medId);
             return matched;
         }
         public async Task<PatientOutsideMedicationModel?> DoViewOutside(int medId, int patientId)
@@ -164,6 +164,7 @@ namespace TorsaNia.UI.Code.Data.Medication
         {
             var res = await _medRepo.NewFromMed(medicationId);
             var med = res.Result;
+            if (!res.Success || med == null) return;
             // Custom medications stop here with a warning, before any dialog opens.
             if (med.Custom == true)
             {
@@ -198,7 +199,7 @@ namespace TorsaNia.UI.Code.Data.Medication
         }
         public async Task<EncounterModel?> AddMed(MedicationFinderViewModel mfvm, EncounterModel encounter, string? actionGuid = null)
         {
-            var ok = await CheckOnHand(mfvm.MedicationType!.Value, mfvm.ClinicalCodeId);
+            var ok = !mfvm.MedicationType.HasValue || await CheckOnHand(mfvm.MedicationType.Value, mfvm.ClinicalCodeId);
             if (!ok) return null;
 
             // The finder's selection has to become a server-built medication first; if that fails,
