@@ -57,7 +57,9 @@ public class ProblemListProblemSvc
   {
     if (encSvc is null) { return; }
 
-    PatientProblemModel? problem = (await problemRepo.Get(patientProblemId)).Result;
+    var problemRes = await problemRepo.Get(patientProblemId);
+    if (!problemRes.Success || problemRes.Result is null) { return; }
+    PatientProblemModel? problem = problemRes.Result;
 
     DiagnosticCodeModel? code = null;
     // Uses the problem's own diagnostic code id when it has one. Otherwise it looks the code up by
