@@ -51,6 +51,19 @@ namespace TorsaNia.UI.Tests.Screens
         }
 
         [Fact]
+        public void NextAvailableTimeIsTheFreeSlotAtTheSearchTime()
+        {
+            // A day of open slots with 08:00 to 08:15 booked: searching from 09:00 finds the 09:00 slot.
+            var day = new DateTime(2026, 12, 14);
+            var schedule = new TorsaNia.UI.Code.Data.Scheduling.ScheduleModel { Day = day };
+            schedule.Slots.AddRange(Enumerable.Range(0, 288).Select(n =>
+                new TorsaNia.UI.Code.Data.Scheduling.SlotModel { SlotNumber = n, SlotTypeId = 1, BookCount = n is >= 96 and < 99 ? 1 : 0 }));
+
+            Assert.Equal(day.AddHours(9), schedule.NextAvailTime(day.AddHours(9), new List<int> { 1 }));
+            Assert.Equal(day.AddHours(8).AddMinutes(15), schedule.NextAvailTime(day.AddHours(8), new List<int> { 1 }));
+        }
+
+        [Fact]
         public void DailySeriesEndingByADateIncludesThatDate()
         {
             // Daily at 09:00 from Monday, ending by Friday as the date picker gives it: five appointments.

@@ -22,10 +22,10 @@ namespace TorsaNia.UI.Code.Data.Scheduling
         public DateTime? NextAvailTime(DateTime relativeTo, List<int> freeSlotTypeIds)
         {
             // Slot numbers count 5-minute steps from midnight, so 09:07 is minute 547 and 547 / 5
-            // + 1 gives slot 110.
+            // rounded up gives slot 110.
             int slotNo = 1;
             int minsFromStart = (int)relativeTo.Subtract(relativeTo.Date).TotalMinutes;
-            if (minsFromStart > 5) slotNo = (minsFromStart / 5) + 1;
+            if (minsFromStart > 5) slotNo = (minsFromStart + 4) / 5;
 
             // Every slot must have a SlotTypeId here, because a null one throws. Slots is read in
             // order, so it must be sorted by SlotNumber for the first match to be the earliest.
