@@ -55,7 +55,11 @@ namespace TorsaNia.UI.Code.Encounter.Commands.Processors
 
             // Also add warning msg
             var assocRes = await ppdRepo.AssociatedWithOtherEncounters(ppd.ImmTbInfoId!.Value, encounter.EncounterId!.Value);
-            var isAssoc = assocRes.Result!.Value;
+            if (!assocRes.Success || assocRes.Result == null)
+            {
+                return EncounterCommandResult.MakeFailure();
+            }
+            var isAssoc = assocRes.Result.Value;
             if (isAssoc)
             {
                 // This is an information message only and cannot be cancelled; the delete goes
