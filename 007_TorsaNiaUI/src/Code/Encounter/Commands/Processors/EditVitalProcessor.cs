@@ -30,10 +30,13 @@ namespace TorsaNia.UI.Code.Encounter.Commands.Processors
 
             await processingSvc.ShowAndInvoke(async () =>
             {
-                // The vital result is used without a null check; a missing vital throws when
-                // VitalId is set.
+                // A missing vital stops here and the command reports failure.
                 var result = await this.vitalRepo.Get(command.VitalId);
-                var model = result.Result;
+                var model = result?.Result;
+                if (model == null)
+                {
+                    return;
+                }
                 model.VitalId = command.VitalId;
                 parms.Add("Encounter", encounter);
                 // Without a patient id no "Patient" entry is added, so the dialog must work
@@ -46,6 +49,11 @@ namespace TorsaNia.UI.Code.Encounter.Commands.Processors
                 // The dialog gets a copy so cancelling leaves the loaded vital unchanged.
                 parms.Add("Vital", JsonHelper.Clone(model));
             });
+
+            if (!parms.ContainsKey("Vital"))
+            {
+                return EncounterCommandResult.MakeFailure(null);
+            }
 
             var enc = await this.dialogSvc.ShowDlg<VitalEditorDlg, EncounterModel>("Patient Vitals Editor", parms, ModalDlgSizes.Large);
             // A null result means the editor closed without saving, which is reported as failure.
