@@ -24,9 +24,11 @@ public class RenewToEncounterProcessor
 
     public async Task<EncounterCommandResult> Process(
         EncounterModel encounter, RenewToEncounterCommand command) {
-        // The repository result is used without checking success, so a missing renewal fails on
-        // the next line.
+        // A missing renewal from the repository is reported back to the caller as a failure.
         var renewal = (await medRepo.NewFromMed(command.MedicationId)).Result;
+        if (renewal == null) {
+            return EncounterCommandResult.MakeFailure();
+        }
         // Custom medications are refused with a warning before the editor opens.
         if (renewal.Custom == true) {
             msgSvc.ShowWarning(
