@@ -34,7 +34,9 @@ public class DiagCodeInfoUrlSvc
         if (baseUrlPref == null)
         {
             var urlprefResults = await prefRepo.Get(PrefName.InfoButtonUrl);
-            baseUrlPref = urlprefResults.Result;
+            baseUrlPref = urlprefResults?.Result;
+            if (baseUrlPref == null)
+                return "";
         }
 
         return
