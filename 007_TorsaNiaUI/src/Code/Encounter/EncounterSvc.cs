@@ -73,7 +73,9 @@ public class EncounterSvc : IEncounterSvc
         if (result.LatestEncounter != null)
         {
             Encounter = result.LatestEncounter;
-            EncounterChanged?.Invoke(command);
+            if (EncounterChanged != null)
+                foreach (var handler in EncounterChanged.GetInvocationList())
+                    await ((Func<CommandBase?, Task>)handler)(command);
         }
 
         return result.Status;
