@@ -57,8 +57,10 @@ namespace TorsaNia.UI.Code.Forms.Editors
                 Value = result;
             }
             timer.Interval = 1;
-            // The timer is stopped after Close so one Enter triggers only one close attempt.
-            timer.Elapsed += (a, b) => { Close(); timer.Stop(); };
+            timer.AutoReset = false;
+            // The timer fires once per start and Close runs on the component dispatcher, so one
+            // Enter triggers only one close attempt.
+            timer.Elapsed += (a, b) => { timer.Stop(); _ = InvokeAsync(Close); };
         }
 
         private async Task FocusToFirst()
