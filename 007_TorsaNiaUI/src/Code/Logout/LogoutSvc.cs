@@ -68,6 +68,10 @@ namespace TorsaNia.UI.Code.Logout
         public void Dispose()
         {
             activityNotifier.DataSent -= Reset;
+            timer.Stop();
+            countdownTimer.Stop();
+            timer.Dispose();
+            countdownTimer.Dispose();
         }
     }
 }
