@@ -11,7 +11,7 @@ namespace TorsaNia.UI.Code.Navigation
         public static void NavigateToWithQueryString(this NavigationManager navManager, string uri, object queryStringArgs)
         {
             // convert the parameter object to name value pairs
-            string queryString = QueryStringHelper.ObjectToQueryString(navManager.Uri, queryStringArgs);
+            string queryString = QueryStringHelper.ObjectToQueryString(uri, queryStringArgs);
             
             navManager.NavigateTo(queryString);
         }
