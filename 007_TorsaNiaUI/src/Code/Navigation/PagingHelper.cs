@@ -79,13 +79,14 @@ namespace TorsaNia.UI.Code.Navigation
         }
 
         /// <summary>
-        /// Out-parameter form of the grid overload; it needs a non-null result, so a list longer
-        /// than the visible rows makes it throw.
+        /// Out-parameter form of the grid overload; when that overload returns null, the page and
+        /// selection are worked out over the list itself.
         /// </summary>
         public static void CalcPageIndexAndSelection<T>(this DxGrid grid, IList<T> list, Func<T, bool> selFunc,
             out int pageIndex, out object? selectedItem, int pageSize = 10) where T : class
         {
-            var pageAndSelecion = CalcPageIndexAndSelection<T>(grid, list, selFunc, pageSize);
+            var pageAndSelecion = CalcPageIndexAndSelection<T>(grid, list, selFunc, pageSize)
+                ?? CalcPageIndexAndSelection<T>(list, selFunc, pageSize);
             pageIndex = pageAndSelecion.PageIndex;
             selectedItem = pageAndSelecion.SelectedItem;
         }
