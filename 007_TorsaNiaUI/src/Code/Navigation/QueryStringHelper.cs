@@ -255,10 +255,36 @@ namespace TorsaNia.UI.Code.Navigation
 
                     continue;
                 }
-                // Any property type not handled above throws, including list properties that
-                // ObjectToQueryString writes.
+                // Collections (excluding strings) are rebuilt from the repeated keys.
+                if (typeof(IEnumerable).IsAssignableFrom(prop.PropertyType))
+                {
+                    prop.SetValue(obj, BuildCollection(prop.PropertyType, qsDict[prop.Name]));
+                    continue;
+                }
+                // Any property type not handled above throws.
                 throw new ArgumentException("Unexpected Type: " + prop.PropertyType.Name);
             }
+        }
+
+        private static object BuildCollection(Type type, Microsoft.Extensions.Primitives.StringValues values)
+        {
+            Type elem = type.IsArray ? type.GetElementType()! : (type.IsGenericType ? type.GetGenericArguments()[0] : typeof(string));
+            Type target = Nullable.GetUnderlyingType(elem) ?? elem;
+            var list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(elem))!;
+            foreach (var v in values)
+                list.Add(target.IsEnum ? Enum.Parse(target, v!) : Convert.ChangeType(v, target));
+            if (type.IsArray)
+            {
+                var arr = Array.CreateInstance(elem, list.Count);
+                list.CopyTo(arr, 0);
+                return arr;
+            }
+            if (type.IsAssignableFrom(list.GetType()))
+                return list;
+            var coll = (IList)Activator.CreateInstance(type)!;
+            foreach (var x in list)
+                coll.Add(x);
+            return coll;
         }
     }
 }
