@@ -159,7 +159,9 @@ namespace TorsaNia.UI.Code.PatientWorkPlace {
                             navItem.Order = demoItem != null ? prefItem.Order + 1 : prefItem.Order;
                         }
                         else if(navItem.WPNavItemId != PatientWPNavItemId.AddlDemographics) {
-                            throw new Exception($"Could not find PatientWPNavItemModel for {navItem.WPNavItemId}");
+                            // A section missing from the saved order goes after all saved sections,
+                            // keeping its declaration order among other missing ones.
+                            navItem.Order = navOrder.Max(p => p.Order) + 2 + navItem.Order;
                         }
                     }
                     // This expects both demographics items to be in the list. Find returns null if
