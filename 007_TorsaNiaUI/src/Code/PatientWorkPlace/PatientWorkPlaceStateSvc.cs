@@ -10,8 +10,8 @@ namespace TorsaNia.UI.Code.PatientWorkPlace
         public PatientWorkPlacePanelId? PanelId { get; set; }
 
         /// <summary>
-        /// ImageListState is not recreated here, so its page and selection carry over from one
-        /// patient to the next.
+        /// ImageListState is recreated here too, so its page and selection do not carry over from
+        /// one patient to the next.
         /// </summary>
         private void ResetState()
         {
@@ -32,6 +32,7 @@ namespace TorsaNia.UI.Code.PatientWorkPlace
             RadListState = new();
             ProcedureListState = new();
             HealthResourceListState = new();
+            ImageListState = new();
             MedicationsState = new();
             ProblemsState = new();
             EncounterListState = new();
