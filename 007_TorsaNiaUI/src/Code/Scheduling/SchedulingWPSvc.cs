@@ -171,7 +171,7 @@ namespace TorsaNia.UI.Code.Scheduling
                     View.Week => 7, // Sunday to Saturday
                     View.WorkWeek => 5, // Monday to Friday
                     View.Month => DateTime.DaysInMonth(date.Year, date.Month), // the whole month
-                    View.Year => 352, // 11 slots per day for 32 days
+                    View.Year => (date.Date.AddYears(1) - date.Date).Days, // the whole year
                     _ => throw new ArgumentOutOfRangeException(nameof(range), range, null)
                 };
 
