@@ -41,5 +41,21 @@ namespace TorsaNia.UI.Tests.Screens
             page.WaitForAssertion(() => Assert.Empty(page.FindAll(".blazored-modal-container")));
             page.WaitForAssertion(() => Assert.Equal(2, Sent.Count(s => s.Method == "GET" && s.Path.StartsWith("Snippet?"))));
         }
+
+        [Fact]
+        public async Task ListsTheSnippetsForAPhraseTypedWithShift()
+        {
+            Api.Answer("Snippet", """[ { "snippetId": 11, "name": "BP normal", "snippetText": "Blood pressure normal", "category": "General" } ]""");
+            var snippets = Services.GetRequiredService<TorsaNia.UI.Code.Snippet.SnippetSvc>();
+            await snippets.Initialize(TorsaNia.UI.Code.Data.SnippetType.Encounter);
+
+            // ".B" in a note: the capital B comes after a Shift key press.
+            foreach (var key in new[] { ".", "Shift", "B" })
+                await snippets.KeyPress(new Microsoft.AspNetCore.Components.Web.KeyboardEventArgs { Key = key }, true);
+
+            Assert.True(snippets.ShowWindow);
+            Assert.Equal("B", snippets.Phrase);
+            Assert.Equal("BP normal", Assert.Single(snippets.FilteredSnippets).Name);
+        }
     }
 }

@@ -23,7 +23,7 @@ public class SnippetSvc
 
     public bool PreventDefault { get; private set; } = true;
     readonly StringBuilder buffer = new ();
-    List<SnippetModel> snippets;
+    List<SnippetModel> snippets = [];
     SnippetModel? selectedSnippet;
 
     /// <summary>
@@ -69,6 +69,11 @@ public class SnippetSvc
             {
                 MoveSelected(true);
                 PreventDefault = true;
+                return;
+            }
+            else if (e.Key == "Shift" || e.Key == "Control" || e.Key == "Alt" || e.Key == "Meta" || e.Key == "CapsLock")
+            {
+                // Modifier keys leave the phrase and recording as they are.
                 return;
             }
             // Backspace on an empty buffer leaves it empty, which ends recording at the length
