@@ -102,6 +102,7 @@ public partial class EPCSAuthDlg : DialogComponentBase, IDisposable
                 {
                     timer = new System.Timers.Timer();
                     timer.Interval = 1000;
+                    timer.AutoReset = false;
                     timer.Elapsed += TimerOnElapsed;
                 }
                 timer.Start();
@@ -131,6 +132,10 @@ public partial class EPCSAuthDlg : DialogComponentBase, IDisposable
         {
             res = await EPCSSetupRepo.CompleteConfirm(model);
         }
+        catch (Exception)
+        {
+            // res stays null and is handled as a failure below.
+        }
         finally
         {
             await ProcessStatusCheck(res);
@@ -147,6 +152,7 @@ public partial class EPCSAuthDlg : DialogComponentBase, IDisposable
         if (res?.Success != true)
         {
             userMessage = FAIL_MESSAGE;
+            await InvokeAsync(StateHasChanged);
             return;
         }
         
@@ -169,7 +175,7 @@ public partial class EPCSAuthDlg : DialogComponentBase, IDisposable
         
         // The Elapsed callback is not driven by a UI event, so a re-render has to be requested
         // explicitly for userMessage to appear.
-        StateHasChanged();
+        await InvokeAsync(StateHasChanged);
     }
 
     /// <summary>
