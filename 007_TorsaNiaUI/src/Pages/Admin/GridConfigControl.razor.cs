@@ -81,6 +81,8 @@ public class GridConfigControl : PhsComponentBase, IDisposable
     private PrefDefModel prefDef = null;
     private bool defLoaded = false;
     private bool defLoading = false;
+    private bool userPrefLoaded = false;
+    private bool userPrefLoading = false;
     private PrefLevel selectedLevel = PrefLevel.Institution;
     private int? selectedLookupId = null;
     private bool initialized = false;
@@ -327,9 +329,9 @@ public class GridConfigControl : PhsComponentBase, IDisposable
         {
             // Outside config mode the current user's preference is read once through the cached
             // repo. A failed read applies nothing, and the grid keeps its own layout.
-            if (LoadGridLayout.HasDelegate && !defLoaded && !defLoading)
+            if (LoadGridLayout.HasDelegate && !userPrefLoaded && !userPrefLoading)
             {
-                defLoading = true;
+                userPrefLoading = true;
                 await ProcessingSvc.ShowAndInvoke(async () =>
                 {
                     var res = await PrefRepo.Get(PrefName);
@@ -338,8 +340,8 @@ public class GridConfigControl : PhsComponentBase, IDisposable
                         await DeserializeAndLoad(res.Result);
                     }
                         
-                    defLoading = false;
-                    defLoaded = true;
+                    userPrefLoading = false;
+                    userPrefLoaded = true;
                 });
             }
         }
