@@ -172,6 +172,7 @@ public class LockList : PhsComponentBase
             {
                 // The row is dropped from the list in memory instead of reloading from the
                 // repository. This assumes the id is still in Locks.
+                Locks = new List<LockViewModel>(Locks);
                 Locks.Remove(Locks.First(x => x.LogicalLockId == logicalLockId));
 
                 MessageSvc.ShowInfo("Lock Deleted", "Info");
