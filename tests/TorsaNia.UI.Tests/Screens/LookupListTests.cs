@@ -50,5 +50,19 @@ namespace TorsaNia.UI.Tests.Screens
             // The enum column (Log Type) filters through its combo with an empty choice.
             Assert.NotEmpty(page.Find(".dxbl-grid-filter-row").Children[2].Children);
         }
+
+        [Fact]
+        public void ShowsTheClaimFormOfTheIdItIsGivenNext()
+        {
+            Api.Answer("lookup/CMSClaimSetup/5/", """{ "cmsClaimSetupId": 5, "name": "CMS 1500" }""");
+            Api.Answer("lookup/CMSClaimSetup/6/", """{ "cmsClaimSetupId": 6, "name": "CMS 1450" }""");
+
+            // The plan editor passes the next plan's claim form to the same finder.
+            var finder = Render<CMSClaimFinderControl>(p => p.Add(c => c.CMSClaimId, 5));
+            finder.WaitForAssertion(() => Assert.Equal("CMS 1500", finder.Find("input").GetAttribute("value")));
+            finder.Render(p => p.Add(c => c.CMSClaimId, 6));
+
+            finder.WaitForAssertion(() => Assert.Equal("CMS 1450", finder.Find("input").GetAttribute("value")));
+        }
     }
 }

@@ -53,6 +53,8 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
 
         private string cmsClaimText = "";
 
+        private int? loadedClaimId;
+
 
         /// <summary>
         /// Text entry is turned off, so the shown name only changes through the finder dialog,
@@ -76,14 +78,19 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
 
 
         /// <summary>
-        /// The name is loaded once after the first render, and only if nothing has filled the text
-        /// yet.
+        /// The name is loaded after the first render if nothing has filled the text yet, and again
+        /// whenever the host changes the id.
         /// </summary>
         protected async override Task OnAfterRenderAsync(bool firstRender)
         {
             if (firstRender && string.IsNullOrEmpty(cmsClaimText))
             {
                 await UpdateCMSClaimText(CMSClaimId);
+            }
+            else if (!firstRender && CMSClaimId != loadedClaimId)
+            {
+                await UpdateCMSClaimText(CMSClaimId);
+                StateHasChanged();
             }
         }
 
@@ -112,6 +119,8 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
         /// </summary>
         async Task UpdateCMSClaimText(int? id)
         {
+            loadedClaimId = id;
+
             if (!id.HasValue)
             {
                 cmsClaimText = "Default";
