@@ -53,6 +53,8 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
 
         private string dentalClaimText = "";
 
+        private int? loadedDentalClaimId;
+
 
         /// <summary>
         /// Text entry is turned off, so the name changes only through the finder dialog, Clear or a
@@ -76,13 +78,27 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
 
 
         /// <summary>
-        /// The name is loaded once after the first render, and only when the text is still empty.
+        /// The name is loaded after the first render when the text is still empty, and again whenever
+        /// the id differs from the one last loaded.
         /// </summary>
         protected async override Task OnAfterRenderAsync(bool firstRender)
         {
             if (firstRender && string.IsNullOrEmpty(dentalClaimText))
             {
                 await UpdateDentalClaimText(DentalClaimId);
+            }
+            else if (DentalClaimId != loadedDentalClaimId)
+            {
+                if (DentalClaimId.HasValue)
+                {
+                    await UpdateDentalClaimText(DentalClaimId);
+                }
+                else
+                {
+                    loadedDentalClaimId = null;
+                    dentalClaimText = null;
+                    StateHasChanged();
+                }
             }
         }
 
@@ -110,6 +126,7 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
         /// </summary>
         async Task UpdateDentalClaimText(int? id)
         {
+            loadedDentalClaimId = id;
             if (!id.HasValue)
             {
                 return;
