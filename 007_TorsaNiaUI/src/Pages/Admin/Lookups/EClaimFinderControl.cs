@@ -53,6 +53,8 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
 
         private string eClaimText = "";
 
+        private int? loadedEClaimId;
+
 
         /// <summary>
         /// Text entry is off, so the name changes only through the finder dialog, Clear or a reload
@@ -76,13 +78,27 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
 
 
         /// <summary>
-        /// The name is loaded once after the first render, only if the text is still empty.
+        /// The name is loaded after the first render if the text is still empty, and again whenever
+        /// the host passes a different id.
         /// </summary>
         protected async override Task OnAfterRenderAsync(bool firstRender)
         {
             if (firstRender && string.IsNullOrEmpty(eClaimText))
             {
                 await UpdateEClaimText(EClaimId);
+            }
+            else if (!firstRender && EClaimId != loadedEClaimId)
+            {
+                if (!EClaimId.HasValue)
+                {
+                    loadedEClaimId = null;
+                    eClaimText = "";
+                    StateHasChanged();
+                }
+                else
+                {
+                    await UpdateEClaimText(EClaimId);
+                }
             }
         }
 
@@ -109,6 +125,7 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
         /// </summary>
         async Task UpdateEClaimText(int? id)
         {
+            loadedEClaimId = id;
             if (!id.HasValue)
             {
                 return;

@@ -34,6 +34,8 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
 
         private string feeScheduleText = "";
 
+        private int? loadedFeeScheduleId;
+
         private int? feeScheduleId
         {
             get => FeeScheduleId;
@@ -48,11 +50,24 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
 
         protected override async Task OnAfterRenderAsync(bool firstRender)
         {
-            // On first render the name is fetched once for an id supplied by the parent; later
-            // renders skip it.
+            // On first render the name is fetched for an id supplied by the parent; later renders
+            // fetch it again when the parent passes a different id.
             if (firstRender && string.IsNullOrEmpty(feeScheduleText))
             {
                 await UpdateFeeScheduleText(feeScheduleId);
+            }
+            else if (!firstRender && FeeScheduleId != loadedFeeScheduleId)
+            {
+                if (!FeeScheduleId.HasValue)
+                {
+                    loadedFeeScheduleId = null;
+                    feeScheduleText = "";
+                    StateHasChanged();
+                }
+                else
+                {
+                    await UpdateFeeScheduleText(FeeScheduleId);
+                }
             }
         }
 
@@ -69,6 +84,7 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
 
         private async Task UpdateFeeScheduleText(int? id)
         {
+            loadedFeeScheduleId = id;
             // A null id leaves the text as it is; Clear empties it itself.
             if (!id.HasValue)
             {
