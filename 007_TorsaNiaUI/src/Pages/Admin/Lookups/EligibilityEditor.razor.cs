@@ -52,8 +52,8 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
         {
             await ProcessingSvc.ShowAndInvoke(async () =>
             {
-                // This reset leaves the new-entry defaults unset, unlike the initial load.
-                eligibilityModel = this.UniqueId == null ? new EligibilityModel() : (eligibilityModel = (await LookupRepo.FullModel<EligibilityModel>(this.UniqueId.Value)).Result);
+                // This reset applies the same new-entry defaults as the initial load.
+                eligibilityModel = this.UniqueId == null ? new EligibilityModel() { Active = true, DisallowTermination = false, CanScheduleWebAppointments=true } : (eligibilityModel = (await LookupRepo.FullModel<EligibilityModel>(this.UniqueId.Value)).Result);
             });
 
             StateHasChanged();

@@ -298,7 +298,7 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
         {
             await ProcessingSvc.ShowAndInvoke(async () =>
             {
-                taskTagModel = UniqueId == null ? new TaskTagModel() : taskTagModel = (await LookupRepo.FullModel<TaskTagModel>(UniqueId.Value)).Result;
+                taskTagModel = UniqueId == null ? new TaskTagModel { RequiresSignOff = false, Active = true } : taskTagModel = (await LookupRepo.FullModel<TaskTagModel>(UniqueId.Value)).Result;
 
                 completionTasks = UniqueId == null ? new List<TaskTagCompletionTagModel>() : (await TagCompRepo.List(UniqueId.Value)).Result;
             });
