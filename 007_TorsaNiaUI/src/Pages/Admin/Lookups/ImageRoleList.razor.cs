@@ -87,8 +87,8 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
 
                 if (model == null)
                 {
-                    usersForRole.Clear();
-                    accesses.Clear();
+                    usersForRole = new List<ImgRoleUserModel>();
+                    accesses = new List<ImgAccessModel>();
                 }
                 else
                 {
@@ -110,7 +110,7 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
             // With no user selected, the grid is emptied locally and nothing is fetched.
             if (selectedUser == null)
             {
-                rolesForUser?.Clear();
+                rolesForUser = new List<ImgRoleUserModel>();
                 return;
             }
 
@@ -127,7 +127,7 @@ namespace TorsaNia.UI.Pages.Admin.Lookups
             // With no role selected, the grid is emptied locally and nothing is fetched.
             if (roleModel == null)
             {
-                usersForRole?.Clear();
+                usersForRole = new List<ImgRoleUserModel>();
                 return;
             }
 
