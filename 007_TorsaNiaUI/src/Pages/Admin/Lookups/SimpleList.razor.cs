@@ -286,7 +286,7 @@ public partial class SimpleList : CyvirenComponentBase
 			if (lookup != null)
 			{
 				if (type == typeof(int) || type == typeof(int?))
-					di.DisplayText = lookup.Find(x => x.Id == (int?)di.Value).Description;
+					di.DisplayText = lookup.Find(x => x.Id == (int?)di.Value)?.Description;
 			}
 		});
 		e.DataItems.Sort((x, y) => string.CompareOrdinal(x.DisplayText, y.DisplayText));
