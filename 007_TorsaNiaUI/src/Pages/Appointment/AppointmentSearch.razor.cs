@@ -186,7 +186,7 @@ public class AppointmentSearch : PhsComponentBase, IDisposable
         timer = new Timer(TimeSpan.FromSeconds(prefs.GetIntPref(PrefName.DashboardRefreshInterval) ?? 60));
         // Timer-driven searches pass false so the list keeps its current page instead of jumping
         // back to page 1.
-        timer.Elapsed += (_, _) => DoSearch(false);
+        timer.Elapsed += (_, _) => InvokeAsync(() => DoSearch(false));
         timer.Start();
     }
 
