@@ -172,6 +172,11 @@ namespace TorsaNia.UI.Pages.Appointment
 
             });
 
+            if (ApptModel == null)
+            {
+                return;
+            }
+
             ApptModel.AcceptChanges();
 
             if (ApptModel.IsCouples == true)
