@@ -141,8 +141,8 @@ namespace TorsaNia.UI.Pages.Appointment
             }
 
             // The context menu is rendered even when there are no sessions so the reference
-            // captured below always exists. It reads prefs directly, so it must not render before
-            // OnInitializedAsync has loaded prefs.
+            // captured below always exists. Until OnInitializedAsync has loaded prefs, the items
+            // that read prefs render disabled.
             builder.OpenComponent<DxContextMenu>(56);
             builder.AddAttribute(57, "Items", (RenderFragment)(items =>
             {
@@ -154,21 +154,21 @@ namespace TorsaNia.UI.Pages.Appointment
                 items.OpenComponent<DxContextMenuItem>(58);
                 items.AddComponentParameter(59, "Text", "Add Patient to this Group");
                 items.AddComponentParameter(60, "IconCssClass", "oi oi-plus");
-                items.AddComponentParameter(61, "Enabled", prefs.GetBoolPref(PrefName.AppointmentEdit));
+                items.AddComponentParameter(61, "Enabled", prefs?.GetBoolPref(PrefName.AppointmentEdit) == true);
                 items.AddComponentParameter(62, "Click", EventCallback.Factory.Create<ContextMenuItemClickEventArgs>(this, AddPatient));
                 items.CloseComponent();
 
                 items.OpenComponent<DxContextMenuItem>(64);
                 items.AddComponentParameter(65, "Text", "Remove Patient from this Group");
                 items.AddComponentParameter(66, "IconCssClass", "oi oi-trash");
-                items.AddComponentParameter(67, "Enabled", patientSelected && prefs.GetBoolPref(PrefName.AppointmentEdit));
+                items.AddComponentParameter(67, "Enabled", patientSelected && prefs?.GetBoolPref(PrefName.AppointmentEdit) == true);
                 items.AddComponentParameter(68, "Click", EventCallback.Factory.Create<ContextMenuItemClickEventArgs>(this, RemovePatient));
                 items.CloseComponent();
 
                 items.OpenComponent<DxContextMenuItem>(70);
                 items.AddComponentParameter(71, "Text", "Add from Sign Up Sheet to Series");
                 items.AddComponentParameter(72, "IconCssClass", "oi oi-plus");
-                items.AddComponentParameter(73, "Enabled", prefs.GetBoolPref(PrefName.AppointmentEdit));
+                items.AddComponentParameter(73, "Enabled", prefs?.GetBoolPref(PrefName.AppointmentEdit) == true);
                 items.AddComponentParameter(74, "Click", EventCallback.Factory.Create<ContextMenuItemClickEventArgs>(this, AddPatientFromSignupSheet));
                 items.AddComponentParameter(75, "BeginGroup", true);
                 items.CloseComponent();
@@ -231,6 +231,7 @@ namespace TorsaNia.UI.Pages.Appointment
                 // This is the null-series path. The list is emptied in place, so BuildRenderTree
                 // skips the tree view and renders only the context menu.
                 TreeItems.Clear();
+                prevSeriesId = null;
             }
         }
 
