@@ -107,9 +107,16 @@ namespace TorsaNia.UI.Pages.Appointment
                 {
                     // Sorted newest first here as well as by the grid's StartDate sort, so Items
                     // and SetItems get the same order.
-                    List<AppointmentFinderViewModel> appts = (await ApptRepo.GetForPatient(PatientId.Value)).Result
+                    var requestedPatientId = PatientId.Value;
+                    List<AppointmentFinderViewModel> appts = (await ApptRepo.GetForPatient(requestedPatientId)).Result
                         .OrderByDescending(x => x.StartDate)
                         .ToList();
+
+                    // A newer load for another patient owns Items now.
+                    if (requestedPatientId != PatientId)
+                    {
+                        return;
+                    }
 
                     Items = appts;
                     // Renders the new rows before SetItems runs, which may restore a selection
