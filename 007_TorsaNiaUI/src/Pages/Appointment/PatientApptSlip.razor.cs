@@ -121,12 +121,16 @@ namespace TorsaNia.UI.Pages.Appointment
             builder.OpenComponent<OkCancelChrome>(1);
             builder.AddAttribute(2, "OkClicked", EventCallback.Factory.Create(this, OkClicked));
             // OK is enabled only when the model has unsaved changes and the user may edit.
-            builder.AddAttribute(3, "EnableOkButton", ApptModel.Dirty && !readOnly);
+            builder.AddAttribute(3, "EnableOkButton", ApptModel?.Dirty == true && !readOnly);
             // Cancel asks for confirmation under the same condition, so a read-only or unchanged
             // slip closes without a prompt.
-            builder.AddAttribute(4, "ConfirmCancel", ApptModel.Dirty && !readOnly);
+            builder.AddAttribute(4, "ConfirmCancel", ApptModel?.Dirty == true && !readOnly);
             builder.AddAttribute(5, "ChildContent", (RenderFragment)(chrome =>
             {
+                if (ApptModel == null)
+                {
+                    return;
+                }
                 chrome.OpenComponent<DxFormLayout>(6);
                 chrome.AddAttribute(7, "ItemCaptionAlignment", ItemCaptionAlignment.None);
                 chrome.AddAttribute(8, "CssClass", DeviceDetectionSvc.IsIPad ? "row-margin-0" : "");
@@ -600,10 +604,6 @@ namespace TorsaNia.UI.Pages.Appointment
         {
             await ProcessingSvc.ShowAndInvoke(async () =>
             {
-                var lrequest = await LookupRepo.GetMany(LookupArg.Make(LookupName.CancellationReason, ApptModel.CancellationReasonId),
-                                                       LookupArg.Make(LookupName.AppointmentLookup, ApptModel.AppointmentLookupId));
-                lookups = lrequest.Result;
-
                 if (ApptModel == null && AppointmentId.HasValue)
                 {
                     var req = await PatientApptRepo.Get(AppointmentId.Value);
@@ -614,6 +614,10 @@ namespace TorsaNia.UI.Pages.Appointment
                 {
                     return; //nothing to show, appt not found.
                 }
+
+                var lrequest = await LookupRepo.GetMany(LookupArg.Make(LookupName.CancellationReason, ApptModel.CancellationReasonId),
+                                                       LookupArg.Make(LookupName.AppointmentLookup, ApptModel.AppointmentLookupId));
+                lookups = lrequest.Result;
 
                 // Forwards model property changes to PatApptSvc. This subscription is removed in
                 // Dispose.
