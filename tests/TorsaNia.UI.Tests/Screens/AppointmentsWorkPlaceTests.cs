@@ -47,4 +47,31 @@ namespace TorsaNia.UI.Tests.Screens
             page.WaitForAssertion(() => Assert.Equal("Appointment Checked In.", Messages.All.Single().Text));
         }
     }
+
+    /// <summary>
+    /// Job 20, a recurring appointment's pattern: the preview shows a calendar for every month
+    /// that holds a date, the same month of the next year too.
+    /// </summary>
+    public class RecurrencePatternDlgTests : EditScreenTestContext
+    {
+        [Fact]
+        public void ShowsEveryMonthOfAPatternLongerThanAYear()
+        {
+            var pattern = new TorsaNia.UI.Code.Data.Appointment.RecurrencePatternModel
+            {
+                StartDate = new DateTime(2027, 1, 15),
+                RecurrenceType = TorsaNia.UI.Code.Data.Appointment.RecurrenceType.Monthly,
+                MonthlyRecurrenceType = TorsaNia.UI.Code.Data.Appointment.MonthlyRecurrenceType.DayXOfEveryYMonths,
+                DayMonthly = 15,
+                EveryXMonths = 1,
+                EndType = TorsaNia.UI.Code.Data.Appointment.EndType.Occurrences,
+                Occurrences = 13
+            };
+
+            var dlg = Render<RecurrencePatternDlg>(p => p.Add(d => d.RecurrencePattern, pattern));
+
+            Assert.Equal(13, dlg.FindAll(".calendars .dxbl-calendar").Count);
+            Assert.Contains("January 2028", dlg.Find(".calendars").TextContent);
+        }
+    }
 }

@@ -136,7 +136,7 @@ namespace TorsaNia.UI.Pages.Appointment
                 weekly.OpenElement(0, "div");
                 weekly.AddAttribute(1, "class", "d-flex rec-day");
                 weekly.AddMarkupContent(2, "<div class=\"d-flex flex-column justify-content-center\">Recur every</div>");
-                AddSpinEdit(weekly, 3, "every-days mb-2", !DayRecurrenceDay, RecurrencePattern.RecurrenceFrequencyWeeks,
+                AddSpinEdit(weekly, 3, "every-days mb-2", false, RecurrencePattern.RecurrenceFrequencyWeeks,
                     value => RecurrencePattern.RecurrenceFrequencyWeeks = value, () => RecurrencePattern.RecurrenceFrequencyWeeks);
                 AddLabel(weekly, 4, "week(s) on:");
                 weekly.CloseElement();
@@ -392,7 +392,7 @@ namespace TorsaNia.UI.Pages.Appointment
             {
                 // default(DateTime) marks "no month found yet". For dates Jan 3, Jan 10 and Feb 7
                 // the result is [Jan 3, Feb 7]. Each kept date becomes a calendar's VisibleDate.
-                if (months.FirstOrDefault(x => x.Month == date.Month) == default(DateTime))
+                if (months.FirstOrDefault(x => x.Month == date.Month && x.Year == date.Year) == default(DateTime))
                 {
                     months.Add(date);
                 }
