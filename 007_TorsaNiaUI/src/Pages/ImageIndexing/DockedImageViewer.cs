@@ -8,7 +8,7 @@ using Microsoft.AspNetCore.Components.Rendering;
 /// <summary>
 /// This component provides a wrapper around the image viewer so that it can be loaded in a Docking Window. 
 /// </summary>
-public class DockedImageViewer: PhsComponentBase, IDockable
+public class DockedImageViewer: PhsComponentBase, IDockable, IDisposable
 {
     /// <summary>
     /// Captured on render; it is null until the first render completes.
@@ -74,10 +74,17 @@ public class DockedImageViewer: PhsComponentBase, IDockable
     protected override void OnInitialized()
     {
         // The view is reset on every docked page resize so the image fits the new pane size.
-        DockingSvc.DockedPageResized += ()=>
-        {
-            viewerRef.ResetView();
-        };
+        DockingSvc.DockedPageResized += OnDockedPageResized;
+    }
+
+    private void OnDockedPageResized()
+    {
+        viewerRef.ResetView();
+    }
+
+    public void Dispose()
+    {
+        DockingSvc.DockedPageResized -= OnDockedPageResized;
     }
 
     protected override async Task OnAfterRenderAsync(bool firstRender)
