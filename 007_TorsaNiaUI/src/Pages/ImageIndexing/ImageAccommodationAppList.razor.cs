@@ -92,8 +92,8 @@ public class ImageAccommodationAppList : ImageAssignmentGridListBase<Accommodati
     }
 
     /// <summary>
-    /// PatientId is read here, ahead of base.SetParametersAsync, so loading starts as soon as the
-    /// value arrives; LoadData is started without waiting for it.
+    /// PatientId is read here, ahead of base.SetParametersAsync, which starts LoadData for it and
+    /// awaits it.
     /// </summary>
     public override Task SetParametersAsync(ParameterView parameters)
     {
@@ -106,7 +106,6 @@ public class ImageAccommodationAppList : ImageAssignmentGridListBase<Accommodati
                     // so that it is loaded only once. This means that 
                     // this code is ONLY called on the first module load:
                     PatientId = (int)p.Value;
-                    _ = LoadData();
                     break;
             }
         }

@@ -30,8 +30,9 @@ public class ImageAssignmentGridListBase<T> : PhsComponentBase
     /// Data is reloaded only when PatientId is present in the incoming parameters, not on every
     /// parameter set.
     /// </summary>
-    public override Task SetParametersAsync(ParameterView parameters)
+    public override async Task SetParametersAsync(ParameterView parameters)
     {
+        Task loadTask = Task.CompletedTask;
         foreach (var param in parameters)
         {
             if (param.Name != nameof(PatientId))
@@ -42,12 +43,13 @@ public class ImageAssignmentGridListBase<T> : PhsComponentBase
             // The value is assigned before LoadData runs so the load sees the new patient, ahead
             // of the base class applying parameters.
             PatientId = (int)param.Value;
-            // The returned task is not awaited, so parameter setting carries on while loading
-            // runs.
-            LoadData();
+            // The returned task is awaited only after the base class applies parameters, so
+            // parameter setting carries on while loading runs.
+            loadTask = LoadData();
         }
 
-        return base.SetParametersAsync(parameters);
+        await base.SetParametersAsync(parameters);
+        await loadTask;
     }
 
     /// <summary>
