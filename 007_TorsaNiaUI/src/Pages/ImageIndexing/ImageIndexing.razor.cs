@@ -270,6 +270,9 @@ namespace TorsaNia.UI.Pages.ImageIndexing
                         item.AddAttribute(113, "Value", ImageModel.ImgTypeId);
                         item.AddAttribute(114, "ValueChanged", EventCallback.Factory.Create<int?>(this, async value =>
                         {
+                            // A tag belongs to one type, so choosing another type clears it.
+                            if (value != ImageModel.ImgTypeId)
+                                ImageModel.ImgTagId = null;
                             ImageModel.ImgTypeId = value;
                             await TypeChanged();
                         }));
