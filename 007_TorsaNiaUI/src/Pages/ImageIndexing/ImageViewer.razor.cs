@@ -203,10 +203,14 @@ public partial class ImageViewer : PhsComponentBase
         {
             if (imageBlob != null)
             {
+                await imageBlob.DisposeAsync();
                 imageBlob = null;
 
             }
-            imageEditor.OpenAsync(null);
+            if (imageEditor != null)
+            {
+                await imageEditor.OpenAsync(null);
+            }
             await InvokeAsync(StateHasChanged);
             var ms = new MemoryStream(imageData);
             try
@@ -311,7 +315,7 @@ public partial class ImageViewer : PhsComponentBase
         }
 
         // The threshold uses decimal megabytes, so a pref of 5 gives 5,000,000 bytes.
-        var threshold = maxFileSize.Value * 1000000;
+        var threshold = maxFileSize.HasValue ? maxFileSize.Value * 1000000 : long.MaxValue;
         var isOver = e.File.Size > threshold;
 
         if (isOver)
