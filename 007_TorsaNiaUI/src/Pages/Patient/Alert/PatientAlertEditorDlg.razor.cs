@@ -212,7 +212,7 @@ public partial class PatientAlertEditorDlg : DialogComponentBase
                     
                     tagLookups.Add(new LookupItemModel
                     {
-                        Active = x.Active.Value,
+                        Active = x.Active == true,
                         Description = x.Tag,
                         Id = x.PatientAlertTagId,
                         RowVersion = x.RowVersion
