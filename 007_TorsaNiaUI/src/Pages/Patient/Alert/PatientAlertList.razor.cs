@@ -165,14 +165,14 @@ namespace TorsaNia.UI.Pages.Patient.Alert
 
             switch (alertType)
             {
-                case PatientAlertType.Clinical: return DeletePrefs.GetAccessPref(PrefName.PatientAlertClinicalAudit);
-                case PatientAlertType.Counseling: return DeletePrefs.GetAccessPref(PrefName.PatientAlertCounselingAudit);
-                case PatientAlertType.Financial: return DeletePrefs.GetAccessPref(PrefName.PatientAlertFinancialAudit);
-                case PatientAlertType.General: return DeletePrefs.GetAccessPref(PrefName.PatientAlertGeneralAudit);
-                case PatientAlertType.Scheduling: return DeletePrefs.GetAccessPref(PrefName.PatientAlertSchedulingAudit);
-                case PatientAlertType.SportsMedicine: return DeletePrefs.GetAccessPref(PrefName.PatientAlertSportsMedicineAudit);
-                case PatientAlertType.CaseTracking: return DeletePrefs.GetAccessPref(PrefName.PatientAlertCaseTrackingAudit);
-                case PatientAlertType.Accommodations: return DeletePrefs.GetAccessPref(PrefName.PatientAlertAccommodationAudit);
+                case PatientAlertType.Clinical: return AuditPrefs.GetAccessPref(PrefName.PatientAlertClinicalAudit);
+                case PatientAlertType.Counseling: return AuditPrefs.GetAccessPref(PrefName.PatientAlertCounselingAudit);
+                case PatientAlertType.Financial: return AuditPrefs.GetAccessPref(PrefName.PatientAlertFinancialAudit);
+                case PatientAlertType.General: return AuditPrefs.GetAccessPref(PrefName.PatientAlertGeneralAudit);
+                case PatientAlertType.Scheduling: return AuditPrefs.GetAccessPref(PrefName.PatientAlertSchedulingAudit);
+                case PatientAlertType.SportsMedicine: return AuditPrefs.GetAccessPref(PrefName.PatientAlertSportsMedicineAudit);
+                case PatientAlertType.CaseTracking: return AuditPrefs.GetAccessPref(PrefName.PatientAlertCaseTrackingAudit);
+                case PatientAlertType.Accommodations: return AuditPrefs.GetAccessPref(PrefName.PatientAlertAccommodationAudit);
             }
             return false;
         }
