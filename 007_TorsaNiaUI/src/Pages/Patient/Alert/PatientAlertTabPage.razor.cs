@@ -191,8 +191,10 @@ public class PatientAlertTabPage : CyvirenComponentBase
     /// current one, so re-renders for the same patient do not refetch. The load is started here,
     /// before the base call assigns the other parameters.
     /// </summary>
-    public override Task SetParametersAsync(ParameterView parameters)
+    public override async Task SetParametersAsync(ParameterView parameters)
     {
+        Task load = null;
+
         foreach (var param in parameters)
         {
             if (param.Name == nameof(PatientId))
@@ -201,12 +203,17 @@ public class PatientAlertTabPage : CyvirenComponentBase
                 {
                     PatientId = (int?)param.Value;
 
-                    LoadData();
+                    load = LoadData();
                 }
             }
         }
 
-        return base.SetParametersAsync(parameters);
+        await base.SetParametersAsync(parameters);
+
+        if (load != null)
+        {
+            await load;
+        }
     }
 
     public async Task LoadData()
@@ -215,7 +222,14 @@ public class PatientAlertTabPage : CyvirenComponentBase
         {
             await ProcessingSvc.ShowAndInvoke(async () =>
             {
-                var repoResult = await AlertViewRepo.GetForPatient(PatientId.Value);
+                var patientId = PatientId.Value;
+                var repoResult = await AlertViewRepo.GetForPatient(patientId);
+
+                // A newer patient was set while this fetch was pending; its own load applies.
+                if (patientId != PatientId)
+                {
+                    return;
+                }
 
                 // Sorting by descending Criticality puts higher enum values first, and each tab's
                 // FindAll keeps that order.
