@@ -211,9 +211,12 @@ namespace TorsaNia.UI.Pages.Patient.Allergy
             if (!ReferenceEquals(currentAllergy, Allergy))
             {
                 currentAllergy = Allergy;
-                EditContext = new EditContext(Allergy);
-                EditContext.OnFieldChanged += (_, e) => OnOnFieldChanged(e);
-                Allergy.PropertyChanged += PropertyChanged;
+                if (Allergy != null)
+                {
+                    EditContext = new EditContext(Allergy);
+                    EditContext.OnFieldChanged += (_, e) => OnOnFieldChanged(e);
+                    Allergy.PropertyChanged += PropertyChanged;
+                }
 
                 if(Allergy != null && !focusSet)
                 {
@@ -269,7 +272,7 @@ namespace TorsaNia.UI.Pages.Patient.Allergy
             {
                 Allergy.InactiveReason = string.Empty;
             }
-            AllergyChanged.InvokeAsync();
+            AllergyChanged.InvokeAsync(Allergy);
             StateHasChanged();
         }
         /// <summary>
