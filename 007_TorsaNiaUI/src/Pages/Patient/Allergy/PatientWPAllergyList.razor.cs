@@ -61,6 +61,9 @@ public partial class PatientWPAllergyList : PatientWorkPlaceComponentBase
         // The lists reload only when a response came back; both are refreshed.
         if (response != null)
         {
+            var hasActiveAllergyResponse = await AllergyRepo.HasActiveAllergy(PatientId);
+            HasActiveAllergies = hasActiveAllergyResponse.Result!.Value;
+
             // The refs stay null until the lists have rendered, hence the null checks.
             activeAllergyList?.LoadData();
             inactiveAllergyList?.LoadData();
@@ -73,6 +76,9 @@ public partial class PatientWPAllergyList : PatientWorkPlaceComponentBase
 
         if (response != null)
         {
+            var hasActiveAllergyResponse = await AllergyRepo.HasActiveAllergy(PatientId);
+            HasActiveAllergies = hasActiveAllergyResponse.Result!.Value;
+
             activeAllergyList?.LoadData();
             inactiveAllergyList?.LoadData();
         }
