@@ -55,13 +55,15 @@ public class PatientAppointmentFinderControl : PhsSearchableComponentBase
 
     private string apptText;
 
+    private int? shownApptId;
+
     /// <summary>
-    /// The text is loaded once after the first render; later parameter changes from the parent do
-    /// not refresh it here.
+    /// The text is loaded after the first render, and again after a render in which the parent has
+    /// changed the bound id.
     /// </summary>
     protected override void OnAfterRender(bool firstRender)
     {
-        if (firstRender)
+        if (firstRender || shownApptId != AppointmentId)
         {
             UpdateApptText(apptId);
         }
@@ -89,6 +91,7 @@ public class PatientAppointmentFinderControl : PhsSearchableComponentBase
     /// </summary>
     private async void UpdateApptText(int? id)
     {
+        shownApptId = id;
         // A null id gives an empty string without calling the repository.
         apptText = id.HasValue ? (await apptRepo.GetAppointmentInfo(id.Value))?.Result.Value : "";
         StateHasChanged();
