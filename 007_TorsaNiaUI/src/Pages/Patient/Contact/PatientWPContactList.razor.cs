@@ -107,6 +107,13 @@ public class PatientWPContactList : PatientWorkPlaceComponentBase
         PatientWorkPlaceStateSvc.SetPatientId( PatientId );
     }
 
+    protected override void OnParametersSet()
+    {
+        base.OnParametersSet();
+        // Reapplied on every parameter set so a reused instance picks up a new patient id.
+        PatientWorkPlaceStateSvc.SetPatientId( PatientId );
+    }
+
     // Inject properties
     [Inject] private ICachedPrefRepo PrefRepo { get; set; }
 
