@@ -220,7 +220,7 @@ public class ChartNote : Code.BaseComponent.PhsComponentBase, IDisposable
     }
 
     private EncounterModel Encounter => EncounterSvc?.Encounter;
-    private bool ReadOnly => Encounter.IsLockedOrFinalized;
+    private bool ReadOnly => Encounter?.IsLockedOrFinalized == true;
     private string ReadOnlyClass => ReadOnly ? "read-only" : " ";
 
     [JSInvokable]
@@ -311,7 +311,7 @@ public class ChartNote : Code.BaseComponent.PhsComponentBase, IDisposable
             this.preventRender = false;
             if (editNoteCmd != null)
             {
-                this.EncounterSvc.ProcessCommand(editNoteCmd);
+                await this.EncounterSvc.ProcessCommand(editNoteCmd);
             }
         }
         finally
