@@ -187,7 +187,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Charting
             builder.AddAttribute(51, "style", GridStyle);
 
             builder.OpenComponent<CyvirenHtmlEditor2>(52);
-            builder.AddComponentParameter(53, "HtmlChanged", EventCallback.Factory.Create<string>(this, () => { HtmlChanged = true; }));
+            builder.AddComponentParameter(53, "HtmlChanged", EventCallback.Factory.Create<string>(this, DoHtmlChanged));
             builder.AddComponentParameter(54, "EditorHeight", HasContentionHtml ? "37vh" : "50vh");
             builder.AddComponentParameter(55, "Mode", CyvirenHtmlEditor2.HtmlEditorMode.ChartNote);
             builder.AddComponentParameter(56, "InitialHtml", NoteParts.NoteHtml);
@@ -234,7 +234,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Charting
                     var minutes = prefs.GetIntPref(PrefName.ChartNoteAutoSaveMinutesPA) ?? 5;
 
                     autoSaveTimer = new System.Timers.Timer(TimeSpan.FromMinutes(minutes));
-                    autoSaveTimer.Elapsed += (_, _) => AutoSave();
+                    autoSaveTimer.Elapsed += (_, _) => _ = InvokeAsync(AutoSave);
                 }
             });
 
