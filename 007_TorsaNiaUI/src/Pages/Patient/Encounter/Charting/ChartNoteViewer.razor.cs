@@ -14,6 +14,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Charting
         [Inject] IEncounterRepo EncRepo { get; set; }
 
         private DotNetObjectReference<ChartNoteViewer> objRef;
+        private bool setupPending;
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
@@ -40,12 +41,23 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Charting
                     {
                         EncounterId = (int)param.Value;
 
-                        SetupChartNote();
+                        setupPending = true;
                     }
                 }
             }
             
             await base.SetParametersAsync(parameters);
+        }
+
+        protected override async Task OnAfterRenderAsync(bool firstRender)
+        {
+            await base.OnAfterRenderAsync(firstRender);
+
+            if (setupPending)
+            {
+                setupPending = false;
+                await SetupChartNote();
+            }
         }
 
         private async Task SetupChartNote()
