@@ -116,7 +116,7 @@ public class ClinicalCodeFinder : CyvirenSearchableComponentBase, IDisposable
     {
         builder.OpenComponent<EditForm>(0);
         builder.AddComponentParameter(1, "OnValidSubmit", EventCallback.Factory.Create<EditContext>(this, HandleValidSubmit));
-        builder.AddComponentParameter(2, "Model", searchArgs);
+        builder.AddComponentParameter(2, "EditContext", editContext);
         builder.AddAttribute(3, "ChildContent", (RenderFragment<EditContext>)(_ => BuildSearchForm));
         builder.CloseComponent();
 
@@ -396,12 +396,14 @@ public class ClinicalCodeFinder : CyvirenSearchableComponentBase, IDisposable
     
     protected override async Task OnInitializedAsync()
     {
+        // The EditContext wraps searchArgs and is given to the EditForm, so the form's validator
+        // and canSearch share it. CodeType is required there, so it is this finder's SearchType
+        // from the start.
+        searchArgs.CodeType = SearchType;
+        editContext = new EditContext(searchArgs);
         // Focus goes to the search box first so the user can start typing while preferences and
         // folders load.
         await SelectByClassName("search-input");
-        // The EditContext wraps the same searchArgs instance that the EditForm receives as its
-        // Model, and canSearch validates through it.
-        editContext = new EditContext(searchArgs);
         searchArgs.PropertyChanged += PropertyChanged;
 
         await ProcessingSvc.ShowAndInvoke(async () =>
