@@ -23,6 +23,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding.DiagCodeList
         [Parameter] public EventCallback<IServicesOrdersTreeItem> SelectedServiceChanged { get; set; }
         private IAppliedClinicalCode selectedClinicalCode { get; set; }
         private DiagnosesList diagListRef { get; set; }
+        private DiagnosesList syncedListRef;
         private DxContextMenu contextMenu { get; set; }
 
         private bool canAddDiag, canAddImm, canAddMed, canAddLab, canAddProc, canAddRad, canAddHR;
@@ -54,12 +55,12 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding.DiagCodeList
 
         protected override async Task OnAfterRenderAsync(bool first)
         {
-            // This runs only after the first render, because diagListRef is assigned only once the
-            // markup with an encounter has rendered. A service preselected by the parent is pushed
-            // to the diagnoses list here.
-            if (first && SelectedService != null)
+            // diagListRef is assigned only once the markup with an encounter has rendered, so the
+            // selected service is pushed to each newly rendered diagnoses list here.
+            if (diagListRef != null && diagListRef != syncedListRef && SelectedService != null)
             {
-                await OnSelectedCodeChanged(SelectedService);
+                syncedListRef = diagListRef;
+                await diagListRef.UpdateSelection(SelectedService);
             }
         }
 
@@ -69,9 +70,13 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding.DiagCodeList
             // Raising the change event keeps the parent's two-way binding of SelectedService in
             // step.
             await SelectedServiceChanged.InvokeAsync(item);
-            // This needs diagListRef to be set, which happens only after a render in which the
-            // encounter was non-null.
-            await diagListRef.UpdateSelection(item);
+            // diagListRef is set only after a render in which the encounter was non-null; until
+            // then the selection is pushed after the next render.
+            if (diagListRef != null)
+            {
+                syncedListRef = diagListRef;
+                await diagListRef.UpdateSelection(item);
+            }
         }
         private async Task EncounterChanged(CommandBase cmd)
         {
