@@ -310,7 +310,7 @@ public class DiagnosesList : PhsComponentBase
                     // unchanged.
                     if (x.DiagnosisId != null)
                     {
-                        x.Selected = diags.Result.Contains(x.DiagnosisId.Value);
+                        x.Selected = diags.Success && diags.Result.Contains(x.DiagnosisId.Value);
                     }
                 });
             });
