@@ -58,6 +58,24 @@ public class ServicesOrdersTree : PhsComponentBase, IDisposable
 	[Inject]
 	private ICachedPrefRepo PrefRepo { get; set; } = null!;
 
+	private LabResultModel? ExpandingItem { get; set; }
+
+	private async Task ExpandAfterLoad(TreeViewNodeCancelEventArgs e, LabResultModel item)
+	{
+		try
+		{
+			await BeforeNodeExpansion(e);
+		}
+		catch (Exception ex)
+		{
+			Logger.LogError(ex, "Lab result details could not be loaded.");
+			return;
+		}
+		ExpandingItem = item;
+		Tree?.SetNodeExpanded((ITreeViewNodeInfo n) => ReferenceEquals(n.DataItem, item), true);
+		ExpandingItem = null;
+	}
+
 	protected override void BuildRenderTree(RenderTreeBuilder __builder)
 	{
 		__builder.OpenElement(0, "div");
@@ -76,7 +94,11 @@ public class ServicesOrdersTree : PhsComponentBase, IDisposable
 			__builder.AddComponentParameter(11, "LoadChildNodesOnDemand", true);
 			__builder.AddComponentParameter(12, "BeforeExpand", (Action<TreeViewNodeCancelEventArgs>)delegate(TreeViewNodeCancelEventArgs e)
 			{
-				BeforeNodeExpansion(e);
+				if (e.NodeInfo.DataItem is LabResultModel labItem && !ReferenceEquals(labItem, ExpandingItem))
+				{
+					e.Cancel = true;
+					_ = ExpandAfterLoad(e, labItem);
+				}
 			});
 			__builder.AddAttribute(13, "DataMappings", (RenderFragment)delegate(RenderTreeBuilder __builder2)
 			{
