@@ -167,7 +167,8 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding
                 {
                     // The dialog closes with a null result, so the caller receives no updated
                     // encounter when the user lacks add permission.
-                    dlgRef.Close(null);
+                    if (dlgRef != null) dlgRef.Close(null);
+                    else closeOnRender = true;
                     MsgSvc.ShowWarning("You do not have permission to add diagnoses", "Warning");
                 }
             });
@@ -175,6 +176,17 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding
 
         bool parametersSet;
         bool canDelete;
+        bool closeOnRender;
+
+        protected override void OnAfterRender(bool firstRender)
+        {
+            base.OnAfterRender(firstRender);
+            if (closeOnRender && dlgRef != null)
+            {
+                closeOnRender = false;
+                dlgRef.Close(null);
+            }
+        }
         
         // Stops the parameters coming from the render fragment from reloading when form is updated 
         public override Task SetParametersAsync(ParameterView parameters)
