@@ -903,7 +903,7 @@ public class MedControl : PatientWorkPlaceComponentBase, IDisposable
 
 	private void HandleAllocations(AddMedModel dm)
 	{
-		int qty = 1;
+		decimal qty = Medication.Quantity ?? 1;
 		dm.AllocateLater = false;
 		if (ShowAllocations)
 		{
