@@ -24,6 +24,7 @@ public class ModifiersTagBox : PhsComponentBase
 
     #region Fields
     private LookupResult ModifiersResult { get; set; } = new LookupResult();
+    private List<CodeModifierModel> LastModifiers { get; set; }
     #endregion Fields
 
     #region Properties
@@ -61,7 +62,18 @@ public class ModifiersTagBox : PhsComponentBase
         // The lookup list has to be loaded before SelectModifiers runs, because matching searches
         // it.
         ModifiersResult = (await LookupRepo.Get(LookupArg.Make(LookupName.Modifier))).Result;
+        LastModifiers = Modifiers;
         SelectModifiers();
+    }
+
+    protected override void OnParametersSet()
+    {
+        if (!ReferenceEquals(Modifiers, LastModifiers))
+        {
+            LastModifiers = Modifiers;
+            SelectedModifiers = null;
+            SelectModifiers();
+        }
     }
     #endregion
 
@@ -104,6 +116,7 @@ public class ModifiersTagBox : PhsComponentBase
                 }
             });
             // The parent gets a new list instance, not the one it passed in.
+            LastModifiers = Modifiers;
             ModifiersChanged.InvokeAsync(Modifiers);
             StateHasChanged();
         }
