@@ -28,6 +28,7 @@ public class EncounterHealthResourceFinderDlg : DialogComponentBase
     private bool parametersSet;
     private Type t = typeof(HealthResourceViewModel);
     private bool canDelete;
+    private bool closeForNoAddAccess;
 
 
     [Inject] private ICachedLookupRepo LookupRepo { get; set; } = null!;
@@ -134,13 +135,21 @@ public class EncounterHealthResourceFinderDlg : DialogComponentBase
 
             if (!prefs.GetAccessPref(PrefName.EncounterPatientHealthResourceAdd))
             {
-                // Lack of add access closes the dialog at once and only then shows the warning.
-                // Close is called through dlgRef, which OnInitializedAsync can reach before the
-                // first render has assigned it.
-                dlgRef.Close();
-                MsgSvc.ShowWarning("You do not have permission to add health resources");
+                // Lack of add access closes the dialog after the next render and only then shows
+                // the warning. Close is called through dlgRef, which is assigned only by rendering.
+                closeForNoAddAccess = true;
             }
         });
+    }
+
+    /// <inheritdoc />
+    protected override void OnAfterRender(bool firstRender)
+    {
+        base.OnAfterRender(firstRender);
+        if (!closeForNoAddAccess || dlgRef is null) return;
+        closeForNoAddAccess = false;
+        dlgRef.Close();
+        MsgSvc.ShowWarning("You do not have permission to add health resources");
     }
 
     private async Task AddPatientHealthAsync(int? healthResourceId)
