@@ -55,7 +55,7 @@ public class MedFinderDlg : DialogComponentBase
             buttons.CloseComponent();
         }));
         // The reference is captured during rendering, so dlgRef is null until the first render;
-        // the permission check below dereferences it without a null check.
+        // the permission check below defers closing until after a render.
         builder.AddComponentReferenceCapture(11, value => dlgRef = (DialogChrome)value);
         builder.CloseComponent();
     }
@@ -70,10 +70,22 @@ public class MedFinderDlg : DialogComponentBase
             // appears.
             if (!prefValue.Result.GetAccessPref(PrefName.MedicationAdd))
             {
-                dlgRef.Close(null);
-                MsgSvc.ShowWarning("You do not have permission to add medications.", "Warning");
+                closeForNoPermission = true;
             }
         });
+    }
+
+    private bool closeForNoPermission;
+
+    protected override void OnAfterRender(bool firstRender)
+    {
+        base.OnAfterRender(firstRender);
+        if (closeForNoPermission && dlgRef != null)
+        {
+            closeForNoPermission = false;
+            dlgRef.Close(null);
+            MsgSvc.ShowWarning("You do not have permission to add medications.", "Warning");
+        }
     }
 
     private bool parametersSet;
