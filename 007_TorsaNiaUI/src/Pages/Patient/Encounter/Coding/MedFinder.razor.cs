@@ -423,7 +423,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding
 
         private async Task DoSearch()
         {
-            if (!this.CanSearch)
+            if (!this.CanSearch || this.SearchType == MedFinderSearchType.Favorites)
             {
                 this.Searched = false;
                 this.SearchResults = [];

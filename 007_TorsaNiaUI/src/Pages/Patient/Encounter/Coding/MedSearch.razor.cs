@@ -399,7 +399,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding
 		/// </summary>
 		private async System.Threading.Tasks.Task DoSearch()
 		{
-			if (!CanSearch)
+			if (!CanSearch || this.SearchType == MedFinderSearchType.Favorites)
 			{
 				this.Searched = false;
 				this.SearchResults = new System.Collections.Generic.List<TorsaNia.UI.Code.Data.Encounter.Medications.MedicationFinderViewModel>();
