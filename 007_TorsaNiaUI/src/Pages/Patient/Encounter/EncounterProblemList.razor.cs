@@ -141,7 +141,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter
                     {
                         // The folder list comes back through FoldersLoaded from the child
                         // ProblemList, so it stays null until that callback has run.
-                        foreach (var data in folders)
+                        foreach (var data in folders ?? new List<ProblemListFolderModel>())
                         {
                             // The same sequence numbers repeat on each pass of the loop. The diff
                             // then matches items by position only, since no keys are set.
