@@ -175,7 +175,12 @@ public class FormList : CyvirenComponentBase, IDisposable
             // Drops the previous encounter's folders so they are not duplicated. Any folder with
             // either name is dropped, including one that came from UserForms.
             newList.RemoveAll(f => (f.IsFolder && f.Name == AppointmentForms) || (f.IsFolder && f.Name == PatientForms));
-            // This requires a loaded encounter with a PatientId. Otherwise it throws.
+            // Without a loaded encounter no patient folders are added. A loaded encounter must
+            // have a PatientId, otherwise this throws.
+            if (Encounter == null)
+            {
+                return;
+            }
             var res = await formViewRepo.GetPotentialEncounterForms(Encounter.PatientId!.Value, Encounter.AppointmentId);
             if (res.Success)
             {
