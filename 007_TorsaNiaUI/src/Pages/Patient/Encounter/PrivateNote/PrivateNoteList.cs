@@ -218,7 +218,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.PrivateNote
                 loading = true;
                 var prefsres = await ((IPrefRepo)PrefRepo).GetMany(PrefName.EnableEncounterPrivateNotes, PrefName.PrivateNotesTabName);
                 prefs = prefsres.Result;
-                if (prefs.GetAccessPref(PrefName.EnableEncounterPrivateNotes))
+                if (prefsres.Success && prefs != null && prefs.GetAccessPref(PrefName.EnableEncounterPrivateNotes))
                 {
                     // The user is loaded before the notes because the Audit menu item and the
                     // editor dialog both read CurrentUser.
