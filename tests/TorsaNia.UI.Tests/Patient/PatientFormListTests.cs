@@ -18,4 +18,16 @@ public class PatientFormListTests : PatientScreenTestContext
 
         WaitForText(page, "Pre-participation physical");
     }
+
+    [Fact]
+    public void TheFormViewerFetchesTheFormOnce()
+    {
+        Api.Answer("PatientFormView/9", """{ "formElements": [ { "label": "History" } ] }""");
+
+        var page = RenderInModalHost<PatientFormViewer>(("PatientFormId", (int?)9));
+        WaitForText(page, "History");
+        Thread.Sleep(500);
+
+        Assert.Single(Sent, s => s.Path == "PatientFormView/9");
+    }
 }

@@ -40,6 +40,7 @@ public class PatientFormViewer : CyvirenComponentBase
     {
         if (this.reload)
         { 
+            this.reload = false;
             await Fetch();
         }
 
