@@ -87,9 +87,9 @@ namespace TorsaNia.UI.Pages.Patient.Guarantor
             builder.AddComponentParameter(7, "InputCssClass", InputCssClass);
             builder.AddComponentParameter(8, "Tooltip", Tooltip);
             builder.AddComponentParameter(9, "Text", GuarantorText);
-            // Typed text updates the parameter directly and is not reported to the parent through
+            // Typed text updates the parameter and is reported to the parent through
             // GuarantorTextChanged.
-            builder.AddComponentParameter(10, "TextChanged", EventCallback.Factory.Create<string>(this, value => GuarantorText = value));
+            builder.AddComponentParameter(10, "TextChanged", EventCallback.Factory.Create<string>(this, value => guarantorText = value));
             builder.CloseComponent();
         }
 
@@ -135,7 +135,7 @@ namespace TorsaNia.UI.Pages.Patient.Guarantor
 			}
 
 			var res = await this.guarantorRepo.Get(id.Value);
-			GuarantorText = res?.Result.DisplayName;
+			GuarantorText = res?.Result?.DisplayName;
 			StateHasChanged();
 		}
 
@@ -145,7 +145,7 @@ namespace TorsaNia.UI.Pages.Patient.Guarantor
 		/// </summary>
 		public void Clear()
 		{
-			GuarantorText = null;
+			guarantorText = null;
 			this.guarantorId = null;
 			StateHasChanged();
 		}
