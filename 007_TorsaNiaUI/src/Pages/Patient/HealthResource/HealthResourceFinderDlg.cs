@@ -30,6 +30,8 @@ namespace TorsaNia.UI.Pages.Patient.HealthResource
 
         private int? divisionId;
 
+        private bool closePending;
+
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
             builder.OpenComponent<SelectChrome>(0);
@@ -59,13 +61,30 @@ namespace TorsaNia.UI.Pages.Patient.HealthResource
                 // wait.
                 if(!(await PrefRepo.Get(PrefName.EncounterPatientHealthResourceAdd)).Result.GetAccessPref(PrefName.EncounterPatientHealthResourceAdd))
                 {
-                    dlgRef.Close(null);
+                    if (dlgRef != null)
+                    {
+                        dlgRef.Close(null);
+                    }
+                    else
+                    {
+                        closePending = true;
+                    }
                     MsgSvc.ShowWarning("You do not have permission to add health resources", "Warning");
+                    return;
                 }
-                // Runs even when permission is denied, so the division is still loaded after the
-                // close request.
+                // Runs only when permission is granted, so the finder gets the user's division.
                 divisionId = (await CurrentUserRepo.GetFullModel()).Result.DivisionId;
             });
+        }
+
+        protected override void OnAfterRender(bool firstRender)
+        {
+            base.OnAfterRender(firstRender);
+            if (closePending && dlgRef != null)
+            {
+                closePending = false;
+                dlgRef.Close(null);
+            }
         }
 
         private async Task AddPatientHealthAsync(int? healthResourceId)
