@@ -102,7 +102,7 @@ namespace TorsaNia.UI.Pages.Patient.HealthResource
                                 menu.AddAttribute(32, "Click", EventCallback.Factory.Create<ContextMenuItemClickEventArgs>(this, () => DeleteResource(resource)));
                                 // Delete stays disabled for resources tied to an encounter and
                                 // when the entity preferences do not allow deletion.
-                                menu.AddAttribute(33, "Enabled", !resource.EncounterId.HasValue && prefs.CanDelete);
+                                menu.AddAttribute(33, "Enabled", !ReadOnly && !resource.EncounterId.HasValue && prefs.CanDelete);
                                 menu.CloseComponent();
 
                                 menu.OpenComponent<DxContextMenuItem>(35);
@@ -218,7 +218,12 @@ namespace TorsaNia.UI.Pages.Patient.HealthResource
             await ProcessingSvc.ShowAndInvoke(async () =>
             {
                 loading = true;
-                var viewResult = await ViewRepo.Get(PatientId.Value);
+                var patientId = PatientId;
+                var viewResult = await ViewRepo.Get(patientId.Value);
+                if (patientId != PatientId)
+                {
+                    return;
+                }
                 // A failed fetch becomes an empty list, so the user sees the empty-list alert
                 // rather than stale rows.
                 var items = viewResult.Success ? viewResult.Result.ToList() : new List<EncounterPatientHealthViewModel>();
