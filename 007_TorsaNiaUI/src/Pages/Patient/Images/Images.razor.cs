@@ -42,6 +42,8 @@ public class ImageList : PhsSelectableGridBase<PatientImageViewModel>, IDisposab
 
     bool loaded;
 
+    int loadVersion;
+
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
         // The grid is built only when there are rows. With no rows, the alert shows once loading
@@ -187,8 +189,9 @@ public class ImageList : PhsSelectableGridBase<PatientImageViewModel>, IDisposab
         TaskSvc.TaskProcessed += LoadData;
     }
 
-    public override Task SetParametersAsync(ParameterView parameters)
+    public override async Task SetParametersAsync(ParameterView parameters)
     {
+        Task load = null;
         foreach (var parameter in parameters)
         {
             // The base class has not applied the incoming values yet, so PatientId is compared and
@@ -197,11 +200,15 @@ public class ImageList : PhsSelectableGridBase<PatientImageViewModel>, IDisposab
             if (parameter.Name == nameof(PatientId) && (int)parameter.Value != this.PatientId)
             {
                 PatientId = (int)parameter.Value;
-                LoadData();
+                load = LoadData();
             }
         }
 
-        return base.SetParametersAsync(parameters);
+        await base.SetParametersAsync(parameters);
+        if (load != null)
+        {
+            await load;
+        }
     }
 
     public override async Task LoadData()
@@ -209,6 +216,7 @@ public class ImageList : PhsSelectableGridBase<PatientImageViewModel>, IDisposab
         // While this is false the empty-list alert stays hidden, so "No Images" does not flash
         // before the first search returns.
         loaded = false;
+        var version = ++loadVersion;
 
         await ProcessingSvc.ShowAndInvoke(async () =>
         {
@@ -217,11 +225,21 @@ public class ImageList : PhsSelectableGridBase<PatientImageViewModel>, IDisposab
                 PatientId = PatientId
             });
 
+            if (version != loadVersion)
+            {
+                return;
+            }
+
             // Sorted newest first here as well as in the grid column, so Items order and paging
             // agree with what the grid shows.
             await SetItems(res.Result.OrderByDescending(x => x.CreateDate).ToList());
         });
         
+        if (version != loadVersion)
+        {
+            return;
+        }
+
         // Set after the search finishes, so an empty result now shows the alert and not a blank
         // area.
         loaded = true;
