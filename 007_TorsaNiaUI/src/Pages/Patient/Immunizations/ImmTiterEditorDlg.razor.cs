@@ -82,7 +82,8 @@ public partial class ImmTiterEditorDlg : DialogComponentBase
         var items = await DoSave();
         if (items != null)
         {
-            await Close(ModalResult.Ok(items));
+            savedItems.AddRange(items);
+            await Close(ModalResult.Ok(savedItems));
         }
     }
 
