@@ -375,7 +375,7 @@ public class PPDEditorDlg : DialogComponentBase
             // A new record stays editable even without the immunization edit preference, so a user
             // who may not edit existing entries can still add one. This flag also drives the OK
             // button and every ReadOnly parameter.
-            canEditPpd = systemPrefs.GetBoolPref(Code.Data.Prefs.PrefName.PatientImmunizationEdit) || (PpdModel?.IsNew ?? false);
+            canEditPpd = systemPrefs.GetBoolPref(Code.Data.Prefs.PrefName.PatientImmunizationEdit) || (PpdModel?.IsNew ?? PpdId is null);
 
             // Source order is an explicit model, then a stored record by PpdId, then a blank
             // record for PatientId. When both PpdModel and PpdId are given, the model wins and no
