@@ -101,14 +101,14 @@ namespace TorsaNia.UI.Pages.Patient.Demographics
                 builder.AddContent(12, DynamicControlHelper.GetMaskedInput<string>(this,
                     AddlDemoModel.GetPropValueAsString(LayoutItem.PropertyName),
                     new Action<string>(val => AddlDemoModel.SetPropValue(val, LayoutItem.PropertyName)),
-                    "-?[0-9]{0,9}\\.[0-9]{0,2}?", "c", true, ""));
+                    "-?[0-9]{0,9}(\\.[0-9]{0,2})?", "c", true, ""));
             }
             if (itemType == typeof(DecimalLayoutItem))
             {
                 builder.AddContent(13, DynamicControlHelper.GetMaskedInput<string>(this,
                     AddlDemoModel.GetPropValueAsString(LayoutItem.PropertyName),
                     new Action<string>(val => AddlDemoModel.SetPropValue(val, LayoutItem.PropertyName)),
-                    "-?[0-9]{0,8}\\.[0-9]{0,2}?", "", true, ""));
+                    "-?[0-9]{0,8}(\\.[0-9]{0,2})?", "", true, ""));
             }
             if (itemType == typeof(IntegerLayoutItem))
             {

@@ -73,6 +73,7 @@ public class PatientImmInfoList : CyvirenComponentBase
 
     //UI
     protected bool loading = false;
+    private int loadVersion;
     protected bool currUserIsAdmin = false;
 
     //prefs
@@ -119,6 +120,8 @@ public class PatientImmInfoList : CyvirenComponentBase
         if (!PatientId.HasValue)
             return;
 
+        int version = ++loadVersion;
+
         await ProcessingSvc.ShowAndInvoke(async () =>
         {
             loading = true;
@@ -139,7 +142,7 @@ public class PatientImmInfoList : CyvirenComponentBase
             
             RepoServiceResult<PatientWPImmunizationsPackageModel> result = await ImmRepo.GetForPatient(PatientId.Value);
 
-            if (result.Success)
+            if (result.Success && version == loadVersion)
             {
                 // Category nodes are added before any child rows, so every ParentId a child
                 // carries already exists as a key in the list.
@@ -176,7 +179,7 @@ public class PatientImmInfoList : CyvirenComponentBase
 
                 // Reselection happens only after the list has been rebuilt. A key that no longer
                 // exists leaves the current selection unchanged.
-                if (!string.IsNullOrEmpty(selectedKey))
+                if (version == loadVersion && !string.IsNullOrEmpty(selectedKey))
                 {
                     var selectedItem = listItems.FirstOrDefault(x => x.UniqueId == selectedKey);
                     if (selectedItem != null)
@@ -231,10 +234,15 @@ public class PatientImmInfoList : CyvirenComponentBase
             return;
 
         List<ImmListItemModel> toAdd = [];
+        int version = loadVersion;
         
         // null in for client manager - it provides the base (empty) model for us that says whats available and what
         // is empty/not set, loaded from db
-        addlDemoModel = PatientId == 0 ? new() : (await PatientAddlDemoRepo.Get(PatientId)).Result;        
+        PatientAddlDemoModel model = PatientId == 0 ? new() : (await PatientAddlDemoRepo.Get(PatientId)).Result;
+        // A newer load started while this one was fetching; its list and model take precedence.
+        if (version != loadVersion)
+            return;
+        addlDemoModel = model;
 
         //setup nodes for each visible addl demo fields
         int i = 1;
@@ -532,12 +540,12 @@ public class PatientImmInfoList : CyvirenComponentBase
         else if (layoutType == typeof(DecimalLayoutItem))
         {
             builder.AddContent(1, DynamicControlHelper.GetMaskedInput<string>(this, item.DateValue,
-                val => item.DateValue = val, "-?[0-9]{0,8}\\.[0-9]{0,2}?", "", true, ""));
+                val => item.DateValue = val, "-?[0-9]{0,8}(\\.[0-9]{0,2})?", "", true, ""));
         }
         else if (layoutType == typeof(MoneyLayoutItem))
         {
             builder.AddContent(2, DynamicControlHelper.GetMaskedInput<string>(this, item.DateValue,
-                val => item.DateValue = val, "-?[0-9]{0,9}\\.[0-9]{0,2}?", "", true, ""));
+                val => item.DateValue = val, "-?[0-9]{0,9}(\\.[0-9]{0,2})?", "", true, ""));
         }
         else if (layoutType == typeof(IntegerLayoutItem))
         {
