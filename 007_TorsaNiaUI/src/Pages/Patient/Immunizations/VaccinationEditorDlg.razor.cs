@@ -57,9 +57,9 @@ public class VaccinationEditorDlg : DialogComponentBase
     {
         builder.OpenComponent<OkCancelChrome>(0);
         builder.AddComponentParameter(1, "Description", Description);
-        // OK is enabled only when editing is allowed and something has changed. Cancel asks for
-        // confirmation only when there are unsaved changes.
-        builder.AddComponentParameter(2, "EnableOkButton", canEdit && (immModel?.Dirty ?? false));
+        // OK is enabled only when something has changed; without edit rights only On-Site can
+        // change. Cancel asks for confirmation only when there are unsaved changes.
+        builder.AddComponentParameter(2, "EnableOkButton", immModel?.Dirty ?? false);
         builder.AddComponentParameter(3, "ConfirmCancel", immModel?.Dirty ?? false);
         builder.AddComponentParameter(4, "OkClicked", EventCallback.Factory.Create(this, new Func<Task>(OkClicked)));
         builder.AddAttribute(5, "ChildContent", (RenderFragment)RenderForm);
