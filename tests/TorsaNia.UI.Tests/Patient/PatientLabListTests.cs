@@ -33,4 +33,16 @@ public class PatientLabListTests : PatientScreenTestContext
 
         page.WaitForAssertion(() => Assert.Contains("Fasting sample", SentBody("PUT", "LabResult")));
     }
+
+    [Fact]
+    public void AFailedLoadIsNotShownAsNoLabs()
+    {
+        AllowAll();
+        Api.Answer("LabelFinderView", "[]");
+
+        var page = RenderInModalHost<PatientWPLabList>(("PatientId", 5));
+
+        WaitForText(page, "Unable to load Patient Labs");
+        Assert.DoesNotContain("No Labs Found", page.Markup);
+    }
 }

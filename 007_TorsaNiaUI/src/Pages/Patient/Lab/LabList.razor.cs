@@ -33,6 +33,7 @@ namespace TorsaNia.UI.Pages.Patient.Lab
 
         private List<LabResultModel> LabResults { get; set; } = new List<LabResultModel>();
         private bool Loading { get; set; } = true;
+        private string LoadError { get; set; }
 
         private PrefDictionary prefs = new PrefDictionary();
 
@@ -180,10 +181,10 @@ namespace TorsaNia.UI.Pages.Patient.Lab
             {
                 // The permission notice shows only when the LabView pref is explicitly false; a
                 // missing pref or a null dictionary yields null, which is not false, so the user
-                // sees "No Labs Found" instead.
+                // sees "No Labs Found", or the load failure, instead.
                 var message = prefs?.GetBoolPref(PrefName.LabView) == false
                     ? "You don't have permission to view Patient Labs"
-                    : "No Labs Found";
+                    : LoadError ?? "No Labs Found";
 
                 builder.OpenElement(83, "div");
                 builder.OpenComponent<PhsAlert>(84);
@@ -240,8 +241,11 @@ namespace TorsaNia.UI.Pages.Patient.Lab
                 };
 
                 var labResults = await LabFinderViewRepo.Get(args);
-                // A failed repository call is treated as an empty result, so the user sees "No
-                // Labs Found" instead of an error.
+                // A failed repository call keeps the current items, if any, and records a message
+                // that is shown in place of "No Labs Found" when there are no rows to display.
+                LoadError = labResults.Success ? null : "Unable to load Patient Labs";
+                if (!labResults.Success && Items != null)
+                    return;
                 var results = labResults.Success ? labResults.Result.ToList() : new List<LabFinderViewModel>();
 
                 // Matching is on LabId against a list of nullable ints; a null entry in
