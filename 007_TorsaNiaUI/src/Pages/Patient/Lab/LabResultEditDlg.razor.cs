@@ -710,19 +710,42 @@ namespace TorsaNia.UI.Pages.Patient.Lab
                 if ((res?.Success ?? false) && dlgRef != null)
                 {
                     // labResult is the pre-save instance here, so IsNew means this save created
-                    // the result. Its in-memory details are then saved against the new id, and
-                    // their results are ignored.
-                    if (labResult.IsNew)
+                    // the result. Its in-memory details, and any left without an id by an earlier
+                    // attempt, are then saved against the result id; if one fails the dialog
+                    // stays open on the saved result.
+                    if (labResult.IsNew || (details?.Any(x => !x.LabResultDetailId.HasValue) ?? false))
                     {
+                        bool detailsSaved = true;
                         // this shouldn't happen when we are putting up Ok/Cancel buttons
                         // but this is just here for "just in case"
                         if (details?.Any() ?? false)
                         {
-                            foreach (LabResultDetailModel detail in details)
+                            for (int i = 0; i < details.Count; i++)
                             {
-                                detail.LabResultId = res.Result.LabResultId;
-                                await ResultDetailsRepo.Save(detail);
+                                if (!labResult.IsNew && details[i].LabResultDetailId.HasValue)
+                                {
+                                    continue;
+                                }
+                                details[i].LabResultId = res.Result.LabResultId;
+                                var detailRes = await ResultDetailsRepo.Save(details[i]);
+                                if (detailRes?.Success ?? false)
+                                {
+                                    details[i] = detailRes.Result;
+                                }
+                                else
+                                {
+                                    detailsSaved = false;
+                                }
                             }
+                        }
+
+                        if (!detailsSaved)
+                        {
+                            labResult = res.Result;
+                            LabResultId = labResult.LabResultId.Value;
+                            enableOkButton = true;
+                            StateHasChanged();
+                            return;
                         }
                     }
                     // Closes with the saved result from the repository, not the local instance.
