@@ -466,19 +466,19 @@ public class LabResultInfo : PatientWorkPlaceComponentBase, IDisposable
                     LabId = LabResult.LabId
                 };
                 RepoServiceResult<List<LabFinderViewModel>> labResults = await LabFinderViewRepo.Get(labSearchArgs);
-                // When no lab matches the LabId, Lab is null.
-                Lab = labResults.Result.FirstOrDefault();
+                // When no lab matches the LabId, Lab is an empty model.
+                Lab = labResults.Result?.FirstOrDefault() ?? new();
 
                 LabResultDetailModelSearchArgsModel detailSearchArgs = new()
                 {
                     LabResultId = LabResultId
                 };
-                Details = (await ResultDetailsRepo.Get(detailSearchArgs)).Result;
+                Details = (await ResultDetailsRepo.Get(detailSearchArgs)).Result ?? new();
             }
 
-            // Loading is cleared once, even when the result request fails. Later parameter changes
+            // Loading is cleared once a result has loaded; until then only the title shows. Later parameter changes
             // keep the previous result on screen until the new data replaces it.
-            if (Loading)
+            if (Loading && LabResult is not null)
                 Loading = false;
         });
     }
