@@ -36,7 +36,12 @@ namespace TorsaNia.UI.Pages.Patient.Lab
 				content.OpenComponent<LabList>(8);
 				content.AddComponentParameter(9, "PatientId", PatientId);
 				content.AddComponentParameter(10, "SelectedItem", selectedLab);
-				content.AddComponentParameter(11, "SelectedItemChanged", EventCallback.Factory.Create<LabFinderViewModel>(this, value => selectedLab = value));
+				content.AddComponentParameter(11, "SelectedItemChanged", EventCallback.Factory.Create<LabFinderViewModel>(this, value =>
+				{
+					if (value?.LabId != selectedLab?.LabId)
+						selectedLabResult = null!;
+					selectedLab = value;
+				}));
 				content.CloseComponent();
 				content.CloseElement();
 
