@@ -47,6 +47,8 @@ namespace TorsaNia.UI.Pages.Patient.Lab
 
         private bool loading = false;
 
+        private int loadVersion;
+
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
             // With HideActions the Add button is not rendered, and the command column is hidden
@@ -238,11 +240,13 @@ namespace TorsaNia.UI.Pages.Patient.Lab
 
         /// <summary>
         /// LabId changes are caught before the base applies parameters, so a new lab triggers a
-        /// reload only when the value differs. LoadData is not awaited here. It sets loading and
-        /// calls StateHasChanged when its fetch completes.
+        /// reload only when the value differs. LoadData is started here and awaited after the base
+        /// applies parameters. It sets loading and calls StateHasChanged when its fetch completes.
         /// </summary>
-        public override Task SetParametersAsync(ParameterView parameters)
+        public override async Task SetParametersAsync(ParameterView parameters)
         {
+            Task? pendingLoad = null;
+
             foreach (var param in parameters)
             {
                 switch (param.Name)
@@ -254,19 +258,25 @@ namespace TorsaNia.UI.Pages.Patient.Lab
                         if (labId != LabId)
                         {
                             LabId = (int?)param.Value;
-                            LoadData();
+                            pendingLoad = LoadData();
                         }
                         break;
                 }
             }
 
-            return base.SetParametersAsync(parameters);
+            await base.SetParametersAsync(parameters);
+
+            if (pendingLoad != null)
+            {
+                await pendingLoad;
+            }
         }
 
         public override async Task LoadData()
         {
             // This flag suppresses the "No Results" alert while the fetch is running.
             loading = true;
+            var version = ++loadVersion;
 
             if (LabId.HasValue)
             {
@@ -276,6 +286,11 @@ namespace TorsaNia.UI.Pages.Patient.Lab
                 };
 
                 var repo_res = await LabResultRepo!.Get(searchArgs);
+
+                if (version != loadVersion)
+                {
+                    return;
+                }
 
                 // Newest first by ResultDate. Results without a date sort after those with one,
                 // because a null nullable compares lowest.
