@@ -165,9 +165,16 @@ public class PatientWPLabList : PatientWorkPlaceComponentBase, ILabelDataProvide
     {
         base.OnInitialized();
 
-        // Panel and patient are set once per component instance, before the first render.
+        // The panel is set once per component instance, before the first render.
         PatientWorkPlaceStateSvc.SetPanelId(PatientWorkPlacePanelId.Labs);
+    }
+
+    protected override void OnParametersSet()
+    {
+        // The patient is set each time parameters arrive, as the instance is reused across patients.
         PatientWorkPlaceStateSvc.SetPatientId(PatientId);
+
+        base.OnParametersSet();
     }
 
     #endregion
