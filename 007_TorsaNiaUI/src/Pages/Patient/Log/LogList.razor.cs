@@ -301,11 +301,19 @@ namespace TorsaNia.UI.Pages.Patient.Log
 
             await LoadData();
 
-            // After the reload, the edited Log text is copied onto the selected item and the
-            // change is raised to listeners. This assumes a row is still selected once the reload
-            // finishes.
-            SelectedItem.Log = res.Log;
-            await SelectedItemChanged.InvokeAsync(SelectedItem);
+            // After the reload, the edited Log text is copied onto the edited row. The change is
+            // raised to listeners only when that row is the one selected.
+            var edited = Items?.FirstOrDefault(x => x.PatientLogId == LogId);
+            if (edited != null)
+            {
+                edited.Log = res.Log;
+            }
+
+            if (SelectedItem != null && SelectedItem.PatientLogId == LogId)
+            {
+                SelectedItem.Log = res.Log;
+                await SelectedItemChanged.InvokeAsync(SelectedItem);
+            }
         }
 
         private async Task CreateTask()
