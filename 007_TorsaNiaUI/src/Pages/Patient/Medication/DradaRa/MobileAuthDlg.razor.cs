@@ -85,7 +85,7 @@ public partial class MobileAuthDlg : DialogComponentBase, IDisposable
                 Timer?.Start();
                 break;
         }
-        StateHasChanged();
+        await InvokeAsync(StateHasChanged);
     }
 
     private async Task Resend()
@@ -133,6 +133,7 @@ public partial class MobileAuthDlg : DialogComponentBase, IDisposable
             // second, each restart queuing the next check.
             timer = new System.Timers.Timer();
             timer.Interval = 1000;
+            timer.AutoReset = false;
             timer.Elapsed += new ElapsedEventHandler(TimerOnElapsed);
             return timer;
         }
