@@ -162,7 +162,7 @@ namespace TorsaNia.UI.Pages.Patient.Medication.DradaRa
                 // handler is attached only once.
                 if (timer == null)
                 {
-                    timer = new() { Interval = 1000 };
+                    timer = new() { Interval = 1000, AutoReset = false };
                     timer.Elapsed += TimerOnElapsed;
                 }
                 timer.Start();
@@ -175,8 +175,8 @@ namespace TorsaNia.UI.Pages.Patient.Medication.DradaRa
 
         /// <summary>
         /// Runs on a System.Timers thread pool callback, not the render context; async void means
-        /// an exception from Repo.Verify is not observed, and the finally still hands a null result
-        /// to ProcessStatusCheck so polling stops and the failure message shows.
+        /// an exception from Repo.Verify is caught here, and the finally still hands a null result
+        /// to ProcessStatusCheck on the render context so polling stops and the failure message shows.
         /// </summary>
         private async void TimerOnElapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
@@ -185,9 +185,13 @@ namespace TorsaNia.UI.Pages.Patient.Medication.DradaRa
             {
                 res = await Repo.Verify(verifyTransactionId);
             }
+            catch (Exception)
+            {
+                res = null;
+            }
             finally
             {
-                ProcessStatusCheck(res);
+                await InvokeAsync(() => ProcessStatusCheck(res));
             }
         }
 
