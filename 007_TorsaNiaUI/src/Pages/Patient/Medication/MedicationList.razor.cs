@@ -246,7 +246,7 @@ namespace TorsaNia.UI.Pages.Patient.Medication
                 CanModifyDiscontinue(med) ||
                 CanDeactivate(med) ||
                 CanModifyDeactivate(med) ||
-                CanDelete(med);
+                CanFill(med);
         }
 
         public bool CanRenew(MedicationViewModel med)
