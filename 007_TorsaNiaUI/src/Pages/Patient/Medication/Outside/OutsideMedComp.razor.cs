@@ -180,7 +180,7 @@ public class OutsideMedComp : PhsComponentBase, IDisposable
         b.AddAttribute(78, "Caption", CaptionFor(() => Medication.OutsideProviderId));
         b.AddAttribute(79, "ColSpanMd", 12);
         b.AddAttribute(80, "BeginRow", true);
-        b.AddAttribute(81, "ChildContent", (RenderFragment<object>)(_ => t =>
+        b.AddAttribute(81, "Template", (RenderFragment<object>)(_ => t =>
         {
             t.OpenComponent<OutsideProviderFinderControl>(82);
             t.AddAttribute(83, "ReadOnly", ReadOnly);
@@ -282,11 +282,18 @@ public class OutsideMedComp : PhsComponentBase, IDisposable
         {
             if (currentMedication != null)
                 currentMedication.PropertyChanged -= PropertyChanged;
-            Medication.PropertyChanged += PropertyChanged;
             currentMedication = Medication;
-            EditContext = new EditContext(Medication);
-            EditContext.OnFieldChanged += (_, e) => OnOnFieldChanged(e);
-            Medication.AcceptChanges();
+            if (Medication != null)
+            {
+                Medication.PropertyChanged += PropertyChanged;
+                EditContext = new EditContext(Medication);
+                EditContext.OnFieldChanged += (_, e) => OnOnFieldChanged(e);
+                Medication.AcceptChanges();
+            }
+            else
+            {
+                EditContext = null;
+            }
             if (Medication != null && !DoNotSetFocus)
             {
                 // Description is only editable for Custom medications (see the Description
