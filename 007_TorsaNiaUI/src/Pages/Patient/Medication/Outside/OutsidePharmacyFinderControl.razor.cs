@@ -43,6 +43,8 @@ namespace TorsaNia.UI.Pages.Patient.Medication.Outside
 
         private string outsidePharmacyText;
 
+        private int? loadedPharmacyId;
+
         /// <summary>
         /// Setting this pushes the id to the parent, then reloads the display text; the parent is
         /// notified even when the new value is null.
@@ -74,10 +76,16 @@ namespace TorsaNia.UI.Pages.Patient.Medication.Outside
 
         protected override async Task OnAfterRenderAsync(bool firstRender)
         {
-            if (firstRender)
+            if (firstRender || OutsidePharmacyId != loadedPharmacyId)
             {
-                // The text is loaded once after the first render, so a later change to
-                // OutsidePharmacyId from the parent does not refresh it here.
+                // The text is loaded after the first render and again whenever OutsidePharmacyId
+                // has changed since the last load.
+                loadedPharmacyId = OutsidePharmacyId;
+                if (OutsidePharmacyId == null && outsidePharmacyText != null)
+                {
+                    outsidePharmacyText = null;
+                    StateHasChanged();
+                }
                 await UpdateOutsidePharmacyText(OutsidePharmacyId);
             }
         }

@@ -74,12 +74,20 @@ namespace TorsaNia.UI.Pages.Patient.Medication.Outside
             }
         }
 
+        private int? loadedProviderId;
+
         protected override void OnAfterRender(bool firstRender)
         {
-            if (firstRender == true)
+            if (firstRender == true || SelectedId != loadedProviderId)
             {
-                // A parent may bind only the id, so the text and specialty are loaded from it once
-                // after the first render.
+                // A parent may bind only the id, so the text and specialty are loaded from it
+                // after the first render and again whenever the id has changed since.
+                loadedProviderId = SelectedId;
+                if (!firstRender && SelectedId == null && Text != null)
+                {
+                    Text = null!;
+                    StateHasChanged();
+                }
                 UpdateText(SelectedId);
             }
         }
