@@ -60,7 +60,7 @@ public partial class SuggestedSigControl : PhsComponentBase
 
     /// <summary>
     /// Runs after every parameter set, but only fetches when SetParametersAsync flagged a MedId
-    /// change; MedId.Value throws if the new id is null.
+    /// change; a null id clears the list instead of fetching.
     /// </summary>
     protected override async Task OnParametersSetAsync()
     {
@@ -69,6 +69,11 @@ public partial class SuggestedSigControl : PhsComponentBase
             // Cleared before the await so a second parameter set during the fetch does not start a
             // duplicate request.
             fetchData = false;
+            if (!MedId.HasValue)
+            {
+                sigList = new List<SigModel>();
+                return;
+            }
             var result = await sigRepo.Get(MedId.Value);
             sigList = result.Result
                 .OrderBy(p => p.FullOrderText)
