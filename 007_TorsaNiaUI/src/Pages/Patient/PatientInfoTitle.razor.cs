@@ -77,8 +77,15 @@ namespace TorsaNia.UI.Pages.Patient
 				}
 				else
 				{
-					string newTitle = await LoadTitle((int)PatientModel.PatientId);
-					this.title = newTitle;
+					PatientModel requested = PatientModel;
+					if (requested.PatientId != null)
+					{
+						string newTitle = await LoadTitle((int)requested.PatientId);
+						if (ReferenceEquals(previousPatient, requested))
+						{
+							this.title = newTitle;
+						}
+					}
 				}
 			}
 		}
