@@ -197,6 +197,10 @@ namespace TorsaNia.UI.Pages.Patient
         {
             // Stays true from the first render onward.
             rendered = true;
+            if (firstRender)
+            {
+                StateHasChanged();
+            }
         }
 
         // Recreating the sign button info when the underlying task changes
