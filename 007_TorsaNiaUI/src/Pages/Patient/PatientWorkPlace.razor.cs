@@ -148,9 +148,15 @@ public partial class PatientWorkPlace : IDisposable
         await ProcessingSvc.ShowAndInvoke(async () =>
         {
             var getPM = await PatientRepo.Get(PatientId.Value);
-            if (getPM.Success) PatientModel = getPM.Result;
-            // A failed patient fetch keeps the earlier model, so the image request falls back to
-            // that model's id, or 0 when there is none.
+            if (!getPM.Success)
+            {
+                PatientModel = null;
+                Picture = PatientPictureModel.Empty;
+                return;
+            }
+            PatientModel = getPM.Result;
+            // A failed patient fetch clears the model and picture; otherwise the image request uses
+            // the loaded model's id, or 0 when there is none.
             var getPP = await PatientRepo.GetImage(PatientModel?.PatientId ?? 0);
             Picture = getPP.Success ? getPP.Result : null;
         });
