@@ -127,10 +127,17 @@ public class PatientPlanFinderControl : TorsaNia.UI.Code.BaseComponent.CyvirenCo
             return;
         }
 
-        var patPlan = await patPlanViewRepo.Get((int)id);
-        // A missing plan or result leaves the text null and the field empty.
-        planText = patPlan?.Result?.Name;
-        StateHasChanged();
+        try
+        {
+            var patPlan = await patPlanViewRepo.Get((int)id);
+            // A missing plan or result leaves the text null and the field empty.
+            planText = patPlan?.Result?.Name;
+            StateHasChanged();
+        }
+        catch (Exception)
+        {
+            // A failed lookup keeps the current text.
+        }
     }
 
     public void Clear()
