@@ -184,6 +184,7 @@ namespace TorsaNia.UI.Pages.Patient.Problem.Editors
                 // Assumes Encounter.PatientId has a value; .Value throws on a null id.
                 var patientRepoResult = await PatientRepo.Get(Encounter.PatientId.Value);
                 patient = patientRepoResult?.Result;
+                if (patient?.Gender == Gender.Male) oBGYNHistory = false;
             });
 
         /// <summary>
@@ -289,9 +290,9 @@ namespace TorsaNia.UI.Pages.Patient.Problem.Editors
                 socialHistory = viewPrefs.GetBoolPref(PrefName.PatientSocialHistoryView);
                 familyHistory = viewPrefs.GetBoolPref(PrefName.PatientFamilyHistoryView);
                 surgeries = viewPrefs.GetBoolPref(PrefName.PatientSurgeryView);
-                // This follows only the view pref, not the gender rule, so a hidden OB-GYN item
-                // can end up checked and is then saved.
-                oBGYNHistory = viewPrefs.GetBoolPref(PrefName.PatientOBGYNHistoryView);
+                // This follows both the view pref and the gender rule, so a hidden OB-GYN item
+                // is never checked.
+                oBGYNHistory = patient?.Gender != Gender.Male && viewPrefs.GetBoolPref(PrefName.PatientOBGYNHistoryView);
             }
             else if (ev.ItemName == "Un-Check")
             {
