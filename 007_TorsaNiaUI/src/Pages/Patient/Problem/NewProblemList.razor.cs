@@ -39,7 +39,7 @@ namespace TorsaNia.UI.Pages.Patient.Problem
         [Parameter] public EventCallback<ProblemListTreeItem> SelectedItemChanged { get; set; }
         [Parameter] public EventCallback<ProblemListTreeItem> OnDeactivateOrDiscontinue { get; set; }
 
-        private List<ProblemListTreeItem> treeItems;
+        private List<ProblemListTreeItem> treeItems = new();
         private List<ProblemListItemModel> problems;
         private PrefDictionary prefs;
         private DxTreeList treeList;
@@ -379,6 +379,7 @@ namespace TorsaNia.UI.Pages.Patient.Problem
                 // reload.
                 item.Open = true;
                 item.Children = await ProcessingSvc.ShowAndInvoke<List<ProblemListTreeItem>>(async () => (await MedicationRepo.Get(item.ItemId.Value)).Result.Fills.Select(f => new ProblemListTreeItem(f)).ToList());
+                args.Children = item.Children;
                 StateHasChanged();
             }
         }
