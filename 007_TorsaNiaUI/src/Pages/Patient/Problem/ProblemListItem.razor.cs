@@ -527,14 +527,14 @@ namespace TorsaNia.UI.Pages.Patient.Problem
         {
             if (Item.FolderType == ProblemListFolderType.Allergies)
             {
-                // A failed encounter command falls back to the standalone deactivate dialog, as
-                // does the case with no encounter. Either success raises OnDelete.
+                // With no encounter, the standalone deactivate dialog is used instead of the
+                // encounter command. Either success raises OnDelete.
                 bool success = EncounterSvc != null;
                 if (success)
                 {
                     success = await EncounterSvc.ProcessCommand(new DeactivateAllergyCommand(Item.ItemId.Value)) == EncounterCommandResultStatus.Success;
                 }
-                if (!success)
+                if (EncounterSvc == null)
                 {
                     success = await AllergyHelperSvc.DoDeactivateOrModify(Item.ItemId.Value);
                 }
