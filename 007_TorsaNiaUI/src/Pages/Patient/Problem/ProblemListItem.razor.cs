@@ -227,8 +227,8 @@ namespace TorsaNia.UI.Pages.Patient.Problem
 
         /// <summary>
         /// Permissions are worked out only after the first render, so until then every can* flag is
-        /// false and all menu items render disabled. Changes made here show up on screen only
-        /// because CalcButtonVisibilityAndStyle calls StateHasChanged.
+        /// false and all menu items render disabled. Changes made here show up on screen because
+        /// CalcButtonVisibilityAndStyle, or the allergy branch itself, calls StateHasChanged.
         /// </summary>
         protected override async Task OnAfterRenderAsync(bool firstRender)
         {
@@ -244,6 +244,7 @@ namespace TorsaNia.UI.Pages.Patient.Problem
                         // This return skips CalcButtonVisibilityAndStyle, so allergy rows get no
                         // row class, and canEdit, canDiscontinue and canRenew keep their false
                         // defaults.
+                        StateHasChanged();
                         return;
                     }
                     else

@@ -220,7 +220,7 @@ public class ProblemListItemActionsButton : PhsComponentBase, IDisposable
     /// <summary>
     /// Permissions are computed once, after the first render, so the menu first renders with every
     /// flag false and all items disabled. CalcButtonVisibilityAndStyle calls StateHasChanged to
-    /// re-render with the real flags; the allergy branch does not call it.
+    /// re-render with the real flags; the allergy branch calls StateHasChanged itself.
     /// </summary>
     protected override async Task OnAfterRenderAsync(bool firstRender)
     {
@@ -233,6 +233,7 @@ public class ProblemListItemActionsButton : PhsComponentBase, IDisposable
                     canAdd = AllergyPrefs?.GetBoolPref(PrefName.PatientAllergyAdd) ?? false;
                     canView = AllergyPrefs?.GetBoolPref(PrefName.PatientAllergyView) ?? false;
                     canDelete = AllergyPrefs?.GetBoolPref(PrefName.PatientAllergyDeactivate) ?? false;
+                    StateHasChanged();
                 }
                 else
                 {
@@ -461,11 +462,10 @@ public class ProblemListItemActionsButton : PhsComponentBase, IDisposable
         if (Item.FolderType == ProblemListFolderType.Allergies)
         {
             bool deleted;
-            // Inside an encounter the command is tried first. If it does not report Success, the
-            // standalone deactivate dialog runs as a fallback, so a failed command can show a
-            // second dialog.
+            // Inside an encounter only the command runs; the standalone deactivate dialog is used
+            // only when there is no encounter.
             deleted = EncounterSvc != null ? await EncounterSvc.ProcessCommand(new DeactivateAllergyCommand(Item.ItemId.Value)) == EncounterCommandResultStatus.Success : false;
-            if (!deleted)
+            if (EncounterSvc == null)
             {
                 deleted = await AllergyHelperSvc.DoDeactivateOrModify(Item.ItemId.Value);
             }
