@@ -229,11 +229,9 @@ namespace TorsaNia.UI.Pages.Patient.Problem
 
             var item = (ProblemListTreeItem)treeList.GetDataItem(e.VisibleIndex);
 
-            canAddDiag = false;
             string cssClasses = "";
             if (item.FolderType.IsProblemType())
             {
-                canAddDiag = canAddDiag && item.ProblemSource == ProblemSource.Diagnosis;
                 if (item.CanAssociate != true)
                 {
                     cssClasses = "fw-bold";
@@ -372,14 +370,14 @@ namespace TorsaNia.UI.Pages.Patient.Problem
         }
 
         /// <summary>
-        /// The lookup searches only the top-level treeItems list. The matching folder is expanded
+        /// The lookup searches the whole treeItems tree. The matching folder is expanded
         /// first so the target row can be shown. A null id leaves the selection unchanged.
         /// </summary>
         public void SelectItemByTypeAndId(ProblemListFolderType type, int? itemId)
         {
             if (itemId == null) { return; }
             ExpandFolder(type);
-            var item = treeItems!.Find(x =>
+            var item = FindItem(treeItems!, x =>
             {
                 if (x is not ProblemListTreeItem)
                 {
@@ -390,6 +388,27 @@ namespace TorsaNia.UI.Pages.Patient.Problem
             });
             treeList.SelectDataItem(item, true);
             StateHasChanged();
+        }
+
+        private ProblemListTreeItem? FindItem(List<ProblemListTreeItem> items, Predicate<ProblemListTreeItem> match)
+        {
+            foreach (var x in items)
+            {
+                if (match(x))
+                {
+                    return x;
+                }
+                if (x.Children == null)
+                {
+                    continue;
+                }
+                var found = FindItem(x.Children, match);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
         }
 
         /// <summary>
@@ -588,7 +607,7 @@ namespace TorsaNia.UI.Pages.Patient.Problem
                 orderedMedPrefs = (await PrefRepo.GetMany(PrefName.EncounterAdd,
                         PrefName.PatientOutsideMedicationAdd,
                         PrefName.MedicationAdd, PrefName.MedicationDelete, PrefName.MedicationDiscontinue)).Result;
-                // canAddDiag starts from this preference but is reset in CustomizeElement.
+                // canAddDiag holds this preference; each action button checks its item's source.
                 var diagPref = (await PrefRepo.Get(PrefName.DiagnosisAdd)).Result;
                 canAddDiag = diagPref.GetBoolPref(PrefName.DiagnosisAdd);
             });
