@@ -355,6 +355,10 @@ namespace TorsaNia.UI.Pages.Patient.Radiology
 
         private async void OkClicked()
         {
+            if (form?.EditContext?.Validate() == false)
+            {
+                return;
+            }
             // The encounter note id, row version and ActionGuid travel with the order, so the save
             // is tied to this encounter note.
             var model = new AddUpdateRadiologyModel(Radiology);
