@@ -168,6 +168,7 @@ namespace TorsaNia.UI.Pages.Patient.Radiology
         /// </summary>
         public async override Task SetParametersAsync(ParameterView parameters)
         {
+            bool reload = false;
             foreach (var p in parameters)
             {
                 if (p.Name == nameof(RadiologyId))
@@ -175,14 +176,16 @@ namespace TorsaNia.UI.Pages.Patient.Radiology
                     var val = (int?)p.Value;
                     if (RadiologyId != val)
                     {
-                        // The new id is assigned here so LoadData reads it. Otherwise LoadData
-                        // would still see the previous id until base.SetParametersAsync runs.
+                        // The new id is assigned here. LoadData runs once the base class has
+                        // applied the parameters.
                         RadiologyId = (int?)p.Value;
-                        LoadData();
+                        reload = true;
                     }
                 }
             }
             await base.SetParametersAsync(parameters);
+            if (reload)
+                await LoadData();
         }
         public async override Task LoadData()
         {
@@ -197,10 +200,11 @@ namespace TorsaNia.UI.Pages.Patient.Radiology
             loading = true;
             await ProcessingSvc.ShowAndInvoke(async () =>
             {
-                var result = await RadResRepo.ListByRadId(RadiologyId.Value);
+                var radId = RadiologyId.Value;
+                var result = await RadResRepo.ListByRadId(radId);
                 // On a failed fetch the previous Items stay in place. The loading flag is still
                 // cleared below.
-                if (!result.Success) return;
+                if (!result.Success || RadiologyId != radId) return;
                 // Results are sorted newest first here because column sorting is turned off in the
                 // grid.
                 await SetItems(result.Result.OrderByDescending(x => x.ResultDate).ToList());
