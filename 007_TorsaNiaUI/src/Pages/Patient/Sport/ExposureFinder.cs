@@ -343,7 +343,7 @@ namespace TorsaNia.UI.Pages.Patient.Sport
         sportLookup = sportServiceResult.Result;
 
         // The sport comes only from the parameter, because the sport combo is read-only. The
-        // search is therefore always tied to the host's sport unless the arguments are replaced.
+        // search is therefore always tied to the host's sport.
         searchArgs.SportId = SportId;
         // The default window starts seven days back at midnight local time. For example, at 15:42
         // now, From becomes the calendar day seven days earlier at 00:00. To is left unset here.
@@ -390,9 +390,10 @@ namespace TorsaNia.UI.Pages.Patient.Sport
 
     private void ClearData()
     {
-        // A fresh arguments object also clears SportId and the seven-day From default. Because the
-        // sport combo is read-only, the sport cannot be picked again from this screen.
+        // A fresh arguments object also clears the seven-day From default. Because the sport combo
+        // is read-only, SportId is taken again from the parameter.
         searchArgs = new TorsaNia.UI.Code.Data.SportMedicine.ExposureSearchArgsModel();
+        searchArgs.SportId = SportId;
         StateHasChanged();
     }
 #line default
