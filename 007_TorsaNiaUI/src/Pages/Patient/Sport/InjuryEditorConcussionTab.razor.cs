@@ -152,7 +152,7 @@ namespace TorsaNia.UI.Pages.Patient.Sport
                 return true;
             }
             
-            // The checklist is the 21 symptoms plus mouthguard and headgear, but not CTime. Keys
+            // The checklist is the 22 symptoms plus mouthguard and headgear, but not CTime. Keys
             // are only labels here, since the loop reads only the values.
             var checklist = new Dictionary<string, DranelixInjuryYesNoCode?>
             {
@@ -164,6 +164,7 @@ namespace TorsaNia.UI.Pages.Patient.Sport
                 { nameof(Injury.CFatigue), Injury.CFatigue },
                 { nameof(Injury.CFeelSlow), Injury.CFeelSlow },
                 { nameof(Injury.CHeadache), Injury.CHeadache },
+                { nameof(Injury.CInsomnia), Injury.CInsomnia },
                 { nameof(Injury.CHyperexcite), Injury.CHyperexcite },
                 { nameof(Injury.CIrritable), Injury.CIrritable },
                 { nameof(Injury.CNeck), Injury.CNeck },
@@ -191,7 +192,7 @@ namespace TorsaNia.UI.Pages.Patient.Sport
             }
             
             // Saving is refused only when CNoneApply is Zero and every checklist entry is Zero.
-            // For example, 23 entries all at Zero with CNoneApply at Zero fails, while one null or
+            // For example, 24 entries all at Zero with CNoneApply at Zero fails, while one null or
             // non-Zero entry passes.
             if(Injury.CNoneApply is DranelixConcussionNoneApply.Zero && allYes)
             {
