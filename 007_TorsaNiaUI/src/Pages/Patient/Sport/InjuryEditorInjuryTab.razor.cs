@@ -247,6 +247,11 @@ namespace TorsaNia.UI.Pages.Patient.Sport
                     bodyParts = res.Result;
                 }
 
+                if (IsDranelix)
+                {
+                    await SetInjuryDisabled();
+                }
+
                 if (PatientInjury.BodyPartId != null)
                 {
                     res = await PatInjRepo.GetInjuryLookups(IsDranelix, (int)PatientInjury.BodyPartId, PatientInjury.InjuryId);
