@@ -223,9 +223,9 @@ public class InjuryList : TorsaNia.UI.Code.BaseComponent.CyvirenSelectableGridBa
             menu.OpenComponent<DxContextMenuItem>(35);
             menu.AddComponentParameter(36, "Text", "Audit");
             menu.AddComponentParameter(37, "IconCssClass", "hi hi-audit");
-            menu.AddComponentParameter(38, "Enabled", prefs.CanAudit && currUserIsAdmin);
+            menu.AddComponentParameter(38, "Enabled", prefs.CanAudit && currUserIsAdmin && injury.PatientInjuryId.HasValue);
             // Value is read without a null check, so this handler relies on the row having an
-            // injury id; rows from a finder search always have one.
+            // injury id; the item is disabled for rows without one.
             menu.AddComponentParameter(39, "Click", EventCallback.Factory.Create<ContextMenuItemClickEventArgs>(this, () => DoAuditInjury(injury.PatientInjuryId.Value)));
             menu.AddComponentParameter(40, "BeginGroup", true);
             menu.CloseComponent();
@@ -348,6 +348,8 @@ public class InjuryList : TorsaNia.UI.Code.BaseComponent.CyvirenSelectableGridBa
     {
         // Confirmation and the delete call are handled by the shared base delete routine, using
         // the row's injury id.
+        if (!injury.PatientInjuryId.HasValue)
+            return;
         await ProcessDelete(InjuryRepo.Delete, injury.PatientInjuryId.Value, "Are you sure you want to delete this Sports Injury?");
     }
 
