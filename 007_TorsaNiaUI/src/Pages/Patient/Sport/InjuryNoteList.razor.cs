@@ -258,14 +258,14 @@ namespace TorsaNia.UI.Pages.Patient.Sport
                         y.AddAttribute(3, nameof(DxContextMenuItem.Click), EventCallback.Factory.Create<ContextMenuItemClickEventArgs>(this, () => this.ViewNote(note.PatientInjuryNoteId)));
                         // View/Edit and Delete are governed by separate permissions. A user may be
                         // able to view a note without being able to delete it.
-                        y.AddAttribute(4, nameof(DxContextMenuItem.Enabled), prefs.CanView);
+                        y.AddAttribute(4, nameof(DxContextMenuItem.Enabled), prefs?.CanView ?? false);
                         y.CloseComponent();
 
                         y.OpenComponent<DxContextMenuItem>(5);
                         y.AddAttribute(6, nameof(DxContextMenuItem.IconCssClass), "oi oi-trash");
                         y.AddAttribute(7, nameof(DxContextMenuItem.Text), "Delete");
                         y.AddAttribute(8, nameof(DxContextMenuItem.Click), EventCallback.Factory.Create<ContextMenuItemClickEventArgs>(this, () => this.OnDelete(note)));
-                        y.AddAttribute(9, nameof(DxContextMenuItem.Enabled), prefs.CanDelete);
+                        y.AddAttribute(9, nameof(DxContextMenuItem.Enabled), prefs?.CanDelete ?? false);
                         y.CloseComponent();
                     }));
                     x.CloseComponent();
