@@ -369,10 +369,10 @@ namespace TorsaNia.UI.Pages.Patient
             // New records are always editable, while existing ones need the VitalEdit access
             // preference. canEdit stays false until this line, so any render during the preference
             // load shows read-only editors.
-            canEdit = Vital.IsNew || prefs.GetAccessPref(PrefName.VitalEdit);
+            canEdit = (Vital?.IsNew ?? false) || prefs.GetAccessPref(PrefName.VitalEdit);
             PopulateLevelOfPain();
 
-            if (Vital.IsNew)
+            if (Vital?.IsNew == true)
             {
                 // The default temperature site is applied only to new records. It is set before
                 // the PropertyChanged subscription below, so this default does not count as the
@@ -382,7 +382,10 @@ namespace TorsaNia.UI.Pages.Patient
 
             // Subscribe only after the defaults above are written. The handler is removed in
             // Dispose, because Vital comes from the host and can outlive this component.
-            Vital.PropertyChanged += PropertyChanged;
+            if (Vital is not null)
+            {
+                Vital.PropertyChanged += PropertyChanged;
+            }
 
             // This class name must match the inputCssClass given to the height editor in
             // BuildGeneralGroup.
@@ -582,7 +585,10 @@ namespace TorsaNia.UI.Pages.Patient
         }
         public void Dispose()
         {
-            Vital.PropertyChanged -= PropertyChanged;
+            if (Vital is not null)
+            {
+                Vital.PropertyChanged -= PropertyChanged;
+            }
         }
     }
 }

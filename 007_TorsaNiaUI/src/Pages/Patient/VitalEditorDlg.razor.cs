@@ -25,8 +25,8 @@ namespace TorsaNia.UI.Pages.Patient
 			__builder.AddComponentParameter(1, "Description", (object?)Description);
 			// OK is enabled only when the user may edit and the vital has unsaved changes. Cancel
 			// asks for confirmation under the same condition.
-			__builder.AddComponentParameter(2, "EnableOkButton", (object?)(canEditVital && Vital.Dirty));
-			__builder.AddComponentParameter(3, "ConfirmCancel", (object?)(canEditVital && Vital.Dirty));
+			__builder.AddComponentParameter(2, "EnableOkButton", (object?)(canEditVital && Vital?.Dirty == true));
+			__builder.AddComponentParameter(3, "ConfirmCancel", (object?)(canEditVital && Vital?.Dirty == true));
 			__builder.AddComponentParameter(4, "OkClicked", (object?)Microsoft.AspNetCore.Components.EventCallback.Factory.Create(this, OkClicked));
 			__builder.AddAttribute(5, "ChildContent", ((Microsoft.AspNetCore.Components.RenderFragment)((__builder2) => {
 			__builder2.OpenComponent<VitalEditor>(6);
@@ -59,7 +59,7 @@ okCancelChrome = (OkCancelChrome)__value;
 		var prefs = (await prefRepo.Get(PrefName.VitalEdit)).Result;
 		// New vitals are always editable. Existing ones need the edit access pref unless the
 		// caller sets IgnoreEditPref.
-		canEditVital = Vital.IsNew || IgnoreEditPref || prefs.GetAccessPref(PrefName.VitalEdit);
+		canEditVital = (Vital?.IsNew ?? false) || IgnoreEditPref || prefs.GetAccessPref(PrefName.VitalEdit);
 	}
 
 	protected override void OnParametersSet()
