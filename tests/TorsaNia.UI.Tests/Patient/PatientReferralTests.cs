@@ -1,6 +1,8 @@
 using Bunit;
 using Microsoft.Extensions.DependencyInjection;
+using TorsaNia.UI.Code.Data.Referral;
 using TorsaNia.UI.Pages.Patient.Referral;
+using TorsaNia.UI.Pages.Referral;
 using Xunit;
 
 namespace TorsaNia.UI.Tests.Patient;
@@ -30,5 +32,29 @@ public class PatientReferralTests : PatientScreenTestContext
         page.FindAll("button").Single(b => b.TextContent.Trim() == "Ok").Click();
 
         page.WaitForAssertion(() => Assert.Contains("Seen, report filed", Sent.Single(s => s.Method != "GET" && s.Path.StartsWith("ReferralInbound")).Body));
+    }
+
+    [Fact]
+    public void OffersMoveDownOnlyAboveTheLastDiagnosisOfAReferralMadeFromAnEncounter()
+    {
+        // A referral made from an encounter numbers its diagnoses from 0.
+        var diagnoses = new List<ReferralDiagnosisModel>
+        {
+            new() { Sequence = 0, Code = "J01.9", Description = "Acute sinusitis" },
+            new() { Sequence = 1, Code = "R51", Description = "Headache" },
+            new() { Sequence = 2, Code = "R05", Description = "Cough" },
+        };
+        var page = RenderInModalHost<ReferralDiagnosisList>(("Diagnoses", diagnoses));
+
+        bool Enabled(string row, string item)
+        {
+            AngleSharp.Dom.IElement Row() => page.FindAll("tbody tr").First(r => r.TextContent.Contains(row));
+            Row().QuerySelector("button")!.Click();
+            page.WaitForAssertion(() => Assert.Contains(Row().QuerySelectorAll("button.dropdown-item"), b => b.TextContent.Trim() == item));
+            return !Row().QuerySelectorAll("button.dropdown-item").First(b => b.TextContent.Trim() == item).HasAttribute("disabled");
+        }
+
+        Assert.True(Enabled("Headache", "Move Down"));
+        Assert.False(Enabled("Cough", "Move Down"));
     }
 }

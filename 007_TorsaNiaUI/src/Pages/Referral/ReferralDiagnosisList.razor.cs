@@ -106,18 +106,18 @@ namespace TorsaNia.UI.Pages.Referral
         private void BuildActionMenu(RenderTreeBuilder builder, ReferralDiagnosisModel diag)
         {
             builder.OpenComponent<DxContextMenuItem>(22);
-            // Move Up is offered only from the second position on, e.g. sequences 1, 2, 3 allow it
-            // for 2 and 3.
-            builder.AddComponentParameter(23, "Enabled", Diagnoses.Count > 1 && diag.Sequence > 1);
+            // Move Up is offered only below the first row of the sorted list, e.g. for the last
+            // two of three rows.
+            builder.AddComponentParameter(23, "Enabled", Diagnoses.Count > 1 && OrderedDiagnoses.IndexOf(diag) > 0);
             builder.AddComponentParameter(24, "Text", "Move Up");
             builder.AddComponentParameter(25, "IconCssClass", "oi oi-arrow-top");
             builder.AddComponentParameter(26, "Click", EventCallback.Factory.Create<ContextMenuItemClickEventArgs>(this, _ => MoveUpAsync(diag)));
             builder.CloseComponent();
 
             builder.OpenComponent<DxContextMenuItem>(28);
-            // Move Down is offered only below the last position, which is taken as the count of
-            // diagnoses, e.g. 3 for three rows.
-            builder.AddComponentParameter(29, "Enabled", Diagnoses.Count > 1 && diag.Sequence < OrderedDiagnoses.Count);
+            // Move Down is offered only above the last row of the sorted list, e.g. for the first
+            // two of three rows.
+            builder.AddComponentParameter(29, "Enabled", Diagnoses.Count > 1 && OrderedDiagnoses.IndexOf(diag) < OrderedDiagnoses.Count - 1);
             builder.AddComponentParameter(30, "Text", "Move Down");
             builder.AddComponentParameter(31, "IconCssClass", "oi oi-arrow-bottom");
             builder.AddComponentParameter(32, "Click", EventCallback.Factory.Create<ContextMenuItemClickEventArgs>(this, _ => MoveDownAsync(diag)));
