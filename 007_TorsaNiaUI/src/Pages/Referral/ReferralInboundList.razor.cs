@@ -104,7 +104,7 @@ namespace TorsaNia.UI.Pages.Referral
                             menu.AddComponentParameter(33, "Click", EventCallback.Factory.Create<ContextMenuItemClickEventArgs>(this, () => OnDelete(referral)));
                             // Deleting is allowed only when the InboundReferralDelete preference
                             // is on. The item is disabled rather than removed.
-                            menu.AddComponentParameter(34, "Enabled", prefs.GetBoolPref(PrefName.InboundReferralDelete));
+                            menu.AddComponentParameter(34, "Enabled", prefs != null && prefs.GetBoolPref(PrefName.InboundReferralDelete));
                             menu.CloseComponent();
 
                             menu.OpenComponent<DxContextMenuItem>(36);
