@@ -179,6 +179,7 @@ public partial class ReferralOutboundEditor : CyvirenComponentBase, IDisposable
             }
 
             ReferralModel.Diagnoses.AddRange(enc.Diagnoses.Select(d => new ReferralDiagnosisModel(ReferralModel, d)).ToList());
+            ReferralModel.MarkModified(nameof(ReferralModel.Diagnoses));
 
             await ReferralModelChanged.InvokeAsync(ReferralModel);
         }
