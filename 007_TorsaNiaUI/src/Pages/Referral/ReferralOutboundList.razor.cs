@@ -131,10 +131,11 @@ namespace TorsaNia.UI.Pages.Referral
         /// <summary>
         /// Watches for a changed PatientId before the base applies parameters; after initialization
         /// a new patient reloads the list, while the first value is loaded by OnInitializedAsync
-        /// instead. The reload is not awaited, so it runs alongside the base parameter update.
+        /// instead. The reload runs after the base parameter update, so it sees the new Encounter too.
         /// </summary>
-        public override Task SetParametersAsync(ParameterView parameters)
+        public override async Task SetParametersAsync(ParameterView parameters)
         {
+            var reload = false;
             foreach (var param in parameters)
             {
                 if (param.Name == nameof(PatientId) && (int)param.Value != PatientId)
@@ -144,10 +145,12 @@ namespace TorsaNia.UI.Pages.Referral
                     // Until OnInitializedAsync has set initialized, prefs and subscriptions are
                     // not ready, so no load is started here.
                     if(initialized)
-                        LoadData();
+                        reload = true;
                 }
             }
-            return base.SetParametersAsync(parameters);
+            await base.SetParametersAsync(parameters);
+            if (reload)
+                await LoadData();
         }
         #endregion
 
