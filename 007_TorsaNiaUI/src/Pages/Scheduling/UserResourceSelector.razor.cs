@@ -239,13 +239,25 @@ namespace TorsaNia.UI.Pages.Scheduling
             }
         }
 
+        protected override void OnAfterRender(bool firstRender)
+        {
+            base.OnAfterRender(firstRender);
+
+            // The grid reference only exists after the grid has rendered, so the saved layout
+            // is loaded here once it is available.
+            if (!gridLayoutSet && gridRef != null && GridLayout != null)
+            {
+                gridLayoutSet = true;
+                gridRef.LoadLayout(GridLayout);
+            }
+        }
+
         async Task Grid_LayoutAutoSaving(GridPersistentLayoutEventArgs e)
         {
-            if (initialized)
+            if (initialized && (gridLayoutSet || GridLayout == null))
             {
-                // Layout auto-save fires while the grid is first built. Saving before
-                // initialization finishes would overwrite the stored layout with the default one
-                // before it has been loaded.
+                // Layout auto-save fires while the grid is first built. Saving before the saved
+                // layout is loaded would overwrite the stored layout with the default one.
                 await SchedulingWPSvc.SetGridLayout(e.Layout);
             }
         }
