@@ -25,10 +25,11 @@ public class Conversation : PhsComponentBase
 
     private MsgConversationCompViewModel? CurrentConversation { get; set; }
 
-    protected override async Task OnInitializedAsync()
+    protected override async Task OnParametersSetAsync()
     {
         // The busy indicator stays visible for the whole load. A failure inside the lambda leaves
         // CurrentConversation null, so only the title renders.
+        CurrentConversation = null;
         await ProcessingSvc.ShowAndInvoke(async () =>
         {
             CurrentConversation = (await MsgConvCompRepo.Get(ConversationId)).Result;
@@ -44,7 +45,7 @@ public class Conversation : PhsComponentBase
         builder.AddComponentParameter(1, "Title", "Conversation");
         builder.CloseComponent();
 
-        // The first render runs while OnInitializedAsync is still awaiting the repository, so
+        // The first render runs while OnParametersSetAsync is still awaiting the repository, so
         // nothing past the title renders until the conversation is loaded.
         if (CurrentConversation != null)
         {
