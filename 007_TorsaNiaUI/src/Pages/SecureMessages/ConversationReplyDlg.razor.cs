@@ -41,6 +41,7 @@ namespace TorsaNia.UI.Pages.SecureMessages
         private PhsHtmlEditor2 snippetModeHtmlEditor;
         private bool canViewSnippetList;
         private bool collapseSnippets = true;
+        private bool focusPending;
 
         protected override async Task OnInitializedAsync()
         {
@@ -71,16 +72,24 @@ namespace TorsaNia.UI.Pages.SecureMessages
 
                 // StateHasChanged is needed before focusing: replyModel was null until now, so the
                 // markup rendered nothing and neither editor reference is assigned until this
-                // render completes.
+                // render completes. Focusing therefore waits for OnAfterRenderAsync.
                 StateHasChanged();
-                
-                // Only the editor matching canViewSnippetList is rendered, so the other reference
-                // stays null; focusing it would throw.
-                if(canViewSnippetList)
-                    await snippetModeHtmlEditor.FocusAsync();
-                else 
-                    await htmlEditor.FocusAsync();
+                focusPending = true;
             });
+        }
+
+        protected override async Task OnAfterRenderAsync(bool firstRender)
+        {
+            await base.OnAfterRenderAsync(firstRender);
+
+            // Only the editor matching canViewSnippetList is rendered, so the other reference
+            // stays null; focusing it would throw.
+            var editor = canViewSnippetList ? snippetModeHtmlEditor : htmlEditor;
+            if (focusPending && editor != null)
+            {
+                focusPending = false;
+                await editor.FocusAsync();
+            }
         }
 
         private async Task OkClicked()
