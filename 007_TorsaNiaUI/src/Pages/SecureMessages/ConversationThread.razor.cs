@@ -255,7 +255,7 @@ public class ConversationThread : CyvirenComponentBase
         {
             items.OpenComponent<DxContextMenuItem>(0);
             items.AddComponentParameter(1, "Text", "Reply");
-            items.AddComponentParameter(2, "Enabled", CanDoReply);
+            items.AddComponentParameter(2, "Enabled", msg.SenderType == MsgSenderType.Patient);
             items.AddComponentParameter(3, "Click", EventCallback.Factory.Create<DevExpress.Blazor.ContextMenuItemClickEventArgs>(this, () => DoReply(msg)));
             items.CloseComponent();
 
@@ -267,7 +267,7 @@ public class ConversationThread : CyvirenComponentBase
 
             items.OpenComponent<DxContextMenuItem>(8);
             items.AddComponentParameter(9, "Text", msg.ReadDate == "Not Read" ? "Mark as Read" : "Mark as Unread");
-            items.AddComponentParameter(10, "Enabled", currentThread.SenderType == MsgSenderType.Patient);
+            items.AddComponentParameter(10, "Enabled", msg.SenderType == MsgSenderType.Patient);
             items.AddComponentParameter(11, "Click", EventCallback.Factory.Create<DevExpress.Blazor.ContextMenuItemClickEventArgs>(this, () => ToggleRead(msg)));
             items.CloseComponent();
         }));
@@ -638,10 +638,11 @@ public class ConversationThread : CyvirenComponentBase
         MsgSvc.ShowSuccess(recallPhrase, "Success");
 
         // Local state is flipped only after the server confirms the change.
-        currentThread.Recalled = !msg.Recalled;
+        msg.Recalled = !msg.Recalled;
+        if (currentThread?.MsgMessageId == msg.MsgMessageId) currentThread.Recalled = msg.Recalled;
 
         // The list entry is updated too, so the grid's Recalled column matches the detail pane.
-        Threads.Find(x => x.MsgMessageId == msg.MsgMessageId).Recalled = currentThread.Recalled;
+        Threads.Find(x => x.MsgMessageId == msg.MsgMessageId).Recalled = msg.Recalled;
 
         StateHasChanged();
     }
@@ -672,11 +673,11 @@ public class ConversationThread : CyvirenComponentBase
             await MarkAsUnread(msg);
         }
 
-        // The new ReadDate is copied to the selected thread and to the matching list entry, so the
-        // grid and detail pane agree.
-        currentThread.ReadDate = msg.ReadDate;
+        // The new ReadDate is copied to the selected thread when it is this message, and to the
+        // matching list entry, so the grid and detail pane agree.
+        if (currentThread?.MsgMessageId == msg.MsgMessageId) currentThread.ReadDate = msg.ReadDate;
 
-        Threads.Find(x => x.MsgMessageId == msg.MsgMessageId).ReadDate = currentThread.ReadDate;
+        Threads.Find(x => x.MsgMessageId == msg.MsgMessageId).ReadDate = msg.ReadDate;
     }
     
     private async Task MarkAsUnread(MsgConversationThreadViewModel msg)
