@@ -24,7 +24,7 @@ using TorsaNia.UI.Shared;
 namespace TorsaNia.UI.Pages.SecureMessages
 {
     [Route("/securemessages")]
-    public class MessageList : PhsComponentBase
+    public class MessageList : PhsComponentBase, IDisposable
     {
         [Inject] DockingSvc DockingSvc { get; set; }
         [Inject] ICachedPrefRepo PrefRepo { get; set; }

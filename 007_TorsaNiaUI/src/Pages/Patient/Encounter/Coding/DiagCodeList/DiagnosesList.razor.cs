@@ -28,7 +28,7 @@ using TorsaNia.UI.Code.Controls.Editors;
 
 namespace TorsaNia.UI.Pages.Patient.Encounter.Coding.DiagCodeList;
 
-public class DiagnosesList : PhsComponentBase
+public class DiagnosesList : PhsComponentBase, IDisposable
 {
     [Inject] private IDialogSvc DlgSvc { get; set; }
     [Inject] private IMessageSvc MsgSvc { get; set; }
