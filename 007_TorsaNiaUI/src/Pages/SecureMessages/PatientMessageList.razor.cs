@@ -17,7 +17,7 @@ using TorsaNia.UI.Shared;
 
 namespace TorsaNia.UI.Pages.SecureMessages
 {
-    public class PatientMessageList : PhsComponentBase
+    public class PatientMessageList : PhsComponentBase, IDisposable
     {
         [Inject] private DockingSvc DockingSvc { get; set; }
         [Inject] private ICachedPrefRepo PrefRepo { get; set; }
@@ -354,7 +354,7 @@ namespace TorsaNia.UI.Pages.SecureMessages
             // is selected; if the closed row was last, the one before it is used. Example: 5 rows,
             // row 4 closed, 4 remain, index 4 is out of range so row 3 is selected.
             var item = index < Messages.Count ? Messages[index] : Messages.ElementAt(index - 1);
-            SelectedConversation = item;
+            SelectedItem = item;
         }
 
         void GetRowStyles(GridCustomizeElementEventArgs e)
