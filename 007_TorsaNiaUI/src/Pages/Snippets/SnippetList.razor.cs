@@ -220,7 +220,7 @@ namespace TorsaNia.UI.Pages.Snippets
         {
             // Distinct non-empty categories from the loaded snippets are offered to the editor so
             // new snippets can join existing folders; blank categories are dropped.
-            var categories = Snippets.Select(x => x.Category).Distinct().ToList();
+            var categories = Snippets?.Select(x => x.Category).Distinct().ToList() ?? new List<string>();
             categories.RemoveAll(string.IsNullOrEmpty);
             // SnippetId is null for a new snippet and for View with no clicked snippet, which the
             // editor receives as a new entry.
