@@ -144,7 +144,7 @@ public class TaskEditor : CyvirenComponentBase
 
         // Focus goes to the type combo when it is editable, otherwise to the tag combo, matching
         // the CSS classes given to those inputs.
-        var comboClass = EnableTaskType ? "task-type-combo" : "task-tag-combo";
+        var comboClass = Task != null && EnableTaskType ? "task-type-combo" : "task-tag-combo";
 
         await SelectByClassName(comboClass, null);
     }
