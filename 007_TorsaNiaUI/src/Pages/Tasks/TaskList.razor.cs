@@ -206,7 +206,7 @@ public class TaskList : PhsComponentBase
         // The old selection belongs to the previous page, so it is cleared in state and in the
         // grid before loading the next one.
         SelectedTask = null;
-        gridRef.ClearSelection();
+        gridRef?.ClearSelection();
         await Search();
     }
 
