@@ -66,4 +66,25 @@ public class TaskListTests : PatientScreenTestContext
 
         page.WaitForAssertion(() => Assert.Contains("\"doNotCreate\":true", SentBody("PUT", "Task")));
     }
+    [Fact]
+    public void ClearAllLetsTheSearchRunAgainAfterTheStatusWasEmptied()
+    {
+        Api.Answer("pref/", """{ "canView": true, "canEdit": true }""");
+        Api.Answer("lookup", "{}");
+        Api.Answer("TaskFinderView/search", """
+            [ { "taskId": 71, "taskType": 2, "description": "Call the lab back", "currentUserCanAccess": true } ]
+            """);
+
+        var page = RenderInModalHost<TaskList>();
+        page.WaitForAssertion(() => Assert.Contains("Call the lab back", page.Markup));
+        bool SearchEnabled() => !page.FindAll("button").First(b => b.TextContent.Trim() == "Search").HasAttribute("disabled");
+
+        // An empty Status is not a search.
+        Field(page, "Status").Change("");
+        page.WaitForAssertion(() => Assert.False(SearchEnabled()));
+
+        // Clear All puts the default Status back, so the search can run again.
+        Click(page, "Clear All");
+        page.WaitForAssertion(() => Assert.True(SearchEnabled()));
+    }
 }

@@ -379,7 +379,11 @@ public class TaskListSearchControl : CyvirenComponentBase, IDisposable
     /// </summary>
     private void ClearAll()
     {
-        SearchArgs = new TaskFinderSearchArgsModel();
+        SearchArgs.PropertyChanged -= CallSearchArgsChanged;
+        // The page is kept: it is required, and the Search button validates the new model.
+        SearchArgs = new TaskFinderSearchArgsModel { Page = SearchArgs.Page };
+        EditContext = new EditContext(SearchArgs);
+        SearchArgs.PropertyChanged += CallSearchArgsChanged;
         // The patient editor is cleared directly through its captured reference, in addition to
         // the model being replaced.
         patFinder.ClearPatient();
