@@ -62,7 +62,7 @@ namespace TorsaNia.UI.Pages.User
             {
                 builder.OpenComponent<EditForm>(0);
                 builder.AddComponentParameter(1, "OnValidSubmit", EventCallback.Factory.Create<EditContext>(this, new Func<Task>(DoSearch)));
-                builder.AddComponentParameter(2, "Model", Users);
+                builder.AddComponentParameter(2, "Model", SearchArgsModel);
                 builder.AddComponentParameter(3, "ChildContent", (RenderFragment<EditContext>)(editContext => RenderSearchForm));
                 builder.CloseComponent();
             }
