@@ -496,13 +496,16 @@ namespace TorsaNia.UI.Pages.Whiteboard
             // pref of 30 refreshes twice a minute. The timer is created only after the first
             // fetch, so the first tick comes one full interval after the page has loaded.
             timer = new Timer(TimeSpan.FromSeconds((double)prefs.GetIntPref(PrefName.DashboardRefreshInterval).GetValueOrDefault(60)));
-            // Elapsed fires outside the component's own event handling, so the render has to be
-            // requested through InvokeAsync. Without it, refreshed data would not appear until
+            // Elapsed fires outside the component's own event handling, so the fetch and render
+            // have to run through InvokeAsync. Without it, refreshed data would not appear until
             // some other event caused a render.
             timer.Elapsed += async (_ , _) =>
             {
-                await FetchData();
-                await InvokeAsync(StateHasChanged);
+                await InvokeAsync(async () =>
+                {
+                    await FetchData();
+                    StateHasChanged();
+                });
             };
             timer.Start();
         }
