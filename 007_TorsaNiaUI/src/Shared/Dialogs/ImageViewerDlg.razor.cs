@@ -59,9 +59,9 @@ namespace TorsaNia.UI.Shared.Dialogs
         {
             var dict = new Dictionary<string, Object>();
             dict.Add("FileName", FileName);
-            // The docked page always gets the "pdf" MIME type, whatever MimeType this dialog
-            // received.
-            dict.Add("MimeType", ImageHelper.GetMimeType("pdf"));
+            // The docked page gets the MimeType this dialog received, or the "pdf" MIME type
+            // when none was given.
+            dict.Add("MimeType", MimeType ?? ImageHelper.GetMimeType("pdf"));
             dict.Add("ImageData", ImageBytes);
             dict.Add("AllowPrint", true);
             // The dictionary keys must match the parameter names of DockedImageViewer, because
