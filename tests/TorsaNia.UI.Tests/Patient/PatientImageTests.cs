@@ -17,6 +17,7 @@ public class PatientImageTests : PatientScreenTestContext
         Services.AddBlazoredLocalStorage();
         Services.AddSingleton(new ServiceCollection().AddSingleton(JSInterop.JSRuntime).AddBlob()
             .BuildServiceProvider().GetRequiredService<IBlobService>());
+        JSInterop.SetupModule("./_content/SoloX.BlazorJsBlob/blob.js").Setup<string>("createObjectUrl", _ => true).SetResult("blob:image");
         Api.Answer("pref/", """{ "patientImageAdd": true, "patientImageEdit": true, "patientImageDelete": true, "patientImageView": true }""");
         Api.Answer("lookup", "[]");
         Api.Answer("TaskTag", "[]");

@@ -27,12 +27,12 @@ namespace TorsaNia.UI.Tests.Screens
             var tabs = window.FindAll(".dock-tabs .nav-link");
             Assert.Equal(new[] { "Patients by Last Name", "Patient Summary" }, tabs.Select(t => t.TextContent.Trim()));
             Assert.Equal(1, dock.SelectedTab);
-            tabs[0].Click();
+            await tabs[0].ClickAsync(new());
             Assert.Equal(0, dock.SelectedTab);
 
-            window.FindAll("[aria-label=remove-page-button]")[0].Click();
+            await window.FindAll("[aria-label=remove-page-button]")[0].ClickAsync(new());
             Assert.Equal("Patient Summary", window.Find(".dock-tabs .nav-link").TextContent.Trim());
-            window.Find("[aria-label=remove-page-button]").Click();
+            await window.Find("[aria-label=remove-page-button]").ClickAsync(new());
             Assert.Empty(dock.DockedPages);
             Assert.Empty(window.FindAll(".dock-tabs"));
         }
