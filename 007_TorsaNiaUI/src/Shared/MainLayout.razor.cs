@@ -105,6 +105,9 @@ namespace TorsaNia.UI.Shared
 
         private bool IsMediumDownScreen;
         private bool xLargeUp;
+        private bool mediumScreen;
+        private bool smallScreen;
+        private bool xSmallScreen;
 
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
@@ -171,8 +174,8 @@ namespace TorsaNia.UI.Shared
             __builder.AddComponentParameter(59, "Class", "border-top px-3 py-1 small");
             __builder.CloseComponent();
             __builder.AddMarkupContent(38, "\r\n    ");
-            // The three breakpoints below all write IsMediumDownScreen, so its value is whatever
-            // the last one to raise IsActiveChanged reported.
+            // The Medium, Small and XSmall breakpoints each keep their own flag, and
+            // IsMediumDownScreen is true while any of them is active.
             __builder.OpenComponent<DevExpress.Blazor.DxLayoutBreakpoint>(39);
             __builder.AddComponentParameter(40, "DeviceSize", DevExpress.Blazor.DeviceSize.XLarge);
             __builder.AddComponentParameter(41, "IsActive", XLargeUp);
@@ -181,20 +184,20 @@ namespace TorsaNia.UI.Shared
             __builder.AddMarkupContent(43, "\r\n    ");
             __builder.OpenComponent<DevExpress.Blazor.DxLayoutBreakpoint>(44);
             __builder.AddComponentParameter(45, "DeviceSize", DevExpress.Blazor.DeviceSize.Medium);
-            __builder.AddComponentParameter(46, "IsActive", IsMediumDownScreen);
-            __builder.AddComponentParameter(47, "IsActiveChanged", RuntimeHelpers.CreateInferredEventCallback(this, __value => IsMediumDownScreen = __value, IsMediumDownScreen));
+            __builder.AddComponentParameter(46, "IsActive", mediumScreen);
+            __builder.AddComponentParameter(47, "IsActiveChanged", RuntimeHelpers.CreateInferredEventCallback(this, __value => { mediumScreen = __value; IsMediumDownScreen = mediumScreen || smallScreen || xSmallScreen; }, mediumScreen));
             __builder.CloseComponent();
             __builder.AddMarkupContent(48, "\r\n    ");
             __builder.OpenComponent<DevExpress.Blazor.DxLayoutBreakpoint>(49);
             __builder.AddComponentParameter(50, "DeviceSize", DevExpress.Blazor.DeviceSize.Small);
-            __builder.AddComponentParameter(51, "IsActive", IsMediumDownScreen);
-            __builder.AddComponentParameter(52, "IsActiveChanged", RuntimeHelpers.CreateInferredEventCallback(this, __value => IsMediumDownScreen = __value, IsMediumDownScreen));
+            __builder.AddComponentParameter(51, "IsActive", smallScreen);
+            __builder.AddComponentParameter(52, "IsActiveChanged", RuntimeHelpers.CreateInferredEventCallback(this, __value => { smallScreen = __value; IsMediumDownScreen = mediumScreen || smallScreen || xSmallScreen; }, smallScreen));
             __builder.CloseComponent();
             __builder.AddMarkupContent(53, "\r\n    ");
             __builder.OpenComponent<DevExpress.Blazor.DxLayoutBreakpoint>(54);
             __builder.AddComponentParameter(55, "DeviceSize", DevExpress.Blazor.DeviceSize.XSmall);
-            __builder.AddComponentParameter(56, "IsActive", IsMediumDownScreen);
-            __builder.AddComponentParameter(57, "IsActiveChanged", RuntimeHelpers.CreateInferredEventCallback(this, __value => IsMediumDownScreen = __value, IsMediumDownScreen));
+            __builder.AddComponentParameter(56, "IsActive", xSmallScreen);
+            __builder.AddComponentParameter(57, "IsActiveChanged", RuntimeHelpers.CreateInferredEventCallback(this, __value => { xSmallScreen = __value; IsMediumDownScreen = mediumScreen || smallScreen || xSmallScreen; }, xSmallScreen));
             __builder.CloseComponent();
             __builder.CloseElement();
         }
