@@ -210,6 +210,8 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
         public HttpResponseMessage GetAllowableChange([System.Web.Http.FromBody]AdminApptModel model)
         {
             var appt = finder.SafeLoad<AdminApptBLL>(model.AppointmentId.Value);
+            try
+            {
             if (appt == null)
             {
                 return responseMaker.CreateNotFoundResponse<AdminApptBLL>(Request, model.UniqueNumber.Value);
@@ -222,8 +224,8 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
             }
 
             HttpResponseMessage badRequestResponse;
-            // Mapping here changes only the in-memory entity; unlike Save, this path has no
-            // finally block calling ReleaseLock.
+            // Mapping here changes only the in-memory entity; as in Save, the finally block
+            // calls ReleaseLock.
             if (!MapAndValidate(model, appt, out badRequestResponse))
             {
                 return badRequestResponse;
@@ -240,6 +242,12 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
             };
 
             return responseMaker.CreateOkResponse(Request, response);
+            }
+            finally
+            {
+                // Null when the load found nothing, hence the null-conditional call.
+                appt?.ReleaseLock();
+            }
         }
 
         #endregion
