@@ -120,12 +120,12 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
 			}
 			
 			// Paging uses a fixed page size of 15 and a 1-based page number, so page 3 skips 30
-			// rows and returns rows 31 to 45. Page must have a value here; a null page throws.
+			// rows and returns rows 31 to 45. A missing page is treated as the first page.
 			var temp = afvs.Search(criteria)
 				.ApplyRestrictedCheck(restrictedAccessCache)
 				.OrderBy(s => s.StartDate)
 				.ThenBy(s => s.PatientName)
-				.Skip((sa.Page.Value - 1) * 15)
+				.Skip(((sa.Page ?? 1) - 1) * 15)
 				.Take(15);
 
 			var viewModel = temp
