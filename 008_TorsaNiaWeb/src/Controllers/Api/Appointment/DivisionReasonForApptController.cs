@@ -87,7 +87,9 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
             var divReason = GetOrCreateDivisionReasonForApptBLL(model);
             // Set again after the lookup because an existing row still holds its old slip value.
             divReason.ShowInPatientApptSlip = model.ShowOnAppointmentSlip;
-            webApiSaveHelper.Save(divReason, Request, () => model);
+            var saveResponse = webApiSaveHelper.Save(divReason, Request, () => model);
+            if (!saveResponse.IsSuccessStatusCode)
+                return saveResponse;
             return responseMaker.CreateOkResponse(Request, new DivisionReasonForApptModel(divReason, model.DivisionName));
         }
 
@@ -100,7 +102,7 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
             // row is created instead of reporting not found.
             var divReason = divisionReasonForAppt.DivisionReasonForApptId != null ?
                 finder.SafeLoad<DivisionReasonForApptBLL>((int)divisionReasonForAppt.DivisionReasonForApptId)
-                : GetDivReason(divisionReasonForAppt.DivisionId, (int)divisionReasonForAppt.ReasonForApptId);
+                : GetDivReason(divisionReasonForAppt.DivisionId, divisionReasonForAppt.ReasonForApptId);
             // Covers both an unknown id and a pair with no stored row.
             if (divReason == null)
             {
