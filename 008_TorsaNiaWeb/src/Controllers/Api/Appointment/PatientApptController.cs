@@ -212,10 +212,10 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
                 return notFoundResponse;
             // Checking in twice is idempotent: an appointment already checked in returns its
             // current result and keeps the first check-in time.
-            if (appt.CheckedIn)
-                return responseMaker.CreateOkResponse(Request, new CheckInResultModel(appt));
             if (!this.currentUser.CanAccessDivision(appt.DivisionId.Value))
                 return responseMaker.CreateForbiddenResponse<PatientApptBLL>(Request, appt.AppointmentId.Value);
+            if (appt.CheckedIn)
+                return responseMaker.CreateOkResponse(Request, new CheckInResultModel(appt));
             // The check-in time comes from the time service rather than the client.
             appt.CheckIn = this.timeSvc.Now;
             return saveHelper.Save(appt, Request, () => new CheckInResultModel(appt));
@@ -248,24 +248,28 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
             HttpResponseMessage notFoundResponse;
             if (!GetPatientAppt(appointmentId, out appt, out notFoundResponse))
                 return notFoundResponse;
+            if (!this.currentUser.CanAccessDivision(appt.DivisionId.Value))
+                return responseMaker.CreateForbiddenResponse<PatientApptBLL>(Request, appt.AppointmentId.Value);
             HttpResponseMessage lockResponseMessage;
             if (!CheckLock(appt, out lockResponseMessage))
                 return lockResponseMessage;
-            if (!this.currentUser.CanAccessDivision(appt.DivisionId.Value))
-                return responseMaker.CreateForbiddenResponse<PatientApptBLL>(Request, appt.AppointmentId.Value);
-            LockResult result = appt.LockAndReport();
-            if (!result.AcquiredLock)
-                return responseMaker.CreateEditConflictResponse(Request, appt, result);
-            using (TransBLL trans = transFactory.CreateTrans())
+            try
             {
-                appt.Refresh(true);
-                trans.LockedObjects.Add(appt);
-                appt.CheckOut = this.timeSvc.Now;
-                appt.Save(trans);
-                trans.Commit();
-                appt.AcceptChanges();
-                return responseMaker.CreateOkResponse(Request, (object)null);
+                LockResult result = appt.LockAndReport();
+                if (!result.AcquiredLock)
+                    return responseMaker.CreateEditConflictResponse(Request, appt, result);
+                using (TransBLL trans = transFactory.CreateTrans())
+                {
+                    appt.Refresh(true);
+                    trans.LockedObjects.Add(appt);
+                    appt.CheckOut = this.timeSvc.Now;
+                    appt.Save(trans);
+                    trans.Commit();
+                    appt.AcceptChanges();
+                    return responseMaker.CreateOkResponse(Request, (object)null);
+                }
             }
+            finally { appt.ReleaseLock(); }
         }
 
         [HttpGet, PrefAccess(PrefName.SCHEDULE_APPTS_CAN_EDIT_OTHER_PROVIDER_APPTS)]
