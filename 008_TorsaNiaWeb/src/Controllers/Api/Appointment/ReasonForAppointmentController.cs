@@ -112,7 +112,7 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
         /// what the model carries.
         /// </summary>
         [HttpPut]
-        [PrefAccess(PrefName.APPT_SCHEDULE_MAINT_DELETE_ID)]
+        [PrefAccess(PrefName.APPT_SCHEDULE_MAINT_SAVE_ID)]
         [Route("api/ReasonForAppointment/schedulingOptionApptType")]
         public HttpResponseMessage Put(ReasonForApptTypeSchedOptionsModel model)
         {
