@@ -212,10 +212,10 @@ namespace TorsaNia.Web.Controllers.Api.Encounter.Immunization {
         }
 
         /// <summary>
-        /// Although this PUT serves the OffSite route, it is gated by the on-site add/edit
-        /// permission, while POST uses the off-site one.
+        /// This PUT serves the OffSite route and, like POST, is gated by the off-site add/edit
+        /// permission.
         /// </summary>
-        [HttpPut, PrefAccess(PrefName.PWPAddOrEditOnSiteVaccination)]
+        [HttpPut, PrefAccess(PrefName.PWPAddOrEditOffSiteVaccination)]
         [Route("api/Immunization/OffSite")]
         public HttpResponseMessage Put(AddUpdateOffSiteImmModel addModel) {
             return SaveOffSite(addModel);
