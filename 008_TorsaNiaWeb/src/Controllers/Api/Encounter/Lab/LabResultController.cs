@@ -81,6 +81,11 @@ namespace TorsaNia.Web.Controllers.Api.Encounter.Lab
         [PrefAccess(PrefName.WebApiAccessLabResultCreate)]
         public HttpResponseMessage GetNewModelFromLab(int labId)
         {
+            if (!accessCheck.Lab(labId, currentUser.DravivelUserId.Value, allowSelf: true, allowProvider: true))
+            {
+                return responseMaker.CreateForbiddenResponse<LabBLL>(Request, labId);
+            }
+
             var lab = finder.SafeLoad<LabBLL>(labId);
             var newLabResult = LabResultHelper.CreateLabResultFromTemplate(lab, timeSvc.Now, entityFactory, finder);
 
