@@ -84,10 +84,10 @@ namespace TorsaNia.Web.Controllers.Api.Encounter.Medication
         [PrefAccess(PrefName.ScriptChannelView)]
         public HttpResponseMessage Get(int id)
         {
-            // EncounterId is read with .Value, so a medication with no encounter throws here
-            // instead of returning 404 or 403.
+            // Access is checked through the encounter, so a medication with no encounter is
+            // reported as not found.
             var med = finder.SafeLoad<MedicationBLL>(id);
-            if (med == null)
+            if (med == null || !med.EncounterId.HasValue)
                 return responseMaker.CreateNotFoundResponse<MedicationBLL>(Request, id);
 
             // The last two flags of the encounter check are passed as true in every call in this
