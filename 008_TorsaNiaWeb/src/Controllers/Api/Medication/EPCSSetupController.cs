@@ -154,6 +154,10 @@ namespace TorsaNia.Web.Controllers.Api.Medication
             {
                 return responseMaker.CreateBadRequestResponse(Request, "Invalid confirmation request.");
             }
+            if (confirm.InitiatorId != currentUser.DravivelUserId.Value)
+            {
+                return responseMaker.CreateForbiddenResponse(Request, "Only the initiating user may complete this confirmation.");
+            }
 
             var targetUser = finder.SafeLoad<DravivelUserBLL>(confirm.TargetUserId.Value);
             if (targetUser == null)
