@@ -92,6 +92,9 @@ namespace TorsaNia.Web.Controllers.Api.Patient
                 {
                     return responseMaker.CreateNotFoundResponse<PatientPlanBLL>(Request, args.PatientPlanId.Value);
                 }
+
+                if (!restrictedAccessCache.CurrentUserCanAccess2(patientPlan.PatientId))
+                    return responseMaker.CreateRestrictedAccessResponse(Request);
             }
 
             var finderArgs = new PatientPlanFinderSearchArgs
