@@ -31,10 +31,10 @@ namespace TorsaNia.Web.Controllers.Api.Referral
         }
 
         /// <summary>
-        /// This outbound search is gated by the inbound referral access preference, the same one
-        /// the inbound search uses.
+        /// This outbound search is gated by the outbound referral access preference, the one the outbound
+        /// referral itself is read under.
         /// </summary>
-        [PrefAccess(PrefName.ReferralInboundAccess)]
+        [PrefAccess(PrefName.patAction_ReferralOut)]
         [HttpGet]
         public HttpResponseMessage Search([FromUri] ReferralOutboundViewSearchArgs searchArgs)
         {
