@@ -99,8 +99,25 @@ namespace TorsaNia.Web.Controllers.Api.SecureMessage
                 return restrictedAndDivCheckResponse;
             }
 
-            // The encounter id is stored without loading the encounter and without changing the
-            // conversation's division, unlike new conversations.
+            if (encounterId != null)
+            {
+                if (!accessCheck.Encounter(encounterId.Value, currentUser.DravivelUserId.Value, true, true))
+                {
+                    return responseMaker.CreateForbiddenResponse(Request, "You do not have access to this Encounter.");
+                }
+                var encounter = finder.SafeLoad<EncounterBLL>(encounterId.Value);
+                if (encounter == null)
+                {
+                    return responseMaker.CreateNotFoundResponse<EncounterBLL>(Request, encounterId.Value);
+                }
+                if (encounter.PatientId != conv.PatientId)
+                {
+                    return responseMaker.CreateBadRequestResponse(Request, "The encounter does not belong to this patient.");
+                }
+            }
+
+            // The encounter id is stored without changing the conversation's division, unlike new
+            // conversations.
             conv.EncounterId = encounterId;
             return saveHelper.Save(conv, Request, () =>
             {
