@@ -123,6 +123,12 @@ namespace TorsaNia.Web.Controllers.Api.Snippet {
 
         protected override void MapToEntity(SnippetModel model, SnippetBLL entity)
         {
+            if (entity.Institutional == true && !prefMgr.Clinical.SnippetInstitutionalAdmin)
+            {
+                throw new HttpResponseException(responseMaker.CreateBadRequestResponse(this.Request,
+                    "You do not have the privileges to edit Institutional Snippets."));
+            }
+
             base.MapToEntity(model, entity);
 
             if (entity.AllSnippetDivisions.Any())
