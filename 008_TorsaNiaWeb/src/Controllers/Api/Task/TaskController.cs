@@ -318,7 +318,7 @@ public class TaskController : ApiController
         // reaching this means the request itself is completing the task.
         if (currentTask.Status == TaskStatus.Completed)
         {
-            if (currentTask.RequiresSignOff.Value)
+            if (currentTask.RequiresSignOff.GetValueOrDefault())
             {
                 // Authorization comes before the credential check, so an unassigned user gets 403
                 // without their PIN or password being evaluated.
