@@ -23,8 +23,10 @@ namespace TorsaNia.Web.Controllers.Api.User
         [Route("api/DivisionAccess/{id:int}")]
         public HttpResponseMessage Get(int id)
         {
-            // No null check follows, unlike the other lookups, so an unknown id does not give 404.
+            // An unknown id gives 404, like the other lookups.
             var da = finder.SafeLoad<DivisionAccessBLL>(id);
+            if (da == null)
+                return responseMaker.CreateNotFoundResponse<DivisionAccessBLL>(Request, id);
 
             return responseMaker.CreateOkResponse(Request, new DivisionAccessModel(da));
         }
