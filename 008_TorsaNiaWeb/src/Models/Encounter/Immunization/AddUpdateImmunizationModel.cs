@@ -214,10 +214,10 @@ namespace TorsaNia.Web.Models.Encounter.Immunization
                 res.Modifiers.Add(m);
             });
             res.AllocateLater = this.AllocateLater;
-            // A dispense is built only when allocation happens now. LotId and QtyAllocated are
-            // read with .Value, so both must be set, which SecondaryValidate ensures for stocked
-            // vaccines.
-            if (!this.AllocateLater && this.LotAllocation != null)
+            // A dispense is built only when allocation happens now and a lot and quantity are set.
+            // SecondaryValidate ensures both are set for stocked vaccines.
+            if (!this.AllocateLater && this.LotAllocation != null
+                && this.LotAllocation.LotId.HasValue && this.LotAllocation.QtyAllocated.HasValue)
             {
                 res.DispenseArg = new LITransDispenseArg(LotAllocation.LotId.Value, LotAllocation.QtyAllocated.Value);                
             }
