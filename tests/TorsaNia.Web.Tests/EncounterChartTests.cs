@@ -138,13 +138,14 @@ namespace TorsaNia.Web.Tests
             using (var api = new WebApiHost())
             {
                 JToken encounter = TestData.OpenEncounter(api, patient);
-                var (status, after) = api.Post("api/Vital", InNote(encounter, new { TimeVitalAcquired = DateTime.Now, Systolic = 120, Diastolic = 80, Pulse = 64 }));
+                var (status, after) = api.Post("api/Vital", InNote(encounter, new { TimeVitalAcquired = DateTime.Now, Systolic = 120, Diastolic = 80, Pulse = 64, Bmi = 24.4m }));
                 Assert.Equal(HttpStatusCode.OK, status);
                 Assert.Contains("BP 120/80", (string)after["encounterNote"]);
                 VitalBLL vital = TestData.Finder.Search<VitalBLL>("", new Predicate("PATIENT_ID", Operator.Equal, patient.PatientId)).Single();
 
                 var read = api.Get("api/Vital/" + vital.VitalId).Body;
                 Assert.Equal(new[] { 120, 80, 64 }, new[] { (int)read["systolic"], (int)read["diastolic"], (int)read["pulse"] });
+                Assert.Equal(24.4m, (decimal)read["bmi"]);
 
                 Assert.Equal(HttpStatusCode.OK, api.Delete("api/Vital?VitalId=" + vital.VitalId + "&EncounterNoteId=" + after["encounterNoteId"]
                     + "&EncounterNoteRowVersion=" + after["encounterNoteRowVersion"]).Status);

@@ -140,6 +140,10 @@ namespace TorsaNia.Common.BLL.Encounter.Vital
             Hint = "The Patient's Orthostatic Supine Systolic reading.", Required = false, Scale = 0)]
         public int? OrthSupineSystolic { get; set; }
 
+        [PropertyDescription(MaxLength = 5, Label = "BMI",
+            Hint = "The Patient's BMI at the time the Vitals were taken.", Required = false, Scale = 2)]
+        public decimal? Bmi { get; set; }
+
         /// <summary>
         /// Postural and Location describe how the blood pressure was taken and are held as enum
         /// values.

@@ -42,6 +42,7 @@ namespace TorsaNia.Common.BLL.Encounter.Vital
         int? OrthSupineDiastolic { get; set; }
         int? OrthSupinePulse { get; set; }
         int? OrthSupineSystolic { get; set; }
+        decimal? Bmi { get; set; }
         BPPostural? Postural { get; set; }
         BPLocation? Location { get; set; }
         LevelOfPain? PainLevel { get; set; }

@@ -326,6 +326,7 @@ namespace TorsaNia.Web.Models.Encounter.Vital
 				OrthSupineDiastolic = OrthSupineDiastolic,
 				OrthSupinePulse = OrthSupinePulse,
 				OrthSupineSystolic = OrthSupineSystolic,
+				Bmi = Bmi,
 				Postural = Postural,
 				Location = Location,
 				PainLevel = PainLevel,

@@ -284,10 +284,6 @@ namespace TorsaNia.Web.Models.Encounter.Vital
         public int? OrthSupineSystolic { get; set; }
 
 
-        /// <summary>
-        /// Bmi is accepted here but is not copied by ToUpdateVitalArg, so a value sent in this
-        /// field does not reach UpdateVitalArg.
-        /// </summary>
         [PropertyDescription(MaxLength = 5, 
             LogicalFieldType = default(LogicalFieldType), 
             Label = "BMI", 
@@ -585,6 +581,7 @@ namespace TorsaNia.Web.Models.Encounter.Vital
                 OrthSupineDiastolic = OrthSupineDiastolic,
                 OrthSupinePulse = OrthSupinePulse,
                 OrthSupineSystolic = OrthSupineSystolic,
+                Bmi = Bmi,
                 Postural = Postural,
                 Location = Location,
                 PainLevel = PainLevel,
