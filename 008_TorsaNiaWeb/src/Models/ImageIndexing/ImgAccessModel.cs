@@ -24,7 +24,7 @@ namespace TorsaNia.Web.Models.ImageIndexing
             if (bll.ImgTypeId.HasValue)
             {
                 var imgType = finder.SafeLoad<ImgTypeBLL>(bll.ImgTypeId.Value);
-                TypeName = imgType.Name;
+                TypeName = imgType?.Name;
             }
         }
 
