@@ -26,7 +26,7 @@ namespace TorsaNia.Web.Models.ImageIndexing
             {
                 var user = finder.SafeLoad<DravivelUserBLL>(bll.DravivelUserId.Value);
                 // Formatted as last name, a comma and a space, then first name.
-                FormattedName = user.LastName + ", " + user.FirstName;
+                FormattedName = user == null ? null : user.LastName + ", " + user.FirstName;
             }
             if (bll.ImgRoleId.HasValue)
             {
