@@ -23,7 +23,7 @@ namespace TorsaNia.Web.Models.Immunization
 		/// </summary>
 		protected override void InternalMapToEntity(PpdBLL entity)
 		{
-			Mapper.MapAllExcept<PpdBLL>(this, entity, MapDirection.RhsToLhs, new List<string>());
+			Mapper.MapAllExcept<PpdBLL>(this, entity, MapDirection.LhsToRhs, new List<string>());
 		}
 	}
 }

@@ -28,7 +28,7 @@ namespace EvmeTra.WebAPI.Common.Data
         UIToBLL = ToEntity,
         ToObject = ToEntity,
         Front = ToEntity,
-        RhsToLhs = ToEntity,
+        LhsToRhs = ToEntity,
         Write = ToEntity
     }
 }
