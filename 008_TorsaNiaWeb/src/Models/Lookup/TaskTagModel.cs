@@ -33,7 +33,8 @@ namespace TorsaNia.Web.Models.Lookup
 		public TaskTagModel(TaskTagBLL bllObj)
 			: base(bllObj)
 		{
-			Mapper.MapAll(this, bllObj, MapDirection.ModelToEntity);
+			// DivisionIds has no counterpart on the entity; it is filled from the links below.
+			Mapper.MapAllExcept(this, bllObj, MapDirection.EntityToModel, new List<string> { nameof(DivisionIds) });
 
 			// Requires every division link to carry an id, because .Value throws on a null id. Ids
 			// are added in link order and are not deduplicated.

@@ -11,6 +11,7 @@ namespace EvmeTra.WebAPI.Common.Data
         // The other names the callers give the two directions.
         FromEntity = ToModel,
         FromEntityToModel = ToModel,
+        EntityToModel = ToModel,
         FromObject = ToModel,
         Back = ToModel,
         Read = ToModel,
