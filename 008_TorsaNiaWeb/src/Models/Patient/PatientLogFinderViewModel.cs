@@ -23,7 +23,7 @@ namespace TorsaNia.Web.Models.Patient
         public PatientLogFinderViewModel(PatientLogFinderView from)
         {
             PatientLogId = from.PatientLogId;
-            PatientLogId = from.PatientLogId;
+            PatientId = from.PatientId;
             LogType = from.LogType;
             Log = from.Log;
             PatientLogTagId = from.PatientLogTagId;
