@@ -19,7 +19,7 @@ namespace TorsaNia.Web.Models.Patient.Plan
             Name = view.Name;
             PlanType = view.PlanType;
             PatientId = view.PatientId;
-            PlanId = view.PatientPlanId;
+            PlanId = view.PlanId;
             EffectiveDate = view.EffectiveDate;
             ExpirationDate = view.ExpirationDate;
             Priority = view.Priority;
