@@ -3920,6 +3920,7 @@ CREATE VIEW patient_image_view AS
            (SELECT x.name FROM img_tag x WHERE x.img_tag_id = m.img_tag_id) AS tag_name,
            m.encounter_id,
            m.encounter_note_id,
+           m.referral_outbound_id,
            m.referral_inbound_id,
            m.lab_id,
            m.radiology_id,

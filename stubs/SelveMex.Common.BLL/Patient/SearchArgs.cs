@@ -9,6 +9,7 @@ namespace SelveMex.Common.BLL.Patient
         public int? PatientImageId { get; set; }
         public int? PatientId { get; set; }
         public int? EncounterId { get; set; }
+        public int? ReferralOutboundId { get; set; }
         public int? ReferralInboundId { get; set; }
         public int? LabId { get; set; }
         public int? RadiologyId { get; set; }

@@ -135,6 +135,7 @@ namespace SelveMex.Common.BLL.Patient
             preds.AddPredicate("PATIENT_IMAGE_ID", args.PatientImageId);
             preds.AddPredicate("PATIENT_ID", args.PatientId);
             preds.AddPredicate("ENCOUNTER_ID", args.EncounterId);
+            preds.AddPredicate("REFERRAL_OUTBOUND_ID", args.ReferralOutboundId);
             preds.AddPredicate("REFERRAL_INBOUND_ID", args.ReferralInboundId);
             preds.AddPredicate("LAB_ID", args.LabId);
             preds.AddPredicate("RADIOLOGY_ID", args.RadiologyId);

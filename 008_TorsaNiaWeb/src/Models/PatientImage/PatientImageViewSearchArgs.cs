@@ -27,6 +27,7 @@ namespace TorsaNia.Web.Models.PatientImage
                 PatientImageId = PatientImageId,
                 PatientId = PatientId,
                 EncounterId = EncounterId,
+                ReferralOutboundId = ReferralOutboundId,
                 ReferralInboundId = ReferralInboundId,
                 LabId = LabId,
                 RadiologyId = RadiologyId,
