@@ -27,7 +27,7 @@ namespace TorsaNia.Web.Models.Problem
 				skip.Add("DiagnosticCodeId");
 				// The description may be edited only for free text problems; coded problems keep
 				// the description they already have.
-				if (this.SourceType != ProblemSource.Free_Text)
+				if (entity.SourceType != ProblemSource.Free_Text)
 					skip.Add("Description");
 
 				skip.Add("SourceCode");
