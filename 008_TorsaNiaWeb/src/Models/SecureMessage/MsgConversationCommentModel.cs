@@ -35,8 +35,8 @@ namespace TorsaNia.Web.Models.SecureMessage
             // The base rules run first, so their errors are listed before the length error.
             base.InternalValidate();
             // Comment text longer than 2000 characters fails, for example 2001 characters. Exactly
-            // 2000 passes. CommentText must not be null here.
-            if (CommentText.Length > 2000)
+            // 2000 passes. A null CommentText is not checked for length here.
+            if (CommentText != null && CommentText.Length > 2000)
             {
                 // The error is tied to CommentText so the client can show it next to that field.
                 ValidationErrors.Add(new PropertyValidationError("Comments can't be longer than 2000 characters.", "CommentText"));
