@@ -36,7 +36,7 @@ namespace TorsaNia.Web.Util
             string actionMsg = "";
 
             var mgr = PrefMgrFactory.CreatePrefMgr();
-            switch (actionContext.ActionDescriptor.ActionName.ToUpper())
+            switch (actionContext.ActionDescriptor.ActionName.ToUpperInvariant())
             {
                 case "GET":
                     accessAllowed = mgr.CanViewObject(ObjectType);
