@@ -35,25 +35,25 @@ namespace TorsaNia.Web.Controllers.Api.Immunization
 			this.restrictedAccessCache = restrictedAccessCache;
 		}
 
-		[PrefAccess((PrefName)740)]
+		[PrefAccess(PrefName.PatientImmunizationView)]
 		public override HttpResponseMessage Get(int id)
 		{
 			return base.Get(id);
 		}
 
-		[PrefAccess((PrefName)741)]
+		[PrefAccess(PrefName.PatientImmunizationAdd)]
 		public override HttpResponseMessage Post(TModel model)
 		{
 			return base.Post(model);
 		}
 
-		[PrefAccess((PrefName)742)]
+		[PrefAccess(PrefName.PatientImmunizationEdit)]
 		public override HttpResponseMessage Put(TModel model)
 		{
 			return base.Put(model);
 		}
 
-		[PrefAccess((PrefName)743)]
+		[PrefAccess(PrefName.PatientImmunizationDelete)]
 		public override HttpResponseMessage Delete(int id)
 		{
 			return base.Delete(id);

@@ -29,7 +29,7 @@ namespace TorsaNia.Web.Controllers.Api.Label
 		}
 
 		[HttpGet]
-		[PrefAccess((PrefName)269)]
+		[PrefAccess(PrefName.LabelPrint)]
 		[Route("api/Label/{labelId:int}/{entityId:int}")]
 		public HttpResponseMessage Get(int labelId, int entityId)
 		{
