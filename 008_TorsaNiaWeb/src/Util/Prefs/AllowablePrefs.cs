@@ -46,8 +46,7 @@ namespace TorsaNia.Web.Util.Prefs
         {
             get
             {
-                List<string> returnval = allowablePrefs.Select(a => a.PrettyName).ToList();
-                return returnval;
+                return allowablePrefs.Select(a => a.PrettyName).ToList();
             }
         }
 
@@ -433,8 +432,7 @@ namespace TorsaNia.Web.Util.Prefs
              // names match under the same current culture.
              string pref = prefName.ToUpper();
              // This is a linear scan over the list, because no index is kept for setting names.
-             AllowablePref returnval = allowablePrefs.FirstOrDefault(a => a.Name == pref);
-             return returnval;
+             return allowablePrefs.FirstOrDefault(a => a.Name == pref);
         }
 
         /// <summary>
@@ -444,8 +442,7 @@ namespace TorsaNia.Web.Util.Prefs
         public bool ContainsPref(string pref)
         {
             pref = pref.ToUpper();
-            bool returnval = allowablePrefs.Any(a => a.Name == pref);
-            return returnval;
+            return allowablePrefs.Any(a => a.Name == pref);
         }
 
         /// <summary>
@@ -455,8 +452,7 @@ namespace TorsaNia.Web.Util.Prefs
         public bool ContainsEntity(string entity)
         {
             entity = entity.ToUpper();
-            bool returnval = allowableEntities.ContainsKey(entity);
-            return returnval;
+            return allowableEntities.ContainsKey(entity);
         }
 
         /// <summary>
@@ -466,8 +462,7 @@ namespace TorsaNia.Web.Util.Prefs
         public Type GetEntity(string entity)
         {
             entity = entity.ToUpper();
-            Type returnval = allowableEntities[entity];
-            return returnval;
+            return allowableEntities[entity];
         }
         
         /// <summary>
