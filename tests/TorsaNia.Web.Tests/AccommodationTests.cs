@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 29, the accommodation panel: applications found by status and submission dates.</summary>
+    /// <summary>The accommodation panel: applications found by status and submission dates.</summary>
     public class AccommodationTests
     {
         [Fact]

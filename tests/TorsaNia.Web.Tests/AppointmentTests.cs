@@ -10,7 +10,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 20, appointments and scheduling: a patient's appointments, the appointment finder, the calendar.</summary>
+    /// <summary>Appointments and scheduling: a patient's appointments, the appointment finder, the calendar.</summary>
     public class AppointmentTests
     {
         private readonly string tag = TestData.Tag();

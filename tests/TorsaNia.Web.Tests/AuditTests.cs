@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 28, audit: the changes of a record, named with their patient, for administrators.</summary>
+    /// <summary>Audit: the changes of a record, named with their patient, for administrators.</summary>
     public class AuditTests
     {
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 4, the client list: a counselor's clients searched, added, edited and removed.</summary>
+    /// <summary>The client list: a counselor's clients searched, added, edited and removed.</summary>
     public class ClientListTests
     {
         private readonly string tag = TestData.Tag();

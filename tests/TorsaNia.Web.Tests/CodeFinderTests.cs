@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 18, the code finders: clinical codes by text a page at a time, code folders, diagnoses by code.</summary>
+    /// <summary>The code finders: clinical codes by text a page at a time, code folders, diagnoses by code.</summary>
     public class CodeFinderTests
     {
         private readonly string tag = TestData.Tag();

@@ -12,7 +12,7 @@ using Xunit;
 namespace TorsaNia.Web.Tests
 {
     /// <summary>
-    /// Jobs 9 and 14 to 17 through the Web API as the kernel builds it: an encounter opened and its
+    /// Through the Web API as the kernel builds it: an encounter opened and its
     /// chart, the procedures, radiology orders and vitals recorded in it, and a patient's allergies.
     /// </summary>
     public class EncounterChartTests

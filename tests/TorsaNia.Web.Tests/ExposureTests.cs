@@ -7,7 +7,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 12, exposures of a sport: saved, and found by the exposure finder between two dates.</summary>
+    /// <summary>Exposures of a sport: saved, and found by the exposure finder between two dates.</summary>
     public class ExposureTests
     {
         private readonly string tag = TestData.Tag();

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 6, a patient's guarantors and the plan finder.</summary>
+    /// <summary>A patient's guarantors and the plan finder.</summary>
     public class GuarantorTests
     {
         private readonly string tag = TestData.Tag();

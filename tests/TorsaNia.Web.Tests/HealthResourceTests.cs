@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 18, the health resource finder: resources by active flag, and by name or description; a resource given to a patient.</summary>
+    /// <summary>The health resource finder: resources by active flag, and by name or description; a resource given to a patient.</summary>
     public class HealthResourceTests
     {
         private readonly string tag = TestData.Tag();

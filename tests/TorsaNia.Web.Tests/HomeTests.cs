@@ -3,7 +3,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 3, home and about: who is signed in, in which role, and the client settings.</summary>
+    /// <summary>Home and about: who is signed in, in which role, and the client settings.</summary>
     public class HomeTests
     {
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 8, image indexing: which image types a role may see, and which users hold the role.</summary>
+    /// <summary>Image indexing: which image types a role may see, and which users hold the role.</summary>
     public class ImageIndexingTests
     {
         private readonly string tag = TestData.Tag();

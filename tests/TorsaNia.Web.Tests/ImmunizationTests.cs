@@ -7,7 +7,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 12, TB tests of the immunization record (here a QFT-G).</summary>
+    /// <summary>TB tests of the immunization record (here a QFT-G).</summary>
     public class ImmunizationTests
     {
         private readonly string tag = TestData.Tag();

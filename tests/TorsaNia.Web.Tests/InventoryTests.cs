@@ -7,7 +7,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Jobs 11 and 24, local inventory: a code's lots received, units taken out, never more than a lot holds.</summary>
+    /// <summary>Local inventory: a code's lots received, units taken out, never more than a lot holds.</summary>
     public class InventoryTests
     {
         [Fact]

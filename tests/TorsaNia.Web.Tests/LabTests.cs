@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 13, a patient's labs and the values of their results.</summary>
+    /// <summary>A patient's labs and the values of their results.</summary>
     public class LabTests
     {
         private readonly string tag = TestData.Tag();

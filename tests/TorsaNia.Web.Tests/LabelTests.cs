@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 25, labels: the labels the label menus offer.</summary>
+    /// <summary>Labels: the labels the label menus offer.</summary>
     public class LabelTests
     {
         private readonly string tag = TestData.Tag();

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 26, the lock manager: the locks held, and one taken away.</summary>
+    /// <summary>The lock manager: the locks held, and one taken away.</summary>
     public class LockTests
     {
         [Fact]

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 26, lookups: every lookup the controller registers answers, as a list and as full models.</summary>
+    /// <summary>Lookups: every lookup the controller registers answers, as a list and as full models.</summary>
     public class LookupTests
     {
         [Fact]

@@ -12,7 +12,7 @@ using Xunit;
 namespace TorsaNia.Web.Tests
 {
     /// <summary>
-    /// Jobs 5, 11, 23 and 27 through the Web API as the kernel builds it: a patient's demographic record,
+    /// Through the Web API as the kernel builds it: a patient's demographic record,
     /// the medications a patient takes, the whiteboard of today's checked-in appointments, a sports injury and its notes.
     /// </summary>
     public class PatientChartTests

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 8, image indexing: a user offered the image types of the user's roles indexes an image and reads it back.</summary>
+    /// <summary>Image indexing: a user offered the image types of the user's roles indexes an image and reads it back.</summary>
     public class PatientImageTests
     {
         private readonly string tag = TestData.Tag();

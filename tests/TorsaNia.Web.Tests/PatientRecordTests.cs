@@ -11,7 +11,7 @@ using Xunit;
 namespace TorsaNia.Web.Tests
 {
     /// <summary>
-    /// Jobs 5 to 7 and 27, a patient's records: demographics, contacts, eligibilities and plans, alerts
+    /// A patient's records: demographics, contacts, eligibilities and plans, alerts
     /// and log, sports, and the patient finder, through the Web API as the kernel builds it.
     /// </summary>
     public class PatientRecordTests

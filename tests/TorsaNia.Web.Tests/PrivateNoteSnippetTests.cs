@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 29, private notes (read by their writer alone) and snippets (one's own and the institution's).</summary>
+    /// <summary>Private notes (read by their writer alone) and snippets (one's own and the institution's).</summary>
     public class PrivateNoteSnippetTests
     {
         private readonly string tag = TestData.Tag();

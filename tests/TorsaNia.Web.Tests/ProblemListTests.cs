@@ -10,7 +10,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 10, problems and histories: the histories saved, the problem list's items and folders, a problem's links.</summary>
+    /// <summary>Problems and histories: the histories saved, the problem list's items and folders, a problem's links.</summary>
     public class ProblemListTests
     {
         private readonly string tag = TestData.Tag();

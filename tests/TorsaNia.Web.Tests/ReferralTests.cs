@@ -11,7 +11,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 19, referrals: inbound ones recorded, listed, edited and deleted; outbound ones made from an encounter and listed.</summary>
+    /// <summary>Referrals: inbound ones recorded, listed, edited and deleted; outbound ones made from an encounter and listed.</summary>
     public class ReferralTests
     {
         private readonly string tag = TestData.Tag();

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 24, reports: the end-user reports (listed, asked for their parameters, run) and the built-in ones.</summary>
+    /// <summary>Reports: the end-user reports (listed, asked for their parameters, run) and the built-in ones.</summary>
     public class ReportTests
     {
         private readonly string tag = TestData.Tag();

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 21, secure messages: a conversation sent, listed, read with its thread, answered, closed; out of office.</summary>
+    /// <summary>Secure messages: a conversation sent, listed, read with its thread, answered, closed; out of office.</summary>
     public class SecureMessageTests
     {
         private readonly string tag = TestData.Tag();

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace TorsaNia.Web.Tests
 {
-    /// <summary>Job 22, tasks: a task made, opened, completed and deleted; the task list of what is assigned to the user.</summary>
+    /// <summary>Tasks: a task made, opened, completed and deleted; the task list of what is assigned to the user.</summary>
     public class TaskTests
     {
         private readonly string tag = TestData.Tag();

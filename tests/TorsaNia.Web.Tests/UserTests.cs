@@ -8,8 +8,8 @@ using Xunit;
 namespace TorsaNia.Web.Tests
 {
     /// <summary>
-    /// Job 26's user accounts (the users, their groups, role and providers), job 2's current user and
-    /// PIN, job 3's enumerations and job 31's test page.
+    /// User accounts (the users, their groups, role and providers), the current user and
+    /// PIN, the enumerations and the test page.
     /// </summary>
     public class UserTests
     {

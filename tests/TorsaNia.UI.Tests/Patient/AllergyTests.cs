@@ -5,7 +5,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Patient;
 
 /// <summary>
-/// Job 9, allergies: the patient's active allergies from the Web API; a custom allergy's editor
+/// Allergies: the patient's active allergies from the Web API; a custom allergy's editor
 /// refuses an empty description with the form's message, then saves once it has one.
 /// </summary>
 public class AllergyTests : PatientScreenTestContext

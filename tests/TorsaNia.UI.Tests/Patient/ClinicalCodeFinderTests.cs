@@ -4,7 +4,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Patient;
 
-/// <summary>Job 18, the clinical code finder on its own page (/clinicalcode): it opens without an encounter to order into.</summary>
+/// <summary>The clinical code finder on its own page (/clinicalcode): it opens without an encounter to order into.</summary>
 public class ClinicalCodeFinderTests : PatientScreenTestContext
 {
     [Fact]

@@ -5,7 +5,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Patient;
 
 /// <summary>
-/// Job 5, demographics: the patient from the Web API in the demographics form; saving without a
+/// Demographics: the patient from the Web API in the demographics form; saving without a
 /// last name is refused with the form's message, and saved once one is given.
 /// </summary>
 public class DemographicsTests : PatientScreenTestContext

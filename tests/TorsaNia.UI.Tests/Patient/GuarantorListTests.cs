@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Patient;
 
-/// <summary>Job 7, guarantors: the patient's guarantors from the Web API, listed by name.</summary>
+/// <summary>Guarantors: the patient's guarantors from the Web API, listed by name.</summary>
 public class GuarantorListTests : ScreenTestContext
 {
     [Fact]

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Patient;
 
-/// <summary>Job 18, health resources: the resources given to the patient, from the Web API; one taken back once confirmed.</summary>
+/// <summary>Health resources: the resources given to the patient, from the Web API; one taken back once confirmed.</summary>
 public class HealthResourceListTests : PatientScreenTestContext
 {
     [Fact]

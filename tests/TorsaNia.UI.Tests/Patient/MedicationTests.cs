@@ -6,7 +6,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Patient;
 
 /// <summary>
-/// Job 11, medications: the patient's medications from the Web API; a custom outside medication's
+/// Medications: the patient's medications from the Web API; a custom outside medication's
 /// editor refuses an empty description with the form's message, then saves once it has one.
 /// </summary>
 public class MedicationTests : PatientScreenTestContext

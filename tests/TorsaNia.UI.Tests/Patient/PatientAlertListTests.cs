@@ -4,7 +4,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Patient;
 
-/// <summary>Job 7, alerts: the patient's current alerts from the Web API; one's text edited and saved.</summary>
+/// <summary>Alerts: the patient's current alerts from the Web API; one's text edited and saved.</summary>
 public class PatientAlertListTests : PatientScreenTestContext
 {
     [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Patient;
 
-/// <summary>Job 20, a patient's appointments: listed from the Web API; one checked out from its actions menu.</summary>
+/// <summary>A patient's appointments: listed from the Web API; one checked out from its actions menu.</summary>
 public class PatientAppointmentTests : PatientScreenTestContext
 {
     [Fact]

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Patient;
 
-/// <summary>Job 6, eligibilities: the patient's eligibilities from the Web API; one edited in its dialog and saved.</summary>
+/// <summary>Eligibilities: the patient's eligibilities from the Web API; one edited in its dialog and saved.</summary>
 public class PatientEligibilityListTests : PatientScreenTestContext
 {
     [Fact]

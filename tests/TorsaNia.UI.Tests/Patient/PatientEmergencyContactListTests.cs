@@ -5,7 +5,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Patient;
 
 /// <summary>
-/// Job 6, contacts: the patient's emergency contacts from the Web API; an edit without a last
+/// Contacts: the patient's emergency contacts from the Web API; an edit without a last
 /// name is refused with the form's message, then saved once one is given.
 /// </summary>
 public class PatientEmergencyContactListTests : PatientScreenTestContext

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Patient;
 
-/// <summary>Job 16, encounters: the patient's encounters from the Web API; one's reason edited in its editor and saved.</summary>
+/// <summary>Encounters: the patient's encounters from the Web API; one's reason edited in its editor and saved.</summary>
 public class PatientEncounterTests : PatientScreenTestContext
 {
     [Fact]

@@ -9,7 +9,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Patient;
 
 /// <summary>
-/// Job 5, the left navigation's Patient Workplace: its address routes to the patient finder page,
+/// The left navigation's Patient Workplace: its address routes to the patient finder page,
 /// a search lists the patients found, and a click on one opens their demographics.
 /// </summary>
 public class PatientFinderTests : PatientScreenTestContext

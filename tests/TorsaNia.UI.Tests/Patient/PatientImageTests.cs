@@ -7,7 +7,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Patient;
 
-/// <summary>Job 8, patient images: the patient's images from the Web API; one's review note edited in the image editor and saved.</summary>
+/// <summary>Patient images: the patient's images from the Web API; one's review note edited in the image editor and saved.</summary>
 public class PatientImageTests : PatientScreenTestContext
 {
     [Fact]

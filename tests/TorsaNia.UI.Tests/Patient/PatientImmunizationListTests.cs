@@ -4,7 +4,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Patient;
 
-/// <summary>Job 12, immunizations: the patient's immunization records from the Web API; an exposure's note edited and saved.</summary>
+/// <summary>Immunizations: the patient's immunization records from the Web API; an exposure's note edited and saved.</summary>
 public class PatientImmunizationListTests : PatientScreenTestContext
 {
     [Fact]

@@ -5,7 +5,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Patient;
 
 /// <summary>
-/// Job 27, sports injuries: the patient's injuries from the Web API; an injury picked shows its
+/// Sports injuries: the patient's injuries from the Web API; an injury picked shows its
 /// notes, and a note emptied of its text is refused with the form's message, then saved once it
 /// has text again; an injury added to an event opens its editor, which asks for the body area.
 /// </summary>

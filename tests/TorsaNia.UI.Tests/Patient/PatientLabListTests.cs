@@ -5,7 +5,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Patient;
 
 /// <summary>
-/// Job 13, labs and lab results: the patient's labs from the Web API; a lab picked shows its
+/// Labs and lab results: the patient's labs from the Web API; a lab picked shows its
 /// results, and one result's note is edited and saved.
 /// </summary>
 public class PatientLabListTests : PatientScreenTestContext

@@ -5,7 +5,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Patient;
 
 /// <summary>
-/// Job 7, patient log: the patient's log entries from the Web API; an entry emptied of its text is
+/// Patient log: the patient's log entries from the Web API; an entry emptied of its text is
 /// refused with the form's message, then saved once it has text again.
 /// </summary>
 public class PatientLogListTests : PatientScreenTestContext

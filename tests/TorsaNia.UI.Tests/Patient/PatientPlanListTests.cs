@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Patient;
 
-/// <summary>Job 9, plans: the patient's active plans from the Web API, listed by name.</summary>
+/// <summary>Plans: the patient's active plans from the Web API, listed by name.</summary>
 public class PatientPlanListTests : ScreenTestContext
 {
     [Fact]

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Patient;
 
-/// <summary>Job 15, procedures: the patient's procedures from the Web API; one's note edited and saved.</summary>
+/// <summary>Procedures: the patient's procedures from the Web API; one's note edited and saved.</summary>
 public class PatientProcedureListTests : PatientScreenTestContext
 {
     [Fact]

@@ -5,7 +5,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Patient;
 
 /// <summary>
-/// Job 14, radiology: the patient's radiology orders from the Web API; an order picked shows its
+/// Radiology: the patient's radiology orders from the Web API; an order picked shows its
 /// results, and one result's text is edited and saved.
 /// </summary>
 public class PatientRadiologyListTests : PatientScreenTestContext

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Patient;
 
-/// <summary>Job 19, referrals: the patient's inbound referrals from the Web API; one edited in its dialog and saved.</summary>
+/// <summary>Referrals: the patient's inbound referrals from the Web API; one edited in its dialog and saved.</summary>
 public class PatientReferralTests : PatientScreenTestContext
 {
     [Fact]

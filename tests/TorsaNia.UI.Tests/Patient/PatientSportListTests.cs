@@ -4,7 +4,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Patient;
 
-/// <summary>Job 27, sports: the patient's sports from the Web API; one's note edited and saved.</summary>
+/// <summary>Sports: the patient's sports from the Web API; one's note edited and saved.</summary>
 public class PatientSportListTests : PatientScreenTestContext
 {
     [Fact]

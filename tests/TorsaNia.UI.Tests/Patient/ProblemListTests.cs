@@ -5,7 +5,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Patient;
 
 /// <summary>
-/// Job 10, problems and histories: the patient's problem list folders and items from the Web API;
+/// Problems and histories: the patient's problem list folders and items from the Web API;
 /// a hospitalization opened from its row's actions saves an edit.
 /// </summary>
 public class ProblemListTests : PatientScreenTestContext

@@ -9,7 +9,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Patient;
 
 /// <summary>
-/// Job 17, vitals in an encounter: the encounter's Edit Vital command loads the vital from the Web
+/// Vitals in an encounter: the encounter's Edit Vital command loads the vital from the Web
 /// API into the vitals editor, which colours a reading past the Web API's range, and Ok sends the
 /// changed reading with the encounter note.
 /// </summary>

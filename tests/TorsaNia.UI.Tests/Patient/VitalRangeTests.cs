@@ -8,7 +8,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Patient;
 
 /// <summary>
-/// Job 15 (vitals): the vital editor colours a reading by the ranges and colour preferences the
+/// Vitals: the vital editor colours a reading by the ranges and colour preferences the
 /// Web API gives (VitalRangeSvc over the real pref and vital range repositories).
 /// </summary>
 public class VitalRangeTests

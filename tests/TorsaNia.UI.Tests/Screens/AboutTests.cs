@@ -4,7 +4,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Screens
 {
-    /// <summary>Job 3: the About page shows the Web API's version and the signed-in user.</summary>
+    /// <summary>The About page shows the Web API's version and the signed-in user.</summary>
     public class AboutTests : ScreenTestContext
     {
         [Fact]

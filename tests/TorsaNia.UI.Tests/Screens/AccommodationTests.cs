@@ -6,7 +6,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Screens
 {
     /// <summary>
-    /// Job 29, accommodations: a patient's accommodation applications from the Web API, one
+    /// Accommodations: a patient's accommodation applications from the Web API, one
     /// picked for the image being indexed.
     /// </summary>
     public class AccommodationTests : EditScreenTestContext

@@ -9,7 +9,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Screens
 {
     /// <summary>
-    /// Job 20, /appointments: today's appointments searched from the Web API on opening; a patient
+    /// /appointments: today's appointments searched from the Web API on opening; a patient
     /// checked in from the list is sent to the Web API and the row shows the new time.
     /// </summary>
     public class AppointmentsWorkPlaceTests : EditScreenTestContext
@@ -49,7 +49,7 @@ namespace TorsaNia.UI.Tests.Screens
     }
 
     /// <summary>
-    /// Job 20, a recurring appointment's pattern: the preview shows a calendar for every month
+    /// A recurring appointment's pattern: the preview shows a calendar for every month
     /// that holds a date, the same month of the next year too.
     /// </summary>
     public class RecurrencePatternDlgTests : EditScreenTestContext

@@ -8,7 +8,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Screens
 {
     /// <summary>
-    /// Job 28: a record's audit dialog shows its application audits from the Web API, and its
+    /// A record's audit dialog shows its application audits from the Web API, and its
     /// data audits once that tab is opened.
     /// </summary>
     public class AuditTests : EditScreenTestContext

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Screens
 {
-    /// <summary>Job 4: a user's client list searched from the Web API, and a client deleted from it.</summary>
+    /// <summary>A user's client list searched from the Web API, and a client deleted from it.</summary>
     public class ClientListTests : ScreenTestContext
     {
         public ClientListTests()

@@ -9,7 +9,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Screens
 {
     /// <summary>
-    /// Job 25: a screen's Labels menu offers the Web API's labels of the types the screen holds;
+    /// A screen's Labels menu offers the Web API's labels of the types the screen holds;
     /// one picked is printed for the screen's record and shown.
     /// </summary>
     public class LabelTests : EditScreenTestContext

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Screens
 {
-    /// <summary>Job 26, locks: the lock manager lists the held locks and releases one once confirmed.</summary>
+    /// <summary>Locks: the lock manager lists the held locks and releases one once confirmed.</summary>
     public class LockListTests : ScreenTestContext
     {
         [Fact]

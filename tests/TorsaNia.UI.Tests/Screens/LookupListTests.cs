@@ -6,7 +6,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Screens
 {
     /// <summary>
-    /// Job 26, lookups: /admin/lookups/State lists the states from the Web API; an edited state
+    /// Lookups: /admin/lookups/State lists the states from the Web API; an edited state
     /// is saved back, and one whose name is emptied is refused with the form's message.
     /// </summary>
     public class LookupListTests : EditScreenTestContext

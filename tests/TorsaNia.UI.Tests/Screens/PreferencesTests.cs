@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Screens
 {
-    /// <summary>Job 26, preferences: an administrator turns on the layout config mode the grids read.</summary>
+    /// <summary>Preferences: an administrator turns on the layout config mode the grids read.</summary>
     public class PreferencesTests : ScreenTestContext
     {
         [Fact]

@@ -12,7 +12,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Screens
 {
     /// <summary>
-    /// Job 29, private notes: a patient's notes from the Web API; one opened from its Actions menu
+    /// Private notes: a patient's notes from the Web API; one opened from its Actions menu
     /// is edited in the note editor and saved back, and the list is asked for again.
     /// </summary>
     public class PrivateNoteTests : EditScreenTestContext

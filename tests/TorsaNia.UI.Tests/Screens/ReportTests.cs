@@ -5,7 +5,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Screens
 {
     /// <summary>
-    /// Job 24: the report workplace lists the Web API's reports; a picked report runs only once
+    /// The report workplace lists the Web API's reports; a picked report runs only once
     /// its parameters are filled, and runs with them.
     /// </summary>
     public class ReportTests : EditScreenTestContext

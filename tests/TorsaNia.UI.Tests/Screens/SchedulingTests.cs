@@ -7,7 +7,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Screens
 {
-    /// <summary>Job 20: the scheduling workplace shows a picked provider's day from the Web API, and a changed view option is saved with the workplace's settings.</summary>
+    /// <summary>The scheduling workplace shows a picked provider's day from the Web API, and a changed view option is saved with the workplace's settings.</summary>
     public class SchedulingTests : EditScreenTestContext
     {
         [Fact]

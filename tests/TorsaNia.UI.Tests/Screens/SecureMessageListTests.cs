@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Screens;
 
-/// <summary>Job 21, secure messages: the conversations from the Web API; one closed from its actions menu; a new one sent.</summary>
+/// <summary>Secure messages: the conversations from the Web API; one closed from its actions menu; a new one sent.</summary>
 public class SecureMessageListTests : PatientScreenTestContext
 {
     [Fact]

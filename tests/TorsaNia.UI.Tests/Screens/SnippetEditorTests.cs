@@ -7,7 +7,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Screens
 {
-    /// <summary>Job 29, snippets: a snippet opened from the list is edited in its dialog and saved to the Web API.</summary>
+    /// <summary>Snippets: a snippet opened from the list is edited in its dialog and saved to the Web API.</summary>
     public class SnippetEditorTests : EditScreenTestContext
     {
         [Fact]

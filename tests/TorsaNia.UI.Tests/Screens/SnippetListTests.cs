@@ -4,7 +4,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Screens
 {
-    /// <summary>Job 29, snippets: the user's snippets from the Web API, one deleted from its menu once confirmed.</summary>
+    /// <summary>Snippets: the user's snippets from the Web API, one deleted from its menu once confirmed.</summary>
     public class SnippetListTests : ScreenTestContext
     {
         [Fact]

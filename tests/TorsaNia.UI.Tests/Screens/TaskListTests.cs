@@ -5,7 +5,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Screens;
 
-/// <summary>Job 22, tasks: the task list from the Web API; a task opened in its editor, its log comment written and saved; a task completed with an optional follow-up left out.</summary>
+/// <summary>Tasks: the task list from the Web API; a task opened in its editor, its log comment written and saved; a task completed with an optional follow-up left out.</summary>
 public class TaskListTests : PatientScreenTestContext
 {
     [Fact]

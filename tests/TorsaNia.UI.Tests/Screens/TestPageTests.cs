@@ -4,7 +4,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Screens
 {
-    /// <summary>Job 31: the /test/dropbutton page names the leaf item picked from its drop-down.</summary>
+    /// <summary>The /test/dropbutton page names the leaf item picked from its drop-down.</summary>
     public class TestPageTests : ScreenTestContext
     {
         [Fact]

@@ -8,7 +8,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Screens
 {
     /// <summary>
-    /// Job 26, accounts: the account maintenance page lists the active users from the Web API; a
+    /// Accounts: the account maintenance page lists the active users from the Web API; a
     /// provider picked from it may be authorized for EPCS when the preference allows.
     /// </summary>
     public class UserAccountTests : ScreenTestContext
@@ -36,7 +36,7 @@ namespace TorsaNia.UI.Tests.Screens
         }
     }
 
-    /// <summary>Job 26, accounts: the EPCS dialog a picked provider opens offers the users who may confirm.</summary>
+    /// <summary>Accounts: the EPCS dialog a picked provider opens offers the users who may confirm.</summary>
     public class EpcsAuthDlgTests : EditScreenTestContext
     {
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TorsaNia.UI.Tests.Screens
 {
-    /// <summary>Job 23: the whiteboard shows the patients in each room from the Web API, and a changed view option is saved to the user's preferences.</summary>
+    /// <summary>The whiteboard shows the patients in each room from the Web API, and a changed view option is saved to the user's preferences.</summary>
     public class WhiteboardTests : EditScreenTestContext
     {
         [Fact]

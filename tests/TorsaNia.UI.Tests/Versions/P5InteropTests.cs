@@ -19,7 +19,7 @@ using Xunit;
 namespace TorsaNia.UI.Tests.Versions
 {
     /// <summary>
-    /// Job 30: the whiteboard hosted by P5 (under P5Layout, as App lays out /P5/ addresses) with
+    /// The whiteboard hosted by P5 (under P5Layout, as App lays out /P5/ addresses) with
     /// the services the program registers, over a stand-in Web API: it takes P5's commands from
     /// the JS message queue and hands its own commands up to P5 instead of navigating.
     /// </summary>
