@@ -64,7 +64,7 @@ namespace TorsaNia.Web.Tests
             encounter.DivisionId = 1;
             encounter.ChartTemplateId = 1;
             encounter.EncounterDate = new DateTime(2024, 5, 6);
-            encounter.EncounterType = 0;
+            encounter.EncounterType = EncounterType.Appointment;
             encounter.Locked = false;
             encounter.Finalized = false;
             encounter.CodeComplete = false;
