@@ -333,9 +333,9 @@ namespace SelveMex.Common.BLL.ORMapping
                         items = Search<T>(trans, "", new[] { new Predicate(foreignKeyField, Operator.Equal, UniqueNumber) });
                         trans.Commit();
                     }
-                var items2 = (TList)Activator.CreateInstance(typeof(TList), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
+                var bindingList = (TList)Activator.CreateInstance(typeof(TList), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
                     new object[] { items, this, foreignKeyField }, null);
-                list = new ChildList { ForeignKeyField = foreignKeyField, Items = items2 };
+                list = new ChildList { ForeignKeyField = foreignKeyField, Items = bindingList };
                 children[collection] = list;
             }
             return (TList)list.Items;
