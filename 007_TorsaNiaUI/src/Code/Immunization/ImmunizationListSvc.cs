@@ -16,42 +16,42 @@ namespace TorsaNia.UI.Code.Immunization;
 /// </summary>
 public class ImmunizationListSvc
 {
-    private IDialogSvc lpd;
-    private IMessageSvc lpe;
-    private IAuditSvc lpf;
-    private IImmunizationRepo lpg;
-    private IImmTiterRepo lph;
-    private IImmExemptionRepo lpi;
-    private IImmExposureRepo lpj;
-    private IImmDiseaseIncidenceRepo lpk;
-    private IChestXRayRepo lpl;
-    private IInhalationTherapyRepo lpm;
-    private IMtbRifRepo lpn;
-    private IQftgRepo lpo;
-    private ITreatmentRepo lpp;
-    private ITSpotRepo lpq;
-    private IPpdRepo lpr;
+    private IDialogSvc dlgSvc;
+    private IMessageSvc msgSvc;
+    private IAuditSvc auditSvc;
+    private IImmunizationRepo immRepo;
+    private IImmTiterRepo immTiterRepo;
+    private IImmExemptionRepo immExemRepo;
+    private IImmExposureRepo immExpoRepo;
+    private IImmDiseaseIncidenceRepo immDiseaseIncidenceRepo;
+    private IChestXRayRepo chestXRayRepo;
+    private IInhalationTherapyRepo inhTherapyRepo;
+    private IMtbRifRepo mtbRifRepo;
+    private IQftgRepo qftgRepo;
+    private ITreatmentRepo treatmentRepo;
+    private ITSpotRepo tSpotRepo;
+    private IPpdRepo ppdRepo;
     /// <summary>
     /// The constructor only stores its arguments. It runs no null checks, so a missing dependency
     /// shows up only when a branch first uses it.
     /// </summary>
     public ImmunizationListSvc(IDialogSvc dlgSvc, IMessageSvc msgSvc, IAuditSvc auditSvc, IImmunizationRepo immRepo, IImmTiterRepo immTiterRepo, IImmExemptionRepo immExemRepo, IImmExposureRepo immExpoRepo, IImmDiseaseIncidenceRepo immDiseaseIncidenceRepo, IChestXRayRepo chestXRayRepo, IInhalationTherapyRepo inhTherapyRepo, IMtbRifRepo mtbRifRepo, IQftgRepo qftgRepo, ITreatmentRepo treatmentRepo, ITSpotRepo tSpotRepo, IPpdRepo ppdRepo)
     {
-        this.lpd = dlgSvc;
-        this.lpe = msgSvc;
-        this.lpf = auditSvc;
-        this.lpg = immRepo;
-        this.lph = immTiterRepo;
-        this.lpi = immExemRepo;
-        this.lpj = immExpoRepo;
-        this.lpk = immDiseaseIncidenceRepo;
-        this.lpl = chestXRayRepo;
-        this.lpm = inhTherapyRepo;
-        this.lpn = mtbRifRepo;
-        this.lpo = qftgRepo;
-        this.lpp = treatmentRepo;
-        this.lpq = tSpotRepo;
-        this.lpr = ppdRepo;
+        this.dlgSvc = dlgSvc;
+        this.msgSvc = msgSvc;
+        this.auditSvc = auditSvc;
+        this.immRepo = immRepo;
+        this.immTiterRepo = immTiterRepo;
+        this.immExemRepo = immExemRepo;
+        this.immExpoRepo = immExpoRepo;
+        this.immDiseaseIncidenceRepo = immDiseaseIncidenceRepo;
+        this.chestXRayRepo = chestXRayRepo;
+        this.inhTherapyRepo = inhTherapyRepo;
+        this.mtbRifRepo = mtbRifRepo;
+        this.qftgRepo = qftgRepo;
+        this.treatmentRepo = treatmentRepo;
+        this.tSpotRepo = tSpotRepo;
+        this.ppdRepo = ppdRepo;
     }
     /// <summary>
     /// Opens the matching editor with only PatientId, so the dialog starts empty. Returns the new
@@ -66,45 +66,45 @@ public class ImmunizationListSvc
         switch (immType)
         {
             case ImmListType.DiseaseIncidence:
-                var imd = await this.lpd.ShowDlg<ImmDiseaseIncidenceEditorDlg, ImmDiseaseIncidenceModel>("Disease Incidence Editor", dlgParams, ModalDlgSizes.Small);
+                var imd = await this.dlgSvc.ShowDlg<ImmDiseaseIncidenceEditorDlg, ImmDiseaseIncidenceModel>("Disease Incidence Editor", dlgParams, ModalDlgSizes.Small);
                 if (imd == null) return null;
-                lpe.ShowSuccess("Disease Incidence added Successfully", "Success");
+                msgSvc.ShowSuccess("Disease Incidence added Successfully", "Success");
                 return imd.ImmDiseaseIncidenceId;
             case ImmListType.Exemption:
-                var exe = await this.lpd.ShowDlg<ImmExemptionEditorDlg, List<ImmExemptionModel>>("Exemption Editor", dlgParams, ModalDlgSizes.Small);
+                var exe = await this.dlgSvc.ShowDlg<ImmExemptionEditorDlg, List<ImmExemptionModel>>("Exemption Editor", dlgParams, ModalDlgSizes.Small);
                 // The exemption dialog returns a list, because one save can create several
                 // exemptions. A null or empty list counts as a cancel, so no success message is
                 // shown for it.
                 if (!(exe?.Any() ?? false)) return null;
-                lpe.ShowSuccess($"{exe.Count} Exemption(s) added Successfully", "Success");
+                msgSvc.ShowSuccess($"{exe.Count} Exemption(s) added Successfully", "Success");
                 // With several exemptions, the id returned is the first one when sorted by the
                 // target disease's enum description. For example, if two are added and their
                 // descriptions sort as "Measles" and "Varicella", the Measles row's id is
                 // returned. Changing the ordering changes which row the caller selects.
                 return exe.OrderBy(x => x.TargetDisease.GetEnumDescription()).First().ImmExemptionId;
             case ImmListType.Exposure:
-                var exo = await this.lpd.ShowDlg<ImmExposureEditorDlg, ImmExposureModel>("Exposure Editor", dlgParams, ModalDlgSizes.Small);
+                var exo = await this.dlgSvc.ShowDlg<ImmExposureEditorDlg, ImmExposureModel>("Exposure Editor", dlgParams, ModalDlgSizes.Small);
                 if (exo == null) return null;
-                lpe.ShowSuccess("Exposure added Successfully", "Success");
+                msgSvc.ShowSuccess("Exposure added Successfully", "Success");
                 return exo.ImmExposureId;
             case ImmListType.Titer:
-                var ti = await this.lpd.ShowDlg<ImmTiterEditorDlg, List<ImmTiterModel>>("Titer Editor", dlgParams, ModalDlgSizes.Large);
+                var ti = await this.dlgSvc.ShowDlg<ImmTiterEditorDlg, List<ImmTiterModel>>("Titer Editor", dlgParams, ModalDlgSizes.Large);
                 // Titers use the same list contract as exemptions. An empty result means nothing
                 // was added.
                 if (!(ti?.Any() ?? false)) return null;
-                lpe.ShowSuccess($"{ti.Count} Titer(s) added Successfully", "Success");
+                msgSvc.ShowSuccess($"{ti.Count} Titer(s) added Successfully", "Success");
                 // The same ordering is used for titers, so the first titer by target disease
                 // description becomes the returned id.
                 return ti.OrderBy(x => x.TargetDisease.GetEnumDescription()).First().ImmTiterId;
             case ImmListType.Vaccine:
-                var vacc = await this.lpd.ShowDlg<VaccinationEditorDlg, ImmunizationModel>("Vaccination Editor", dlgParams, ModalDlgSizes.Large);
+                var vacc = await this.dlgSvc.ShowDlg<VaccinationEditorDlg, ImmunizationModel>("Vaccination Editor", dlgParams, ModalDlgSizes.Large);
                 if (vacc == null) return null;
-                lpe.ShowSuccess("Vaccine added Successfully", "Success");
+                msgSvc.ShowSuccess("Vaccine added Successfully", "Success");
                 return vacc.ImmunizationId;
             // ImmListType.TBInfo falls through to here. TB entries have to be added through
             // AddTBInfo, which takes the specific TB sub-type.
             default:
-                lpe.ShowInfo("This Immunization type cannot be added.", "Info");
+                msgSvc.ShowInfo("This Immunization type cannot be added.", "Info");
                 return null;
         }
     }
@@ -118,42 +118,42 @@ public class ImmunizationListSvc
         switch (type)
         {
             case ImmTbInfoType.ChestXray:
-                var cx = await this.lpd.ShowDlg<ChestXRayEditDlg, ChestXRayModel>("Chest X-ray Editor", dlgParams, ModalDlgSizes.Small);
+                var cx = await this.dlgSvc.ShowDlg<ChestXRayEditDlg, ChestXRayModel>("Chest X-ray Editor", dlgParams, ModalDlgSizes.Small);
                 if (cx == null) return null;
-                lpe.ShowSuccess("Chest Xray added Successfully", "Success");
+                msgSvc.ShowSuccess("Chest Xray added Successfully", "Success");
                 return cx.ImmTbInfoId;
             case ImmTbInfoType.INH:
-                var inh = await this.lpd.ShowDlg<InhalationTherapyEditDlg, InhalationTherapyModel>("INH Treatment Editor", dlgParams, ModalDlgSizes.Small);
+                var inh = await this.dlgSvc.ShowDlg<InhalationTherapyEditDlg, InhalationTherapyModel>("INH Treatment Editor", dlgParams, ModalDlgSizes.Small);
                 if (inh == null) return null;
-                lpe.ShowSuccess("INH Treatment added Successfully", "Success");
+                msgSvc.ShowSuccess("INH Treatment added Successfully", "Success");
                 return inh.ImmTbInfoId;
             case ImmTbInfoType.MTBRIF:
-                var mtb = await this.lpd.ShowDlg<MtbRifEditDlg, MtbRifModel>("MTB/RIF Editor", dlgParams, ModalDlgSizes.Small);
+                var mtb = await this.dlgSvc.ShowDlg<MtbRifEditDlg, MtbRifModel>("MTB/RIF Editor", dlgParams, ModalDlgSizes.Small);
                 if (mtb == null) return null;
-                lpe.ShowSuccess("MTB/RIF added Successfully", "Success");
+                msgSvc.ShowSuccess("MTB/RIF added Successfully", "Success");
                 return mtb.ImmTbInfoId;
             case ImmTbInfoType.PPD:
-                var ppd = await this.lpd.ShowDlg<PPDEditorDlg, PpdModel>("PPD Editor", dlgParams, ModalDlgSizes.Small);
+                var ppd = await this.dlgSvc.ShowDlg<PPDEditorDlg, PpdModel>("PPD Editor", dlgParams, ModalDlgSizes.Small);
                 if (ppd == null) return null;
-                lpe.ShowSuccess("PPD added Successfully", "Success");
+                msgSvc.ShowSuccess("PPD added Successfully", "Success");
                 return ppd.ImmTbInfoId;
             case ImmTbInfoType.QFTG:
-                var qftg = await this.lpd.ShowDlg<QftgEditDlg, QftgModel>("QFT-G Editor", dlgParams, ModalDlgSizes.Small);
+                var qftg = await this.dlgSvc.ShowDlg<QftgEditDlg, QftgModel>("QFT-G Editor", dlgParams, ModalDlgSizes.Small);
                 if (qftg == null) return null;
-                lpe.ShowSuccess("QFT-G added Successfully", "Success");
+                msgSvc.ShowSuccess("QFT-G added Successfully", "Success");
                 return qftg.ImmTbInfoId;
             case ImmTbInfoType.Treatment:
-                var treat = await this.lpd.ShowDlg<TreatmentEditDlg, TreatmentModel>("TB Treatment Editor", dlgParams, ModalDlgSizes.Small);
+                var treat = await this.dlgSvc.ShowDlg<TreatmentEditDlg, TreatmentModel>("TB Treatment Editor", dlgParams, ModalDlgSizes.Small);
                 if (treat == null) return null;
-                lpe.ShowSuccess("TB Treatment added Successfully", "Success");
+                msgSvc.ShowSuccess("TB Treatment added Successfully", "Success");
                 return treat.ImmTbInfoId;
             case ImmTbInfoType.TSpot:
-                var tspot = await this.lpd.ShowDlg<TSpotEditDlg, TSpotModel>("T-Spot Editor", dlgParams, ModalDlgSizes.Small);
+                var tspot = await this.dlgSvc.ShowDlg<TSpotEditDlg, TSpotModel>("T-Spot Editor", dlgParams, ModalDlgSizes.Small);
                 if (tspot == null) return null;
-                lpe.ShowSuccess("T-Spot added Successfully", "Success");
+                msgSvc.ShowSuccess("T-Spot added Successfully", "Success");
                 return tspot.ImmTbInfoId;
             default:
-                lpe.ShowInfo("This Immunization type cannot be added.", "Info");
+                msgSvc.ShowInfo("This Immunization type cannot be added.", "Info");
                 return null;
         }
     }
@@ -171,35 +171,35 @@ public class ImmunizationListSvc
         {
             case ImmListType.DiseaseIncidence:
                 var dldlgParams = new Dictionary<string, object>() { { "PatientId", patId }, { "ImmDiseaseIncidenceId", item.ObjectId } };
-                var imd = await this.lpd.ShowDlg<ImmDiseaseIncidenceEditorDlg, ImmDiseaseIncidenceModel>("Disease Incidence Editor", dldlgParams, ModalDlgSizes.Small);
+                var imd = await this.dlgSvc.ShowDlg<ImmDiseaseIncidenceEditorDlg, ImmDiseaseIncidenceModel>("Disease Incidence Editor", dldlgParams, ModalDlgSizes.Small);
                 if (imd != null)
-                    lpe.ShowSuccess("Disease Incidence Updated.", "Success");
+                    msgSvc.ShowSuccess("Disease Incidence Updated.", "Success");
                 break;
             case ImmListType.Exemption:
                 var exdlgParams = new Dictionary<string, object>() { { "PatientId", patId }, { "ImmExemptionId", item.ObjectId } };
-                var exe = await this.lpd.ShowDlg<ImmExemptionEditorDlg, List<ImmExemptionModel>>("Exemption Editor", exdlgParams, ModalDlgSizes.Small);
+                var exe = await this.dlgSvc.ShowDlg<ImmExemptionEditorDlg, List<ImmExemptionModel>>("Exemption Editor", exdlgParams, ModalDlgSizes.Small);
                 if (exe?.Any() ?? false)
-                    lpe.ShowSuccess("Exemption Updated.", "Success");
+                    msgSvc.ShowSuccess("Exemption Updated.", "Success");
                 break;
             case ImmListType.Exposure:
                 var exodlgParams = new Dictionary<string, object>() { { "PatientId", patId }, { "ImmExposureId", item.ObjectId } };
-                var exo = await this.lpd.ShowDlg<ImmExposureEditorDlg, ImmExposureModel>("Exposure Editor", exodlgParams, ModalDlgSizes.Small);
+                var exo = await this.dlgSvc.ShowDlg<ImmExposureEditorDlg, ImmExposureModel>("Exposure Editor", exodlgParams, ModalDlgSizes.Small);
                 if (exo != null)
-                    lpe.ShowSuccess("Exposure Updated.", "Success");
+                    msgSvc.ShowSuccess("Exposure Updated.", "Success");
                 break;
             case ImmListType.Vaccine:
                 var immdlgParams = new Dictionary<string, object>() { { "PatientId", patId }, { "ImmunizationId", item.ObjectId } };
                 // The vaccination editor's result is read as EntityModelBase here, while Add reads
                 // ImmunizationModel. Only the null check is used, so the base type is enough.
-                var imm = await this.lpd.ShowDlg<VaccinationEditorDlg, EntityModelBase>("Vaccination Editor", immdlgParams, ModalDlgSizes.Large);
+                var imm = await this.dlgSvc.ShowDlg<VaccinationEditorDlg, EntityModelBase>("Vaccination Editor", immdlgParams, ModalDlgSizes.Large);
                 if (imm != null)
-                    lpe.ShowSuccess("Vaccination Updated.", "Success");
+                    msgSvc.ShowSuccess("Vaccination Updated.", "Success");
                 break;
             case ImmListType.Titer:
                 var tidlgParams = new Dictionary<string, object>() { { "PatientId", patId }, { "ImmTiterId", item.ObjectId } };
-                var ti = await this.lpd.ShowDlg<ImmTiterEditorDlg, List<ImmTiterModel>>("Titer Editor", tidlgParams, ModalDlgSizes.Large);
+                var ti = await this.dlgSvc.ShowDlg<ImmTiterEditorDlg, List<ImmTiterModel>>("Titer Editor", tidlgParams, ModalDlgSizes.Large);
                 if (ti?.Any() ?? false)
-                    lpe.ShowSuccess("Titer Updated.", "Success");
+                    msgSvc.ShowSuccess("Titer Updated.", "Success");
                 break;
             // TB rows share one ImmListType, so the concrete kind is chosen by a second switch on
             // ImmTbInfoType.
@@ -208,53 +208,53 @@ public class ImmunizationListSvc
                 {
                     case ImmTbInfoType.ChestXray:
                         var xdlgparams = new Dictionary<string, object>() { { "PatientId", patId }, { "ChestXRayId", item.ObjectId } };
-                        var cx = await this.lpd.ShowDlg<ChestXRayEditDlg, ChestXRayModel>("Chest X-ray Editor", xdlgparams, ModalDlgSizes.Small);
+                        var cx = await this.dlgSvc.ShowDlg<ChestXRayEditDlg, ChestXRayModel>("Chest X-ray Editor", xdlgparams, ModalDlgSizes.Small);
                         if (cx != null)
-                            lpe.ShowSuccess("Chest X-ray Updated.", "Success");
+                            msgSvc.ShowSuccess("Chest X-ray Updated.", "Success");
                         break;
                     case ImmTbInfoType.INH:
                         var inhParams = new Dictionary<string, object>() { { "PatientId", patId }, { "InhalationTherapyId", item.ObjectId } };
-                        var inh = await this.lpd.ShowDlg<InhalationTherapyEditDlg, InhalationTherapyModel>("INH Treatment Editor", inhParams, ModalDlgSizes.Small);
+                        var inh = await this.dlgSvc.ShowDlg<InhalationTherapyEditDlg, InhalationTherapyModel>("INH Treatment Editor", inhParams, ModalDlgSizes.Small);
                         if (inh != null)
-                            lpe.ShowSuccess("INH Treatment Updated.", "Success");
+                            msgSvc.ShowSuccess("INH Treatment Updated.", "Success");
                         break;
                     case ImmTbInfoType.MTBRIF:
                         var mtbDlgParams = new Dictionary<string, object>() { { "PatientId", patId }, { "MtbRifId", item.ObjectId } };
-                        var mtb = await this.lpd.ShowDlg<MtbRifEditDlg, MtbRifModel>("MTB/RIF Editor", mtbDlgParams, ModalDlgSizes.Small);
+                        var mtb = await this.dlgSvc.ShowDlg<MtbRifEditDlg, MtbRifModel>("MTB/RIF Editor", mtbDlgParams, ModalDlgSizes.Small);
                         if (mtb != null)
-                            lpe.ShowSuccess("MTB/RIF Updated.", "Success");
+                            msgSvc.ShowSuccess("MTB/RIF Updated.", "Success");
                         break;
                     case ImmTbInfoType.PPD:
                         var ppdDlgParams = new Dictionary<string, object>() { { "PatientId", patId }, { "PpdId", item.ObjectId } };
-                        var ppd = await this.lpd.ShowDlg<PPDEditorDlg, PpdModel>("PPD Editor", ppdDlgParams, ModalDlgSizes.Small);
+                        var ppd = await this.dlgSvc.ShowDlg<PPDEditorDlg, PpdModel>("PPD Editor", ppdDlgParams, ModalDlgSizes.Small);
                         if (ppd != null)
-                            lpe.ShowSuccess("PPD Updated.", "Success");
+                            msgSvc.ShowSuccess("PPD Updated.", "Success");
                         break;
                     case ImmTbInfoType.QFTG:
                         var qftgDlgParams = new Dictionary<string, object>() { { "PatientId", patId }, { "QftgId", item.ObjectId } };
-                        var qftg = await this.lpd.ShowDlg<QftgEditDlg, QftgModel>("QFT-G Editor", qftgDlgParams, ModalDlgSizes.Small);
+                        var qftg = await this.dlgSvc.ShowDlg<QftgEditDlg, QftgModel>("QFT-G Editor", qftgDlgParams, ModalDlgSizes.Small);
                         if (qftg != null)
-                            lpe.ShowSuccess("QFT-G Updated.", "Success");
+                            msgSvc.ShowSuccess("QFT-G Updated.", "Success");
                         break;
                     case ImmTbInfoType.Treatment:
                         var treatDlgParams = new Dictionary<string, object>() { { "PatientId", patId }, { "TreatmentId", item.ObjectId } };
-                        var treat = await this.lpd.ShowDlg<TreatmentEditDlg, TreatmentModel>("TB Treatment Editor", treatDlgParams, ModalDlgSizes.Small);
+                        var treat = await this.dlgSvc.ShowDlg<TreatmentEditDlg, TreatmentModel>("TB Treatment Editor", treatDlgParams, ModalDlgSizes.Small);
                         if (treat != null)
-                            lpe.ShowSuccess("TB Treatment Updated.", "Success");
+                            msgSvc.ShowSuccess("TB Treatment Updated.", "Success");
                         break;
                     case ImmTbInfoType.TSpot:
                         var tspotDlgParams = new Dictionary<string, object>() { { "PatientId", patId }, { "TSpotId", item.ObjectId } };
-                        var tspot = await this.lpd.ShowDlg<TSpotEditDlg, TSpotModel>("T-Spot Editor", tspotDlgParams, ModalDlgSizes.Small);
+                        var tspot = await this.dlgSvc.ShowDlg<TSpotEditDlg, TSpotModel>("T-Spot Editor", tspotDlgParams, ModalDlgSizes.Small);
                         if (tspot != null)
-                            lpe.ShowSuccess("T-Spot Updated.", "Success");
+                            msgSvc.ShowSuccess("T-Spot Updated.", "Success");
                         break;
                     default:
-                        lpe.ShowInfo("This item cannot be edited.", "Info");
+                        msgSvc.ShowInfo("This item cannot be edited.", "Info");
                         break;
                 }
                 break;
             default:
-                lpe.ShowInfo("This item cannot be edited.", "Info");
+                msgSvc.ShowInfo("This item cannot be edited.", "Info");
                 break;
         }
     }
@@ -272,7 +272,7 @@ public class ImmunizationListSvc
         // confirmation or type parsing, so the user is told where to delete them instead.
         if (item.OnSite)
         {
-            lpe.ShowInfo("This Vaccination is associated with an encounter and must be deleted from the encounter.", "Info");
+            msgSvc.ShowInfo("This Vaccination is associated with an encounter and must be deleted from the encounter.", "Info");
             return false;
         }
         // This is the same ParentId parse as in DoView, and it throws on an unknown name. It runs
@@ -283,46 +283,46 @@ public class ImmunizationListSvc
             case ImmListType.DiseaseIncidence:
                 // Only DialogResult.Cancel aborts. Any other result from the confirmation goes on
                 // to delete.
-                if (await this.lpd.ShowConfirmation("Are you sure you want to delete this Disease Incidence?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                if (await this.dlgSvc.ShowConfirmation("Are you sure you want to delete this Disease Incidence?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
                 // The repository result is null-checked, so a null response counts as a failure.
                 // No error message is shown here, and the method falls through to return false.
-                if ((await this.lpk.Delete(item.ObjectId.Value))?.Success ?? false)
+                if ((await this.immDiseaseIncidenceRepo.Delete(item.ObjectId.Value))?.Success ?? false)
                 {
-                    lpe.ShowSuccess("Disease Incidence Deleted.", "Success");
+                    msgSvc.ShowSuccess("Disease Incidence Deleted.", "Success");
                     return true;
                 }
                 break;
             case ImmListType.Exemption:
-                if (await lpd.ShowConfirmation("Are you sure you want to delete this Exemption?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
-                if ((await this.lpi.Delete(item.ObjectId.Value))?.Success ?? false)
+                if (await dlgSvc.ShowConfirmation("Are you sure you want to delete this Exemption?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                if ((await this.immExemRepo.Delete(item.ObjectId.Value))?.Success ?? false)
                 {
-                    lpe.ShowSuccess("Exemption Deleted.", "Success");
+                    msgSvc.ShowSuccess("Exemption Deleted.", "Success");
                     return true;
                 }
                 break;
             case ImmListType.Exposure:
-                if (await lpd.ShowConfirmation("Are you sure you want to delete this Exposure?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
-                if ((await this.lpj.Delete(item.ObjectId.Value))?.Success ?? false)
+                if (await dlgSvc.ShowConfirmation("Are you sure you want to delete this Exposure?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                if ((await this.immExpoRepo.Delete(item.ObjectId.Value))?.Success ?? false)
                 {
-                    lpe.ShowSuccess("Exposure Deleted.", "Success");
+                    msgSvc.ShowSuccess("Exposure Deleted.", "Success");
                     return true;
                 }
                 break;
             case ImmListType.Vaccine:
-                if (await lpd.ShowConfirmation("Are you sure you want to delete this Vaccination?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                if (await dlgSvc.ShowConfirmation("Are you sure you want to delete this Vaccination?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
                 // Vaccinations go through DeleteOffSiteImm rather than a generic Delete. This fits
                 // with the OnSite rows being refused above.
-                if ((await this.lpg.DeleteOffSiteImm(item.ObjectId.Value))?.Success ?? false)
+                if ((await this.immRepo.DeleteOffSiteImm(item.ObjectId.Value))?.Success ?? false)
                 {
-                    lpe.ShowSuccess("Vaccination Deleted.", "Success");
+                    msgSvc.ShowSuccess("Vaccination Deleted.", "Success");
                     return true;
                 }
                 break;
             case ImmListType.Titer:
-                if (await lpd.ShowConfirmation("Are you sure you want to delete this Titer?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
-                if ((await this.lph.Delete(item.ObjectId.Value))?.Success ?? false)
+                if (await dlgSvc.ShowConfirmation("Are you sure you want to delete this Titer?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                if ((await this.immTiterRepo.Delete(item.ObjectId.Value))?.Success ?? false)
                 {
-                    lpe.ShowSuccess("Titer Deleted.", "Success");
+                    msgSvc.ShowSuccess("Titer Deleted.", "Success");
                     return true;
                 }
                 break;
@@ -330,69 +330,69 @@ public class ImmunizationListSvc
                 switch (item.ImmTbInfoType)
                 {
                     case ImmTbInfoType.ChestXray:
-                        if (await lpd.ShowConfirmation("Are you sure you want to delete this Chest X-ray?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
-                        if ((await this.lpl.Delete(item.ObjectId.Value))?.Success ?? false)
+                        if (await dlgSvc.ShowConfirmation("Are you sure you want to delete this Chest X-ray?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                        if ((await this.chestXRayRepo.Delete(item.ObjectId.Value))?.Success ?? false)
                         {
-                            lpe.ShowSuccess("Chest X-ray Deleted.", "Success");
+                            msgSvc.ShowSuccess("Chest X-ray Deleted.", "Success");
                             return true;
                         }
                         break;
                     case ImmTbInfoType.INH:
-                        if (await lpd.ShowConfirmation("Are you sure you want to delete this INH Treatment?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
-                        if ((await this.lpm.Delete(item.ObjectId.Value))?.Success ?? false)
+                        if (await dlgSvc.ShowConfirmation("Are you sure you want to delete this INH Treatment?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                        if ((await this.inhTherapyRepo.Delete(item.ObjectId.Value))?.Success ?? false)
                         {
-                            lpe.ShowSuccess("INH Treatment Deleted.", "Success");
+                            msgSvc.ShowSuccess("INH Treatment Deleted.", "Success");
                             return true;
                         }
                         break;
                     case ImmTbInfoType.MTBRIF:
-                        if (await lpd.ShowConfirmation("Are you sure you want to delete this MTB/RIF?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
-                        if ((await this.lpn.Delete(item.ObjectId.Value))?.Success ?? false)
+                        if (await dlgSvc.ShowConfirmation("Are you sure you want to delete this MTB/RIF?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                        if ((await this.mtbRifRepo.Delete(item.ObjectId.Value))?.Success ?? false)
                         {
-                            lpe.ShowSuccess("MTB/RIF Deleted.", "Success");
+                            msgSvc.ShowSuccess("MTB/RIF Deleted.", "Success");
                             return true;
                         }
                         break;
                     case ImmTbInfoType.PPD:
-                        if (await lpd.ShowConfirmation("Are you sure you want to delete this PPD?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                        if (await dlgSvc.ShowConfirmation("Are you sure you want to delete this PPD?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
                         // The PPD repository exposes DeletePpd rather than Delete.
-                        if ((await this.lpr.DeletePpd(item.ObjectId.Value))?.Success ?? false)
+                        if ((await this.ppdRepo.DeletePpd(item.ObjectId.Value))?.Success ?? false)
                         {
-                            lpe.ShowSuccess("PPD Deleted.", "Success");
+                            msgSvc.ShowSuccess("PPD Deleted.", "Success");
                             return true;
                         }
                         break;
                     case ImmTbInfoType.QFTG:
-                        if (await lpd.ShowConfirmation("Are you sure you want to delete this QFT-G?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
-                        if ((await this.lpo.Delete(item.ObjectId.Value))?.Success ?? false)
+                        if (await dlgSvc.ShowConfirmation("Are you sure you want to delete this QFT-G?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                        if ((await this.qftgRepo.Delete(item.ObjectId.Value))?.Success ?? false)
                         {
-                            lpe.ShowSuccess("QFT-G Deleted.", "Success");
+                            msgSvc.ShowSuccess("QFT-G Deleted.", "Success");
                             return true;
                         }
                         break;
                     case ImmTbInfoType.Treatment:
-                        if (await lpd.ShowConfirmation("Are you sure you want to delete this TB Treatment?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
-                        if ((await this.lpp.Delete(item.ObjectId.Value))?.Success ?? false)
+                        if (await dlgSvc.ShowConfirmation("Are you sure you want to delete this TB Treatment?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                        if ((await this.treatmentRepo.Delete(item.ObjectId.Value))?.Success ?? false)
                         {
-                            lpe.ShowSuccess("TB Treatment Deleted.", "Success");
+                            msgSvc.ShowSuccess("TB Treatment Deleted.", "Success");
                             return true;
                         }
                         break;
                     case ImmTbInfoType.TSpot:
-                        if (await lpd.ShowConfirmation("Are you sure you want to delete this T-Spot?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
-                        if ((await this.lpq.Delete(item.ObjectId.Value))?.Success ?? false)
+                        if (await dlgSvc.ShowConfirmation("Are you sure you want to delete this T-Spot?", isHtml: false, labels: ConfirmLabels.YesNo) is DialogResult.Cancel) return false;
+                        if ((await this.tSpotRepo.Delete(item.ObjectId.Value))?.Success ?? false)
                         {
-                            lpe.ShowSuccess("T-Spot Deleted.", "Success");
+                            msgSvc.ShowSuccess("T-Spot Deleted.", "Success");
                             return true;
                         }
                         break;
                     default:
-                        lpe.ShowInfo("This item cannot be deleted.", "Info");
+                        msgSvc.ShowInfo("This item cannot be deleted.", "Info");
                         break;
                 }
                 break;
             default:
-                lpe.ShowInfo("This item cannot be deleted.", "Info");
+                msgSvc.ShowInfo("This item cannot be deleted.", "Info");
                 break;
         }
         // Reached when a delete fails or an unsupported type shows its info message. In both cases
@@ -417,51 +417,51 @@ public class ImmunizationListSvc
                     // The entity name strings have to match the names the audit service records
                     // under. Their casing is not uniform, for example "ChestXray" and "Mtbrif", so
                     // copy them exactly rather than deriving them from type names.
-                    lpf.ShowEntityAudits("ImmDiseaseIncidence", item.ObjectId.Value, "Disease Incidence");
+                    auditSvc.ShowEntityAudits("ImmDiseaseIncidence", item.ObjectId.Value, "Disease Incidence");
                     break;
                 case ImmListType.Exemption:
-                    lpf.ShowEntityAudits("ImmExemption", item.ObjectId.Value, "Exemption");
+                    auditSvc.ShowEntityAudits("ImmExemption", item.ObjectId.Value, "Exemption");
                     break;
                 case ImmListType.Exposure:
-                    lpf.ShowEntityAudits("ImmExposure", item.ObjectId.Value, "Exposure");
+                    auditSvc.ShowEntityAudits("ImmExposure", item.ObjectId.Value, "Exposure");
                     break;
                 case ImmListType.Titer:
-                    lpf.ShowEntityAudits("ImmTiter", item.ObjectId.Value, "Titer");
+                    auditSvc.ShowEntityAudits("ImmTiter", item.ObjectId.Value, "Titer");
                     break;
                 case ImmListType.Vaccine:
-                    lpf.ShowEntityAudits("Immunization", item.ObjectId.Value, "Immunization");
+                    auditSvc.ShowEntityAudits("Immunization", item.ObjectId.Value, "Immunization");
                     break;
                 case ImmListType.TBInfo:
                     switch (item.ImmTbInfoType)
                     {
                         case ImmTbInfoType.ChestXray:
-                            lpf.ShowEntityAudits("ChestXray", item.ObjectId.Value, "Chest X-ray");
+                            auditSvc.ShowEntityAudits("ChestXray", item.ObjectId.Value, "Chest X-ray");
                             break;
                         case ImmTbInfoType.INH:
-                            lpf.ShowEntityAudits("InhalationTherapy", item.ObjectId.Value, "INH Treatment");
+                            auditSvc.ShowEntityAudits("InhalationTherapy", item.ObjectId.Value, "INH Treatment");
                             break;
                         case ImmTbInfoType.MTBRIF:
-                            lpf.ShowEntityAudits("Mtbrif", item.ObjectId.Value, "MTB/RIF");
+                            auditSvc.ShowEntityAudits("Mtbrif", item.ObjectId.Value, "MTB/RIF");
                             break;
                         case ImmTbInfoType.PPD:
-                            lpf.ShowEntityAudits("Ppd", item.ObjectId.Value, "PPD");
+                            auditSvc.ShowEntityAudits("Ppd", item.ObjectId.Value, "PPD");
                             break;
                         case ImmTbInfoType.QFTG:
-                            lpf.ShowEntityAudits("Qftg", item.ObjectId.Value, "QFT-G");
+                            auditSvc.ShowEntityAudits("Qftg", item.ObjectId.Value, "QFT-G");
                             break;
                         case ImmTbInfoType.Treatment:
-                            lpf.ShowEntityAudits("Treatment", item.ObjectId.Value, "TB Treatment");
+                            auditSvc.ShowEntityAudits("Treatment", item.ObjectId.Value, "TB Treatment");
                             break;
                         case ImmTbInfoType.TSpot:
-                            lpf.ShowEntityAudits("TSpot", item.ObjectId.Value, "T-Spot");
+                            auditSvc.ShowEntityAudits("TSpot", item.ObjectId.Value, "T-Spot");
                             break;
                         default:
-                            lpe.ShowInfo("This item cannot be audited.", "Info");
+                            msgSvc.ShowInfo("This item cannot be audited.", "Info");
                             break;
                     }
                     break;
                 default:
-                    lpe.ShowInfo("This item cannot be audited.", "Info");
+                    msgSvc.ShowInfo("This item cannot be audited.", "Info");
                     break;
             }
         }
