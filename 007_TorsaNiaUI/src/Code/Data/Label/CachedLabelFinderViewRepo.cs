@@ -10,12 +10,12 @@ namespace TorsaNia.UI.Code.Data.Label
     /// </summary>
     public class CachedLabelFinderViewRepo : ICachedLabelFinderViewRepo
     {
-        ILabelFinderViewRepo lto;
+        ILabelFinderViewRepo repo;
         private RepoServiceResult<List<LabelFinderViewModel>> cache;
 
         public CachedLabelFinderViewRepo(ILabelFinderViewRepo repo)
         {
-            this.lto = repo;
+            this.repo = repo;
         }
 
         public async Task<RepoServiceResult<List<LabelFinderViewModel>>> Get()
@@ -26,7 +26,7 @@ namespace TorsaNia.UI.Code.Data.Label
                 return cache;
             }
 
-            var get = await lto.Get().ConfigureAwait(false);
+            var get = await repo.Get().ConfigureAwait(false);
             if (get.Success)
             {
                 // If two calls race, the first stored result wins and both return that same
