@@ -16,7 +16,7 @@ namespace TorsaNia.UI.Code.Navigation
             if (list == null || list.Count == 0)
                 return 0;
 
-            var maxPage = (int)list.Count / pageSize;
+            var maxPage = list.Count / pageSize;
 
             if (currentPage <= maxPage)
                 return currentPage;

@@ -63,7 +63,7 @@ namespace TorsaNia.UI.Code.Encounter.Commands.Processors
                 mdl.PartId = part.Tag.ToString();
                 // Placement is read back from the first letter of the label, so the
                 // "Before"/"After" prefixes above must stay.
-                mdl.Placement = (AddFormPlacement)(part.Description.StartsWith('B') ? AddFormPlacement.Before : AddFormPlacement.After);
+                mdl.Placement = part.Description.StartsWith('B') ? AddFormPlacement.Before : AddFormPlacement.After;
                 return await this.encounterFormRepo.AddForm(mdl);
             });
 
