@@ -860,8 +860,7 @@ namespace TorsaNia.UI.Code.Appointments
             var dlgParams = new Dictionary<string, object>();
             dlgParams.Add(nameof(SchedulingErrorListDlg.Exceptions), exceptions);
 
-            var task = dlgSvc.ShowDlg<SchedulingErrorListDlg, DialogResult>("Scheduling Warnings and Errors", dlgParams, ModalDlgSizes.Large);
-            return task;
+            return dlgSvc.ShowDlg<SchedulingErrorListDlg, DialogResult>("Scheduling Warnings and Errors", dlgParams, ModalDlgSizes.Large);
         }
 
         /// <summary>

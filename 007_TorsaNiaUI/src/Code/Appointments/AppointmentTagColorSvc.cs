@@ -88,8 +88,7 @@ namespace TorsaNia.UI.Code.Appointments
             if (tag?.Color == null)
                 return null;
 
-            var color = Color.FromArgb((int)tag.Color);
-            return color;
+            return Color.FromArgb((int)tag.Color);
         }
 
 

@@ -27,8 +27,7 @@ namespace TorsaNia.UI.Code.Lab
                 { "PatientId", patientId },
                 { "LabId", labId }
             };
-            var result = await dlgSvc.ShowDlg<LabResultEditDlg, LabResultModel?>("Lab Result Editor", parameters, ModalDlgSizes.XL);
-            return result;
+            return await dlgSvc.ShowDlg<LabResultEditDlg, LabResultModel?>("Lab Result Editor", parameters, ModalDlgSizes.XL);
         }
 
         /// <summary>
@@ -41,8 +40,7 @@ namespace TorsaNia.UI.Code.Lab
                 { "PatientId", patientId },
                 { "LabResultId", labResultId }
             };
-            var result = await dlgSvc.ShowDlg<LabResultEditDlg, LabResultModel?>($"Lab Result Editor", parameters, ModalDlgSizes.XL);
-            return result;
+            return await dlgSvc.ShowDlg<LabResultEditDlg, LabResultModel?>($"Lab Result Editor", parameters, ModalDlgSizes.XL);
         }
 
         /// <summary>

@@ -61,8 +61,7 @@ public class PinHelperSvc : IPinHelperSvc
 
     public async Task<string> GetCredentialLabel()
     {
-        var value = await CanUsePin() ? "PIN" : "Password";
-        return value;
+        return await CanUsePin() ? "PIN" : "Password";
     }
 
     public async Task<bool> ShowPinSetup()

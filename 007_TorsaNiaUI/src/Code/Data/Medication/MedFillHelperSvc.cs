@@ -37,9 +37,7 @@ public class MedFillHelperSvc(IDialogSvc dlgSvc, IMedFillRepo medFillRepo)
             { nameof(MedicationFillEditDlg.MedicationId), medId },
         };
 
-        var model = await dlgSvc.ShowDlg<MedicationFillEditDlg, MedicationFillModel>("Medication Fill Editor", @params, ModalDlgSizes.Medium);
-
-        return model;
+        return await dlgSvc.ShowDlg<MedicationFillEditDlg, MedicationFillModel>("Medication Fill Editor", @params, ModalDlgSizes.Medium);
     }
 
     /// <summary>
@@ -53,8 +51,6 @@ public class MedFillHelperSvc(IDialogSvc dlgSvc, IMedFillRepo medFillRepo)
             { nameof(MedicationFillEditDlg.MedicationFillId), medFillId }
         };
 
-        var model = await dlgSvc.ShowDlg<MedicationFillEditDlg, MedicationFillModel>("Medication Fill Editor", @params, ModalDlgSizes.Medium);
-
-        return model;
+        return await dlgSvc.ShowDlg<MedicationFillEditDlg, MedicationFillModel>("Medication Fill Editor", @params, ModalDlgSizes.Medium);
     }
 }

@@ -21,17 +21,13 @@ public class MedFillRepo : RepoBase, IMedFillRepo
     public Task<RepoServiceResult<NoValueResponse>> ReturnToStock(int medFillId)
     {
         var url = $"{ServiceEndpoint}/{medFillId}/returntostock";
-        var promise = repoUtil.Delete<NoValueResponse>(url);
-
-        return promise;
+        return repoUtil.Delete<NoValueResponse>(url);
     }
 
     public Task<RepoServiceResult<MedicationFillModel>> Get(int medicationFillId)
     {
         var url = $"{ServiceEndpoint}/{medicationFillId}";
-        var promise = repoUtil.Get<MedicationFillModel>(url);
-
-        return promise;
+        return repoUtil.Get<MedicationFillModel>(url);
     }
 
     /// <summary>
@@ -41,9 +37,7 @@ public class MedFillRepo : RepoBase, IMedFillRepo
     public Task<RepoServiceResult<MedicationFillModel>> NewFromMed(int medicationId)
     {
         var url = $"{ServiceEndpoint}/NewFromMed/{medicationId}";
-        var promise = repoUtil.Get<MedicationFillModel>(url);
-
-        return promise;
+        return repoUtil.Get<MedicationFillModel>(url);
     }
 
     /// <summary>
@@ -52,15 +46,11 @@ public class MedFillRepo : RepoBase, IMedFillRepo
     /// </summary>
     public Task<RepoServiceResult<MedicationFillModel>> Post(AddMedFillModel model)
     {
-        var promise = repoUtil.Post<MedicationFillModel, AddMedFillModel>(model, ServiceEndpoint);
-
-        return promise;
+        return repoUtil.Post<MedicationFillModel, AddMedFillModel>(model, ServiceEndpoint);
     }
 
     public Task<RepoServiceResult<MedicationFillModel>> Save(UpdateMedFillModel model)
     {
-        var promise = repoUtil.Put<MedicationFillModel, UpdateMedFillModel>(model, ServiceEndpoint);
-
-        return promise;
+        return repoUtil.Put<MedicationFillModel, UpdateMedFillModel>(model, ServiceEndpoint);
     }
 }

@@ -19,9 +19,7 @@ public class MedicationFavoriteRepo : RepoBase, IMedicationFavoriteRepo
     public Task<RepoServiceResult<List<MedicationFavoriteModel>>> GetAccessible()
     {
         var path = ServiceEndpoint + "/GetAccessible";
-        var promise = repoUtil.Get<List<MedicationFavoriteModel>>(path);
-
-        return promise;
+        return repoUtil.Get<List<MedicationFavoriteModel>>(path);
     }
 
     /// <summary>
@@ -30,8 +28,6 @@ public class MedicationFavoriteRepo : RepoBase, IMedicationFavoriteRepo
     public Task<RepoServiceResult<List<MedicationFavoriteModel>>> GetAllUserAndInst()
     {
         var path = ServiceEndpoint + "/GetAllUserAndInst";
-        var promise = repoUtil.Get<List<MedicationFavoriteModel>>(path);
-
-        return promise;
+        return repoUtil.Get<List<MedicationFavoriteModel>>(path);
     }
 }

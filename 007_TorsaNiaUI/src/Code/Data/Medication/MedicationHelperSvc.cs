@@ -56,23 +56,20 @@ namespace TorsaNia.UI.Code.Data.Medication
         {
             var args = new Dictionary<string, object?>();
             args.Add("PatientId", patientId);
-            var res = await _dialogSvc.ShowDlg<OutsideMedManagerDlg, PatientOutsideMedicationModel>("Manage Patient Outside Medications", args, ModalDlgSizes.XL);
-            return res;
+            return await _dialogSvc.ShowDlg<OutsideMedManagerDlg, PatientOutsideMedicationModel>("Manage Patient Outside Medications", args, ModalDlgSizes.XL);
         }
         public async Task<PatientOutsideMedicationModel?> AddNewOutsideMed(int patientId, DrugSearchResultModel drugSearchResult)
         {
             var args = new Dictionary<string, object?>();
             args.Add("PatientId", patientId);
             args.Add("DrugSearchResult", drugSearchResult);
-            var res = await _dialogSvc.ShowDlg<OutsideMedEditDlg, PatientOutsideMedicationModel>("Outside Medication Editor", args, ModalDlgSizes.Small);
-            return res;
+            return await _dialogSvc.ShowDlg<OutsideMedEditDlg, PatientOutsideMedicationModel>("Outside Medication Editor", args, ModalDlgSizes.Small);
         }
         public async Task<PatientOutsideMedicationModel?> AddCustom(int patientId)
         {
             var args = new Dictionary<string, object?>();
             args.Add("PatientId", patientId);
-            var res = await _dialogSvc.ShowDlg<OutsideMedEditDlg, PatientOutsideMedicationModel>("Outside Medication Editor", args, ModalDlgSizes.Small);
-            return res;
+            return await _dialogSvc.ShowDlg<OutsideMedEditDlg, PatientOutsideMedicationModel>("Outside Medication Editor", args, ModalDlgSizes.Small);
         }
         /// <summary>
         /// Saves the "no known medications" entry straight away, with no dialog, under the
@@ -105,8 +102,7 @@ namespace TorsaNia.UI.Code.Data.Medication
             var args = new Dictionary<string, object?>();
             args.Add("PatientId", patientId);
             args.Add("MedicationId", medId);
-            var res = await _dialogSvc.ShowDlg<OutsideMedEditDlg, PatientOutsideMedicationModel>("Outside Medication Editor", args, ModalDlgSizes.Small);
-            return res;
+            return await _dialogSvc.ShowDlg<OutsideMedEditDlg, PatientOutsideMedicationModel>("Outside Medication Editor", args, ModalDlgSizes.Small);
         }
         public async Task<bool> DoDiscontinueOrModify(int medId)
         {
@@ -231,8 +227,7 @@ namespace TorsaNia.UI.Code.Data.Medication
                 {"ActionGuid", actionGuid},
                 {"DradaraRenewalId", dradaraRenewalId},
             };
-            var enc = await _dialogSvc.ShowDlg<MedEditorDlg, EncounterModel>(med.Description, args, ModalDlgSizes.XL);
-            return enc;
+            return await _dialogSvc.ShowDlg<MedEditorDlg, EncounterModel>(med.Description, args, ModalDlgSizes.XL);
         }
         /// <summary>
         /// True means the medication may be added. Only local-inventory drugs with a clinical code
