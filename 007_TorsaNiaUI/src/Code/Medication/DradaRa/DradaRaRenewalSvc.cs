@@ -194,9 +194,9 @@ namespace TorsaNia.UI.Code.Medication.DradaRa
             if(!addRes.Success)
                 return false;
 
-            var dtOrdered = await _medicationHelperSvc.AddMed(addRes.Result, enc, null, args.Renewal.DradaraRenewalId);
-            // A null order date means the medication was not added, so the task stays open.
-            if(dtOrdered == null)
+            var updatedEnc = await _medicationHelperSvc.AddMed(addRes.Result, enc, null, args.Renewal.DradaraRenewalId);
+            // A null encounter means the medication was not added, so the task stays open.
+            if(updatedEnc == null)
                 return false;
             await CompleteTask(args.Task);
             return true;

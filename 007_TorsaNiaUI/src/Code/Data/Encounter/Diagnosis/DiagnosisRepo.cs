@@ -46,8 +46,8 @@ public class DiagnosisRepo : RepoBase, IDiagnosisRepo
     /// </summary>
     public Task<RepoServiceResult<NoValueResponse>> LinkDiag(LinkDiagModel linkDiagModel)
     {
-        var reorderLinkedDiagsSpot = ServiceEndpoint + "/LinkDiag";
-        return repoUtil.Post<NoValueResponse, LinkDiagModel>(linkDiagModel, reorderLinkedDiagsSpot);
+        var linkDiagSpot = ServiceEndpoint + "/LinkDiag";
+        return repoUtil.Post<NoValueResponse, LinkDiagModel>(linkDiagModel, linkDiagSpot);
     }
 
     /// <summary>
