@@ -305,10 +305,9 @@ namespace TorsaNia.Common.BLL.Scheduling
             schedulingOutcome = null;
             if (appt is GroupApptBLL grpApptBll && grpApptBll.AllPatientAppointments.Count > 0)
             {
-                var newOutcome = (int)SchedulingResult.SchedulingError;
                 var newSchedExceptions = new List<SchedulingException>();
                 newSchedExceptions.Add(new SchedulingException($"Group Appointment on {grpApptBll.StartDate?.ToShortDateString()} has patient appointments.", SchedulingExceptionLevel.SchedulingError));
-                schedulingOutcome = new SchedulingOutcome((SchedulingResult)newOutcome, newSchedExceptions);
+                schedulingOutcome = new SchedulingOutcome(SchedulingResult.SchedulingError, newSchedExceptions);
                 return true;
             }
 
