@@ -15,8 +15,7 @@ namespace TorsaNia.Common.BLL.Logon
             }
 
             TwoFactorAuthenticator tfa = new TwoFactorAuthenticator();
-            var isValid = tfa.ValidateTwoFactorPIN(accountSecret, twoFactorCodeFromClient);
-            return isValid;
+            return tfa.ValidateTwoFactorPIN(accountSecret, twoFactorCodeFromClient);
         }
     }
 }

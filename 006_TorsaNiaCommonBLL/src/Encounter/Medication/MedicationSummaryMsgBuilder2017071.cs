@@ -42,8 +42,7 @@ namespace TorsaNia.Common.BLL.Encounter.Medication
                              AddPrescriberInfo(summaryPayload) +
                              AddRequireSigningMsg(med, user);
 
-            var returnMsg = AddWarnings() + summaryMsg;
-            return returnMsg;
+            return AddWarnings() + summaryMsg;
         }
 
         private string AddObservationInfo(ISummaryMessage payload)
