@@ -55,10 +55,10 @@ namespace TorsaNia.Common.BLL.Encounter.Lab
 
                 // The lab is attached to the encounter before its properties are set, so IsNew is
                 // still true in SetLabProperties and the ActionGuid gets written.
-                var code1 = labFactory.Create(code, currentUser, encounter);
+                var lab = labFactory.Create(code, currentUser, encounter);
 
-                encounter.AddLab(code1);
-                SetLabProperties(arg, code1);
+                encounter.AddLab(lab);
+                SetLabProperties(arg, lab);
                 // Passing a null transaction lets Save use its own transaction.
                 return Save(encounter, note, null); //we save normally in these cases
             }
@@ -163,14 +163,13 @@ namespace TorsaNia.Common.BLL.Encounter.Lab
             var encounter = preChecks.Encounter;
             try
             {
-                // Despite the variable name, this is a lab from the encounter's lab list.
-                var procedureCode = encounter.AllLabs.FirstOrDefault(d => d.LabId == arg.LabId);
-                if (procedureCode == null)
+                var lab = encounter.AllLabs.FirstOrDefault(d => d.LabId == arg.LabId);
+                if (lab == null)
                 {
                     return new EncounterResponse(new NotFoundError(typeof(LabBLL), arg.LabId.Value));
                 }
 
-                encounter.RemoveLab(procedureCode);
+                encounter.RemoveLab(lab);
                 return Save(encounter, note, null);
             }
             finally
