@@ -40,20 +40,20 @@ namespace TorsaNia.Common.BLL.OutsideMedication
         {
             // Checks the note and encounter for this user; a finalized encounter is accepted when
             // an addendum can be made.
-            var pm = preconditionChecker.Check(
+            var preconditionResult = preconditionChecker.Check(
                 arg,
                 currentUser.DravivelUserId.Value,
                 true,
                 FinalizeCheck.IfFinalizedCanAddend);
 
-            if (!pm.Success)
+            if (!preconditionResult.Success)
                 return new EncounterResponse
                 {
-                    Error = pm.ResponseError
+                    Error = preconditionResult.ResponseError
                 };
 
-            var encNote = pm.EncounterNote;
-            var enc = pm.Encounter;
+            var encNote = preconditionResult.EncounterNote;
+            var enc = preconditionResult.Encounter;
 
             // The finally releases the note lock on every path, including the early returns inside
             // the transaction.
