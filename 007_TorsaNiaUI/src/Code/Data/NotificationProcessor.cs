@@ -11,11 +11,11 @@ namespace TorsaNia.UI.Code.Data
     /// </summary>
     public class NotificationProcessor : INotificationProcessor
     {
-        IMessageSvc lst;
+        IMessageSvc msgSvc;
 
         public NotificationProcessor(IMessageSvc msgSvc)
         {
-            lst = msgSvc;
+            this.msgSvc = msgSvc;
         }
 
 #pragma warning disable CS1998
@@ -36,7 +36,7 @@ namespace TorsaNia.UI.Code.Data
                     return;
                 // Rendered as markup rather than text so the list tags take effect.
                 RenderFragment rp = b => b.AddMarkupContent(0, $"<ul>{msg}</ul>");
-                lst.ShowInfo(rp, "Info");
+                msgSvc.ShowInfo(rp, "Info");
             }
         }
 #pragma warning restore CS1998
