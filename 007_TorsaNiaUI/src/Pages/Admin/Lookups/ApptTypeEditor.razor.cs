@@ -307,8 +307,8 @@ public class ApptTypeEditor : CustomLookupEditorBase
 
 			//Get prefs
 			var ccapsPrefResult = await PrefRepo.Get(PrefName.CCAPSEnabled);
-			var ccdmPref = ccapsPrefResult.Result;
-			ccapsEnabled = ccdmPref.GetBoolPref(PrefName.CCAPSEnabled);
+			var ccapsPref = ccapsPrefResult.Result;
+			ccapsEnabled = ccapsPref.GetBoolPref(PrefName.CCAPSEnabled);
 		});
 
 		// Focus goes to the Name box after loading, found by the class passed when that box is
