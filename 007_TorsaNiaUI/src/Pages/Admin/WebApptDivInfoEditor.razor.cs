@@ -26,7 +26,7 @@ public class WebApptDivInfoEditor : DialogComponentBase
         if (Model is not null && lookups is not null)
         {
             __builder.OpenComponent<OkCancelChrome>(0);
-            __builder.AddComponentParameter(1, "OkClicked", (Microsoft.AspNetCore.Components.EventCallback)Microsoft.AspNetCore.Components.EventCallback.Factory.Create((object)this, new Func<Task>(OkClicked)));
+            __builder.AddComponentParameter(1, "OkClicked", Microsoft.AspNetCore.Components.EventCallback.Factory.Create(this, new Func<Task>(OkClicked)));
             // Both OK and the cancel confirmation follow Model.Dirty, so an unchanged record can
             // only be cancelled, and cancelling then asks nothing.
             __builder.AddComponentParameter(2, "EnableOkButton", Model.Dirty);
@@ -44,9 +44,9 @@ public class WebApptDivInfoEditor : DialogComponentBase
                     {
                         __builder5.OpenComponent<PhsComboLookup>(11);
                         __builder5.AddComponentParameter(12, "Data", (TorsaNia.UI.Code.Data.Lookup.LookupResult)(lookups[LookupName.Division]));
-                        __builder5.AddComponentParameter(13, "InputCssClass", (string)("div-lookup"));
+                        __builder5.AddComponentParameter(13, "InputCssClass", "div-lookup");
                         __builder5.AddComponentParameter(14, "Value", (int?)(Model.DivisionId));
-                        __builder5.AddComponentParameter(15, "ValueChanged", (Microsoft.AspNetCore.Components.EventCallback<int?>)Microsoft.AspNetCore.Components.EventCallback.Factory.Create<int?>((object)this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback((object)this, __value => Model.DivisionId = __value, Model.DivisionId)));
+                        __builder5.AddComponentParameter(15, "ValueChanged", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<int?>(this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback((object)this, __value => Model.DivisionId = __value, Model.DivisionId)));
                         __builder5.AddComponentParameter(16, "ValueExpression", (System.Linq.Expressions.Expression<Func<int?>>)(() => Model.DivisionId));
                         __builder5.CloseComponent();
                     }));
@@ -60,7 +60,7 @@ public class WebApptDivInfoEditor : DialogComponentBase
                         __builder5.OpenComponent<PhsComboLookup>(22);
                         __builder5.AddComponentParameter(23, "Data", (TorsaNia.UI.Code.Data.Lookup.LookupResult)(lookups[LookupName.AppointmentType]));
                         __builder5.AddComponentParameter(24, "Value", (int?)(Model.AppointmentTypeId));
-                        __builder5.AddComponentParameter(25, "ValueChanged", (Microsoft.AspNetCore.Components.EventCallback<int?>)Microsoft.AspNetCore.Components.EventCallback.Factory.Create<int?>((object)this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback((object)this, __value => Model.AppointmentTypeId = __value, Model.AppointmentTypeId)));
+                        __builder5.AddComponentParameter(25, "ValueChanged", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<int?>(this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback((object)this, __value => Model.AppointmentTypeId = __value, Model.AppointmentTypeId)));
                         __builder5.AddComponentParameter(26, "ValueExpression", (System.Linq.Expressions.Expression<Func<int?>>)(() => Model.AppointmentTypeId));
                         __builder5.CloseComponent();
                     }));
@@ -82,7 +82,7 @@ public class WebApptDivInfoEditor : DialogComponentBase
                             // the OK button, updates while typing rather than on blur.
                             __builder6.AddComponentParameter(37, "BindValueMode", BindValueMode.OnInput);
                             __builder6.AddComponentParameter(38, "Text", Model.AppointmentMessage);
-                            __builder6.AddComponentParameter(39, "TextChanged", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<string>((object)this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback((object)this, __value => Model.AppointmentMessage = __value, Model.AppointmentMessage)));
+                            __builder6.AddComponentParameter(39, "TextChanged", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<string>(this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback((object)this, __value => Model.AppointmentMessage = __value, Model.AppointmentMessage)));
                             __builder6.AddComponentParameter(40, "TextExpression", (System.Linq.Expressions.Expression<Func<string>>)(() => Model.AppointmentMessage));
                             __builder6.CloseComponent();
 

@@ -140,7 +140,7 @@ namespace TorsaNia.UI.Pages.ImageIndexing
                             pane.CloseElement();
 
                             pane.OpenComponent<DxGrid>(32);
-                            pane.AddAttribute(33, "Data", (object)files);
+                            pane.AddAttribute(33, "Data", files);
                             pane.AddAttribute(34, "style", "height: 100%;");
                             pane.AddAttribute(35, "ShowAllRows", true);
                             pane.AddAttribute(36, "AllowSort", true);

@@ -63,12 +63,12 @@ namespace TorsaNia.UI.Pages.Referral
                 var t = typeof(ReferralInboundViewModel);
 
                 builder.OpenComponent<DxGrid>(2);
-                builder.AddComponentParameter(3, "Data", (object)Items);
+                builder.AddComponentParameter(3, "Data", Items);
                 builder.AddComponentParameter(4, "KeyFieldName", "ReferralInboundId");
                 builder.AddComponentParameter(5, "PageIndex", GridPageIndex);
                 // Changing the page also clears the selection.
                 builder.AddComponentParameter(6, "PageIndexChanged", EventCallback.Factory.Create<int>(this, SetPageIndexAndClearSelection));
-                builder.AddComponentParameter(7, "SelectedDataItem", (object)SelectedItem);
+                builder.AddComponentParameter(7, "SelectedDataItem", SelectedItem);
                 builder.AddComponentParameter(8, "SelectedDataItemChanged", EventCallback.Factory.Create<object>(this, v => SetSelectedDataItem(v)));
                 builder.AddComponentParameter(9, "PageSize", PageSize);
                 // In read-only mode rows cannot be selected by clicking.

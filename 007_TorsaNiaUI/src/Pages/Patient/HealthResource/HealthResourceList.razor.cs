@@ -62,14 +62,14 @@ namespace TorsaNia.UI.Pages.Patient.HealthResource
             {
                 Type t = typeof(EncounterPatientHealthViewModel);
                 builder.OpenComponent<DxGrid>(2);
-                builder.AddAttribute(3, "Data", (object)Items);
+                builder.AddAttribute(3, "Data", Items);
                 builder.AddAttribute(4, "KeyFieldName", "EncounterPatientHealthId");
                 // Rows cannot be selected by click in read-only mode.
                 builder.AddAttribute(5, "AllowSelectRowByClick", !ReadOnly);
                 builder.AddAttribute(6, "PageIndex", GridPageIndex);
                 // Changing pages also clears the current selection.
                 builder.AddAttribute(7, "PageIndexChanged", EventCallback.Factory.Create<int>(this, SetPageIndexAndClearSelection));
-                builder.AddAttribute(8, "SelectedDataItem", (object)SelectedItem);
+                builder.AddAttribute(8, "SelectedDataItem", SelectedItem);
                 builder.AddAttribute(9, "SelectedDataItemChanged", EventCallback.Factory.Create<object>(this, (object v) => SetSelectedDataItem(v)));
                 builder.AddAttribute(10, "PageSize", PageSize);
                 builder.AddAttribute(11, "Columns", (RenderFragment)(columns =>

@@ -64,7 +64,7 @@ namespace TorsaNia.UI.Pages.Patient.Immunizations
             builder.CloseComponent();
 
             builder.OpenComponent<DevExpress.Blazor.DxGrid>(24);
-            builder.AddAttribute(25, "Data", (object)SeriesList);
+            builder.AddAttribute(25, "Data", SeriesList);
             builder.AddAttribute(26, "KeyFieldName", "UniqueId");
             builder.AddAttribute(27, "ShowAllRows", true);
             builder.AddAttribute(28, "EditMode", DevExpress.Blazor.GridEditMode.EditCell);

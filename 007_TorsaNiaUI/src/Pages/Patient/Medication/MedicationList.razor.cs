@@ -35,7 +35,7 @@ namespace TorsaNia.UI.Pages.Patient.Medication
             if (Items.Count > 0)
             {
                 builder.OpenComponent<DxGrid>(0);
-                builder.AddAttribute(1, "Data", (object)Items);
+                builder.AddAttribute(1, "Data", Items);
                 // The key field must match GetUniqueId below, so the grid's selection and the base
                 // class both identify rows by UniqueIdentifier.
                 builder.AddAttribute(2, "KeyFieldName", "UniqueIdentifier");
@@ -46,7 +46,7 @@ namespace TorsaNia.UI.Pages.Patient.Medication
                 // Changing page goes through SetPageIndexAndClearSelection, so a row selected on
                 // one page is not kept once another page is shown.
                 builder.AddAttribute(6, "PageIndexChanged", EventCallback.Factory.Create<int>(this, new Func<int, Task>(SetPageIndexAndClearSelection)));
-                builder.AddAttribute(7, "SelectedDataItem", (object)SelectedItem);
+                builder.AddAttribute(7, "SelectedDataItem", SelectedItem);
                 builder.AddAttribute(8, "SelectedDataItemChanged", EventCallback.Factory.Create<object>(this, new Func<object, Task>(SetSelectedDataItem)));
                 builder.AddAttribute(9, "PageSize", PageSize);
                 builder.AddAttribute(10, "Columns", (RenderFragment)BuildColumns);

@@ -118,13 +118,13 @@ public class OutsideMedManagerDlg : DialogComponentBase
             builder.OpenElement(37, "div");
             builder.AddAttribute(38, "class", "med-grid");
             builder.OpenComponent<DxGrid>(40);
-            builder.AddAttribute(41, "Data", (object)shownMeds);
+            builder.AddAttribute(41, "Data", shownMeds);
             builder.AddAttribute(42, "style", "max-height: 100%");
             builder.AddAttribute(43, "KeyFieldName", "PatientOutsideMedicationId");
             builder.AddAttribute(44, "AllowSelectRowByClick", true);
             // Binding the selection lets programmatic changes to Medication, such as after an add
             // or deactivate, show as the highlighted row.
-            builder.AddAttribute(45, "SelectedDataItem", (object)Medication);
+            builder.AddAttribute(45, "SelectedDataItem", Medication);
             builder.AddAttribute(46, "SelectedDataItemChanged", EventCallback.Factory.Create<object>(this, m =>
             {
                 Medication = (PatientOutsideMedicationModel)m;

@@ -78,7 +78,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding
                 builder.OpenComponent<DxGrid>(10);
                 // Rows are ordered by EncounterSeq, and sorting is turned off so that this order
                 // is preserved.
-                builder.AddComponentParameter(11, "Data", (object)Encounter.Diagnoses.OrderBy(d => d.EncounterSeq));
+                builder.AddComponentParameter(11, "Data", Encounter.Diagnoses.OrderBy(d => d.EncounterSeq));
                 builder.AddComponentParameter(12, "AllowSelectRowByClick", false);
                 builder.AddComponentParameter(13, "CssClass", "mt-2");
                 builder.AddComponentParameter(14, "AllowSort", false);

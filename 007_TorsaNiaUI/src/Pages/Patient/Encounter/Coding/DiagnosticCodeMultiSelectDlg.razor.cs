@@ -23,8 +23,8 @@ public class DiagnosticCodeMultiSelectDlg : Code.BaseComponent.DialogComponentBa
         __builder.OpenComponent<DialogChrome>(0);
         __builder.AddAttribute(1, "Content", (Microsoft.AspNetCore.Components.RenderFragment)((__builder2) => {
             __builder2.OpenComponent<DiagnosticCodeFinder>(2);
-            __builder2.AddComponentParameter(3, "ShowFolders", (object)(bool)(true));
-            __builder2.AddComponentParameter(4, "CodeSelected", (object)Microsoft.AspNetCore.Components.EventCallback.Factory.Create<DiagnosticCodeModel>(this, AddDiagAsync));
+            __builder2.AddComponentParameter(3, "ShowFolders", true);
+            __builder2.AddComponentParameter(4, "CodeSelected", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<DiagnosticCodeModel>(this, AddDiagAsync));
             __builder2.CloseComponent();
             // The heading and grid appear only once at least one diagnosis has been added, and
             // disappear again when the last one is removed.
@@ -34,14 +34,14 @@ public class DiagnosticCodeMultiSelectDlg : Code.BaseComponent.DialogComponentBa
                 __builder2.AddAttribute(7, "class", "table-responsive selection");
                 __builder2.OpenComponent<DevExpress.Blazor.DxGrid>(8);
                 // Rows are shown in EncounterSeq order, which is the order they were added.
-                __builder2.AddComponentParameter(9, "Data", (object)diagnoses.OrderBy(d => d.EncounterSeq));
-                __builder2.AddComponentParameter(10, "AllowSelectRowByClick", (object)(bool)(false));
-                __builder2.AddComponentParameter(11, "CssClass", (object)"mt-2");
-                __builder2.AddComponentParameter(12, "AllowSort", (object)false);
+                __builder2.AddComponentParameter(9, "Data", diagnoses.OrderBy(d => d.EncounterSeq));
+                __builder2.AddComponentParameter(10, "AllowSelectRowByClick", false);
+                __builder2.AddComponentParameter(11, "CssClass", "mt-2");
+                __builder2.AddComponentParameter(12, "AllowSort", false);
                 __builder2.AddAttribute(13, "Columns", (Microsoft.AspNetCore.Components.RenderFragment)((__builder3) => {
                     __builder3.OpenComponent<DevExpress.Blazor.DxGridDataColumn>(14);
-                    __builder3.AddComponentParameter(15, "Caption", (object)"");
-                    __builder3.AddComponentParameter(16, "Width", (object)"4em");
+                    __builder3.AddComponentParameter(15, "Caption", "");
+                    __builder3.AddComponentParameter(16, "Width", "4em");
                     __builder3.AddAttribute(17, "CellDisplayTemplate", (Microsoft.AspNetCore.Components.RenderFragment<DevExpress.Blazor.GridDataColumnCellDisplayTemplateContext>)((context) => {
                         return (__builder4) => {
                             // The row item is the DiagnosisModel instance from the list, so the
@@ -52,7 +52,7 @@ public class DiagnosticCodeMultiSelectDlg : Code.BaseComponent.DialogComponentBa
                             __builder4.OpenComponent<PhsNavLink>(20);
                             // The callback targets this component, so it re-renders after the
                             // removal and the grid refreshes.
-                            __builder4.AddComponentParameter(21, "DoClick", (object)Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, () => {
+                            __builder4.AddComponentParameter(21, "DoClick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, () => {
                                                                                                                                                                 diagnoses.Remove(diag!);
                                                                                                                                                             }));
                             __builder4.AddAttribute(22, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((__builder5) => {
@@ -65,23 +65,23 @@ public class DiagnosticCodeMultiSelectDlg : Code.BaseComponent.DialogComponentBa
                     __builder3.CloseComponent();
                     __builder3.AddMarkupContent(24, "\r\n                        ");
                     __builder3.OpenComponent<DevExpress.Blazor.DxGridDataColumn>(25);
-                    __builder3.AddComponentParameter(26, "MinWidth", (object)(150));
-                    __builder3.AddComponentParameter(27, "FieldName", (object)"Description");
-                    __builder3.AddComponentParameter(28, "Caption", (object)CaptionFor(typeof(DiagnosisModel), "Description"));
-                    __builder3.AddComponentParameter(29, "Width", (object)"65%");
+                    __builder3.AddComponentParameter(26, "MinWidth", 150);
+                    __builder3.AddComponentParameter(27, "FieldName", "Description");
+                    __builder3.AddComponentParameter(28, "Caption", CaptionFor(typeof(DiagnosisModel), "Description"));
+                    __builder3.AddComponentParameter(29, "Width", "65%");
                     __builder3.CloseComponent();
                     __builder3.AddMarkupContent(30, "\r\n                        ");
                     __builder3.OpenComponent<DevExpress.Blazor.DxGridDataColumn>(31);
-                    __builder3.AddComponentParameter(32, "MinWidth", (object)(80));
-                    __builder3.AddComponentParameter(33, "FieldName", (object)"Code");
-                    __builder3.AddComponentParameter(34, "Caption", (object)"Code");
+                    __builder3.AddComponentParameter(32, "MinWidth", 80);
+                    __builder3.AddComponentParameter(33, "FieldName", "Code");
+                    __builder3.AddComponentParameter(34, "Caption", "Code");
                     __builder3.CloseComponent();
                     __builder3.AddMarkupContent(35, "\r\n                        ");
                     __builder3.OpenComponent<DevExpress.Blazor.DxGridDataColumn>(36);
-                    __builder3.AddComponentParameter(37, "MinWidth", (object)(80));
-                    __builder3.AddComponentParameter(38, "FieldName", (object)"DiagnosticCodeTypeText");
-                    __builder3.AddComponentParameter(39, "Caption", (object)"Type");
-                    __builder3.AddComponentParameter(40, "Width", (object)"fit-content");
+                    __builder3.AddComponentParameter(37, "MinWidth", 80);
+                    __builder3.AddComponentParameter(38, "FieldName", "DiagnosticCodeTypeText");
+                    __builder3.AddComponentParameter(39, "Caption", "Type");
+                    __builder3.AddComponentParameter(40, "Width", "fit-content");
                     __builder3.CloseComponent();
                 }));
                 __builder2.CloseComponent();
@@ -90,9 +90,9 @@ public class DiagnosticCodeMultiSelectDlg : Code.BaseComponent.DialogComponentBa
         }));
         __builder.AddAttribute(41, "Buttons", (Microsoft.AspNetCore.Components.RenderFragment)((__builder2) => {
             __builder2.OpenComponent<DevExpress.Blazor.DxButton>(42);
-            __builder2.AddComponentParameter(43, "Text", (object)"Close");
-            __builder2.AddComponentParameter(44, "RenderStyle", (object)DevExpress.Blazor.ButtonRenderStyle.Primary);
-            __builder2.AddComponentParameter(45, "Click", (object)Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, OkClicked));
+            __builder2.AddComponentParameter(43, "Text", "Close");
+            __builder2.AddComponentParameter(44, "RenderStyle", DevExpress.Blazor.ButtonRenderStyle.Primary);
+            __builder2.AddComponentParameter(45, "Click", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, OkClicked));
             __builder2.CloseComponent();
         }));
         // Captured after render; OkClicked guards it with a null check in case it is not yet set.

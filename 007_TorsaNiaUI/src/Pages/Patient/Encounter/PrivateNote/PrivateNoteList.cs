@@ -88,7 +88,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.PrivateNote
             if (Items?.Count > 0)
             {
                 builder.OpenComponent<DxGrid>(8);
-                builder.AddComponentParameter(9, "Data", (object)Items);
+                builder.AddComponentParameter(9, "Data", Items);
                 builder.AddComponentParameter(10, "KeyFieldName", "PrivateNoteId");
                 builder.AddComponentParameter(11, "CustomizeElement", new Action<GridCustomizeElementEventArgs>(Grid_CustomizeElement));
                 // Sorting is fixed to CreateDate descending in BuildColumns. Turning it off keeps

@@ -78,13 +78,13 @@ public class ProblemEditorLinkedItems : CyvirenSelectableGridBase<ProblemLinkedI
             builder.AddAttribute(5, ScopeAttribute);
 
             builder.OpenComponent<DxGrid>(6);
-            builder.AddAttribute(7, "Data", (object)Items);
+            builder.AddAttribute(7, "Data", Items);
             builder.AddAttribute(8, "KeyFieldName", "UniqueId");
             builder.AddAttribute(9, "style", "max-height: 100%");
             builder.AddAttribute(10, "ShowAllRows", true);
             builder.AddAttribute(11, "AllowSelectRowByClick", true);
             builder.AddAttribute(12, "TextWrapEnabled", false);
-            builder.AddAttribute(13, "SelectedDataItem", (object)SelectedItem);
+            builder.AddAttribute(13, "SelectedDataItem", SelectedItem);
             builder.AddAttribute(14, "SelectedDataItemChanged", EventCallback.Factory.Create<object>(this, SetSelectedDataItem));
             builder.AddAttribute(15, "Columns", (RenderFragment)BuildColumns);
             // Uses sequence 49 so it does not collide with 16–48, which the column fragments use.

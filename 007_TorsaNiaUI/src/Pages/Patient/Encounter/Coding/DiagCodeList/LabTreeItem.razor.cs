@@ -78,59 +78,59 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding.DiagCodeList
         {
             #region Markup
             __builder.OpenComponent<ServicesOrdersTreeItemUIBase>( 0 );
-            __builder.AddComponentParameter( 1, "Description", (string)( Model.Description ) );
-            __builder.AddComponentParameter( 2, "Code", (string)( Model.Code ) );
-            __builder.AddComponentParameter( 3, "TextColor", (string)( GetTextColor() ) );
-            __builder.AddComponentParameter( 4, "IconCssClass", (string)( "hi hi-lab" ) );
+            __builder.AddComponentParameter( 1, "Description", Model.Description );
+            __builder.AddComponentParameter( 2, "Code", Model.Code );
+            __builder.AddComponentParameter( 3, "TextColor", GetTextColor() );
+            __builder.AddComponentParameter( 4, "IconCssClass", "hi hi-lab" );
             __builder.AddComponentParameter( 5, "Enabled", (bool?)( true ) );
             __builder.AddAttribute( 6, "ContextMenuItems", (RenderFragment)( ( __builder2 ) =>
             {
                 __builder2.OpenComponent<DevExpress.Blazor.DxContextMenuItem>( 7 );
-                __builder2.AddComponentParameter( 8, "IconCssClass", (string)( "oi oi-pencil " ) );
-                __builder2.AddComponentParameter( 9, "Text", (string)( "View/Edit" ) );
-                __builder2.AddComponentParameter( 10, "Enabled", (bool)( EncounterEditable ) );
-                __builder2.AddComponentParameter( 11, "Click", (object)( EventCallback.Factory.Create<DevExpress.Blazor.ContextMenuItemClickEventArgs>( this, () => DoAction( new EditLabCommand( Model ) ) ) ) );
+                __builder2.AddComponentParameter( 8, "IconCssClass", "oi oi-pencil " );
+                __builder2.AddComponentParameter( 9, "Text", "View/Edit" );
+                __builder2.AddComponentParameter( 10, "Enabled", EncounterEditable );
+                __builder2.AddComponentParameter( 11, "Click", EventCallback.Factory.Create<DevExpress.Blazor.ContextMenuItemClickEventArgs>( this, () => DoAction( new EditLabCommand( Model ) ) ) );
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent( 12, "\r\n        " );
                 __builder2.OpenComponent<DevExpress.Blazor.DxContextMenuItem>( 13 );
-                __builder2.AddComponentParameter( 14, "IconCssClass", (string)( "oi oi-trash" ) );
-                __builder2.AddComponentParameter( 15, "Text", (string)( "Delete" ) );
+                __builder2.AddComponentParameter( 14, "IconCssClass", "oi oi-trash" );
+                __builder2.AddComponentParameter( 15, "Text", "Delete" );
                 // Delete needs both an editable encounter and the delete pref set up in
                 // OnInitializedAsync.
-                __builder2.AddComponentParameter( 16, "Enabled", (bool)( EncounterEditable && CanDelete ) );
-                __builder2.AddComponentParameter( 17, "Click", (object)( EventCallback.Factory.Create<DevExpress.Blazor.ContextMenuItemClickEventArgs>( this, () => DoAction( new DeleteLabCommand( Model ) ) ) ) );
+                __builder2.AddComponentParameter( 16, "Enabled", EncounterEditable && CanDelete );
+                __builder2.AddComponentParameter( 17, "Click", EventCallback.Factory.Create<DevExpress.Blazor.ContextMenuItemClickEventArgs>( this, () => DoAction( new DeleteLabCommand( Model ) ) ) );
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent( 18, "\r\n        " );
                 // add lab result
                 __builder2.OpenComponent<DevExpress.Blazor.DxContextMenuItem>( 19 );
-                __builder2.AddComponentParameter( 20, "IconCssClass", (string)( "oi oi-plus" ) );
-                __builder2.AddComponentParameter( 21, "Text", (string)( "Add Lab Result" ) );
+                __builder2.AddComponentParameter( 20, "IconCssClass", "oi oi-plus" );
+                __builder2.AddComponentParameter( 21, "Text", "Add Lab Result" );
                 // This item is gated only by the access pref, not by EncounterEditable, so results
                 // can be added to locked encounters.
-                __builder2.AddComponentParameter( 22, "Enabled", (bool)( canAddResult ) );
-                __builder2.AddComponentParameter( 23, "Click", (object)( EventCallback.Factory.Create<DevExpress.Blazor.ContextMenuItemClickEventArgs>( this, AddResult ) ) );
-                __builder2.AddComponentParameter( 24, "BeginGroup", (bool)( true ) );
+                __builder2.AddComponentParameter( 22, "Enabled", canAddResult );
+                __builder2.AddComponentParameter( 23, "Click", EventCallback.Factory.Create<DevExpress.Blazor.ContextMenuItemClickEventArgs>( this, AddResult ) );
+                __builder2.AddComponentParameter( 24, "BeginGroup", true );
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent( 25, "\r\n        " );
                 __builder2.OpenComponent<DevExpress.Blazor.DxContextMenuItem>( 26 );
-                __builder2.AddComponentParameter( 27, "Text", (string)( "Create Task" ) );
-                __builder2.AddComponentParameter( 28, "BeginGroup", (bool)( true ) );
-                __builder2.AddComponentParameter( 29, "IconCssClass", (string)( "oi oi-clipboard" ) );
-                __builder2.AddComponentParameter( 30, "Enabled", (bool)( CanCreateTask ) );
-                __builder2.AddComponentParameter( 31, "Click", (object)( EventCallback.Factory.Create<DevExpress.Blazor.ContextMenuItemClickEventArgs>( this, _ => CreateTask( Model.Id, TaskType.Lab ) ) ) );
+                __builder2.AddComponentParameter( 27, "Text", "Create Task" );
+                __builder2.AddComponentParameter( 28, "BeginGroup", true );
+                __builder2.AddComponentParameter( 29, "IconCssClass", "oi oi-clipboard" );
+                __builder2.AddComponentParameter( 30, "Enabled", CanCreateTask );
+                __builder2.AddComponentParameter( 31, "Click", EventCallback.Factory.Create<DevExpress.Blazor.ContextMenuItemClickEventArgs>( this, _ => CreateTask( Model.Id, TaskType.Lab ) ) );
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent( 32, "\r\n\r\n        " );
                 __builder2.OpenComponent<DevExpress.Blazor.DxContextMenuItem>( 33 );
-                __builder2.AddComponentParameter( 34, "Text", (string)( "Assigned Tasks" ) );
-                __builder2.AddComponentParameter( 35, "IconCssClass", (string)( "oi oi-task" ) );
+                __builder2.AddComponentParameter( 34, "Text", "Assigned Tasks" );
+                __builder2.AddComponentParameter( 35, "IconCssClass", "oi oi-task" );
                 // Unlike the other items, Assigned Tasks has no Enabled gate, so tasks can always
                 // be viewed.
-                __builder2.AddComponentParameter( 36, "Click", (object)( EventCallback.Factory.Create<DevExpress.Blazor.ContextMenuItemClickEventArgs>( this, _ => ViewTasks( Model.Id, TaskType.Lab ) ) ) );
+                __builder2.AddComponentParameter( 36, "Click", EventCallback.Factory.Create<DevExpress.Blazor.ContextMenuItemClickEventArgs>( this, _ => ViewTasks( Model.Id, TaskType.Lab ) ) );
                 __builder2.CloseComponent();
                 __builder2.AddMarkupContent( 37, "\r\n        " );
                 __builder2.OpenComponent<LabelMenuItem>( 38 );
-                __builder2.AddComponentParameter( 39, "DataProvider", (object)( this ) );
-                __builder2.AddComponentParameter( 40, "DisplayType", (string)( "LabelButtonDisplayType.MenuItem" ) );
+                __builder2.AddComponentParameter( 39, "DataProvider", this );
+                __builder2.AddComponentParameter( 40, "DisplayType", "LabelButtonDisplayType.MenuItem" );
                 __builder2.CloseComponent();
             } ) );
             __builder.CloseComponent();
