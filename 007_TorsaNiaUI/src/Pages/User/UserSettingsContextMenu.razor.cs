@@ -83,10 +83,10 @@ public class UserSettingsContextMenu : ComponentBase
     {
         var buttonRect = await JsUtil.GetBoundingRect(buttonId);
 
-        double xPos = (double)buttonRect.X;
+        double xPos = buttonRect.X;
         // Moves up 25 pixels per counted item so the menu sits above the button, e.g. Y 600 with 2
         // items gives 550.
-        double yPos = (double)buttonRect.Y - 25 * TotalVisibleMenuCount;
+        double yPos = buttonRect.Y - 25 * TotalVisibleMenuCount;
 
         // contextMenu is set by the reference capture during rendering, so Open must only be
         // called after the first render.
