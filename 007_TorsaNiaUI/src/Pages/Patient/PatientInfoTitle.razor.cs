@@ -92,8 +92,7 @@ namespace TorsaNia.UI.Pages.Patient
 		private async Task<string> LoadTitle(int patientId)
 		{
 			var result = await repo.Get(patientId);
-			var newTitle = result.Result.Value;
-			return newTitle;
+			return result.Result.Value;
 		}
 	}
 }

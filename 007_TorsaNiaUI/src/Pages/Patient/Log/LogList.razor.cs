@@ -75,8 +75,7 @@ namespace TorsaNia.UI.Pages.Patient.Log
                     __builder2.AddComponentParameter(15, "Width", "90px");
                     __builder2.AddAttribute(16, "CellDisplayTemplate", (Microsoft.AspNetCore.Components.RenderFragment<DevExpress.Blazor.GridCommandColumnCellDisplayTemplateContext>)((context) => (__builder3) =>
                     {
-                        object obj = context.DataItem;
-                        PatientLogFinderViewModel log = obj as PatientLogFinderViewModel;
+                        PatientLogFinderViewModel log = context.DataItem as PatientLogFinderViewModel;
                         if (log != null)
                         {
                             __builder3.OpenElement(17, "div");
@@ -142,8 +141,7 @@ namespace TorsaNia.UI.Pages.Patient.Log
                     __builder2.AddComponentParameter(51, "Caption", CaptionFor(t, "LogType"));
                     __builder2.AddAttribute(52, "CellDisplayTemplate", (Microsoft.AspNetCore.Components.RenderFragment<DevExpress.Blazor.GridDataColumnCellDisplayTemplateContext>)((context) => (__builder3) =>
                     {
-                        object obj = context.DataItem;
-                        PatientLogFinderViewModel item = obj as PatientLogFinderViewModel;
+                        PatientLogFinderViewModel item = context.DataItem as PatientLogFinderViewModel;
                         if (item != null)
                         {
                             __builder3.OpenElement(53, "div");

@@ -55,8 +55,7 @@ public class InjuryFinderDlg : DialogComponentBase
 			bool num;
 			if (obj != null)
 			{
-				int? patientId = obj.PatientId;
-				num = patientId.HasValue;
+				num = obj.PatientId.HasValue;
 			}
 			else
 			{

@@ -131,10 +131,8 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.PrivateNote
             builder.AddComponentParameter(3, "Width", "90px");
             builder.AddAttribute(4, "CellDisplayTemplate", (RenderFragment<GridCommandColumnCellDisplayTemplateContext>)(c => actionsBuilder =>
             {
-                var obj = c.DataItem;
-
                 // Only rows of this type get the action menu.
-                if (obj is PrivateNoteViewModel model)
+                if (c.DataItem is PrivateNoteViewModel model)
                     BuildActions(actionsBuilder, model);
             }));
             builder.CloseComponent();
