@@ -653,13 +653,13 @@ public class ConversationThread : CyvirenComponentBase
 
         // Values are read by field name from the grid row, so these names must match
         // MsgConversationThreadViewModel properties.
-        string isRead = (string)e.Grid?.GetRowValue(e.VisibleIndex, "ReadDate");
+        string readDate = (string)e.Grid?.GetRowValue(e.VisibleIndex, "ReadDate");
         MsgSenderType? senderType = (MsgSenderType?)e.Grid?.GetRowValue(e.VisibleIndex, "SenderType");
 
         // A row is bolded only when it is an unread message from the patient.
-        bool read = isRead == "Not Read" && senderType == MsgSenderType.Patient;
+        bool unreadFromPatient = readDate == "Not Read" && senderType == MsgSenderType.Patient;
 
-        e.CssClass = read ? "fw-bold" : "";
+        e.CssClass = unreadFromPatient ? "fw-bold" : "";
     }
 
     private async Task ToggleRead(MsgConversationThreadViewModel msg)

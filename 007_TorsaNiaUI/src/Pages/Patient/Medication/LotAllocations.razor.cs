@@ -172,9 +172,9 @@ public partial class LotAllocations : CyvirenComponentBase
 
         // The default lot is filled only when no lot at another location already has a quantity,
         // so a user's allocation elsewhere is never overwritten.
-        var hasQtyAllocated = Allocations.Find(a => defaultInventoryLocationId != a.InventoryLocationId && a.QtyAllocated > 0);
+        var allocatedElsewhere = Allocations.Find(a => defaultInventoryLocationId != a.InventoryLocationId && a.QtyAllocated > 0);
 
-        if (hasQtyAllocated == null)
+        if (allocatedElsewhere == null)
         {
             foreach (var alloc in Allocations)
             {
