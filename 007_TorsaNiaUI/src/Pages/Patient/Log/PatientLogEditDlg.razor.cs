@@ -185,7 +185,7 @@ namespace TorsaNia.UI.Pages.Patient.Log
                 }
 
                 // Logging Preferences
-                var r2 = await PrefRepo.GetMany(
+                var editPrefsResult = await PrefRepo.GetMany(
                     PrefName.PatientLogClinicalEdit,
                     PrefName.PatientLogCounselingEdit,
                     PrefName.PatientLogFinancialEdit,
@@ -194,12 +194,12 @@ namespace TorsaNia.UI.Pages.Patient.Log
                     PrefName.PatientLogSchedulingEdit);
                 // CanEdit dereferences editPrefs, so a null result here makes the loop below
                 // throw.
-                editPrefs = r2.Result;
+                editPrefs = editPrefsResult.Result;
 
                 // Live Data
-                var r3 = await LookupRepo.FullModel<PatientLogTagModel>(true);
+                var tagsResult = await LookupRepo.FullModel<PatientLogTagModel>(true);
                 // Tags are sorted by name so the lookup built from them lists tags alphabetically.
-                tags = r3.Result.OrderBy(x => x.Tag);
+                tags = tagsResult.Result.OrderBy(x => x.Tag);
 
                 // Types whose edit setting is off are hidden from the combo, except the entry's
                 // current type so an existing entry still shows its value.

@@ -51,17 +51,17 @@ public class InjuryFinderDlg : DialogComponentBase
 			__builder2.CloseComponent();
 			// The tabs need both ids, so a selected injury with a null PatientId or
 			// PatientInjuryId shows no tabs. The .Value reads below rely on this guard.
-			PatientInjuryFinderViewModel obj = selectedInjury;
-			bool num;
-			if (obj != null)
+			PatientInjuryFinderViewModel injury = selectedInjury;
+			bool hasPatientId;
+			if (injury != null)
 			{
-				num = obj.PatientId.HasValue;
+				hasPatientId = injury.PatientId.HasValue;
 			}
 			else
 			{
-				num = false;
+				hasPatientId = false;
 			}
-			if (num && selectedInjury.PatientInjuryId.HasValue)
+			if (hasPatientId && selectedInjury.PatientInjuryId.HasValue)
 			{
 				// A new selection re-renders this block, so the procedure and note lists receive
 				// the new ids as parameters.

@@ -177,19 +177,19 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.PrivateNote
             {
                 // Load divisions
                 var res = await DivRepo.ForProvider(this.CurrentUser.DravivelUserId.Value);
-                var temp = res.Result;
+                var providerDivisions = res.Result;
                 // If an existing note's division is not among the provider's divisions, it is
                 // fetched and added. Otherwise the combo could not show the note's current value.
                 if ((this.PrivateNote.DivisionId != null) &&
-                    (temp.All(n => n.DivisionId != this.PrivateNote.DivisionId.Value)))
+                    (providerDivisions.All(n => n.DivisionId != this.PrivateNote.DivisionId.Value)))
                 {
                     var didRes = (await DivRepo.Get(this.PrivateNote.DivisionId.Value)).Result;
-                    temp.Add(didRes);
+                    providerDivisions.Add(didRes);
                 }
 
                 // Items are added sorted by name. The Active flag keeps inactive entries
                 // distinguishable while their current values still display.
-                temp.OrderBy(x => x.Name).ForEach(l =>
+                providerDivisions.OrderBy(x => x.Name).ForEach(l =>
                 {
                     Divisions.Add(new LookupItemModel()
                     {
@@ -231,10 +231,10 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.PrivateNote
 
         private async Task AfterEncounterSet()
         {
-            int? temp = this.PrivateNote.EncounterId;
+            int? encounterId = this.PrivateNote.EncounterId;
             // Clearing the encounter also clears the division and note type, leaving the user to
             // pick a division again.
-            if (temp == null)
+            if (encounterId == null)
             {
                 
                this.PrivateNote.DivisionId = null;
@@ -242,7 +242,7 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.PrivateNote
             }
             else
             {
-                var e = (await this.EncRepo.Get(temp.Value)).Result;
+                var e = (await this.EncRepo.Get(encounterId.Value)).Result;
 
                 // The note type is kept when the new encounter has the same division. If the
                 // encounter cannot be found, the division becomes null.
