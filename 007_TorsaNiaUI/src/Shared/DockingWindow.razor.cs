@@ -62,7 +62,7 @@ namespace TorsaNia.UI.Shared
                             __builder3.OpenComponent<DevExpress.Blazor.DxButton>(20);
                             __builder3.AddComponentParameter(21, "IconCssClass", "oi oi-x");
                             __builder3.AddComponentParameter(22, "RenderStyle", (DevExpress.Blazor.ButtonRenderStyle)4);
-                            __builder3.AddComponentParameter(23, "RenderStyleMode", (DevExpress.Blazor.ButtonRenderStyleMode)2);
+                            __builder3.AddComponentParameter(23, "RenderStyleMode", DevExpress.Blazor.ButtonRenderStyleMode.Text);
                             __builder3.AddComponentParameter(24, "CssClass", "shadow-none");
                             __builder3.AddComponentParameter(25, "Click", EventCallback.Factory.Create<MouseEventArgs>(this, () => RemovePage(new Code.Docking.RemovePageActionArgs
                             {
