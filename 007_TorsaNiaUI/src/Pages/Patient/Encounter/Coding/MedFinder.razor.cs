@@ -482,10 +482,10 @@ namespace TorsaNia.UI.Pages.Patient.Encounter.Coding
             }
         }
 
-        private async Task AddMed(MedicationFavoriteModel mfvm)
+        private async Task AddMed(MedicationFavoriteModel favorite)
         {
             var updated = await this.medHelperSvc
-                .AddMedFavorite(mfvm.MedicationFavoriteId!.Value, this.Encounter!);
+                .AddMedFavorite(favorite.MedicationFavoriteId!.Value, this.Encounter!);
             if (updated != null)
                 await this.EncounterChanged.InvokeAsync(updated);
         }
