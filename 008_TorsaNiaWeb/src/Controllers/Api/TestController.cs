@@ -64,7 +64,7 @@ namespace TorsaNia.Web.Controllers.Api
                 model.Date = DateTimeHelper.ToUnspecifiedDateTime(DateTimeHelper.Now);
             }
 
-            return responseMaker.CreateOkResponse(Request, (object)model);
+            return responseMaker.CreateOkResponse(Request, model);
         }
 
         [HttpPost]
@@ -72,7 +72,7 @@ namespace TorsaNia.Web.Controllers.Api
         public HttpResponseMessage Date(DateModel dateModel)
         {
             // Echoes the posted date back, showing how an incoming date was bound.
-            return responseMaker.CreateOkResponse(Request, (object)dateModel);
+            return responseMaker.CreateOkResponse(Request, dateModel);
         }
     }
 

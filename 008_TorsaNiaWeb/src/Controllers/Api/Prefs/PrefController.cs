@@ -61,7 +61,7 @@ namespace TorsaNia.Web.Controllers.Api.Prefs
 
             list[name] = entry.ConvertForTransport(prefMgr.FetchPrefValue(name, sourceObjectId));
 
-            return responseMaker.CreateOkResponse(Request, (object)list);
+            return responseMaker.CreateOkResponse(Request, list);
         }
 
         // Fetch some preferences from an array of names
@@ -84,7 +84,7 @@ namespace TorsaNia.Web.Controllers.Api.Prefs
                 list[name] = entry.ConvertForTransport(prefMgr.FetchPrefValue(name));
             }
 
-            return responseMaker.CreateOkResponse(Request, (object)list);
+            return responseMaker.CreateOkResponse(Request, list);
         }
 
         // Fetch entity preferences
@@ -106,7 +106,7 @@ namespace TorsaNia.Web.Controllers.Api.Prefs
             list["CanDelete"] = prefMgr.CanDelete(item);
             list["CanAudit"] = prefMgr.CanAudit(item);
 
-            return responseMaker.CreateOkResponse(Request, (object)list);
+            return responseMaker.CreateOkResponse(Request, list);
         }
 
         // Fetch entity preferences
@@ -136,7 +136,7 @@ namespace TorsaNia.Web.Controllers.Api.Prefs
                 retVal.Add(entityName, list);
             }
 
-            return responseMaker.CreateOkResponse(Request, (object)retVal);
+            return responseMaker.CreateOkResponse(Request, retVal);
         }
 
         [HttpGet]
@@ -158,7 +158,7 @@ namespace TorsaNia.Web.Controllers.Api.Prefs
             // pref's transport conversion.
             Mapper.MapAllExcept(defModel, def, MapDirection.GetAll, new List<string> { "DefaultValue" });
             defModel.DefaultValue = allowablePref.ConvertForTransport(def.DefaultValue);
-            return responseMaker.CreateOkResponse(Request, (object)defModel);
+            return responseMaker.CreateOkResponse(Request, defModel);
         }
 
         [HttpGet]
@@ -191,7 +191,7 @@ namespace TorsaNia.Web.Controllers.Api.Prefs
 
             list[model.PrefName] = entry.ConvertForTransport(val);
 
-            return responseMaker.CreateOkResponse(Request, (object)list);
+            return responseMaker.CreateOkResponse(Request, list);
         }
 
         [HttpPost]

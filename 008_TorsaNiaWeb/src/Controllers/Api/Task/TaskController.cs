@@ -113,7 +113,7 @@ public class TaskController : ApiController
     [Route("api/task/workingtypes")]
     public HttpResponseMessage GetWorkingTaskTypes()
     {
-        return this.responseMaker.CreateOkResponse(this.Request, (object)TaskHelper.WorkingTaskTypes());
+        return this.responseMaker.CreateOkResponse(this.Request, TaskHelper.WorkingTaskTypes());
     }
 
     [HttpGet]
