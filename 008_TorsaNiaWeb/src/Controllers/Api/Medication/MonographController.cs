@@ -31,7 +31,7 @@ namespace TorsaNia.Web.Controllers.Api.Medication
 		}
 
 		[HttpGet]
-		[PrefAccess((SelveMex.Common.BLL.Prefs.PrefName)392)]
+		[PrefAccess(SelveMex.Common.BLL.Prefs.PrefName.MedicationView)]
 		[Route("api/monograph")]
 		public async Task<HttpResponseMessage> Get([FromUri] MonographRequestModel monographRequest)
 		{			

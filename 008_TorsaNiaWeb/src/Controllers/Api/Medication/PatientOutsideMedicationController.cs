@@ -119,7 +119,7 @@ namespace TorsaNia.Web.Controllers.Api.Medication
 		}
 
 		[HttpPut]
-		[PrefAccess((SelveMex.Common.BLL.Prefs.PrefName)379)]
+		[PrefAccess(SelveMex.Common.BLL.Prefs.PrefName.PatientOutsideMedicationDelete)]
 		[Route("api/PatientOutsideMedication/deactivate")]
 		public virtual HttpResponseMessage Deactivate(OutsideMedDeactivateModel model)
 		{
