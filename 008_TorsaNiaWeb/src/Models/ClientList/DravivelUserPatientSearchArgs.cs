@@ -24,8 +24,7 @@ namespace TorsaNia.Web.Models.ClientList
         {
             get
             {
-                var sf = new SortFields(new SortField("DRAVIVEL_USER_PATIENT_ID"));
-                return sf;
+                return new SortFields(new SortField("DRAVIVEL_USER_PATIENT_ID"));
             }
         }
     }

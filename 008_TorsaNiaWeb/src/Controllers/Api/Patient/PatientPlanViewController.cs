@@ -106,8 +106,7 @@ namespace TorsaNia.Web.Controllers.Api.Patient
             var entities = planViewSvc.GetPlansByDate(finderArgs, args.DateForPatientPlans, args.Active);
             return responseMaker.CreateOkResponse(Request, entities.Select(x =>
             {
-                var model = new PatientPlanViewModel(x);
-                return model;
+                return new PatientPlanViewModel(x);
             }));
         }
     }
