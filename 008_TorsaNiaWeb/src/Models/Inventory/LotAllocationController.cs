@@ -86,12 +86,12 @@ namespace TorsaNia.Web.Models.Inventory
         {
             // Same pattern as the immunization lookup: a missing procedure record answers not
             // found for the procedure type.
-            var obj = finder.SafeLoad<SelveMex.Common.BLL.Encounter.ProcedureBLL>(procId);
-            if (obj == null)
+            var proc = finder.SafeLoad<SelveMex.Common.BLL.Encounter.ProcedureBLL>(procId);
+            if (proc == null)
                 return responseMaker.CreateNotFoundResponse<SelveMex.Common.BLL.Encounter.ProcedureBLL>(Request, procId);
             // The procedure's clinical code is read with .Value, so a procedure without one throws
             // rather than returning an empty list.
-            return GetProcAllocs(obj.ClinicalCodeId.Value);
+            return GetProcAllocs(proc.ClinicalCodeId.Value);
         }
 
         /// <summary>

@@ -121,14 +121,14 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
 			
 			// Paging uses a fixed page size of 15 and a 1-based page number, so page 3 skips 30
 			// rows and returns rows 31 to 45. A missing page is treated as the first page.
-			var temp = afvs.Search(criteria)
+			var appointments = afvs.Search(criteria)
 				.ApplyRestrictedCheck(restrictedAccessCache)
 				.OrderBy(s => s.StartDate)
 				.ThenBy(s => s.PatientName)
 				.Skip(((sa.Page ?? 1) - 1) * 15)
 				.Take(15);
 
-			var viewModel = temp
+			var viewModel = appointments
 				.Select(a =>
 					new AppointmentFinderViewModel(
 					   a, uiHelper, sanitizer, restrictedAccessCache.CurrentUserCanAccess2(a.PatientId))).ToList();

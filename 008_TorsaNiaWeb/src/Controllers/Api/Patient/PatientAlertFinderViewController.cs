@@ -56,8 +56,8 @@ namespace TorsaNia.Web.Controllers.Api.Patient
 
             using (var trans = transFactory.CreateTrans())
             {
-                var obj = patientAlertFinderViewSvc.Search(trans, args).Select(x => new PatientAlertFinderViewModel(x));
-                return responseMaker.CreateOkResponse(Request, obj);
+                var models = patientAlertFinderViewSvc.Search(trans, args).Select(x => new PatientAlertFinderViewModel(x));
+                return responseMaker.CreateOkResponse(Request, models);
             }
         }
     }

@@ -56,8 +56,8 @@ namespace TorsaNia.Web.Controllers.Api.Patient
             // enumerated later, when the response is serialised.
             using (var trans = transFactory.CreateTrans())
             {
-                var obj = patientSportFinderViewSvc.GetPatientSports(trans, args).Select(x => new PatientSportFinderViewModel(x));
-                return responseMaker.CreateOkResponse(Request, obj);
+                var models = patientSportFinderViewSvc.GetPatientSports(trans, args).Select(x => new PatientSportFinderViewModel(x));
+                return responseMaker.CreateOkResponse(Request, models);
             }
         }
     }
