@@ -37,8 +37,8 @@ namespace TorsaNia.Web.Report
 			if (!CheckPref(request, PrefName.AllowPrinting_PatForms, out HttpResponseMessage badResponse))
 				return badResponse;
 
-			if (!ValidateParameter(request, "patientFormId", out int id, out HttpResponseMessage budRequestResponse))
-				return budRequestResponse;
+			if (!ValidateParameter(request, "patientFormId", out int id, out HttpResponseMessage badRequestResponse))
+				return badRequestResponse;
 
 			var pf = finder.SafeLoad<PatientFormBLL>(id);
 			if (pf == null)

@@ -121,13 +121,13 @@ public class DURController : ApiController
     }
 
     [NonAction]
-    public HttpResponseMessage GetResult(DURRunnerResult durRunnerRunner)
+    public HttpResponseMessage GetResult(DURRunnerResult durRunnerResult)
     {
-        if (durRunnerRunner.ResultType == DURRunnerResultType.Failure)
+        if (durRunnerResult.ResultType == DURRunnerResultType.Failure)
         {
-            return responseMaker.CreateBadRequestResponse(Request, durRunnerRunner.ErrorMessage);
+            return responseMaker.CreateBadRequestResponse(Request, durRunnerResult.ErrorMessage);
         }
-        return responseMaker.CreateOkResponse(Request, new DrugUtilizationReviewModel(durRunnerRunner.Review, durRunnerRunner.AllergiesNotScreened, durRunnerRunner.MedsNotScreened, durRunnerRunner.ProblemsNotScreened, durRunnerRunner.Patient, durRunnerRunner.CurrentMed, durRunnerRunner.CurrentAllergy, prefMgr));
+        return responseMaker.CreateOkResponse(Request, new DrugUtilizationReviewModel(durRunnerResult.Review, durRunnerResult.AllergiesNotScreened, durRunnerResult.MedsNotScreened, durRunnerResult.ProblemsNotScreened, durRunnerResult.Patient, durRunnerResult.CurrentMed, durRunnerResult.CurrentAllergy, prefMgr));
     }
 
     [NonAction]
