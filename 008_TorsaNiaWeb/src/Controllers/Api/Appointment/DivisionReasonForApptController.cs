@@ -43,11 +43,11 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
             var divReasons = reasonForApptId != null ?
                 finder.Search<DivisionReasonForApptBLL>("", new Predicate("REASON_FOR_APPOINTMENT_ID", reasonForApptId))
                 : new List<DivisionReasonForApptBLL>();
-            var divos = finder.LoadAll<DivisionBLL>(false);
+            var divisions = finder.LoadAll<DivisionBLL>(false);
 
             // Active is nullable; a division whose flag is null counts as inactive and gets no
             // placeholder. Divisions that already have a stored row keep it even when inactive.
-            foreach (var div in divos.Where(x => x.Active ?? false))
+            foreach (var div in divisions.Where(x => x.Active ?? false))
             {
                 // Adds one unsaved placeholder per active division lacking a row, so the response
                 // lists each active division exactly once plus any stored rows.
@@ -61,13 +61,13 @@ namespace TorsaNia.Web.Controllers.Api.Appointment
                 // division both entries report the first row's id and flag.
                 var dRFA = divReasons.FirstOrDefault(ud => ud.DivisionId == div.DivisionId);
                 // A null ShowInSelfCheckin is reported as false.
-                bool b = dRFA != null ? dRFA.ShowInSelfCheckin ?? false : false;
+                bool showInSelfCheckin = dRFA != null ? dRFA.ShowInSelfCheckin ?? false : false;
                 // The division is looked up in the list loaded with LoadAll(false); a stored row
-                // whose division is not in that list makes d null and Name throws.
-                var d = divos.Find(x => x.DivisionId == div.DivisionId);
+                // whose division is not in that list makes division null and Name throws.
+                var division = divisions.Find(x => x.DivisionId == div.DivisionId);
                 // Placeholders have no DivisionReasonForApptId, so the client sees a null id for
                 // divisions never saved.
-                divs.Add(new DivisionReasonForApptModel(dRFA?.DivisionReasonForApptId, reasonForApptId, div.DivisionId.Value,  d.Name, b));
+                divs.Add(new DivisionReasonForApptModel(dRFA?.DivisionReasonForApptId, reasonForApptId, div.DivisionId.Value,  division.Name, showInSelfCheckin));
             }
             return responseMaker.CreateOkResponse(Request, divs);
         }
