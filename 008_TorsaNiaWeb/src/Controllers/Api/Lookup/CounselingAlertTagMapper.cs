@@ -33,7 +33,7 @@ namespace TorsaNia.Web.Controllers.Api.Lookup
 
             // Only tags whose ALERT_TYPE is 4 are counseling tags, and this filter is applied
             // whether or not inactive tags are requested.
-            predicates.Add(new Predicate("ALERT_TYPE", Operator.Equal, 4));
+            predicates.Add(new Predicate("ALERT_TYPE", Operator.Equal, (int)PatientAlertType.Counseling));
 
             var result = entityFinder.Search<PatientAlertTagBLL>("TAG", predicates.ToArray())
                 .Select(MapItem).ToList();
