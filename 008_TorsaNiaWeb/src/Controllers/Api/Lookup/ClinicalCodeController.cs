@@ -59,23 +59,23 @@ namespace TorsaNia.Web.Controllers.Api.Lookup
                             : finder.Search<ProcedureCodeBLL>(args.GetSortExpression(), preds)).ToList();
                     return responseMaker.CreateOkResponse(Request, entities.Select(NewModel));
                 case ClinicalCodeSearchType.Laboratory:
-                    var entities2 =
+                    var labCodes =
                         (args.PagingRequested
                             ? finder.PagedSearch<LabCodeBLL>(args.GetSortExpression(), args.GetPagingArg(), preds)
                             : finder.Search<LabCodeBLL>(args.GetSortExpression(), preds)).ToList();
-                    return responseMaker.CreateOkResponse(Request, entities2.Select(NewModel));
+                    return responseMaker.CreateOkResponse(Request, labCodes.Select(NewModel));
                 case ClinicalCodeSearchType.Immunization:
-                    var entities3 =
+                    var immunizationCodes =
                         (args.PagingRequested
                             ? finder.PagedSearch<ImmunizationCodeBLL>(args.GetSortExpression(), args.GetPagingArg(), preds)
                             : finder.Search<ImmunizationCodeBLL>(args.GetSortExpression(), preds)).ToList();
-                    return responseMaker.CreateOkResponse(Request, entities3.Select(NewModel));
+                    return responseMaker.CreateOkResponse(Request, immunizationCodes.Select(NewModel));
                 case ClinicalCodeSearchType.Radiology:
-                    var entities4 =
+                    var radiologyCodes =
                         (args.PagingRequested
                             ? finder.PagedSearch<RadiologyCodeBLL>(args.GetSortExpression(), args.GetPagingArg(), preds)
                             : finder.Search<RadiologyCodeBLL>(args.GetSortExpression(), preds)).ToList();
-                    return responseMaker.CreateOkResponse(Request, entities4.Select(NewModel));
+                    return responseMaker.CreateOkResponse(Request, radiologyCodes.Select(NewModel));
             }
 
             // Reached only for a code type the switch does not handle, such as PatientHealth.

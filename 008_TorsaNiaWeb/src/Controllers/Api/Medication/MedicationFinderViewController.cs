@@ -164,8 +164,8 @@ namespace TorsaNia.Web.Controllers.Api.Medication {
             // Items linked by clinical code are fetched in one search and appended after the Medid
             // loads. A drug reachable both ways can appear twice.
             sArgs.ClinicalCodeIds.AddRange(result);
-            var meds2 = medicationFinderViewSvc.Search(sArgs);
-            foreach (SelveMex.Common.BLL.Medication.MedicationFinderView med in meds2) {
+            var clinicalCodeMeds = medicationFinderViewSvc.Search(sArgs);
+            foreach (SelveMex.Common.BLL.Medication.MedicationFinderView med in clinicalCodeMeds) {
                 // Search results get the folder name and type stamped here, the same as the Medid
                 // loads above, so the client can group them.
                 med.CodeFolderName = folder.Name;
