@@ -1,4 +1,9 @@
+using Blazored.Modal;
 using Bunit;
+using Microsoft.Extensions.DependencyInjection;
+using TorsaNia.UI.Code.Data.Encounter;
+using TorsaNia.UI.Code.Encounter.Commands;
+using TorsaNia.UI.Code.Encounter.Commands.Processors;
 using TorsaNia.UI.Pages.Patient.Sport;
 using Xunit;
 
@@ -7,7 +12,8 @@ namespace TorsaNia.UI.Tests.Patient;
 /// <summary>
 /// Sports injuries: the patient's injuries from the Web API; an injury picked shows its
 /// notes, and a note emptied of its text is refused with the form's message, then saved once it
-/// has text again; an injury added to an event opens its editor, which asks for the body area.
+/// has text again; an injury added to an event opens its editor, which asks for the body area;
+/// a user who may only view injuries cannot remove one from an encounter.
 /// </summary>
 public class PatientInjuryListTests : PatientScreenTestContext
 {
@@ -64,5 +70,19 @@ public class PatientInjuryListTests : PatientScreenTestContext
         Click(page, "Ok");
         WaitForText(page, "Body Area is required");
         Assert.DoesNotContain(Sent, s => s.Method == "POST");
+    }
+
+    [Fact]
+    public async Task AUserWhoMayOnlyViewInjuries_CannotRemoveOneFromAnEncounter()
+    {
+        Api.Answer("pref/", """{ "sportInjuryView": true, "sportInjuryEdit": false }""");
+
+        var host = Render<CascadingBlazoredModal>();
+        var processor = Services.GetRequiredService<RemoveInjuryProcessor>();
+        var done = host.InvokeAsync(() => processor.Process(new EncounterModel { EncounterId = 12, PatientId = 5 }, new RemoveInjuryCommand(40)));
+
+        // Refused before the confirmation is asked: the command ends and nothing is sent.
+        Assert.Equal(EncounterCommandResultStatus.Cancelled, (await done.WaitAsync(DefaultWaitTimeout)).Status);
+        Assert.DoesNotContain(Sent, s => s.Path.EndsWith("RemoveFromEncounter", StringComparison.OrdinalIgnoreCase));
     }
 }

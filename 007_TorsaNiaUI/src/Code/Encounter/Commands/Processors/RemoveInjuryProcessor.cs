@@ -30,8 +30,8 @@ public class RemoveInjuryProcessor : ProcessorBase
     public async Task<EncounterCommandResult> Process(
         EncounterModel encounter, RemoveInjuryCommand command)
     {
-        // Removal is gated by the view preference, not a separate remove preference.
-        if (await prefUIHelperSvc.CheckPrefAccess(PrefName.SportInjuryView, "remove Injuries"))
+        // Removal is gated by the injury edit preference.
+        if (await prefUIHelperSvc.CheckPrefAccess(PrefName.SportInjuryEdit, "remove Injuries"))
         {
             // Any answer other than Yes, including closing the prompt, aborts before the
             // repository is called.
