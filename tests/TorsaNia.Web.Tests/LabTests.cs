@@ -88,5 +88,25 @@ namespace TorsaNia.Web.Tests
                 Assert.Equal(HttpStatusCode.Forbidden, api.Get("api/LabFinderView?PatientId=" + patient.PatientId).Status);
             }
         }
+
+        [Fact]
+        public void ResultValues_OfARestrictedPatient_AreRefusedToAUserWithoutRestrictedAccess()
+        {
+            PatientBLL patient = TestData.Patient(tag, restricted: true);
+            TestData.User(tag);
+            using (var api = new WebApiHost(tag))
+            {
+                LabResultBLL result = TestData.Factory.Create<LabResultBLL>();
+                result.LabId = Lab(patient, api.User.DravivelUserId.Value).LabId;
+                result.ResultDate = new DateTime(2024, 2, 4);
+                result.Save();
+                LabResultDetailBLL value = TestData.Factory.Create<LabResultDetailBLL>();
+                value.LabResultId = result.LabResultId;
+                value.Name = "WBC";
+                value.Save();
+
+                Assert.Equal(HttpStatusCode.Forbidden, api.Get("api/LabResultDetailView/" + patient.PatientId).Status);
+            }
+        }
     }
 }
