@@ -64,5 +64,23 @@ namespace TorsaNia.UI.Tests.Screens
 
             finder.WaitForAssertion(() => Assert.Equal("CMS 1450", finder.Find("input").GetAttribute("value")));
         }
+
+        [Fact]
+        public void ApptTypeEditorSwitchedToANewTypeShowsNoOtherTypesDivisionRecords()
+        {
+            Api.Answer("pref/", "{}");
+            Api.Answer("lookup/GetMany", "{}");
+            Api.Answer("lookup/AppointmentType/7/fullmodel", """{ "appointmentTypeId": 7, "name": "Follow Up", "active": true }""");
+            Api.Answer("AppointmentType/ApptTypeDivisions/7", """[ { "apptTypeDivisionId": 30, "appointmentTypeId": 7, "divisionId": 1, "divisionName": "Main", "chartTemplateId": 2 } ]""");
+            Api.Answer("AppointmentType/ApptTypeDivisions/", """[ { "divisionId": 1, "divisionName": "Main" } ]""");
+            var rows = (IRenderedComponent<ApptTypeEditor> e) => (List<TorsaNia.UI.Code.Data.Appointment.ApptTypeDivisionModel>)e.FindComponent<DxGrid>().Instance.Data;
+
+            var editor = Render<ApptTypeEditor>(p => p.Add(e => e.UniqueId, 7));
+            editor.WaitForAssertion(() => Assert.Equal(30, rows(editor).Single().ApptTypeDivisionId));
+            editor.Render(p => p.Add(e => e.UniqueId, (int?)null));
+
+            // The new type's rows have no division records: a template set there saves no other type's record.
+            editor.WaitForAssertion(() => Assert.Null(rows(editor).Single().ApptTypeDivisionId));
+        }
     }
 }

@@ -356,13 +356,15 @@ public class ApptTypeEditor : CustomLookupEditorBase
 		{
 			apptTypeModel = (UniqueId == null ? new AppointmentTypeModel() : (await LookupRepo.FullModel<AppointmentTypeModel>(UniqueId.Value)).Result);
 
-			// Division rows and templates are reloaded only for an existing type. A new type keeps
-			// the grid and template list that are already loaded.
+			// Division rows are reloaded for every type; for a new type this passes a null type id,
+			// as the first load does.
+			var gridDataRes = await AppointmentTypeRepo.GetAppointmentTypeDivisions(apptTypeModel.AppointmentTypeId);
+			gridData = gridDataRes.Result;
+
+			// Templates are reloaded only for an existing type. A new type keeps the template list
+			// that is already loaded.
 			if (!apptTypeModel.IsNew)
 			{
-				var gridDataRes = await AppointmentTypeRepo.GetAppointmentTypeDivisions(apptTypeModel.AppointmentTypeId);
-				gridData = gridDataRes.Result;
-
 				var selectedChartTemplates = new List<int>();
 				if (gridData != null)
 				{
