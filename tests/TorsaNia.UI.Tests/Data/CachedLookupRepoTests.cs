@@ -66,6 +66,16 @@ public class CachedLookupRepoTests
     }
 
     [Fact]
+    public async Task GetMany_by_LookupArg_passes_back_a_failed_server_answer()
+    {
+        h.Api.Reply(HttpMethod.Get, "/api/lookup/GetMany/Sport/False", HttpStatusCode.InternalServerError);
+
+        var failed = await repo.GetMany(LookupArg.Make(LookupName.Sport));
+
+        Assert.False(failed.Success);
+    }
+
+    [Fact]
     public async Task A_current_item_missing_from_the_active_list_is_added_for_that_caller_only()
     {
         h.Api.Reply(HttpMethod.Get, "/api/lookup/Sport/False", Items((1, "Soccer")));

@@ -165,8 +165,13 @@ namespace TorsaNia.UI.Code.Data.Lookup
 
         public async Task<RepoServiceResult<LookupsResult>> GetMany(params LookupArg[] holders)
         {
-            // A failed inner call is not checked here, so resp.Result is used as it comes back.
+            // A failed inner call is passed back unchanged.
             var resp = await GetMany(holders.Select(s => s.LookupName).ToArray());
+            if (!resp.Success)
+            {
+                return resp;
+            }
+
             var res = resp.Result;
             foreach (var h in holders)
             {
