@@ -6,6 +6,7 @@ using System.Text;
 using Newtonsoft.Json.Linq;
 using SelveMex.Common.BLL.Patient;
 using SelveMex.Common.BLL.Patient.Forms;
+using SelveMex.Common.BLL.Prefs;
 using SelveMex.Common.BLL.Query;
 using SelveMex.Common.BLL.Report;
 using SelveMex.Common.Shared.Enums;
@@ -109,6 +110,25 @@ namespace TorsaNia.Web.Tests
                 Assert.Equal(HttpStatusCode.OK, status);
                 Assert.Contains("(Patient Form: Intake " + tag + ") Tj", Text(pdf));
                 Assert.Equal(HttpStatusCode.Forbidden, api.GetFile("api/BuiltInReport/patientform?patientFormId=" + theirs.PatientFormId).Status);
+            }
+        }
+
+        [Fact]
+        public void BuiltInReport_IsRefusedToAUserWithoutItsPrintingPref()
+        {
+            PatientFormBLL form = TestData.Factory.Create<PatientFormBLL>();
+            form.PatientId = TestData.Patient(tag).PatientId;
+            form.Name = "Intake " + tag;
+            form.Save();
+            PreferenceBLL pref = TestData.Factory.Create<PreferenceBLL>();
+            pref.Name = "AllowPrinting_PatForms";
+            pref.PrefLevel = PrefLevel.User;
+            pref.LevelId = TestData.User(tag).DravivelUserId;
+            pref.IntValue = 0;
+            pref.Save();
+            using (var api = new WebApiHost(tag))
+            {
+                Assert.Equal(HttpStatusCode.Forbidden, api.GetFile("api/BuiltInReport/patientform?patientFormId=" + form.PatientFormId).Status);
             }
         }
     }
