@@ -54,10 +54,10 @@ namespace TorsaNia.Web.Report
         protected bool CheckPref(HttpRequestMessage request, PrefName pref, out HttpResponseMessage forbiddenResponse)
         {
             forbiddenResponse = null;
-            if (!prefMgr.Clinical.LabWPView)
+            if (prefMgr.FetchPrefValue(pref) as bool? != true)
             {
                 forbiddenResponse = responseMaker.CreateForbiddenResponse(request,
-                            GetAccessMsg(PrefName.LABWP_VIEW));
+                            GetAccessMsg(pref));
                 return false;
             }
             return true;
