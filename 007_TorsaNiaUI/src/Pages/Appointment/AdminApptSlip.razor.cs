@@ -51,6 +51,13 @@ public partial class AdminApptSlip : DialogComponentBase
         // Init the page.
         await ProcessingSvc.ShowAndInvoke(async () =>
         {
+            // Get the appointment but really need to get the preloaded PatientModel into the ApptMode.
+            if (ApptModel == null && AppointmentId != null)
+            {
+                var result = await AdminApptRepo.Get(AppointmentId.Value);
+                ApptModel = result.Result;
+            }
+
             var apptTypeResult = await LookupRepo.FullModel<AdminApptTypeModel>(true);
             apptTypeResult.Result.ForEach(t =>
             {
@@ -63,12 +70,6 @@ public partial class AdminApptSlip : DialogComponentBase
             });
 
 
-            // Get the appointment but really need to get the preloaded PatientModel into the ApptMode.
-            if (ApptModel == null && AppointmentId != null)
-            {
-                var result = await AdminApptRepo.Get(AppointmentId.Value);
-                ApptModel = result.Result;
-            }
             // With neither a model nor an id there is nothing to load, so the dialog stays
             // uninitialized-looking with readOnly true. The return only exits the lambda, so
             // initialized is still set afterwards.
