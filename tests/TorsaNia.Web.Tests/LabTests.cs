@@ -3,6 +3,7 @@ using System.Linq;
 using System.Net;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.Encounter;
+using SelveMex.Common.BLL.Lookup;
 using SelveMex.Common.BLL.Patient;
 using Xunit;
 
@@ -106,6 +107,18 @@ namespace TorsaNia.Web.Tests
                 value.Save();
 
                 Assert.Equal(HttpStatusCode.Forbidden, api.Get("api/LabResultDetailView/" + patient.PatientId).Status);
+            }
+        }
+
+        [Fact]
+        public void ANewLab_ForAnEncounterOfARestrictedPatient_IsRefusedToAUserWithoutRestrictedAccess()
+        {
+            EncounterBLL encounter = TestData.Encounter(TestData.Patient(tag, restricted: true).PatientId.Value);
+            LabCodeBLL code = TestData.ClinicalCode<LabCodeBLL>(tag.Substring(0, 8), tag + " blood count", ClinicalCodeType.Laboratory);
+            TestData.User(tag);
+            using (var api = new WebApiHost(tag))
+            {
+                Assert.Equal(HttpStatusCode.Forbidden, api.Get("api/lab/newFromCode/" + code.ClinicalCodeId + "/" + encounter.EncounterId).Status);
             }
         }
     }

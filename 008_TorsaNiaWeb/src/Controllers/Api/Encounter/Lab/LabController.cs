@@ -89,6 +89,11 @@ namespace TorsaNia.Web.Controllers.Api.Encounter.Lab
                 return responseMaker.CreateNotFoundResponse<LabCodeBLL>(Request, clinicalCodeId);
             }
 
+            if (!accessCheck.Encounter(encounterId, currentUser.DravivelUserId.Value, true, true))
+            {
+                return responseMaker.CreateForbiddenResponse<EncounterBLL>(Request, encounterId);
+            }
+
             var encounter = finder.SafeLoad<EncounterBLL>(encounterId);
             var newLab = labFactory.Create( code, currentUser, encounter);
 
