@@ -3,6 +3,7 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Web.Http;
 using SelveMex.Common.BLL;
+using SelveMex.Common.BLL.Access;
 using SelveMex.Common.BLL.Encounter;
 using SelveMex.Common.BLL.Lookup;
 using SelveMex.Common.BLL.Prefs;
@@ -28,8 +29,9 @@ namespace TorsaNia.Web.Controllers.Api.Encounter.Procedure
         private readonly IEntityFinder finder;
         private readonly EncounterResponseHelper encounterResponseHelper;
         private readonly ResponseErrorAdapter responseErrorAdapter;
+        private readonly IAccessCheck accessCheck;
 
-        public ProcedureController([CurrentUser] DravivelUserBLL currentUser, IProcedureService procedureService, ProcedureFactory procedureFactory, IEntityFinder finder, IHTTPResponseMaker responseMaker, EncounterResponseHelper encounterResponseHelper, ResponseErrorAdapter responseErrorAdapter)
+        public ProcedureController([CurrentUser] DravivelUserBLL currentUser, IProcedureService procedureService, ProcedureFactory procedureFactory, IEntityFinder finder, IHTTPResponseMaker responseMaker, EncounterResponseHelper encounterResponseHelper, ResponseErrorAdapter responseErrorAdapter, IAccessCheck accessCheck)
         {
             this.currentUser = currentUser;
             this.responseMaker = responseMaker;
@@ -38,6 +40,7 @@ namespace TorsaNia.Web.Controllers.Api.Encounter.Procedure
             this.finder = finder;
             this.encounterResponseHelper = encounterResponseHelper;
             this.responseErrorAdapter = responseErrorAdapter;
+            this.accessCheck = accessCheck;
         }
 
         /// <summary>
@@ -75,6 +78,11 @@ namespace TorsaNia.Web.Controllers.Api.Encounter.Procedure
             if (code == null)
             {
                 return responseMaker.CreateNotFoundResponse<ProcedureCodeBLL>(Request, clinicalCodeId);
+            }
+
+            if (!accessCheck.Encounter(encounterId, currentUser.DravivelUserId.Value, true, true))
+            {
+                return responseMaker.CreateForbiddenResponse<EncounterBLL>(Request, encounterId);
             }
 
             var encounter = finder.SafeLoad<EncounterBLL>(encounterId);
