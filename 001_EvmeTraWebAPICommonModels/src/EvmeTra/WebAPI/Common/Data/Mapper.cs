@@ -90,8 +90,8 @@ namespace EvmeTra.WebAPI.Common.Data
 
 			if (direction == MapDirection.ToEntity)
 			{
-				// This adds to the caller's collection. With MapAllExcept, the caller's list grows
-				// by these six names on every call, and a read-only collection throws here.
+				// These six names are added to a copy, so the caller's collection is left as it was.
+				excludedProperties = new List<string>(excludedProperties);
 				entityPropertiesToNeverUpdate.ForEach(p => excludedProperties.Add(p));
 			}
 
