@@ -1,4 +1,9 @@
+using Blazored.Modal;
 using Bunit;
+using Microsoft.Extensions.DependencyInjection;
+using TorsaNia.UI.Code.Data.Encounter;
+using TorsaNia.UI.Code.Data.Lookup;
+using TorsaNia.UI.Code.Encounter;
 using TorsaNia.UI.Pages.Patient.Radiology;
 using Xunit;
 
@@ -6,7 +11,8 @@ namespace TorsaNia.UI.Tests.Patient;
 
 /// <summary>
 /// Radiology: the patient's radiology orders from the Web API; an order picked shows its
-/// results, and one result's text is edited and saved.
+/// results, and one result's text is edited and saved; an order the Web API refuses to start
+/// from its code opens no editor.
 /// </summary>
 public class PatientRadiologyListTests : PatientScreenTestContext
 {
@@ -33,5 +39,21 @@ public class PatientRadiologyListTests : PatientScreenTestContext
         Click(page, "Ok");
 
         page.WaitForAssertion(() => Assert.Contains("heart size normal", SentBody("PUT", "RadiologyResult")));
+    }
+
+    [Fact]
+    public async Task AnOrderTheWebApiCannotStartFromItsCode_OpensNoEditorAndFails()
+    {
+        AllowAll();
+
+        // Radiology/newFromCode is not answered: the Web API replies 404.
+        var host = Render<CascadingBlazoredModal>();
+        var helper = Services.GetRequiredService<RadiologyHelperSvc>();
+        var done = host.InvokeAsync(() => helper.Add(
+            new ClinicalCodeModel { ClinicalCodeId = 15, Code = "71046", Description = "Chest X-ray, 2 views" },
+            new EncounterModel { EncounterId = 300, PatientId = 5 }));
+
+        Assert.False((await done.WaitAsync(DefaultWaitTimeout))!.Success);
+        Assert.Empty(host.FindAll("textarea"));
     }
 }

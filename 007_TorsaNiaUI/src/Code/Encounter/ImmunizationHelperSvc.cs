@@ -43,10 +43,13 @@ public class ImmunizationHelperSvc : IClinicalCodeHelperSvc
         ImmunizationModel? immu = null;
         await procSvc.ShowAndInvoke(async () =>
         {
-            // If the repository call fails, immu stays null and the dialog still opens with a null
-            // Immunization.
+            // If the repository call fails, immu stays null and no dialog is opened.
             immu = (await immuRepo.NewFromCode(code.ClinicalCodeId!.Value, encounter.EncounterId!.Value)).Result;
         });
+
+        // The error handler has already shown the failure.
+        if (immu == null)
+            return null;
 
         pars.Add("Immunization", immu);
         pars.Add("Description", code.Description.Elide(99));

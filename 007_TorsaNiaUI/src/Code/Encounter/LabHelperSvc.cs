@@ -51,6 +51,10 @@ public class LabHelperSvc : IClinicalCodeHelperSvc
         if (code.ClinicalCodeId.HasValue && encounter.EncounterId.HasValue)
         {
             var labResult = await labRepo.NewFromCode(code.ClinicalCodeId.Value, encounter.EncounterId.Value);
+            if (!labResult.Success)
+            {
+                return new RepoServiceResult<EncounterModel>(labResult.StatusCode, labResult.ErrorData);
+            }
             var lab = labResult.Result;
 
             // must check pref first

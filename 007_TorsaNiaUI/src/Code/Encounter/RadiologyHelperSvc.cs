@@ -36,6 +36,10 @@ public class RadiologyHelperSvc : IClinicalCodeHelperSvc
     public async Task<RepoServiceResult<EncounterModel>?> Add(ClinicalCodeModel code, EncounterModel encounter, string? actionGuid = null)
     {
         var radResult = await this.radRepo.NewFromCode(code.ClinicalCodeId!.Value, encounter.EncounterId!.Value);
+        if (!radResult.Success)
+        {
+            return new RepoServiceResult<EncounterModel>(radResult.StatusCode, radResult.ErrorData);
+        }
         var rad = radResult.Result!;
 
         var dlgParms = new Dictionary<string, object>();
