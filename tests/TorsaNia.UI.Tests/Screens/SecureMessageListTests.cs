@@ -48,4 +48,20 @@ public class SecureMessageListTests : PatientScreenTestContext
 
         page.WaitForAssertion(() => Assert.Contains("\"conversationType\":1,", SentBody("POST", "MsgConversation/newconversation")));
     }
+
+    [Fact]
+    public void SendsABatchMessageToItsOnePatient()
+    {
+        AllowAll();
+        Api.Answer("lookup/CurrentUser", """[ { "id": 3, "description": "Admin" } ]""");
+        Api.Answer("Snippet", "[]");
+        Api.Answer("proxy/meandmyProxies/SecureMessage", """[ { "id": 3, "description": "Admin" } ]""");
+        Api.Answer("MsgConversation/newbatchconversation", "{}");
+
+        var page = RenderInModalHost<NewMessage>(("IsBatchMessage", true), ("PatientIds", new int?[] { 5 }));
+        page.WaitForAssertion(() => Assert.Contains("Sending message to 1 recipient(s)", page.Markup));
+        Click(page, "Send");
+
+        page.WaitForAssertion(() => Assert.Contains("\"patientId\":5,", SentBody("POST", "MsgConversation/newbatchconversation")));
+    }
 }

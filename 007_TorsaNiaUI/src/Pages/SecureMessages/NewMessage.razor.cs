@@ -493,7 +493,7 @@ public class NewMessage : PhsComponentBase, IDockable, IDisposable
     }
 
     /// <summary>
-    /// Replacing PatientIds with the one picked id keeps Send on the single-recipient path.
+    /// PatientIds is replaced with the one picked id. Send's single path reads the id from Patient.
     /// </summary>
     private void PatientChanged(PatientModel patient)
     {
@@ -552,9 +552,9 @@ public class NewMessage : PhsComponentBase, IDockable, IDisposable
             // time.
             Model.Message = canViewSnippetList ? SnippetHtmlEditor!.GetHtml() : HtmlEditor!.GetHtml();
 
-            // Only more than one id takes the batch path. A single id, or none, goes to the single
-            // path, which reads the id from Patient rather than from PatientIds.
-            if (PatientIds is { Length: > 1 })
+            // The page's mode chooses the path: the batch page sends one message per id in
+            // PatientIds, even a single id, and the single page sends to the picked Patient.
+            if (IsBatchMessage)
             {
                 List<NewMsgConversationModel> msgs = new List<NewMsgConversationModel>();
                 PatientIds.ForEach(id =>
