@@ -44,8 +44,8 @@ public class Dispense : PatientWorkPlaceComponentBase
         builder.AddAttribute(4, "class", "dispensing-cont");
         builder.AddAttribute(5, "b-92k980b1vz");
         builder.OpenComponent<MedControl>(6);
-        // Medication is still null on the first render, while SetupMed is awaiting, so MedControl
-        // must handle a null value.
+        // Medication is still null on the first render, while SetupMed is awaiting, and stays null
+        // when its lookup fails, so MedControl must handle a null value.
         builder.AddComponentParameter(7, "Medication", Medication);
         builder.AddComponentParameter(8, "RxNumber", Params.RxNumber);
         builder.AddComponentParameter(9, "LiLotId", Params.LiLotId);
@@ -82,6 +82,11 @@ public class Dispense : PatientWorkPlaceComponentBase
             // Renew needs MedicationId in the query string; without it .Value throws
             // InvalidOperationException.
             result = await MedRepo.NewFromMed(Params.MedicationId.Value);
+            if (!result.Success)
+            {
+                return;
+            }
+
             Medication = result.Result;
             // Clearing the id keeps the renewed copy from carrying the id of the medication it
             // came from.
@@ -91,6 +96,11 @@ public class Dispense : PatientWorkPlaceComponentBase
         {
             // Every type other than Renew needs ClinicalCodeId; without it .Value throws.
             result = await MedRepo.NewFromCode(MedicationType.LocalInventory, Params.ClinicalCodeId.Value);
+            if (!result.Success)
+            {
+                return;
+            }
+
             Medication = result.Result;
 
             // Only a scanned item gets quantity 1; other code-based entries keep the quantity
