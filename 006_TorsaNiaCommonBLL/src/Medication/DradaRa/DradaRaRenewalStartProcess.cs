@@ -57,14 +57,14 @@ namespace TorsaNia.Common.BLL.Medication.DradaRa
 			{
 				return new DradaRaRenewalResponse(new EditConflictLock(renewal, renewalLockResult));
 			}
+			renewal.Refresh(refreshIfHasChanges: false);
 			trans.LockedObjects.Add(renewal);
-			// A renewal can be bound to only one encounter; a second call is rejected after the
-			// lock is taken.
+			// A renewal can be bound to only one encounter; it is refreshed once locked, so a
+			// second call, even a concurrent one, sees the first binding and is rejected.
 			if (renewal.EncounterId != null)
 			{
 				return new DradaRaRenewalResponse(new ValidationErrors("DradaRa Renewal is already associated with an Encounter."));
 			}
-			renewal.Refresh(refreshIfHasChanges: false);
 			renewal.Status = status;
 			renewal.Multistep = true;
 			renewal.LastCompletedStep = DradaraRenewalStep.NotStarted;
