@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using EvmeTra.WebAPI.Common.Data;
 using SelveMex.Common.BLL;
 using SelveMex.Common.BLL.AuditTrail;
+using SelveMex.Common.BLL.ORMapping;
 using SelveMex.Common.BLL.User;
 using SelveMex.Common.Shared;
 using TorsaNia.Common.BLL.ResponseError;
@@ -60,6 +62,20 @@ namespace TorsaNia.Web.Tests
             found[1].Delete();
             Assert.Null(finder.SafeLoad<MachineBLL>(b.UniqueNumber.Value));
             Assert.Empty(finder.Search<MachineBLL>("", new Predicate("NAME", Operator.Like, tag + "%")));
+        }
+
+        [Fact]
+        public void MapAll_OntoARecordHeldAsEntityBase_KeepsTheRecordsKey()
+        {
+            MachineBLL record = NewMachine(tag + "-a", "tester");
+            record.MachineId = 1;
+            MachineBLL request = NewMachine(tag + "-b", "tester");
+            request.MachineId = 2;
+
+            Mapper.MapAll(request, (EntityBase)record, MapDirection.ToEntity);
+
+            Assert.Equal(1, record.MachineId);
+            Assert.Equal(tag + "-b", record.Name);
         }
 
         [Fact]

@@ -101,7 +101,7 @@ namespace EvmeTra.WebAPI.Common.Data
 
 			foreach (PropertyInfo sourcePropInfo in sourceProperties)
 			{
-				if (!Mapper.ShouldExclude<T>(sourcePropInfo, excludedProperties, direction) && Mapper.ShouldInclude(sourcePropInfo, includedProperties))
+				if (!Mapper.ShouldExclude(sourcePropInfo, excludedProperties, direction, entity.GetType()) && Mapper.ShouldInclude(sourcePropInfo, includedProperties))
 				{
 					// Target properties that are missing or have no setter are skipped silently.
 					PropertyInfo targetsPropInfo = target.GetType().GetProperty(sourcePropInfo.Name);
@@ -136,15 +136,14 @@ namespace EvmeTra.WebAPI.Common.Data
 			return includedProperties.Contains(sourcePropInfo.Name);
 		}
 
-		private static bool ShouldExclude<T>(PropertyInfo propertyInfo, ICollection<string> excludedProperties, MapDirection direction)
+		private static bool ShouldExclude(PropertyInfo propertyInfo, ICollection<string> excludedProperties, MapDirection direction, Type entityType)
 		{
 			// Cheap name filter first. The primary key is never written onto a record, so a
 			// request cannot change identity.
 			if (propertyInfo.Name.ToUpper().EndsWith("ID"))
 			{
-				// Uses T, not the runtime type, so the non-generic overloads check against
-				// EntityBase itself.
-				if ((ORHelper.IsPrimaryKeyProperty(typeof(T), propertyInfo.Name)) && (direction == MapDirection.ToEntity) && (typeof(T).IsSubclassOf(typeof(EntityBase))))
+				// Uses the record's runtime type, so the non-generic overloads find its key too.
+				if ((ORHelper.IsPrimaryKeyProperty(entityType, propertyInfo.Name)) && (direction == MapDirection.ToEntity) && (entityType.IsSubclassOf(typeof(EntityBase))))
 				{
 					return true;
 				}
