@@ -1,5 +1,6 @@
 using System.Net;
 using TorsaNia.UI.Code.Data.Lookup;
+using TorsaNia.UI.Code.Lookup;
 using Xunit;
 
 namespace TorsaNia.UI.Tests.Data;
@@ -73,6 +74,20 @@ public class CachedLookupRepoTests
         var failed = await repo.GetMany(LookupArg.Make(LookupName.Sport));
 
         Assert.False(failed.Success);
+    }
+
+    [Fact]
+    public async Task FullModel_with_inactive_items_is_not_answered_from_the_active_only_list()
+    {
+        var models = new CachedLookupRepo(new LookupRepo(h.RepoUtil, new LookupMgr()));
+        h.Api.Reply(HttpMethod.Get, "/api/lookup/SlotType/fullmodel/False", new[] { new { slotTypeId = 1, name = "Open", active = true } });
+        h.Api.Reply(HttpMethod.Get, "/api/lookup/SlotType/fullmodel/True",
+            new[] { new { slotTypeId = 1, name = "Open", active = true }, new { slotTypeId = 2, name = "Closed", active = false } });
+
+        await models.FullModel<SlotTypeModel>();
+        var all = await models.FullModel<SlotTypeModel>(true);
+
+        Assert.Equal(new[] { "Open", "Closed" }, all.Result.Select(m => m.Name));
     }
 
     [Fact]

@@ -17,7 +17,7 @@ namespace TorsaNia.UI.Code.Data.Lookup
         private readonly ConcurrentDictionary<LookupName, LookupResult> cache = new();
         private readonly ConcurrentDictionary<string, LookupItemModel> itemCache = new();
 
-        private readonly ConcurrentDictionary<Type, IEnumerable<object>> fullModelCache = new();
+        private readonly ConcurrentDictionary<(Type, bool), IEnumerable<object>> fullModelCache = new();
         /// <summary>
         /// Keys are the type name plus id, for example "Ns.Foo_12".
         /// </summary>
@@ -183,9 +183,8 @@ namespace TorsaNia.UI.Code.Data.Lookup
 
         public async Task<RepoServiceResult<List<T>>> FullModel<T>(bool includeInactive = false) where T : EntityModelBase
         {
-            // Cached by type only, so the first call's includeInactive choice is reused for later
-            // calls either way.
-            if (fullModelCache.TryGetValue(typeof(T), out IEnumerable<object> cachedResult))
+            // Cached by type and includeInactive, so each choice keeps its own list.
+            if (fullModelCache.TryGetValue((typeof(T), includeInactive), out IEnumerable<object> cachedResult))
             {
                 return new(HttpStatusCode.OK, cachedResult.Cast<T>().ToList());
             }
@@ -196,7 +195,7 @@ namespace TorsaNia.UI.Code.Data.Lookup
                 return r;
             }
 
-            fullModelCache.TryAdd(typeof(T), r.Result);
+            fullModelCache.TryAdd((typeof(T), includeInactive), r.Result);
             return new(HttpStatusCode.OK, r.Result.ToList());
         }
 
