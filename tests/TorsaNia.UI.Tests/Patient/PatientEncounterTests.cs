@@ -39,6 +39,23 @@ public class PatientEncounterTests : PatientScreenTestContext
     }
 
     [Fact]
+    public async Task AReadOnlyListTurnsToItsSecondPage()
+    {
+        Api.Answer("pref/", "{}");
+        Api.Answer("lookup", "{}");
+        Api.Answer("encounterfinderview", """
+            [ { "encounterId": 91, "patientId": 5, "encounterDate": "2026-11-02T10:00:00", "reasonForEncounter": "Ankle sprain follow-up" },
+              { "encounterId": 92, "patientId": 5, "encounterDate": "2026-10-01T10:00:00", "reasonForEncounter": "Preseason physical" } ]
+            """);
+
+        var list = Render<EncounterList>(p => p.Add(l => l.PatientId, 5).Add(l => l.ReadOnly, true).Add(l => l.PageSize, 1));
+        list.WaitForAssertion(() => Assert.Contains("Ankle sprain follow-up", list.Markup));
+        await list.InvokeAsync(() => list.FindAll("button.page-link").Single(b => b.TextContent == "2").Click());
+
+        list.WaitForAssertion(() => Assert.Contains("Preseason physical", list.Markup));
+    }
+
+    [Fact]
     public async Task AnOrderPickedInServicesAndOrders_LinksTheDiagnosisCheckedToIt()
     {
         AllowAll();

@@ -151,8 +151,8 @@ namespace TorsaNia.UI.Pages.Patient.Encounter
             builder.AddComponentParameter(23, "SelectedDataItemChanged",
                 EventCallback.Factory.Create<object>(this, (object v) => SetSelectedDataItem(v)));
             builder.AddComponentParameter(24, "AllowSort", GridConfigSvc.IsConfigMode);
-            // In read-only mode rows cannot be selected by click, and PageIndexChanged ignores
-            // page changes.
+            // In read-only mode rows cannot be selected by click, and PageIndexChanged leaves the
+            // selection alone.
             builder.AddComponentParameter(25, "AllowSelectRowByClick", !ReadOnly);
             builder.AddAttribute(26, "Columns", (RenderFragment)RenderColumns);
             // Captures the grid instance so the column chooser and layout delegates above can
@@ -469,12 +469,15 @@ namespace TorsaNia.UI.Pages.Patient.Encounter
         }
 
         /// <summary>
-        /// Changing page also clears the current selection.
+        /// Changing page also clears the current selection; a read-only list only changes page.
         /// </summary>
         private async Task PageIndexChanged(int index)
         {
             if (ReadOnly)
+            {
+                await SetPageIndex(index);
                 return;
+            }
 
             await SetPageIndexAndClearSelection(index);
         }
