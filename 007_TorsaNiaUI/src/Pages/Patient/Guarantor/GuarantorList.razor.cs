@@ -73,8 +73,8 @@ namespace TorsaNia.UI.Pages.Patient.Guarantor
 				builder.AddComponentParameter(12, "SelectedDataItem", SelectedItem);
 				builder.AddComponentParameter(13, "SelectedDataItemChanged", EventCallback.Factory.Create<object>(this, new Func<object, Task>(v => SetSelectedDataItem(v))));
 				builder.AddComponentParameter(14, "AllowSort", GridConfigSvc.IsConfigMode);
-				// Read-only mode turns off row selection by click; paging is blocked separately in
-				// PageIndexChanged.
+				// Read-only mode turns off row selection by click; PageIndexChanged then only changes
+				// the page.
 				builder.AddComponentParameter(15, "AllowSelectRowByClick", !ReadOnly);
 				builder.AddAttribute(16, "Columns", (RenderFragment)(columns => BuildColumns(columns, modelType)));
 				builder.AddComponentReferenceCapture(17, grid => GridRef = (DxGrid)grid);
@@ -245,9 +245,12 @@ namespace TorsaNia.UI.Pages.Patient.Guarantor
 
 		async Task PageIndexChanged(int index)
 		{
-			// In read-only mode page changes are ignored, so the grid stays on its current page.
+			// In read-only mode the page changes but the selection is left alone.
 			if (ReadOnly)
+			{
+				await SetPageIndex(index);
 				return;
+			}
 			await SetPageIndexAndClearSelection(index);
 		}
 
